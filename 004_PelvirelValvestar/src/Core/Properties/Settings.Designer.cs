@@ -1,0 +1,29 @@
+namespace Pelvirel.Valvestar.Core.Properties {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "8" +
+        ".0.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("TagAsc")]
+        public global::Pelvirel.Valvestar.Core.Common.SortMode SortMode {
+            get {
+                return ((global::Pelvirel.Valvestar.Core.Common.SortMode)(this["SortMode"]));
+            }
+            set {
+                this["SortMode"] = value;
+            }
+        }
+    }
+}

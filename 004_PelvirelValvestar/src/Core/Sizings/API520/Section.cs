@@ -1,0 +1,13 @@
+namespace Pelvirel.Valvestar.Core.Sizings.API520
+{
+	/// <summary>
+	/// Plain values 0–3, unrelated to the bit values in Case.
+	/// </summary>
+	public enum Section
+	{
+		SectionD211,
+		SectionD212,
+		SectionD22,
+		SectionD23
+	}
+}

@@ -1,0 +1,13 @@
+namespace Pelvirel.Valvestar.Core.Units
+{
+	/// <summary>
+	/// No units
+	/// </summary>
+	public enum ItemWithoutUnitUnit
+	{
+		/// <summary>
+		/// Only member, value 0.
+		/// </summary>
+		free
+	}
+}

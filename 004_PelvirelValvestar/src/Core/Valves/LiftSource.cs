@@ -1,0 +1,12 @@
+namespace Pelvirel.Valvestar.Core.Valves
+{
+    /// <summary>
+    /// Standard is pinned to 0, so it is the default value of this enum.
+    /// </summary>
+    public enum LiftSource
+    {
+        Standard = 0,
+        Calculated,
+        Manual,
+    }
+}

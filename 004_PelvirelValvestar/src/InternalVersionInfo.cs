@@ -1,0 +1,17 @@
+internal static class InternalVersionInfo
+{
+	/// <summary>
+	/// BuildNo starts with Version. Keep it, PublicVersion and the title strings in step when the
+	/// version changes.
+	/// </summary>
+	public const string BuildNo = "7.3.3.0331";
+	public const string Version = "7.3.3";
+	public const string BetaSign = "";
+	public const string Company = "PELVIREL GmbH & Co. KG";
+	public const string Brand = "PELVIREL";
+	public const string Product = "VALVESTAR®";
+	public const string PublicVersion = "7.3.3";
+	public const string AssemblyTitle = "VALVESTAR® 7.3.3";
+	public const string ProductTitle = "PELVIREL VALVESTAR® 7.3.3";
+	public const string AssemblyTrademark = "VALVESTAR®";
+}
