@@ -1,0 +1,11 @@
+using Pelvirel.Valvestar.UI.Wizard;
+
+namespace Pelvirel.Valvestar.UI.Wizard
+{
+  /// <summary>
+  /// Интерфейс завершающей страницы Мастера
+  /// </summary>
+  public interface IWizardFinishPage : IWizardPage
+  {
+  }
+}
