@@ -1,0 +1,30 @@
+// Stand-in for Xceed's libraries: namespaces that the project's files import with `using`
+// but from which they use no type. Each exists so those lines compile.
+namespace Xceed.Grid.Viewers { internal static class NamespaceOnly { } }
+namespace Xceed.Grid.DataSources { internal static class NamespaceOnly { } }
+namespace Xceed.Grid.Queries { internal static class NamespaceOnly { } }
+namespace Xceed.Grid.DataBinding { internal static class NamespaceOnly { } }
+namespace Xceed.Editors.ComboBoxes { internal static class NamespaceOnly { } }
+namespace Xceed.Utils { internal static class NamespaceOnly { } }
+namespace Xceed.Utils.Collections { internal static class NamespaceOnly { } }
+namespace Xceed.Utils.UnitTypes { internal static class NamespaceOnly { } }
+namespace Xceed.Wizard { internal static class NamespaceOnly { } }
+namespace Xceed.Wizard.Routing { internal static class NamespaceOnly { } }
+namespace Xceed.Wizard.Routing.Pages { internal static class NamespaceOnly { } }
+namespace Xceed.Wizard.Routing.Buttons { internal static class NamespaceOnly { } }
+namespace Xceed.Common.Globalizer { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.Controls.ToolBar { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.Controls.TitleBox { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.Controls.ShortcutList { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.Controls.ShortcutBar { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.Controls.Shortcut { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.Controls.ShellBar { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.Controls.Grid { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.Controls.ButtonEdit { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.Controls.ButtonBar { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.Controls.Button { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.Controls.BrowseFolder { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.Util { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.Resources { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.FloatingStyle { internal static class NamespaceOnly { } }
+namespace Xceed.SmartUI.Drawing { internal static class NamespaceOnly { } }
