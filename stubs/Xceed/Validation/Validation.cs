@@ -400,6 +400,7 @@ namespace Xceed.Validation
             if (errorProvider == null)
             {
                 errorProvider = new ErrorProvider();
+                errorProvider.BlinkStyle = ErrorBlinkStyle.NeverBlink;
                 if (icon != null)
                     errorProvider.Icon = icon;
             }
@@ -469,9 +470,11 @@ namespace Xceed.Validation
             foreach (Row row in grid.FixedFooterRows) yield return row;
         }
 
-        /// <summary>The message of the cell's criterion for its current text, or "" when it passes.</summary>
+        /// <summary>The cell's error: the one it is marked with, else its criterion's message for its text; "" when valid.</summary>
         public string GetValidationError(DataCell cell)
         {
+            if (cell.validationError.Length > 0)
+                return cell.validationError;
             ValidationCriterion criterion = CriterionFor(cell);
             return criterion == null ? "" : Check(criterion, cell, TextOf(cell));
         }
