@@ -38,6 +38,8 @@ namespace Xceed.Grid
         readonly RowSelectorPane rowSelectorPane;
         readonly FixedColumnSplitter fixedColumnSplitter;
         readonly VScrollBar vScrollBar;
+        readonly HScrollBar hScrollBar;
+        int horizontalOffset;
         readonly ToolTip errorToolTip = new ToolTip();
 
         DataRow dataRowTemplate;
@@ -96,6 +98,11 @@ namespace Xceed.Grid
             vScrollBar.SmallChange = 18;
             vScrollBar.Scroll += delegate { SetScrollOffset(vScrollBar.Value); };
             Controls.Add(vScrollBar);
+            hScrollBar = new HScrollBar();
+            hScrollBar.Visible = false;
+            hScrollBar.SmallChange = 20;
+            hScrollBar.Scroll += delegate { SetHorizontalOffset(hScrollBar.Value); };
+            Controls.Add(hScrollBar);
         }
 
         #region Properties the designers set
@@ -309,6 +316,16 @@ namespace Xceed.Grid
             Invalidate();
         }
 
+        void SetHorizontalOffset(int offset)
+        {
+            if (offset == horizontalOffset)
+                return;
+            if (EditingCell != null)
+                EndEdit(true, false);
+            horizontalOffset = Math.Max(0, offset);
+            Invalidate();
+        }
+
         void EnsureVisible(Row row)
         {
             EnsureLayout();
@@ -332,9 +349,10 @@ namespace Xceed.Grid
 
         #region Layout
 
+        /// <summary>One pixel for either border style, as the callers' height sums assume.</summary>
         int BorderWidth
         {
-            get { return borderStyle == BorderStyle.Fixed3D ? 2 : borderStyle == BorderStyle.FixedSingle ? 1 : 0; }
+            get { return borderStyle == BorderStyle.None ? 0 : 1; }
         }
 
         Rectangle InnerBounds()
@@ -343,6 +361,8 @@ namespace Xceed.Grid
             r.Inflate(-BorderWidth, -BorderWidth);
             if (vScrollBar.Visible)
                 r.Width -= vScrollBar.Width;
+            if (hScrollBar.Visible)
+                r.Height -= hScrollBar.Height;
             return r;
         }
 
@@ -394,7 +414,7 @@ namespace Xceed.Grid
         Dictionary<Column, int> ColumnLefts()
         {
             Dictionary<Column, int> result = new Dictionary<Column, int>();
-            int x = ColumnsLeft();
+            int x = ColumnsLeft() - horizontalOffset;
             foreach (Column column in columns.DisplayedColumns())
             {
                 result[column] = x;
@@ -427,37 +447,54 @@ namespace Xceed.Grid
             }
             bodyContentHeight = top;
 
-            bool needed = bodyContentHeight > BodyBoundsWithoutScrollBar().Height;
-            bool show;
-            switch (scrollBars)
-            {
-                case GridScrollBars.None:
-                case GridScrollBars.NeverVertical:
-                case GridScrollBars.Horizontal:
-                case GridScrollBars.HorizontalIfNeeded:
-                    show = false; break;
-                case GridScrollBars.ForcedVertical:
-                case GridScrollBars.ForcedBoth:
-                    show = true; break;
-                default:
-                    show = needed; break;
-            }
-            vScrollBar.Visible = show;
+            Rectangle outer = BodyBoundsWithoutScrollBar();
+            int columnsWidth = 0;
+            foreach (Column column in columns.DisplayedColumns())
+                columnsWidth += column.Width;
+            int paneWidth = (rowSelectorPane.Visible ? rowSelectorPane.Width : 0) + (sideMargin.Visible ? sideMargin.Width : 0);
+            bool vAllowed = scrollBars != GridScrollBars.None && scrollBars != GridScrollBars.NeverVertical
+                && scrollBars != GridScrollBars.Horizontal && scrollBars != GridScrollBars.HorizontalIfNeeded;
+            bool hAllowed = scrollBars == GridScrollBars.Both || scrollBars == GridScrollBars.ForcedBoth || scrollBars == GridScrollBars.Horizontal
+                || scrollBars == GridScrollBars.HorizontalIfNeeded || scrollBars == GridScrollBars.Auto || scrollBars == GridScrollBars.Automatic;
+            bool vForced = scrollBars == GridScrollBars.ForcedVertical || scrollBars == GridScrollBars.ForcedBoth;
+            bool hForced = scrollBars == GridScrollBars.ForcedBoth;
+            bool vNeeded = bodyContentHeight > outer.Height;
+            bool hNeeded = columnsWidth > outer.Width - paneWidth - (vAllowed && (vNeeded || vForced) ? vScrollBar.Width : 0);
+            if (hAllowed && hNeeded && !vNeeded)
+                vNeeded = bodyContentHeight > outer.Height - hScrollBar.Height;
+            bool showV = vAllowed && (vForced || vNeeded);
+            bool showH = hAllowed && (hForced || hNeeded);
+            vScrollBar.Visible = showV;
+            hScrollBar.Visible = showH;
             layoutValid = true;
-            if (show)
+            int b = BorderWidth;
+            Rectangle inner = InnerBounds();
+            if (showV)
             {
-                Rectangle body = BodyBounds();
-                int b = BorderWidth;
-                vScrollBar.Bounds = new Rectangle(ClientSize.Width - b - vScrollBar.Width, b, vScrollBar.Width, Math.Max(0, ClientSize.Height - 2 * b));
+                vScrollBar.Bounds = new Rectangle(ClientSize.Width - b - vScrollBar.Width, b, vScrollBar.Width, inner.Height);
                 vScrollBar.Maximum = Math.Max(0, bodyContentHeight - 1);
-                vScrollBar.LargeChange = Math.Max(1, body.Height);
-                vScrollBar.Enabled = needed;
+                vScrollBar.LargeChange = Math.Max(1, BodyBounds().Height);
+                vScrollBar.Enabled = vNeeded;
             }
             int max = Math.Max(0, bodyContentHeight - BodyBounds().Height);
             if (scrollOffset > max)
                 scrollOffset = max;
-            if (show)
+            if (showV)
                 vScrollBar.Value = Math.Min(scrollOffset, vScrollBar.Maximum);
+
+            int visibleWidth = Math.Max(1, inner.Width - paneWidth);
+            if (showH)
+            {
+                hScrollBar.Bounds = new Rectangle(b, ClientSize.Height - b - hScrollBar.Height, inner.Width, hScrollBar.Height);
+                hScrollBar.Maximum = Math.Max(0, columnsWidth - 1);
+                hScrollBar.LargeChange = visibleWidth;
+                hScrollBar.Enabled = hNeeded;
+            }
+            int hMax = Math.Max(0, columnsWidth - visibleWidth);
+            if (horizontalOffset > hMax || !showH)
+                horizontalOffset = showH ? hMax : 0;
+            if (showH)
+                hScrollBar.Value = Math.Min(horizontalOffset, hScrollBar.Maximum);
             if (EditingCell != null)
                 PlaceEditor();
         }
@@ -573,7 +610,7 @@ namespace Xceed.Grid
                     {
                         Column column = c.ParentColumn;
                         int x;
-                        if (column != null && lefts.TryGetValue(column, out x) && p.X >= x && p.X < x + column.Width)
+                        if (column != null && lefts.TryGetValue(column, out x) && p.X >= x && p.X < x + column.Width && p.X >= ColumnsLeft())
                         {
                             cell = c;
                             break;
@@ -728,10 +765,8 @@ namespace Xceed.Grid
                 g.Restore(state);
             }
 
-            if (borderStyle == BorderStyle.Fixed3D)
-                ControlPaint.DrawBorder3D(g, ClientRectangle, Border3DStyle.Sunken);
-            else if (borderStyle == BorderStyle.FixedSingle)
-                ControlPaint.DrawBorder(g, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            if (borderStyle != BorderStyle.None)
+                ControlPaint.DrawBorder(g, ClientRectangle, borderStyle == BorderStyle.Fixed3D ? SystemColors.ControlDarkDark : SystemColors.ControlDark, ButtonBorderStyle.Solid);
             base.OnPaint(e);
         }
 
@@ -773,6 +808,8 @@ namespace Xceed.Grid
             }
 
             bool selected = IsSelected(row) && !(row is ColumnManagerRow);
+            GraphicsState state = g.Save();
+            g.IntersectClip(new Rectangle(x, r.Y, Math.Max(0, r.Right - x), r.Height));
             foreach (Cell cell in cellRow.Cells.items)
             {
                 Column column = cell.ParentColumn;
@@ -781,6 +818,7 @@ namespace Xceed.Grid
                     continue;
                 PaintCell(g, cell, new Rectangle(left, r.Y, column.Width, r.Height), selected);
             }
+            g.Restore(state);
         }
 
         void PaintCell(Graphics g, Cell cell, Rectangle r, bool selected)
