@@ -108,17 +108,7 @@ namespace Xceed.Grid
             GridComboBox combo = cellEditor as GridComboBox;
             if (combo != null)
             {
-                string text = value == null || value is DBNull ? "" : value.ToString();
-                if (combo.SelectedIndex >= 0 && combo.GetItemText(combo.SelectedItem) == text)
-                    return;
-                for (int i = 0; i < combo.Items.Count; i++)
-                {
-                    if (combo.GetItemText(combo.Items[i]) == text)
-                    {
-                        combo.SelectedIndex = i;
-                        return;
-                    }
-                }
+                combo.SelectValue(value);
                 return;
             }
             GridCheckBox check = cellEditor as GridCheckBox;

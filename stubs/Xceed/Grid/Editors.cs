@@ -119,7 +119,11 @@ namespace Xceed.Grid.Editors
     {
         readonly Collections.ImageMapList imageMaps = new Collections.ImageMapList();
 
-        public GridComboBox() { }
+        public GridComboBox()
+        {
+            // Its own binding context lets a data-bound list fill before the combo has a parent.
+            BindingContext = new BindingContext();
+        }
 
         public Control Control { get { return this; } }
         public Collections.ImageMapList ImageMaps { get { return imageMaps; } }
@@ -136,6 +140,34 @@ namespace Xceed.Grid.Editors
             }
         }
 
+        /// <summary>The item that stands for a cell value: by ValueMember when bound, else by its text.</summary>
+        internal int IndexOfValue(object value)
+        {
+            string text = value == null || value is DBNull ? "" : value.ToString();
+            bool byValue = !string.IsNullOrEmpty(ValueMember) && DataSource != null;
+            for (int i = 0; i < Items.Count; i++)
+            {
+                object item = Items[i];
+                if (byValue)
+                {
+                    object itemValue = FilterItemOnProperty(item, ValueMember);
+                    if (Equals(itemValue, value) || (itemValue != null && itemValue.ToString() == text))
+                        return i;
+                }
+                else if (GetItemText(item) == text)
+                    return i;
+            }
+            return -1;
+        }
+
+        /// <summary>Selects the item of a cell value (no change when it is already selected or absent).</summary>
+        internal void SelectValue(object value)
+        {
+            int index = IndexOfValue(value);
+            if (index >= 0 && index != SelectedIndex)
+                SelectedIndex = index;
+        }
+
         Image ImageFor(object item)
         {
             if (ImageList == null || item == null)
@@ -149,14 +181,9 @@ namespace Xceed.Grid.Editors
 
         bool ICellViewer.PaintCellValue(GridPaintEventArgs e, Cell cell)
         {
-            string text = cell.GetDisplayText();
-            object item = null;
-            foreach (object candidate in Items)
-                if (GetItemText(candidate) == text)
-                {
-                    item = candidate;
-                    break;
-                }
+            int index = IndexOfValue(cell.Value);
+            object item = index >= 0 ? Items[index] : null;
+            string text = item != null ? GetItemText(item) : cell.GetDisplayText();
             Image image = ImageFor(item);
             Rectangle r = e.DisplayRectangle;
             int x = r.X + 2;

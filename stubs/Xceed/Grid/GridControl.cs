@@ -840,9 +840,10 @@ namespace Xceed.Grid
                 g.IntersectClip(local);
                 GridPaintEventArgs pe = new GridPaintEventArgs(g, local, local);
                 bool painted = false;
-                if (cell.CellViewer != null)
+                ICellViewer viewer = cell.CellViewer ?? (cell.CellEditor as Editors.GridComboBox);
+                if (viewer != null)
                 {
-                    try { painted = cell.CellViewer.PaintCellValue(pe, cell); }
+                    try { painted = viewer.PaintCellValue(pe, cell); }
                     catch (Exception) { painted = false; }
                 }
                 if (!painted)
@@ -967,7 +968,7 @@ namespace Xceed.Grid
                 }
                 return;
             }
-            if (!lr.Row.CanBeCurrent)
+            if (!lr.Row.CanBeCurrent || !(lr.Row is CellRow) || lr.Row is GroupManagerRow)
                 return;
             if (cell != null && cell.CanBeCurrent)
             {
