@@ -202,7 +202,7 @@ namespace Crownwood.Magic.Docking
         private readonly Panel _caption = new Panel();
         private readonly Label _title = new Label();
         private readonly PictureBox _icon = new PictureBox();
-        private readonly Button _close = new Button();
+        private readonly Label _close = new Label();
         private readonly Panel _body = new Panel();
         private readonly DockingManager _manager;
         private Content _active;
@@ -222,10 +222,10 @@ namespace Crownwood.Magic.Docking
             _icon.SizeMode = PictureBoxSizeMode.CenterImage;
             _close.Dock = DockStyle.Right;
             _close.Width = 20;
-            _close.Text = "x";
-            _close.FlatStyle = FlatStyle.Flat;
-            _close.FlatAppearance.BorderSize = 0;
+            _close.Text = "X";
+            _close.TextAlign = ContentAlignment.MiddleCenter;
             _close.ForeColor = SystemColors.ActiveCaptionText;
+            _close.Cursor = Cursors.Hand;
             _close.Click += delegate
             {
                 if (_active != null)
@@ -261,8 +261,14 @@ namespace Crownwood.Magic.Docking
             foreach (Control old in new ArrayList(_body.Controls))
             {
                 _body.Controls.Remove((Control)old);
-                if (old is TabControl)
-                    ((Control)old).Dispose();
+                TabControl oldTabs = old as TabControl;
+                if (oldTabs != null)
+                {
+                    // The contents' controls leave their pages before the pages are disposed.
+                    foreach (TabPage page in oldTabs.TabPages)
+                        page.Controls.Clear();
+                    oldTabs.Dispose();
+                }
             }
             if (shown.Count == 1)
             {

@@ -68,7 +68,16 @@ namespace TD.SandBar
         public bool BeginGroup
         {
             get { return _beginGroup; }
-            set { _beginGroup = value; OnChanged(); }
+            set
+            {
+                _beginGroup = value;
+                // The separator before the item is added or removed in its menu or toolbar.
+                MenuItemBase menuItem = this as MenuItemBase;
+                if (menuItem != null && menuItem.ParentItem != null)
+                    menuItem.ParentItem.FillDropDown();
+                else if (Bar != null)
+                    Bar.FillStrip();
+            }
         }
 
         public bool Checked
