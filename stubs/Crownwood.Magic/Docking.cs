@@ -345,11 +345,8 @@ namespace Crownwood.Magic.Docking
             Attach(c);
             c.State = state;
             Zone zone = new Zone(state);
-            Size size = c.Control != null ? c.Control.Size : new Size(200, 150);
-            if (state == State.DockLeft || state == State.DockRight)
-                zone.Width = Math.Max(size.Width, 50);
-            else if (state != State.Document)
-                zone.Height = Math.Max(size.Height, 30) + 20;
+            zone.Width = 0;
+            zone.Height = 0;
             _zones.Add(zone);
             _container.Controls.Add(zone);
             if (zone.Splitter != null)
@@ -362,6 +359,7 @@ namespace Crownwood.Magic.Docking
         public void AddContentToWindowContent(Content c, WindowContent wc)
         {
             Attach(c);
+            FitZone(wc.ParentZone, c);
             c.State = wc.ParentZone.State;
             c.Window = wc;
             c.Visible = true;
@@ -480,8 +478,19 @@ namespace Crownwood.Magic.Docking
                 _contents.Add(c);
         }
 
+        /// <summary>Makes the zone deep enough for the content's control and its caption.</summary>
+        private static void FitZone(Zone zone, Content c)
+        {
+            Size size = c.Control != null ? c.Control.Size : new Size(200, 150);
+            if (zone.State == State.DockLeft || zone.State == State.DockRight)
+                zone.Width = Math.Max(zone.Width, Math.Max(size.Width, 50));
+            else if (zone.State != State.Document)
+                zone.Height = Math.Max(zone.Height, Math.Max(size.Height, 30) + 20);
+        }
+
         private WindowContent AddWindow(Content c, Zone zone, int index)
         {
+            FitZone(zone, c);
             WindowContent wc = new WindowContent(this, zone);
             zone.Windows.Insert(Math.Min(index, zone.Windows.Count), wc);
             zone.Controls.Add(wc);
