@@ -132,6 +132,7 @@ namespace TD.SandBar
         private MenuButtonItem _buddyMenu;
         private ToolStripButton _view;
         private readonly Padding _padding;
+        private Size _iconSize;
 
         public ButtonItem()
         {
@@ -153,7 +154,11 @@ namespace TD.SandBar
             }
         }
 
-        public Size IconSize { get; set; }
+        public Size IconSize
+        {
+            get { return _iconSize; }
+            set { _iconSize = value; OnChanged(); }
+        }
 
         public Padding Padding
         {
@@ -199,6 +204,8 @@ namespace TD.SandBar
             _view.Padding = new System.Windows.Forms.Padding(_view.Padding.Left, _padding.Top, _view.Padding.Right, _padding.Bottom);
             if (Separator != null)
                 Separator.Available = _view.Available;
+            if (!_iconSize.IsEmpty && Bar != null)
+                Bar.Strip.ImageScalingSize = _iconSize;
         }
     }
 
@@ -578,9 +585,6 @@ namespace TD.SandBar
                     item.Separator.Available = item.Visible;
                     Strip.Items.Add(item.Separator);
                 }
-                ButtonItem buttonItem = item as ButtonItem;
-                if (buttonItem != null && !buttonItem.IconSize.IsEmpty)
-                    Strip.ImageScalingSize = buttonItem.IconSize;
                 Strip.Items.Add(item.View);
             }
             Strip.ResumeLayout();
