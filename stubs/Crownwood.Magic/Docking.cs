@@ -331,10 +331,10 @@ namespace Crownwood.Magic.Docking
             get { return _contents; }
         }
 
-        /// <summary>Docking windows go inside this control (and the container's other docked controls).</summary>
+        /// <summary>When a child of the container: docked inside the docking windows.</summary>
         public Control InnerControl { get; set; }
 
-        /// <summary>Docking windows go inside this control (and the container's other docked controls).</summary>
+        /// <summary>Docking windows dock inside this control (as inside the container's other docked controls).</summary>
         public Control OuterControl { get; set; }
 
         public bool PlainTabBorder { get; set; }
@@ -503,13 +503,14 @@ namespace Crownwood.Magic.Docking
 
         /// <summary>
         /// Orders the container's children so that its other docked controls (toolbars, status bar,
-        /// InnerControl and OuterControl among them) dock first, then the zones each followed by its
-        /// splitter, then the Fill controls.
+        /// OuterControl) dock first, then the zones each followed by its splitter, then InnerControl
+        /// and the Fill controls.
         /// </summary>
         private void ArrangeZones()
         {
             List<Control> fills = new List<Control>();
             List<Control> others = new List<Control>();
+            List<Control> inner = new List<Control>();
             List<Control> zoneControls = new List<Control>();
             foreach (Zone zone in _zones)
             {
@@ -525,12 +526,15 @@ namespace Crownwood.Magic.Docking
                     continue;
                 if (c.Dock == DockStyle.Fill)
                     fills.Add(c);
+                else if (c == InnerControl)
+                    inner.Add(c);
                 else
                     others.Add(c);
             }
 
             // A higher index docks first.
             List<Control> order = new List<Control>(fills);
+            order.AddRange(inner);
             for (int i = zoneControls.Count - 1; i >= 0; i--)
                 order.Add(zoneControls[i]);
             order.AddRange(others);
