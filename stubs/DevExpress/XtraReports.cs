@@ -657,9 +657,10 @@ namespace DevExpress.XtraReports.UI
                 }
                 else
                 {
+                    // A source of its own: its current item (a BindingSource's Current, else the first).
+                    BindingSource bindingSource = binding.DataSource as BindingSource;
                     List<object> records = GetRecords(binding.DataSource, null);
-                    CurrencyManager current = binding.DataSource as BindingSource != null ? ((BindingSource)binding.DataSource).CurrencyManager : null;
-                    object record = current != null && current.Position >= 0 && current.Count > 0 ? current.Current : (records.Count > 0 ? records[0] : null);
+                    object record = bindingSource != null && bindingSource.Count > 0 ? bindingSource.Current : (records.Count > 0 ? records[0] : null);
                     value = ResolvePath(record, binding.DataMember);
                 }
 
