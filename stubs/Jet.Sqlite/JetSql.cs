@@ -27,8 +27,13 @@ namespace Jet.Sqlite
 				return "\u0001" + (literals.Count - 1).ToString(CultureInfo.InvariantCulture) + "\u0001";
 			});
 
-			// [Textcontent.Text] names a column of a table in Jet, one name in SQLite.
-			text = Regex.Replace(text, @"\[([A-Za-z_]\w*)\.([A-Za-z_]\w*)\]", "[$1].[$2]");
+			// [Textcontent.Text] names a column of a table in Jet, one name in SQLite; in the
+			// select list Jet also names the result column "Textcontent.Text".
+			const string qualified = @"\[([A-Za-z_]\w*)\.([A-Za-z_]\w*)\]";
+			Match from = Regex.Match(text, @"\bFROM\b", Options);
+			int selectEnd = !Regex.IsMatch(text, @"^\s*SELECT\b", Options) ? 0 : from.Success ? from.Index : text.Length;
+			text = Regex.Replace(text.Substring(0, selectEnd), qualified, "[$1].[$2] AS [$1.$2]")
+				+ Regex.Replace(text.Substring(selectEnd), qualified, "[$1].[$2]");
 
 			text = ReplaceIsNull(text);
 
