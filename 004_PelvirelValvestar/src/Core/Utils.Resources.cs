@@ -17,13 +17,13 @@ namespace Pelvirel.Valvestar.Core
 	/// </summary>
 	public static partial class Utils
 	{
-		private const string StringTablePrefix = "Pelvirel.Valvestar.Core.Strings";
+		private const string StringTablePrefix = "Pelvirel.Valvestar.Strings";
 
 		private static ResourceManager[] _stringTables;
 		private static readonly Dictionary<Type, XmlSerializer> XmlSerializers = new Dictionary<Type, XmlSerializer>();
 
 		/// <summary>
-		/// Loads the string tables: Strings.resources and every further Strings_*.resources
+		/// Loads the string tables: Resources/Strings.resx and every further Resources/Strings_*.resx
 		/// embedded in this assembly.
 		/// </summary>
 		public static void InitializeResources()

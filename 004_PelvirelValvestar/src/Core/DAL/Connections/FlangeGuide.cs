@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Threading;
 using Pelvirel.Valvestar.Core.DAL;
-using Pelvirel.Valvestar.Core.Database.DataSets.FlangeGuideDataSetTableAdapters;
 using Pelvirel.Valvestar.Core.Units;
 
 namespace Pelvirel.Valvestar.Core.DAL.Connections

@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using Pelvirel.Valvestar.Core.DAL.Valves;
-using Pelvirel.Valvestar.Core.DAL.Database;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Pipes;

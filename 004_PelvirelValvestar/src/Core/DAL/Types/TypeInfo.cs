@@ -74,6 +74,8 @@ namespace Pelvirel.Valvestar.Core.DAL.Types
                                     Utils.AdapterFill(capsAdp, ti.Caps);
                                     Utils.AdapterFill(allBodiesAdp, ti.AllBodies);
                                     Utils.AdapterFill(allCapsAdp, ti.AllCaps);
+                                    foreach (TypeInfoDataSet.ValveTypesRow r in ti.ValveTypes)
+                                        r.TypeAndText = (r[ti.ValveTypes.TYPEColumn] + " " + r[ti.ValveTypes.TEXTColumn]).Trim();
                                     // Accept changes so the cached rows are unchanged and do not
                                     // show up as pending changes.
                                     ti.AcceptChanges();

@@ -8,7 +8,6 @@ using System.Xml.XPath;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Reports;
 using Pelvirel.Valvestar.Core.Sizings;
-using Pelvirel.Valvestar.Interaction;
 
 namespace Pelvirel.Valvestar.Core.DAL.Valves
 {
