@@ -1,8 +1,25 @@
--- User database (the user's own texts, gases and liquids), created empty from this text when
--- the file is missing. Same layout as the matching tables of application.sql, for SQLite
--- behind the Jet.Sqlite provider (Yes/No as YESNO holding -1/0, integers as INT).
+-- User database (texts, gases and liquids of the user), created from this text when the file
+-- is missing: the text categories, and no texts, gases or liquids yet. Same layout as the
+-- matching tables of application.sql, for SQLite behind the Jet.Sqlite provider (Yes/No as
+-- YESNO holding -1/0, integers as INT).
 CREATE TABLE TEXTCONTENT (TEXTID INT NOT NULL, LANGID INT NOT NULL, [TEXT] TEXT COLLATE NOCASE, CATEGORY INT, PRIMARY KEY (TEXTID, LANGID));
 CREATE TABLE CATEGORY (CATEGORY INT PRIMARY KEY, DESIGNATION TEXT COLLATE NOCASE);
+-- The text categories are the same as in the application database.
+INSERT INTO CATEGORY (CATEGORY, DESIGNATION) VALUES
+(1, 'Valve types'),
+(2, 'Lifting devices'),
+(3, 'Lift characteristics'),
+(4, 'Product groups'),
+(5, 'Bonnets'),
+(6, 'Connection standards'),
+(7, 'Option codes'),
+(8, 'Gases'),
+(9, 'Pipe components'),
+(10, 'Parts'),
+(11, 'Spare parts'),
+(12, 'Liquids'),
+(13, 'Connection types'),
+(14, 'Materials');
 CREATE TABLE MEDIUM (TEXTID INT PRIMARY KEY, FORMULA TEXT, MP DOUBLE, BP DOUBLE, IsRefrigerant YESNO);
 CREATE TABLE HASGASDATA (TEXTID INT PRIMARY KEY, M DOUBLE, K DOUBLE, Z DOUBLE);
 CREATE TABLE HASLIQUIDDATA (TEXTID INT PRIMARY KEY, RHO DOUBLE);

@@ -1,4 +1,4 @@
--- Web user store (user profiles, projects, and each web user's own gases and liquids), created
+-- Web user store (user profiles, projects, and the gases and liquids of each web user), created
 -- empty from this text when the file is missing. For SQLite behind the Jet.Sqlite provider
 -- (Yes/No as YESNO holding -1/0, integers as INT). TEXTLIST says which user owns a text id.
 CREATE TABLE UserProfiles (ID TEXT PRIMARY KEY, Login TEXT COLLATE NOCASE NOT NULL UNIQUE, PasswordHash TEXT, ProfileData BLOB, DefaultUILanguage INT);
