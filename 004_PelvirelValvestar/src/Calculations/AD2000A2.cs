@@ -670,7 +670,7 @@ namespace Pelvirel.Valvestar.Calculations {
                     #region Default
                     default: {
                             // Geltungsbereich nach Musterzulassungen
-                            if (Profile.CurrentProfile.Options.Mode == ModeOption.Valve) {
+                            if (Profile.CurrentProfile.Options.Mode == Mode.Standard) {
                                 // Maximale Werte werden nur für TÜV-Berechnung überprüft
 
                                 if (valve.IsPMINTUEVNull() || valve.IsPMAXTUEVNull() || valve.IsTMINTUEVNull() || valve.IsTMAXTUEVNull()) {

@@ -1249,7 +1249,7 @@ namespace Pelvirel.Valvestar.Calculations
                         continue;
                 }
 
-                if (Profile.CurrentProfile.Options.Mode == EngineeringMode.Advanced)
+                if (Profile.CurrentProfile.Options.Mode == Mode.Standard)
                 {
                     if (valve.IsPMAXASMENull() || valve.IsPMINASMENull())
                     {

@@ -1,7 +1,6 @@
 using System;
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Units;
-using Pelvirel.Valvestar.Core.Units.Derived;
 
 namespace Pelvirel.Valvestar.Calculations
 {

@@ -6,7 +6,6 @@ using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.DAL.CapacityTables;
 using Pelvirel.Valvestar.Core.DAL.Mediums;
 using Pelvirel.Valvestar.Core.Mediums;
-using Pelvirel.Valvestar.Core.Options;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Sizings.ASMEVIII;

@@ -2,7 +2,6 @@ using System;
 using Pelvirel.Valvestar.Core.Mediums;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Units;
-using Pelvirel.Valvestar.Core.Units.Derived;
 
 namespace Pelvirel.Valvestar.Calculations
 {

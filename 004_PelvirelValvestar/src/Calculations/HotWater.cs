@@ -6,7 +6,6 @@ using Pelvirel.Valvestar.Core.Mediums;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Units;
-using Pelvirel.Valvestar.Core.Units.Derived;
 
 namespace Pelvirel.Valvestar.Calculations
 {

@@ -398,7 +398,7 @@ namespace Pelvirel.Valvestar.Calculations
 
                 // In this mode, a valve needs all four approved pressure and temperature limits.
                 // Set pressure is compared in gauge bar and temperature in °C.
-                if (Pelvirel.Valvestar.Core.Profiles.Profile.CurrentProfile.Options.Mode == Pelvirel.Valvestar.Core.Profiles.VSOptions.ApplicationModes.Tueve)
+                if (Pelvirel.Valvestar.Core.Profiles.Profile.CurrentProfile.Options.Mode == Pelvirel.Valvestar.Core.Mode.Standard)
                 {
                     if (valveRow.IsPMINTUEVNull() || valveRow.IsPMAXTUEVNull() || valveRow.IsTMINTUEVNull() || valveRow.IsTMAXTUEVNull())
                     {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Pelvirel.Valvestar.Calculations.Base;
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.DAL.Valves;
 using Pelvirel.Valvestar.Core.Profiles;
@@ -99,7 +98,7 @@ namespace Pelvirel.Valvestar.Calculations
 
                 // Strict mode removes valves with missing or exceeded TÜV pressure and temperature
                 // limits. Other modes keep them.
-                if (Profile.CurrentProfile.Options.Mode == OperationMode.Strict)
+                if (Profile.CurrentProfile.Options.Mode == Mode.Standard)
                 {
                     if (_row.IsPMINTUEVNull() || _row.IsPMAXTUEVNull() || _row.IsTMINTUEVNull() || _row.IsTMAXTUEVNull())
                     {

@@ -3,7 +3,7 @@ using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Projects;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Valves;
-using Pelvirel.Valvestar.Core.Valves.Components;
+using static Pelvirel.Valvestar.Core.Valves.Components;
 using System;
 using System.IO;
 using System.Windows.Forms;

@@ -1,6 +1,5 @@
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using Pelvirel.Valvestar.Core.Documents;
 using Pelvirel.Valvestar.Core.Projects;
 using Pelvirel.Valvestar.Core.Valves;
 

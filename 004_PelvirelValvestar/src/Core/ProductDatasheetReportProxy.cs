@@ -11,13 +11,11 @@ using Pelvirel.Valvestar.Core.DAL.Valves;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Projects;
 using Pelvirel.Valvestar.Core.Reports.Utils;
-using Pelvirel.Valvestar.Core.Settings;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Sizings.History;
-using Pelvirel.Valvestar.Core.Sizings.Models.Area;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Valves;
-using Pelvirel.Valvestar.Core.Valves.Components;
+using static Pelvirel.Valvestar.Core.Valves.Components;
 using Pelvirel.Valvestar.Core.Valves.Connections;
 
 namespace Pelvirel.Valvestar.Core

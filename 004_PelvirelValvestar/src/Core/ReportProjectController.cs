@@ -12,7 +12,7 @@ using Pelvirel.Valvestar.Core.Projects;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Valves;
-using Pelvirel.Valvestar.Core.Valves.Components;
+using static Pelvirel.Valvestar.Core.Valves.Components;
 using Pelvirel.Valvestar.Core.Valves.Connections;
 
 namespace Pelvirel.Valvestar.Core

@@ -12,7 +12,7 @@ using Pelvirel.Valvestar.Core.DAL.Drawings;
 using Pelvirel.Valvestar.Core.FireCase;
 using Pelvirel.Valvestar.Core.Mediums;
 using Pelvirel.Valvestar.Core.Pipes;
-using Pelvirel.Valvestar.Core.Pipes.OutletLine;
+using static Pelvirel.Valvestar.Core.Pipes.OutletLine;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Projects;
 using Pelvirel.Valvestar.Core.Reports;
@@ -23,7 +23,7 @@ using Pelvirel.Valvestar.Core.Sizings.History;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.Core.Valves.Connections;
-using Pelvirel.Valvestar.Core.Valves.Components;
+using static Pelvirel.Valvestar.Core.Valves.Components;
 
 namespace Pelvirel.Valvestar.Core
 {

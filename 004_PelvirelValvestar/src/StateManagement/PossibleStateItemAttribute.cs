@@ -15,7 +15,7 @@ namespace Pelvirel.Valvestar.StateManagement
 		/// <summary>
 		/// Initializes a new instance of <see cref="PossibleStateItemAttribute"/>.
 		/// </summary>
-		public PossibleStateItemAttribute(Type stateItemType, bool allowMultiple)
+		public PossibleStateItemAttribute(Type stateItemType, bool allowMultiple = false)
 		{
 			StateItemType = stateItemType;
 			AllowMultiple = allowMultiple;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Pelvirel.Valvestar.Core.Resources;
 using System.Data.Common;
 using Pelvirel.Valvestar.Core.Valves;
 

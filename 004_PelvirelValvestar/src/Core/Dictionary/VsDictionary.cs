@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Pelvirel.Valvestar.Database;
-using Pelvirel.Valvestar.MediumLibrary;
 
 namespace Pelvirel.Valvestar.Core.Dictionary
 {

@@ -1,11 +1,7 @@
 using Pelvirel.Valvestar.Calculations;
 using Pelvirel.Valvestar.Core.Common;
-using Pelvirel.Valvestar.Core.DAL.GasProperties;
-using Pelvirel.Valvestar.Core.DAL.Media;
-using Pelvirel.Valvestar.Core.DAL.SuperheatedSteams;
 using Pelvirel.Valvestar.Core.DAL.Steams;
 using Pelvirel.Valvestar.Core.Sizings.AD2000A2;
-using Pelvirel.Valvestar.Core.Sizings.AD2000A2.Helpers;
 using Pelvirel.Valvestar.Core.Sizings.ISO4126;
 using Pelvirel.Valvestar.Core.Units;
 using System;

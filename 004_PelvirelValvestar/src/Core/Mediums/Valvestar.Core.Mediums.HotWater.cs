@@ -5,7 +5,6 @@ using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Units;
-using Pelvirel.Valvestar.MediumLibrary;
 using Pelvirel.Valvestar.StateManagement;
 
 

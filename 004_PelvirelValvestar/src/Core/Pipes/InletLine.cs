@@ -1,7 +1,5 @@
 using System;
-using Pelvirel.Valvestar.Core.Components;
 using Pelvirel.Valvestar.Core.Units;
-using Pelvirel.Valvestar.Core.Specialized;
 using Pelvirel.Valvestar.Core.Properties;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Mediums;
@@ -9,9 +7,6 @@ using Pelvirel.Valvestar.StateManagement;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.Rules;
 using Pelvirel.Valvestar.Calculations;
-using Pelvirel.Valvestar.Core.Mathematics;
-using Pelvirel.Valvestar.Core.Interfaces;
-using Pelvirel.Valvestar.Core.Exceptions;
 
 namespace Pelvirel.Valvestar.Core.Pipes
 {

@@ -5,7 +5,6 @@ using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Mediums;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Sizings.API520;
-using Pelvirel.Valvestar.Core.Sizings.API521;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Rules;
 using Pelvirel.Valvestar.StateManagement;

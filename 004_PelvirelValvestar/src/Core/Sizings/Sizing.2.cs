@@ -1,7 +1,6 @@
 using System;
 using System.Resources;
 using System.Xml.Serialization;
-using Pelvirel.Valvestar.Core.Global;
 using Pelvirel.Valvestar.Core.Mediums;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Sizings.History;

@@ -23,7 +23,6 @@ using Pelvirel.Valvestar.Core.Sizings.VdTUV100;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Utility;
 using Pelvirel.Valvestar.Core.Valves;
-using Pelvirel.Valvestar.Resources.Language;
 using Pelvirel.Valvestar.Rules;
 using Pelvirel.Valvestar.StateManagement;
 

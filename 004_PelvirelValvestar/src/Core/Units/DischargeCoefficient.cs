@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.Globalization;
-using Pelvirel.Valvestar.Core.Resources;
 
 namespace Pelvirel.Valvestar.Core.Units
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Pelvirel.Valvestar.Core.Resources;
 
 namespace Pelvirel.Valvestar.Core.Units
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Pelvirel.Valvestar.Core.Resources;
 using System.Xml.Schema;
 
 namespace Pelvirel.Valvestar.Core.Units

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Xml;
 using System.Xml.Serialization;
-using Pelvirel.Valvestar.Core.Resources;
 using Pelvirel.Valvestar.Core.Utility;
 
 namespace Pelvirel.Valvestar.Core.Units

@@ -3,7 +3,6 @@ using Pelvirel.Valvestar.Core.Sizings.API520;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Sizings;
 using System.Xml.Serialization;
-using Pelvirel.Valvestar.Core.DAL.API520.API520DataSetTableAdapters;
 using Pelvirel.Valvestar.Core.DAL.API520;
 
 namespace Pelvirel.Valvestar.Core.Valves

@@ -1,5 +1,4 @@
 using System;
-using Pelvirel.Valvestar.Core.Helpers;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Units;
 using System.Xml.Serialization;
@@ -535,7 +534,7 @@ namespace Pelvirel.Valvestar.Core.Valves
                                                _ALPHA_DG_Original, PA0_P0, PA0_P0_MAX, PA0_P0_F, PA0_P0_E, PA0_P0_D, PA0_P0_C, PA0_P0_B, PA0_P0_A);
 
       // Change coeffs by lift data
-      if (ParentValve.Lift.LiftSource != LiftDataSource.ConstantValues)
+      if (ParentValve.Lift.LiftSource != LiftSource.Standard)
       {
         // x is the lift relative to D0. For example, a 2 mm lift with D0 of 20 gives x = 0.1, so
         // the factor is A·0.01 + B·0.1 + C.
@@ -578,7 +577,7 @@ namespace Pelvirel.Valvestar.Core.Valves
 
           // Constant lift keeps the catalogue liquid value. Otherwise the lift polynomial replaces
           // it outright.
-          if (ParentValve.Lift.LiftSource != LiftDataSource.ConstantValues)
+          if (ParentValve.Lift.LiftSource != LiftSource.Standard)
           {
             double x = ParentValve.Lift.LiftValue["mm"] / ParentValve.D0;
             result = (x * x) * _HD0L_A + x * _HD0L_B + _HD0L_C;
@@ -588,7 +587,7 @@ namespace Pelvirel.Valvestar.Core.Valves
         {
           result = CalculateAlphaGas(relievingPressure, backPressure,
                                      _ALPHA_DG_Original, PA0_P0, PA0_P0_MAX, PA0_P0_F, PA0_P0_E, PA0_P0_D, PA0_P0_C, PA0_P0_B, PA0_P0_A);
-          if (ParentValve.Lift.LiftSource != LiftDataSource.ConstantValues)
+          if (ParentValve.Lift.LiftSource != LiftSource.Standard)
           {
             double x = ParentValve.Lift.LiftValue["mm"] / ParentValve.D0;
             double value = (x * x) * _HD0GS_A + x * _HD0GS_B + _HD0GS_C;

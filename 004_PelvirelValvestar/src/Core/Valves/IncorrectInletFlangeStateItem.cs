@@ -26,7 +26,7 @@ namespace Pelvirel.Valvestar.Core.Valves
 			{
 				// The mode is read on every get, so the severity follows the current profile, not
 				// the mode at creation.
-				if(Profile.CurrentProfile.Options.Mode == ApplicationMode.Normal)
+				if(Profile.CurrentProfile.Options.Mode == Mode.Standard)
 					return StateCriticality.Error;
 				else
 					return StateCriticality.Warning;

@@ -26,7 +26,7 @@ namespace Pelvirel.Valvestar.Core.Valves
 			{
 				// The mode is read on every get, so the severity follows the current profile
 				// rather than the mode when this item was created.
-				if(Profile.CurrentProfile.Options.Mode == ApplicationMode.Normal)
+				if(Profile.CurrentProfile.Options.Mode == Mode.Standard)
 					return StateCriticality.Error;
 				else
 					return StateCriticality.Warning;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using xlsgen = Interop.xlsgen;
+using xlsgen;
 using rx = System.Text.RegularExpressions;
 using System.Text.RegularExpressions;
 namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using xlsgen = Interop.xlsgen;
+using xlsgen;
 
 namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
 {

@@ -13,7 +13,7 @@ using Pelvirel.Valvestar.Core.Reports.Utils;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Utility;
 using Pelvirel.Valvestar.Core.Valves;
-using Pelvirel.Valvestar.Core.Valves.Components;
+using static Pelvirel.Valvestar.Core.Valves.Components;
 using xlsgen;
 
 namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
@@ -189,8 +189,10 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
         /// <returns>
         /// Xls engine instance.
         /// </returns>
-        [DllImport("xlsgen.dll")]
-        private static extern IXlsEngine Start();
+        private static IXlsEngine Start()
+        {
+            return new xlsgen.XlsEngine();
+        }
 
         #region Handlers methods
 

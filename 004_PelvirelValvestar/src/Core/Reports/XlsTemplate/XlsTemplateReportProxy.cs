@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 
+using Pelvirel.Valvestar.Calculations;
 using Pelvirel.Valvestar.Core.Collections;
 using Pelvirel.Valvestar.Core.Pipes;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Sizings.API520;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.Core.Valves.Connections;
-using Pelvirel.Valvestar.Core.Valves.Components;
+using static Pelvirel.Valvestar.Core.Valves.Components;
 using Pelvirel.Valvestar.Core.Units;
 
 namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
 using Pelvirel.Valvestar.Calculations;
 using Pelvirel.Valvestar.Core.Mediums;
-using Pelvirel.Valvestar.Core.Standards;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Rules;
 using Pelvirel.Valvestar.StateManagement;

@@ -5,6 +5,7 @@ using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Valves;
 
 namespace Pelvirel.Valvestar.Core.Sizings.API520 {
+    using API520 = Pelvirel.Valvestar.Calculations.API520;
     /// <summary>
     /// Result of an initial sizing: required discharge area, diameter and orifice for the parent
     /// sizing's medium, plus certified and maximum flows and capacity exceed when an API520 valve

@@ -1,7 +1,5 @@
 using System;
 using Pelvirel.Valvestar.Calculations;
-using Pelvirel.Valvestar.Resources;
-using Pelvirel.Valvestar.Resources.Sizings;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.Core.Mediums;
@@ -9,6 +7,9 @@ using Pelvirel.Valvestar.Core.Mediums;
 namespace Pelvirel.Valvestar.Core.Sizings.ASMEVIII
 {
     using ASMEVIII = Pelvirel.Valvestar.Calculations.ASMEVIII;
+    using API520 = Pelvirel.Valvestar.Calculations.API520;
+    using AD2000A2 = Pelvirel.Valvestar.Calculations.AD2000A2;
+    using ISO4126 = Pelvirel.Valvestar.Calculations.ISO4126;
 
     /// <summary>
     /// This holds the ASME VIII results for either a single valve, when ParentValve is set, or a

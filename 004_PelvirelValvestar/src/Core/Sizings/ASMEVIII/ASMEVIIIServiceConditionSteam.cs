@@ -4,6 +4,7 @@ using System;
 
 namespace Pelvirel.Valvestar.Core.Sizings.ASMEVIII
 {
+	using Rules = Pelvirel.Valvestar.Rules;
 	/// <summary>
 	/// The base class for steam based ASME VIII Service Conditions 
 	/// </summary>

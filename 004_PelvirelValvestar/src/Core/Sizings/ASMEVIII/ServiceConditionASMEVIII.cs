@@ -5,6 +5,7 @@ using CalculationASMEVIII = Pelvirel.Valvestar.Calculations.ASMEVIII;
 
 namespace Pelvirel.Valvestar.Core.Sizings.ASMEVIII
 {
+	using Rules = Pelvirel.Valvestar.Rules;
 	/// <summary>
 	/// The base class for ASME VIII Service Conditions
 	/// </summary>

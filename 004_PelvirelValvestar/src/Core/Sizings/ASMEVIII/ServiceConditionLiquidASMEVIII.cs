@@ -5,6 +5,7 @@ using CalculationASMEVIII = Pelvirel.Valvestar.Calculations.ASMEVIII;
 
 namespace Pelvirel.Valvestar.Core.Sizings.ASMEVIII
 {
+	using Rules = Pelvirel.Valvestar.Rules;
 	/// <summary>
 	/// Die ASME VIII Betriebsbedingungen für Flüssigkeiten
 	/// </summary>

@@ -1,6 +1,5 @@
 using System;
 using Pelvirel.Valvestar.Core.Mediums;
-using Pelvirel.Valvestar.Core.Sizings.Compress;
 using Pelvirel.Valvestar.Core.Units;
 
 namespace Pelvirel.Valvestar.Core.Sizings.Gost

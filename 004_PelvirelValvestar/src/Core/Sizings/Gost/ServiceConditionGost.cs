@@ -83,7 +83,7 @@ namespace Pelvirel.Valvestar.Core.Sizings.Gost
 				return;
 
 			RequiredVolumeFlow.SetValueWithoutEvent(
-				AD2000A2.CalculateVolumeFlow(ParentSizing, RequiredMassFlow)[RequiredVolumeFlow.SelectedUnit],
+				Calculations.AD2000A2.CalculateVolumeFlow(ParentSizing, RequiredMassFlow)[RequiredVolumeFlow.SelectedUnit],
 				RequiredVolumeFlow.SelectedUnit);
 
 			RequiredVolumeFlow.Update();

@@ -12,6 +12,8 @@ using Pelvirel.Valvestar.Core.Units;
 namespace Pelvirel.Valvestar.Core.Sizings.ISO4126
 {
     using ISO4126 = Pelvirel.Valvestar.Calculations.ISO4126;
+    using API520 = Pelvirel.Valvestar.Calculations.API520;
+    using AD2000A2 = Pelvirel.Valvestar.Calculations.AD2000A2;
 
     /// <summary>
     /// Represents the calculation results for a sizing in accordance with the ISO 4126 standard.

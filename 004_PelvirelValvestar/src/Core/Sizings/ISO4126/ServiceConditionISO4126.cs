@@ -10,6 +10,7 @@ using Pelvirel.Valvestar.StateManagement;
 
 namespace Pelvirel.Valvestar.Core.Sizings.ISO4126
 {
+    using Rules = Pelvirel.Valvestar.Rules;
     [PossibleStateItem(typeof(IncorrectVariableBackPressureStateItem), false)]
     [Serializable()]
     [System.Xml.Serialization.XmlInclude(typeof(ServiceConditionGasISO4126))]

@@ -6,6 +6,7 @@ using Pelvirel.Valvestar.Core.Units;
 
 namespace Pelvirel.Valvestar.Core.Sizings.VdTUV100
 {
+    using Rules = Pelvirel.Valvestar.Rules;
     /// <summary>
     /// Класс для хранения условий предохранительного клапана, взависимости от типа среды. 
     /// </summary>

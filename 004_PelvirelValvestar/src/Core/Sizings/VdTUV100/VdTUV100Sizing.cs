@@ -60,7 +60,7 @@ namespace Pelvirel.Valvestar.Core.Sizings.VdTUV100
             base.OnUpdateState();
 
             // The medium warning is shown in normal mode only.
-            if (Profile.CurrentProfile.Options.Mode == VSMode.NormalMode)
+            if (Profile.CurrentProfile.Options.Mode == Mode.Standard)
                 AddStateItem(new Mediums.WarningVdTUV100MediumStateItem(this));
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Pelvirel.Valvestar.Core.DAL.Connections;
-using Pelvirel.Valvestar.Core.DAL.Connections.TPDataSetTableAdapters;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Sizings;
 

@@ -3,13 +3,9 @@ using System.Text;
 
 using Pelvirel.Valvestar;
 using Pelvirel.Valvestar.Core;
-using Pelvirel.Valvestar.Core.Writer;
 using Pelvirel.Valvestar.Core.Projects;
-using Pelvirel.Valvestar.Core.Exceptions;
 using Pelvirel.Valvestar.Web.Core;
 using Pelvirel.Valvestar.Web.Core.Collections;
-using Pelvirel.Valvestar.Web.Core.PostProcessing;
-using Pelvirel.Valvestar.Web.Core.Dbfs;
 using Pelvirel.Valvestar.Web.Core.Profiles;
 
 
