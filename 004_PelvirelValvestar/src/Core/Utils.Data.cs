@@ -20,8 +20,8 @@ namespace Pelvirel.Valvestar.Core
 	{
 		public const int DatabaseVersionRequired = 1;
 
-		private const string ApplicationScriptResource = "Pelvirel.Valvestar.Database.application.sql";
-		private const string UserScriptResource = "Pelvirel.Valvestar.Database.user.sql";
+		private const string ApplicationScriptResource = "Pelvirel.Valvestar.Database.application";
+		private const string UserScriptResource = "Pelvirel.Valvestar.Database.user";
 
 		private static readonly object DatabaseFileLock = new object();
 
@@ -47,27 +47,24 @@ namespace Pelvirel.Valvestar.Core
 		{
 			string path = Path.IsPathRooted(file) ? file : Path.Combine(UserDataFolder, file);
 			string connectionString = "Data Source=" + path;
-			EnsureDatabase(path, connectionString, scriptResource);
+			EnsureDatabase(path, scriptResource);
 			return connectionString;
 		}
 
 		/// <summary>
-		/// The program makes a missing database file from its SQL: the script runs in one
-		/// transaction on a new file, and a failed run leaves no file behind.
+		/// The program makes a missing database file from its SQL: the schema script (name.sql)
+		/// and then its rows (name-data.sql, when shipped) run in one transaction on a new file,
+		/// and a failed run leaves no file behind.
 		/// </summary>
-		private static void EnsureDatabase(string path, string connectionString, string scriptResource)
+		private static void EnsureDatabase(string path, string scriptResource)
 		{
 			if (File.Exists(path)) return;
 			lock (DatabaseFileLock)
 			{
 				if (File.Exists(path)) return;
-				string script;
-				using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(scriptResource))
-				{
-					if (stream == null) throw new FileNotFoundException(scriptResource);
-					using (StreamReader reader = new StreamReader(stream))
-						script = reader.ReadToEnd();
-				}
+				string script = ReadScript(scriptResource + ".sql");
+				if (script == null) throw new FileNotFoundException(scriptResource + ".sql");
+				script += Environment.NewLine + ReadScript(scriptResource + "-data.sql");
 				string temporaryPath = path + ".new";
 				if (File.Exists(temporaryPath)) File.Delete(temporaryPath);
 				try
@@ -92,6 +89,16 @@ namespace Pelvirel.Valvestar.Core
 				{
 					if (File.Exists(temporaryPath)) File.Delete(temporaryPath);
 				}
+			}
+		}
+
+		private static string ReadScript(string resourceName)
+		{
+			using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName))
+			{
+				if (stream == null) return null;
+				using (StreamReader reader = new StreamReader(stream))
+					return reader.ReadToEnd();
 			}
 		}
 

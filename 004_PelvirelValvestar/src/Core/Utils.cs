@@ -32,7 +32,7 @@ namespace Pelvirel.Valvestar.Core
 
 		public static readonly MediumType SteamMediumType = MediumType.SaturatedSteam | MediumType.SuperheatedSteam | MediumType.WettedSteam;
 
-		public static bool IsZero(double value)
+		public static bool IsZero(this double value)
 		{
 			return Math.Abs(value) < Epsilon;
 		}

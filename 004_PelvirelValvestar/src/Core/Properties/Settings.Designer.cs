@@ -25,5 +25,86 @@ namespace Pelvirel.Valvestar.Core.Properties {
                 this["SortMode"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Valvestar.db")]
+        public string ApplicationDatabaseFile {
+            get {
+                return ((string)(this["ApplicationDatabaseFile"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("ValvestarUser.db")]
+        public string UserDatabaseFile {
+            get {
+                return ((string)(this["UserDatabaseFile"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Drawings")]
+        public string DrawingsFolder {
+            get {
+                return ((string)(this["DrawingsFolder"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("localhost")]
+        public string SmtpServerAddress {
+            get {
+                return ((string)(this["SmtpServerAddress"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("feedback@localhost")]
+        public string FeedbackRobotEmail {
+            get {
+                return ((string)(this["FeedbackRobotEmail"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("infoletter@localhost")]
+        public string InfoletterRobotEmail {
+            get {
+                return ((string)(this["InfoletterRobotEmail"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/valvestar/manual.pdf")]
+        public string UserManualUrl {
+            get {
+                return ((string)(this["UserManualUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/valvestar/handbook.pdf")]
+        public string EngineerHandbookUrl {
+            get {
+                return ((string)(this["EngineerHandbookUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/valvestar/exception-report")]
+        public string ExceptionReportUrl {
+            get {
+                return ((string)(this["ExceptionReportUrl"]));
+            }
+        }
     }
 }

@@ -2288,7 +2288,7 @@ namespace Pelvirel.Valvestar.Core.DAL.Connections {
 			bool isCSWelded = false;
 			// The pool constructor starts the first job. Every job uses its own command and
 			// connection, so the six counts run in parallel.
-			Utilities.SimpleBackWorkerPool threadPool = new Utilities.SimpleBackWorkerPool(
+			SimpleBackWorkerPool threadPool = new SimpleBackWorkerPool(
 				delegate() {
 					using (System.Data.Common.DbCommand command = Utils.CreateApplicationCommand(
 						string.Format("SELECT COUNT(1) AS [CNT] FROM [{0}] AS [io] INNER JOIN FLANGES AS [f] ON (([io].[DN]=[f].[DN])AND([io].[PN]=[f].[PN])) WHERE [io].[{1}]=@MATERIAL",
@@ -2404,7 +2404,7 @@ namespace Pelvirel.Valvestar.Core.DAL.Connections {
 			bool isCSWelded = false;
 			// Six parallel count queries are run against the outlet tables, the first started by
 			// the constructor.
-			Utilities.SimpleBackWorkerPool threadPool = new Utilities.SimpleBackWorkerPool(
+			SimpleBackWorkerPool threadPool = new SimpleBackWorkerPool(
 				delegate() {
 					using (System.Data.Common.DbCommand command = Utils.CreateApplicationCommand(
 						string.Format("SELECT COUNT(1) AS [CNT] FROM [{0}] AS [io] INNER JOIN FLANGES AS [f] ON (([io].[DN]=[f].[DN])AND([io].[PN]=[f].[PN])) WHERE [io].[{1}]=@MATERIAL",

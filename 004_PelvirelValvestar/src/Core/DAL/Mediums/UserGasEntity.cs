@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.Common;
 using Pelvirel.Valvestar.Core.Dictionary;
 using Pelvirel.Valvestar.Web.Core.Profiles;
-using ConfigurationUtil = Pelvirel.ValveStar.ConfigurationUtil;
+using ConfigurationUtil = Pelvirel.Valvestar.Core.DAL.ConfigurationUtil;
 
 namespace Pelvirel.Valvestar.Core.DAL.Mediums
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Data.Common;
-using ConfigurationUtil = Pelvirel.ValveStar.ConfigurationUtil;
+using ConfigurationUtil = Pelvirel.Valvestar.Core.DAL.ConfigurationUtil;
 
 namespace Pelvirel.Valvestar.Core.DAL.Nameplates {
 	#region Nameplates
@@ -50,7 +50,7 @@ namespace Pelvirel.Valvestar.Core.DAL.Nameplates {
             if (nameplateType == NameplateType.ASMEnameplate)
                 if (ASMEnameplate) return true;
 
-            if (nameplateType == NameplateType.DINnameplate)
+            if (nameplateType == NameplateType.DINCEnameplate)
                 if (DINnameplate) return true;
 
             if (nameplateType == NameplateType.Worldnameplate)
