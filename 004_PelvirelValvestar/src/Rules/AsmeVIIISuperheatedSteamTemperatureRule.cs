@@ -42,7 +42,7 @@ namespace Pelvirel.Valvestar.Rules
 			DorriliaUnits.Temperature maxHighTemperature;
 			// Under ISO4126 the upper limit is the steam constant, not 1200 °F. The message still
 			// shows 1200 °F.
-			if(_sizing.Configuration.KTableSource == valvestar.KTableSource.ISO4126)
+			if(_sizing.Configuration.KTableSource == KTable.ISO4126)
 				maxHighTemperature = Core.Mediums.Steam.ISO4126SuperheatedSteamMaxTemperature;
 			else
 				maxHighTemperature=(DorriliaUnits.Temperature)base.Range.HighLimit;

@@ -1,4 +1,5 @@
 using System;
+using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Units;
 
 namespace Pelvirel.Valvestar.Rules

@@ -1112,7 +1112,7 @@ namespace Pelvirel.Valvestar.Core.Pipes
             }
 
             this._builtupBackpress = new PressureA(Double.NaN, unitsInfo.PressureA.Unit);
-            this._builtupBackpress.SetReadOnly(true);
+            ((IPEControl)this._builtupBackpress).SetReadOnly(true);
 
             this._builtupRatio = Double.NaN;
             this._builtupRatioDisplayed = new Percentage(Double.NaN, unitsInfo.Percentage.Unit);
@@ -1194,7 +1194,7 @@ namespace Pelvirel.Valvestar.Core.Pipes
             }
 
             this._builtupBackpress = new PressureA(Double.NaN, unitsInfo.PressureA.Unit);
-            this._builtupBackpress.SetReadOnly(true);
+            ((IPEControl)this._builtupBackpress).SetReadOnly(true);
             
             this._builtupRatio = Double.NaN;
             this._builtupRatioDisplayed = new Percentage(Double.NaN, unitsInfo.Percentage.Unit);
@@ -1624,7 +1624,7 @@ namespace Pelvirel.Valvestar.Core.Pipes
             this.UpdateValve();
             if (this._valve != null)
             {
-                if (this._valve.Lift.LiftSource != ValveGenData.DS_NA)
+                if (this._valve.Lift.LiftSource != LiftSource.None)
                 {
                     lift_mm = (double)this._valve.Lift.LiftValue["mm"];
                 }
@@ -1875,13 +1875,13 @@ namespace Pelvirel.Valvestar.Core.Pipes
             {
                 if (!Double.IsNaN(calcBackpress))
                 {
-                    this._builtupBackpress.SetValue(calcBackpress, "bar");
+                    ((IPEControl)this._builtupBackpress).SetValue(calcBackpress, "bar");
                 }
                 else if (!this._builtupBackpress.IsNaN)
                 {
                     // An empty result clears a previously shown value. SetEmpty is skipped when
                     // the value is already empty.
-                    this._builtupBackpress.SetEmpty();
+                    ((IPEControl)this._builtupBackpress).SetEmpty();
                 }
             }
 
@@ -2312,14 +2312,14 @@ namespace Pelvirel.Valvestar.Core.Pipes
                     zetaStraight = Math.Round(zetaStraight, 3);
                 }
 
-                this._lambdaDisplayed[i].SetValue(lambda, "free");
-                this._zetasCompleteDisplayed[i].SetValue(zetaComplete, "free");
-                this._zetasFittingsDisplayed[i].SetValue(zetaFittings, "free");
-                this._zetasStraightDisplayed[i].SetValue(zetaStraight, "free");
+                ((IPEControl)this._lambdaDisplayed[i]).SetValue(lambda, "free");
+                ((IPEControl)this._zetasCompleteDisplayed[i]).SetValue(zetaComplete, "free");
+                ((IPEControl)this._zetasFittingsDisplayed[i]).SetValue(zetaFittings, "free");
+                ((IPEControl)this._zetasStraightDisplayed[i]).SetValue(zetaStraight, "free");
             }
 
-            this._builtupRatioDisplayed.SetValue(this._builtupRatio, "percent");
-            this._zetaTotalDisplayed.SetValue(this._zetaTotal, "free");
+            ((IPEControl)this._builtupRatioDisplayed).SetValue(this._builtupRatio, "percent");
+            ((IPEControl)this._zetaTotalDisplayed).SetValue(this._zetaTotal, "free");
         }
 
         #endregion

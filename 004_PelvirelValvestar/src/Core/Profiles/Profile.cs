@@ -446,7 +446,7 @@ namespace Pelvirel.Valvestar.Core.Profiles
          // the standard table.
          p.Configuration.KTableSource = (typeof (ISO4126Sizing) == Type.GetType(p.Options.SizingInfo))
                                            ? KTable.ISO4126
-                                           : KTable.Standard;
+                                           : KTable.IAPWS_IF97;
          p.Configuration.IsKTableSourcePredefined = true;
       }
 

@@ -1114,7 +1114,7 @@ namespace Pelvirel.Valvestar.Core.Sizings
                             {
                                 double SBMIN = valve.SBMIN["free"];
                                 double SBMAX = valve.SBMAX["free"];
-                                ExtraComponentsCollection collection = valve.Components;
+                                Components collection = valve.Components;
                                 if (collection != null && collection.HasSteelBellows)
                                 {
                                     hasSteel = true;

@@ -8,5 +8,9 @@ namespace Pelvirel.Valvestar.Core.Valves
         Standard = 0,
         Calculated,
         Manual,
+        /// <summary>
+        /// No lift source; never assigned by the program, callers test against it.
+        /// </summary>
+        None = -1,
     }
 }

@@ -2028,7 +2028,7 @@ namespace Pelvirel.Valvestar.Core.Valves
 				return;
 			}
 			IncorrectTemperatureRangeStateItem item = new IncorrectTemperatureRangeStateItem(this);
-			TemperatureUnit currentUnit = t.SelectedUnit;
+			string currentUnit = t.SelectedUnit;
 			string format = this.ParentSizing.UnitsInfo.Temperature.Format;
 			string resultStr = t[currentUnit].ToString(format) + t.LocalizedSelectedUnit;
 			item.Message = resultStr + " " + Utils.GetResourceString("TemperatureAboveError");
