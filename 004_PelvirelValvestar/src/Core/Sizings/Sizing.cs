@@ -23,7 +23,6 @@ using Pelvirel.Valvestar.Core.Sizings.VdTUV100;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Utility;
 using Pelvirel.Valvestar.Core.Valves;
-using Pelvirel.Valvestar.Resources.Language;
 using Pelvirel.Valvestar.Rules;
 using Pelvirel.Valvestar.StateManagement;
 
@@ -1115,7 +1114,7 @@ namespace Pelvirel.Valvestar.Core.Sizings
                             {
                                 double SBMIN = valve.SBMIN["free"];
                                 double SBMAX = valve.SBMAX["free"];
-                                ExtraComponentsCollection collection = valve.Components;
+                                Components collection = valve.Components;
                                 if (collection != null && collection.HasSteelBellows)
                                 {
                                     hasSteel = true;
