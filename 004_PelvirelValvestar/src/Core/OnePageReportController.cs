@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
+using Pelvirel.Valvestar.Core.Valves;
 using static Pelvirel.Valvestar.Core.Valves.Components;
 using System.IO;
 using System.Drawing.Printing;

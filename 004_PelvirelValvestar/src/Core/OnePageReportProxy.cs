@@ -872,7 +872,7 @@ namespace Pelvirel.Valvestar.Core
                 // Every connection property returns an empty string unless the connection exists
                 // and is of the matching class. This lets the report bind all of them without
                 // checking types first.
-                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as ValveConnection) is FlangedConnection == false)
+                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as Connection) is FlangedConnection == false)
                     return "";
 
                 return (CurrentValve.InletConnection as FlangedConnection).Code.Text;
@@ -883,7 +883,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as ValveConnection) is FlangedConnection == false)
+                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as Connection) is FlangedConnection == false)
                     return "";
 
                 return (CurrentValve.InletConnection as FlangedConnection).DN.Display;
@@ -894,7 +894,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as ValveConnection) is FlangedConnection == false)
+                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as Connection) is FlangedConnection == false)
                     return "";
 
                 return (CurrentValve.InletConnection as FlangedConnection).PN.Value;
@@ -905,7 +905,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as ValveConnection) is FlangedConnection == false)
+                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as Connection) is FlangedConnection == false)
                     return "";
 
                 return (CurrentValve.InletConnection as FlangedConnection).Facing;
@@ -916,7 +916,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as ValveConnection) is FlangedConnection == false)
+                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as Connection) is FlangedConnection == false)
                     return "";
 
                 return (CurrentValve.OutletConnection as FlangedConnection).Code.Text;
@@ -927,7 +927,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as ValveConnection) is FlangedConnection == false)
+                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as Connection) is FlangedConnection == false)
                     return "";
 
                 return (CurrentValve.OutletConnection as FlangedConnection).DN.Display;
@@ -938,7 +938,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as ValveConnection) is FlangedConnection == false)
+                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as Connection) is FlangedConnection == false)
                     return "";
 
                 return (CurrentValve.OutletConnection as FlangedConnection).PN.Value;
@@ -949,7 +949,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as ValveConnection) is FlangedConnection == false)
+                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as Connection) is FlangedConnection == false)
                     return "";
 
                 return (CurrentValve.OutletConnection as FlangedConnection).Facing;
@@ -960,7 +960,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as ValveConnection) is CleanServiceConnection == false)
+                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as Connection) is CleanServiceConnection == false)
                     return "";
 
                 return (CurrentValve.InletConnection as CleanServiceConnection).PipeStandard.Text;
@@ -971,7 +971,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as ValveConnection) is CleanServiceConnection == false)
+                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as Connection) is CleanServiceConnection == false)
                     return "";
 
                 return (CurrentValve.InletConnection as CleanServiceConnection).DN.Display;
@@ -982,7 +982,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as ValveConnection) is CleanServiceConnection == false)
+                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as Connection) is CleanServiceConnection == false)
                     return "";
 
                 return (CurrentValve.InletConnection as CleanServiceConnection).Code;
@@ -993,7 +993,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as ValveConnection) is CleanServiceConnection == false)
+                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as Connection) is CleanServiceConnection == false)
                     return "";
 
                 return (CurrentValve.InletConnection as CleanServiceConnection).PN.Value;
@@ -1004,7 +1004,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as ValveConnection) is CleanServiceConnection == false)
+                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as Connection) is CleanServiceConnection == false)
                     return "";
 
                 return (CurrentValve.InletConnection as CleanServiceConnection).Designation;
@@ -1015,7 +1015,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as ValveConnection) is CleanServiceConnection == false)
+                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as Connection) is CleanServiceConnection == false)
                     return "";
 
                 return (CurrentValve.InletConnection as CleanServiceConnection).Information;
@@ -1026,7 +1026,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as ValveConnection) is CleanServiceConnection == false)
+                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as Connection) is CleanServiceConnection == false)
                     return "";
 
                 return (CurrentValve.OutletConnection as CleanServiceConnection).PipeStandard.Text;
@@ -1037,7 +1037,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as ValveConnection) is CleanServiceConnection == false)
+                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as Connection) is CleanServiceConnection == false)
                     return "";
 
                 return (CurrentValve.OutletConnection as CleanServiceConnection).DN.Display;
@@ -1048,7 +1048,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as ValveConnection) is CleanServiceConnection == false)
+                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as Connection) is CleanServiceConnection == false)
                     return "";
 
                 return (CurrentValve.OutletConnection as CleanServiceConnection).Code;
@@ -1059,7 +1059,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as ValveConnection) is CleanServiceConnection == false)
+                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as Connection) is CleanServiceConnection == false)
                     return "";
 
                 return (CurrentValve.OutletConnection as CleanServiceConnection).PN.Value;
@@ -1070,7 +1070,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as ValveConnection) is CleanServiceConnection == false)
+                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as Connection) is CleanServiceConnection == false)
                     return "";
 
                 return (CurrentValve.OutletConnection as CleanServiceConnection).Designation;
@@ -1081,7 +1081,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as ValveConnection) is CleanServiceConnection == false)
+                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as Connection) is CleanServiceConnection == false)
                     return "";
 
                 return (CurrentValve.OutletConnection as CleanServiceConnection).Information;
@@ -1092,7 +1092,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as ValveConnection) is ThreadedConnection == false)
+                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as Connection) is ThreadedConnection == false)
                     return "";
 
                 return (CurrentValve.InletConnection as ThreadedConnection).ThreadStandard.Standard;
@@ -1103,7 +1103,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as ValveConnection) is ThreadedConnection == false)
+                if (CurrentValve.InletConnection == null || (CurrentValve.InletConnection as Connection) is ThreadedConnection == false)
                     return "";
 
                 return (CurrentValve.InletConnection as ThreadedConnection).DN.Display;
@@ -1114,7 +1114,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as ValveConnection) is ThreadedConnection == false)
+                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as Connection) is ThreadedConnection == false)
                     return "";
 
                 return (CurrentValve.OutletConnection as ThreadedConnection).ThreadStandard.Standard;
@@ -1125,7 +1125,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as ValveConnection) is ThreadedConnection == false)
+                if (CurrentValve.OutletConnection == null || (CurrentValve.OutletConnection as Connection) is ThreadedConnection == false)
                     return "";
 
                 return (CurrentValve.OutletConnection as ThreadedConnection).DN.Display;

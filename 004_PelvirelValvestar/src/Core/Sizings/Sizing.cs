@@ -1661,6 +1661,23 @@ namespace Pelvirel.Valvestar.Core.Sizings
             return ret;
         }
 
+        /// <summary>
+        /// Copy as Copy makes it, but without recalculating it; the reports work on the results as
+        /// they are.
+        /// </summary>
+        public Sizing CopyWithoutRecalculation()
+        {
+            Sizing ret = base.Copy() as Sizing;
+            if (ret != null)
+            {
+                foreach (var valve in ret.Valves)
+                {
+                    valve.Components.UpdateParentValve(valve);
+                }
+            }
+            return ret;
+        }
+
         #region IComparable Members
 
         public int CompareTo(Sizing other)

@@ -15,7 +15,7 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
         private readonly Project _project;
         private readonly int _lcid;
         private readonly string _xlsTemplateFilePath;
-        private readonly string _xlsResultFilePath;
+        private string _xlsResultFilePath;
         private readonly UnitsInfo _selectedUnitsInfo;
         private readonly string _unitsInfoDesignation;
         private readonly bool _isResetUnits;
@@ -55,6 +55,7 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
         public string XlsResultFilePath
         {
             get { return _xlsResultFilePath; }
+            set { _xlsResultFilePath = value; }
         }
 
         public UnitsInfo SelectedUnitsInfo

@@ -15,6 +15,8 @@ using Pelvirel.Valvestar.Core.Units;
 
 namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
 {
+    using Utils = Pelvirel.Valvestar.Core.Utils;
+
     /// <summary>
     /// Flattens the project, profile, sizing and one valve into properties for a spreadsheet report
     /// template. Most values are preformatted strings with separate unit properties. A missing or
@@ -965,7 +967,7 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
                 // case other than D9 takes the D22 figure, and otherwise the D23 figure is used.
                 // The order matters, because more than one process data check could otherwise
                 // apply.
-                if (ProcessData_D21 != null && (ServiceConditionTwoPhaseFlow.Case & (API520.Case.CaseD1 | API520.Case.CaseD2)) != 0)
+                if (ProcessData_D21 != null && (ServiceConditionTwoPhaseFlow.Case & (Sizings.API520.Case.CaseD1 | Sizings.API520.Case.CaseD2)) != 0)
                 {
                     // The D21 value is blank unless its section is None or SectionD212. So a D1 or
                     // D2 case in another section prints nothing here, even when D22 or D23 data
@@ -974,7 +976,7 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
                 }
                 else
                 {
-                    if (ProcessData_D22 != null && ServiceConditionTwoPhaseFlow.Case != API520.Case.CaseD9)
+                    if (ProcessData_D22 != null && ServiceConditionTwoPhaseFlow.Case != Sizings.API520.Case.CaseD9)
                     {
                         return ProcessDataD22hvls;
                     }
@@ -999,13 +1001,13 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
                 // from the same process data. A non-null ProcessData_D21 or ProcessData_D22
                 // implies the two-phase service condition exists, so Case is only read when it is
                 // present.
-                if (ProcessData_D21 != null && (ServiceConditionTwoPhaseFlow.Case & (API520.Case.CaseD1 | API520.Case.CaseD2)) != 0)
+                if (ProcessData_D21 != null && (ServiceConditionTwoPhaseFlow.Case & (Sizings.API520.Case.CaseD1 | Sizings.API520.Case.CaseD2)) != 0)
                 {
                     return ProcessDataD21hvl0Unit;
                 }
                 else
                 {
-                    if (ProcessData_D22 != null && ServiceConditionTwoPhaseFlow.Case != API520.Case.CaseD9)
+                    if (ProcessData_D22 != null && ServiceConditionTwoPhaseFlow.Case != Sizings.API520.Case.CaseD9)
                     {
                         return ProcessDataD22hvlsUnit;
                     }
@@ -2510,7 +2512,7 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
                 NozzleDesign nd = Pelvirel.Valvestar.Core.DAL.Valves.Valves.GetNozzleDesign(CurrentValve.ArticleNumber);
                 // Any known nozzle design prints the same "present" resource text. Unknown prints
                 // an empty string.
-                if (nd == NozzleDesign.Unknown)
+                if (nd == NozzleDesign.NozzleAbsent)
                 {
                     return "";
                 }
@@ -3823,7 +3825,7 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
             {
                 // D21 data is shown for Section None as well as SectionD212. D22 and D23 each need
                 // their own exact section.
-                return ProcessData_D21 != null && (ServiceConditionTwoPhaseFlow.Section == API520.Section.None || ServiceConditionTwoPhaseFlow.Section == API520.Section.SectionD212);
+                return ProcessData_D21 != null && (ServiceConditionTwoPhaseFlow.Section == Sizings.API520.Section.SectionNONE || ServiceConditionTwoPhaseFlow.Section == Sizings.API520.Section.SectionD212);
             }
         }
 
@@ -3997,7 +3999,7 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
         {
             get
             {
-                return ProcessData_D22 != null && ServiceConditionTwoPhaseFlow.Section == API520.Section.SectionD22;
+                return ProcessData_D22 != null && ServiceConditionTwoPhaseFlow.Section == Sizings.API520.Section.SectionD22;
             }
         }
 
@@ -4126,7 +4128,7 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
         {
             get
             {
-                return ProcessData_D23 != null && ServiceConditionTwoPhaseFlow.Section == API520.Section.SectionD23;
+                return ProcessData_D23 != null && ServiceConditionTwoPhaseFlow.Section == Sizings.API520.Section.SectionD23;
             }
         }
 
@@ -5843,7 +5845,7 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
             {
                 // The first selected accessory with either code supplies the text. Unselected
                 // accessories are ignored.
-                foreach (var item in this.CurrentValve.Components.Accessories)
+                foreach (Accessory item in this.CurrentValve.Components.Accessories)
                 {
                     if (item.Selected == true)
                     {
@@ -5896,7 +5898,7 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
             {
                 // The first selected accessory with either code supplies the text. If none
                 // matches, the result is an empty string.
-                foreach (var item in this.CurrentValve.Components.Accessories)
+                foreach (Accessory item in this.CurrentValve.Components.Accessories)
                 {
                     if (item.Selected == true)
                     {

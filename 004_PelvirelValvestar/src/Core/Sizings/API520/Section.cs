@@ -8,6 +8,10 @@ namespace Pelvirel.Valvestar.Core.Sizings.API520
 		SectionD211,
 		SectionD212,
 		SectionD22,
-		SectionD23
+		SectionD23,
+		/// <summary>
+		/// No section chosen; the program never assigns it.
+		/// </summary>
+		SectionNONE = -1
 	}
 }
