@@ -66,15 +66,18 @@ namespace Pelvirel.Valvestar.Core
 		}
 
 		/// <summary>
-		/// An image embedded in this assembly; null when there is none of that name.
+		/// An image (bitmap or metafile) embedded in this assembly; null when there is none of
+		/// that name. The image keeps its own copy of the data, as GDI+ reads it while drawing.
 		/// </summary>
 		public static Image GetImageFromResources(string manifestResourceName)
 		{
 			Stream stream = typeof(Utils).Assembly.GetManifestResourceStream(manifestResourceName);
 			if (stream == null) return null;
+			MemoryStream copy = new MemoryStream();
 			using (stream)
-			using (Image image = Image.FromStream(stream))
-				return manifestResourceName.EndsWith(".emf", StringComparison.OrdinalIgnoreCase) ? (Image)image.Clone() : new Bitmap(image);
+				stream.CopyTo(copy);
+			copy.Position = 0;
+			return Image.FromStream(copy);
 		}
 
 		public static Bitmap GetBitmapFromManifestResource(string resourceName)
