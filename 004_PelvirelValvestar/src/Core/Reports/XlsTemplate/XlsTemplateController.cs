@@ -1003,14 +1003,16 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
                     }
                     finally
                     {
-                        Marshal.FinalReleaseComObject(workbook);
+                        if(Marshal.IsComObject(workbook))
+                            Marshal.FinalReleaseComObject(workbook);
                         workbook = null;
                     }
                 }
 
                 if(xlsEngine != null)
                 {
-                    Marshal.FinalReleaseComObject(xlsEngine);
+                    if(Marshal.IsComObject(xlsEngine))
+                        Marshal.FinalReleaseComObject(xlsEngine);
                     xlsEngine = null;
                 }
 
