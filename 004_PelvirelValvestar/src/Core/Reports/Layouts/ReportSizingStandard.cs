@@ -26,7 +26,7 @@ namespace Pelvirel.Valvestar.Core
             header.Tag = null;
             ReportLayout.AddRows(header, null, new string[,] {
                 { "Project", "ProjectName", null },
-                { "Sizing", "Sizing_FullName", null },
+                { "Sizing", "Sizing_Name", null },
                 { "Tag No.", "SizingTag_No", null },
                 { "Created", "SizingDateOfCreation", null },
                 { "Valvestar version", "ApplicationVersion", null } });
