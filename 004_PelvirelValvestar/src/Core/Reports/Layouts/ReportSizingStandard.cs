@@ -91,6 +91,7 @@ namespace Pelvirel.Valvestar.Core
                 { "Pressure loss based on p - paf", "InletPipePressureLossPercentage", "InletPipePressureLossPercentageUnit" } });
             inletPipe.BeforePrint += delegate(object sender, PrintEventArgs e) { e.Cancel = Proxy.InletPipeLine == null; };
             Bands.Add(inletPipe);
+            Bands.Add(List("InletPipeComponents", "Inlet pipe components", "InletPipeComponents", "Name", "Quantity", "ZetaTotal"));
 
             DetailBand outletPipe = ReportLayout.Section<DetailBand>("OutletPipe", "Outlet pipe");
             ReportLayout.AddRows(outletPipe, null, new string[,] {
@@ -101,6 +102,7 @@ namespace Pelvirel.Valvestar.Core
                 { "Built-up back pressure ratio", "OutletPipeBuiltupRatio", "OutletPipeBuiltupRatioUnit" } });
             outletPipe.BeforePrint += delegate(object sender, PrintEventArgs e) { e.Cancel = Proxy.CurrentPipe == null; };
             Bands.Add(outletPipe);
+            Bands.Add(List("OutletPipeComponents", "Outlet pipe components", "OutletPipeComponents", "Name", "DN", "Quantity", "ZetaTotal"));
 
             DetailBand calculation = ReportLayout.Section<DetailBand>("_SizingCalculationResult", "Sizing calculation");
             ReportLayout.AddRows(calculation, null, new string[,] {
@@ -113,19 +115,22 @@ namespace Pelvirel.Valvestar.Core
 
             Bands.Add(CreateValvesSection());
 
-            DetailReportBand messages = ReportLayout.Section<DetailReportBand>("Messages", "Messages");
-            messages.DataMember = "Messages";
-            DetailBand message = new DetailBand();
-            ReportLayout.AddLine(message, null, "Message");
-            messages.Bands.Add(message);
-            Bands.Add(messages);
+            Bands.Add(List("Messages", "Messages", "Messages", "Message"));
+            Bands.Add(List("Comments", "Comments", "Comments", "Comment"));
+        }
 
-            DetailReportBand comments = ReportLayout.Section<DetailReportBand>("Comments", "Comments");
-            comments.DataMember = "Comments";
-            DetailBand comment = new DetailBand();
-            ReportLayout.AddLine(comment, null, "Comment");
-            comments.Bands.Add(comment);
-            Bands.Add(comments);
+        /// <summary>
+        /// A list, one line per item of the member: an array property of the proxy, or for a valve the
+        /// relation from DataTableValves to its rows.
+        /// </summary>
+        private static DetailReportBand List(string name, string title, string member, params string[] columns)
+        {
+            DetailReportBand list = ReportLayout.Section<DetailReportBand>(name, title);
+            list.DataMember = member;
+            DetailBand row = new DetailBand();
+            ReportLayout.AddLine(row, null, columns);
+            list.Bands.Add(row);
+            return list;
         }
 
         private ReportProxy Proxy
@@ -205,23 +210,12 @@ namespace Pelvirel.Valvestar.Core
                 { "Cold differential test pressure", "Valve_CDTP", "Valve_CDTPUnit" } });
             valves.Bands.Add(valveCalculation);
 
-            valves.Bands.Add(ValveList("_Accessories", "Accessories", "DataTableValves_DataTableAccessories", "Code", "Text"));
-            valves.Bands.Add(ValveList("Inspections", "Inspections", "DataTableValves_DataTableInspections", "Code", "Text"));
-            valves.Bands.Add(ValveList("MaterialCertificates", "Material certificates", "DataTableValves_DataTableMaterialCertificates", "Code", "Text"));
-            valves.Bands.Add(ValveList("PartList", "Part list", "DataTableValves_DataTablePartList", "Position", "Text", "Quantity", "MaterialEU", "MaterialUS"));
-            valves.Bands.Add(ValveList("SpareParts", "Spare parts", "DataTableValves_DataTableValvesSpareParts", "PosNo", "PartNumber", "Designation", "F1Count", "F2Count", "F5Count"));
+            valves.Bands.Add(List("_Accessories", "Accessories", "DataTableValves_DataTableAccessories", "Code", "Text"));
+            valves.Bands.Add(List("Inspections", "Inspections", "DataTableValves_DataTableInspections", "Code", "Text"));
+            valves.Bands.Add(List("MaterialCertificates", "Material certificates", "DataTableValves_DataTableMaterialCertificates", "Code", "Text"));
+            valves.Bands.Add(List("PartList", "Part list", "DataTableValves_DataTablePartList", "Position", "Text", "Quantity", "MaterialEU", "MaterialUS"));
+            valves.Bands.Add(List("SpareParts", "Spare parts", "DataTableValves_DataTableValvesSpareParts", "PosNo", "PartNumber", "Designation", "F1Count", "F2Count", "F5Count"));
             return valves;
-        }
-
-        /// <summary>A list of the current valve's rows, through the relation from DataTableValves.</summary>
-        private static DetailReportBand ValveList(string name, string title, string relation, params string[] columns)
-        {
-            DetailReportBand list = ReportLayout.Section<DetailReportBand>(name, title);
-            list.DataMember = relation;
-            DetailBand row = new DetailBand();
-            ReportLayout.AddLine(row, null, columns);
-            list.Bands.Add(row);
-            return list;
         }
     }
 }
