@@ -5,13 +5,14 @@ using DevExpress.XtraReports.UI;
 namespace Pelvirel.Valvestar.Core
 {
     /// <summary>
-    /// Standard sizing report for two-phase flow (API 520 Annex C): the process data of the
-    /// section that applies (D.2.1, D.2.2 or D.2.3) follows the medium.
+    /// Standard sizing report for two-phase flow (API 520 Annex C): a two-phase sizing has no
+    /// medium of its own; the process data of the section that applies (D.2.1, D.2.2 or D.2.3)
+    /// takes the medium's place.
     /// </summary>
     public class ReportTwoPhaseStandard : ReportSizingStandard
     {
         public ReportTwoPhaseStandard()
-            : base("Sizing report - two-phase flow", CreateMediumSection(), CreateProcessDataSection("_ProcessData21", "Process data (D.2.1)"),
+            : base("Sizing report - two-phase flow", CreateProcessDataSection("_ProcessData21", "Process data (D.2.1)"),
                    CreateProcessDataSection("_ProcessData22", "Process data (D.2.2)"), CreateProcessDataSection("_ProcessData23", "Process data (D.2.3)"))
         {
             ((Band)FindControl("_ProcessData21", false)).BeforePrint += delegate(object sender, PrintEventArgs e) { e.Cancel = !Proxy.ProcessDataD21Visible; };
@@ -22,15 +23,6 @@ namespace Pelvirel.Valvestar.Core
         private ReportProxy Proxy
         {
             get { return (ReportProxy)((BindingSource)DataSource).Current; }
-        }
-
-        private static Band CreateMediumSection()
-        {
-            DetailBand medium = ReportLayout.Section<DetailBand>("_SizingMedium", "Medium");
-            ReportLayout.AddRows(medium, null, new string[,] {
-                { "Designation", "Medium_Name", null },
-                { "Formula", "Medium_Formula", null } });
-            return medium;
         }
 
         private static Band CreateProcessDataSection(string name, string title)
