@@ -83,7 +83,7 @@ namespace Valvestar.Tests
             // The profile names the shipped template with a Windows path (Templates\MasterTemplate.xls),
             // which Mono finds only under MONO_IOMAP=all; the test names the same file directly
             // (in the output folder, not in xunit's shadow copy).
-            string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Templates", "MasterTemplate.xls");
+            string template = Path.Combine(Path.GetDirectoryName(typeof(ReportTests).Assembly.Location), "Templates", "MasterTemplate.xls");
             string result = Path.Combine(Path.GetTempPath(), "valvestar-template-" + Guid.NewGuid().ToString("N") + ".xls");
             XlsTemplateReportParameters parameters = new XlsTemplateReportParameters(new[] { sizing.Valves[0] }, sizing.ParentProject, (int)Language.English,
                 template, result, Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2], "AD2000A2", false);
