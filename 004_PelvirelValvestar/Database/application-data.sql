@@ -1,7 +1,7 @@
 -- Rows of the application database (see application.sql). Public figures where they exist:
 -- API 526 orifice areas, EN 1092-1 and ASME B16.5 flange dimensions and ratings (simplified to
 -- linear bands), gas and liquid properties at about 20 C, ISO 4126-7 steam values from IAPWS-IF97.
--- English (2057) and German (1031) texts.
+-- English (2057) and German (1031) texts; the other languages the program offers take the English ones (at the end).
 INSERT INTO CATEGORY (CATEGORY, DESIGNATION) VALUES
 (1, 'Valve types'),
 (2, 'Lifting devices'),
@@ -1529,17 +1529,17 @@ INSERT INTO SpareParts (ArticleNo, PartNumber, PosNo, TextID, [Count], OptionCod
 ('5264.4528', 'P5264.4528-SE', 3, 12102, 1, 'J89', '0'),
 ('5264.4528', 'P5264.4528-05', 5, 12005, 1, NULL, '0');
 INSERT INTO DRAWING (ID, [PATH], NAME, DESIGNATION) VALUES
-(1, 'drawings/441', '441.png', 'Type 441 Full lift safety valve'),
-(2, 'drawings/459', '459.png', 'Type 459 Compact performance safety valve'),
-(3, 'drawings/481', '481.png', 'Type 481 Clean service safety valve'),
-(4, 'drawings/526', '526.png', 'Type 526 API safety valve'),
-(11, 'drawings/441', '441_sec.png', 'Sectional drawing Type 441 Full lift safety valve'),
-(12, 'drawings/459', '459_sec.png', 'Sectional drawing Type 459 Compact performance safety valve'),
-(13, 'drawings/481', '481_sec.png', 'Sectional drawing Type 481 Clean service safety valve'),
-(14, 'drawings/526', '526_sec.png', 'Sectional drawing Type 526 API safety valve'),
-(21, 'drawings/focus', 'J13.png', 'Lift indicator'),
-(22, 'drawings/focus', 'J93.png', 'Test gag'),
-(23, 'drawings/focus', 'J70.png', 'Balanced bellows');
+(1, '441', '441.png', 'Type 441 Full lift safety valve'),
+(2, '459', '459.png', 'Type 459 Compact performance safety valve'),
+(3, '481', '481.png', 'Type 481 Clean service safety valve'),
+(4, '526', '526.png', 'Type 526 API safety valve'),
+(11, '441', '441_sec.png', 'Sectional drawing Type 441 Full lift safety valve'),
+(12, '459', '459_sec.png', 'Sectional drawing Type 459 Compact performance safety valve'),
+(13, '481', '481_sec.png', 'Sectional drawing Type 481 Clean service safety valve'),
+(14, '526', '526_sec.png', 'Sectional drawing Type 526 API safety valve'),
+(21, 'focus', 'J13.png', 'Lift indicator'),
+(22, 'focus', 'J93.png', 'Test gag'),
+(23, 'focus', 'J70.png', 'Balanced bellows');
 INSERT INTO HASDRAWING (MATERIAL, DRA_ID, ORD_ID, ISFLINLET, ISSCRINLET, ISCLINLET, ISWELINLET, ISFLOUTLET, ISCLOUTLET, ISSCROUTLET, ISWELOUTLET) VALUES
 ('4411.4501', 1, '0', -1, 0, 0, 0, -1, 0, 0, 0),
 ('4411.4502', 1, '0', -1, 0, 0, 0, -1, 0, 0, 0),
@@ -2892,3 +2892,17 @@ INSERT INTO Designations (StandardID, ID, LanguageID, Symbol, Designation)
 	SELECT s.StandardID, t.ID, t.LanguageID, t.Symbol, t.Designation
 	FROM (SELECT 20007 AS StandardID UNION ALL SELECT 20005 UNION ALL SELECT 20006 UNION ALL SELECT 20009 UNION ALL SELECT 20022 UNION ALL SELECT 20023 UNION ALL SELECT 20024) AS s, DesignationTexts AS t;
 DROP TABLE DesignationTexts;
+-- The other languages the program offers (LangDict) have no texts of their own: they show the
+-- English texts and designations.
+INSERT INTO TEXTCONTENT (TEXTID, LANGID, [TEXT], CATEGORY)
+	SELECT t.TEXTID, l.LANGID, t.[TEXT], t.CATEGORY
+	FROM TEXTCONTENT AS t, (SELECT 1036 AS LANGID UNION ALL SELECT 1030 UNION ALL SELECT 1038 UNION ALL SELECT 1040 UNION ALL SELECT 1043
+		UNION ALL SELECT 1044 UNION ALL SELECT 1045 UNION ALL SELECT 1049 UNION ALL SELECT 1050 UNION ALL SELECT 1053
+		UNION ALL SELECT 1055 UNION ALL SELECT 1060 UNION ALL SELECT 2070 UNION ALL SELECT 3082 UNION ALL SELECT 2052) AS l
+	WHERE t.LANGID = 2057;
+INSERT INTO Designations (StandardID, ID, LanguageID, Symbol, Designation)
+	SELECT d.StandardID, d.ID, l.LANGID, d.Symbol, d.Designation
+	FROM Designations AS d, (SELECT 1036 AS LANGID UNION ALL SELECT 1030 UNION ALL SELECT 1038 UNION ALL SELECT 1040 UNION ALL SELECT 1043
+		UNION ALL SELECT 1044 UNION ALL SELECT 1045 UNION ALL SELECT 1049 UNION ALL SELECT 1050 UNION ALL SELECT 1053
+		UNION ALL SELECT 1055 UNION ALL SELECT 1060 UNION ALL SELECT 2070 UNION ALL SELECT 3082 UNION ALL SELECT 2052) AS l
+	WHERE d.LanguageID = 2057;

@@ -1,4 +1,9 @@
 using Pelvirel.Valvestar.Calculations;
+using Pelvirel.Valvestar.Core;
+using Gas = Pelvirel.Valvestar.Core.Mediums.Gas;
+using Pelvirel.Valvestar.Core.Profiles;
+using Pelvirel.Valvestar.Core.Sizings;
+using Pelvirel.Valvestar.Core.Sizings.API520;
 using Pelvirel.Valvestar.Core.Units;
 using Xunit;
 
@@ -24,6 +29,22 @@ namespace Valvestar.Tests
                                         new Temperature(560, TemperatureUnit.R), 1.4, 1, 28.97);
 
             Assert.Equal(1.2665, area[AreaUnit.in2], 4);
+        }
+
+        [Fact]
+        public void Api520GasSizingStandardVolumeFlowAtApiConditions()
+        {
+            // API sizings take volume-flow standard 6, 60 F (288.706 K) and 14.696 psia (101325 Pa):
+            // V = W R T Z / (p M) = 1000 x 8314.3 x 288.706 / (101325 x 28.96) = 818.02 m3/h
+            Sizing sizing = Sizing.Create(typeof(API520Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.API520);
+            sizing.TagNo = "PSV-520";
+            Gas gas = (Gas)sizing.Medium;
+            gas.Molarmass1 = new MolarMass(28.96, MolarMassUnit.kg_kmol);
+            gas.k1 = new ItemWithoutUnit(1.4);
+            gas.Z1 = new ItemWithoutUnit(1);
+            sizing.ServiceCondition.RequiredMassFlow = new MassFlow(1000, MassFlowUnit.kg_h);
+
+            Assert.Equal(818.02, sizing.ServiceCondition.RequiredStandardVolumeFlow[StandardVolumeFlowUnit.m3_h], 2);
         }
 
         [Fact]

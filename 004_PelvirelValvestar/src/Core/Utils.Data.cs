@@ -22,6 +22,7 @@ namespace Pelvirel.Valvestar.Core
 
 		private const string ApplicationScriptResource = "Pelvirel.Valvestar.Database.application";
 		private const string UserScriptResource = "Pelvirel.Valvestar.Database.user";
+		private const string WebUserScriptResource = "Pelvirel.Valvestar.Database.webusers";
 
 		private static readonly object DatabaseFileLock = new object();
 
@@ -38,6 +39,17 @@ namespace Pelvirel.Valvestar.Core
 		private static string UserDatabaseConnectionString
 		{
 			get { return GetConnectionString(Settings.Default.UserDatabaseFile, UserScriptResource); }
+		}
+
+		/// <summary>
+		/// The web user store's connection string from configuration: its Data Source is taken and
+		/// made like the other two databases.
+		/// </summary>
+		internal static string GetWebUserConnectionString(string configuredConnectionString)
+		{
+			DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
+			builder.ConnectionString = configuredConnectionString;
+			return GetConnectionString((string)builder["Data Source"], WebUserScriptResource);
 		}
 
 		/// <summary>

@@ -30,7 +30,7 @@ namespace Pelvirel.Valvestar.Core.DAL
                 }
             }
 
-            public static string ConnectionString { get { return ConnStrSettings.ConnectionString; } }
+            public static string ConnectionString { get { return Utils.GetWebUserConnectionString(ConnStrSettings.ConnectionString); } }
 
             private static DbProviderFactory _providerFactory;
             private static DbProviderFactory ProviderFactory
