@@ -65,7 +65,13 @@ namespace Pelvirel.Valvestar.Core
 		HotWater = 20022,
 		VdTÜV_100_2 = 20023,
 
-		Gost=20024
+		Gost=20024,
+
+		/// <summary>
+		/// No standard: never offered as a choice, and no sizing carries it.
+		/// </summary>
+		Undefined = -1,
+		API_521 = 521
 	}
 	
 	public delegate void CalculationDelegate(SimpleThreadReport report, object result);
@@ -94,7 +100,16 @@ namespace Pelvirel.Valvestar.Core
 		SaturatedSteam = (1<<2),
 		SuperheatedSteam = (1<<3),
 		WettedSteam = (1<<4),
-		TwoPhaseFlow = (1<<5)
+		TwoPhaseFlow = (1<<5),
+		/// <summary>
+		/// Media that no sizing standard takes (GetStandards gives none for them).
+		/// </summary>
+		Other = (1<<6),
+		Air = (1<<7),
+		IAPWSIF97Water = (1<<8),
+		Vapour = (1<<9),
+		CompressedAir = (1<<10),
+		PRODUCT = (1<<11)
 	}
 	
 	[Serializable]
@@ -211,7 +226,11 @@ namespace Pelvirel.Valvestar.Core
 		/// Gost is 7 while UserDefined is 6, so rely on the values, not the order.
 		/// </summary>
 		Gost = 7,
-		UserDefined = 6
+		UserDefined = 6,
+		/// <summary>
+		/// Not offered as a choice; 8 keeps the values contiguous for UnitsInfoCollection.
+		/// </summary>
+		Undefined = 8
 	}
 	
 	public delegate System.Data.Common.DbParameter
@@ -226,6 +245,14 @@ namespace Pelvirel.Valvestar.Core
 		Tubing = 3,
 		Diaphragm = 4,
 		PistonSize1 = 5,
+		PilotExServoPilot = 6,
+		EPTP = 7,
+		PilotAccessory = 8,
+		PilotSpare = 9,
+		/// <summary>
+		/// A part-list filter that shows every part; no part carries it.
+		/// </summary>
+		All = 10,
 	}
 
 

@@ -111,6 +111,13 @@ namespace Pelvirel.Valvestar.Core.Utility
 		public static readonly IntPtr HWND_TOPMOST = new IntPtr(-1);
 
 		/// <summary>
+		/// SetWindowPos flags: keep the size, keep the position, do not activate the window
+		/// </summary>
+		public static readonly int SWP_NOSIZE = 0x0001;
+		public static readonly int SWP_NOMOVE = 0x0002;
+		public static readonly int SWP_NOACTIVATE = 0x0010;
+
+		/// <summary>
 		/// WindowStyle for popup windows
 		/// </summary>
 		public static readonly int WS_POPUP = unchecked((int) 0x80000000);

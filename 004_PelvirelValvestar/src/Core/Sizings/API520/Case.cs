@@ -9,6 +9,10 @@ namespace Pelvirel.Valvestar.Core.Sizings.API520
 	[Flags]
 	public enum Case
 	{
+		/// <summary>
+		/// No case bit: no equation is chosen.
+		/// </summary>
+		CASE_NOT_USED = 0,
 		CaseD1 = (1<<0),
 		CaseD2 = (1<<1),
 		CaseD3 = (1<<2),
