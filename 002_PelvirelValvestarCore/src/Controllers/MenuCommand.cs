@@ -2,10 +2,12 @@ using System.Windows.Forms;
 
 namespace Pelvirel.Valvestar.Core.Controllers
 {
+#if false // repeat of CommandHandler in Delegates.cs, which is the one in the build
     /// <summary>
     /// Command delegate definition
     /// </summary>
     public delegate void CommandHandler();
+#endif
 
     /// <summary>
     /// Command model

@@ -258,8 +258,8 @@ namespace Pelvirel.Valvestar.Core.Controllers
 			((MenuButtonItem)((MenuBarItem)MainMenu.Items[6]).Items[11]).Enabled = (DOMAIN.Projects.Project.CurrentProject != null);				// SpareParts
 			//7. Tools
 			((MenuButtonItem)((MenuBarItem)MainMenu.Items[7]).Items[1]).Visible = false;
-			((MenuButtonItem)((MenuBarItem)MainMenu.Items[7]).Items[2].Items[1]).Visible = (DOMAIN.Profiles.Profile.CurrentProfile.Options.Mode==DOMAIN.Mode.Administrating);	// EditDesignations
-			((MenuButtonItem)((MenuBarItem)MainMenu.Items[7]).Items[2].Items[2]).Visible = (DOMAIN.Profiles.Profile.CurrentProfile.Options.Mode==DOMAIN.Mode.Administrating);	// EditTranslations
+			((MenuButtonItem)((MenuBarItem)MainMenu.Items[7]).Items[2].Items[1]).Visible = (DOMAIN.Profiles.Profile.CurrentProfile.Options.Mode==DOMAIN.Mode.Superuser);	// EditDesignations
+			((MenuButtonItem)((MenuBarItem)MainMenu.Items[7]).Items[2].Items[2]).Visible = (DOMAIN.Profiles.Profile.CurrentProfile.Options.Mode==DOMAIN.Mode.Superuser);	// EditTranslations
 		}
 		/// <summary>
 		/// Enabled for a valve, for a sizing with at least one valve, or for a project where any
@@ -605,46 +605,46 @@ namespace Pelvirel.Valvestar.Core.Controllers
 				string strAZ = "    " + Utils.GetResourceString("MainMenu.View.Sort.ModeAZ");
 				string strZA = "    " + Utils.GetResourceString("MainMenu.View.Sort.ModeZA");
 
-				if ((Pelvirel.Valvestar.Core.Common.SortMode.SortByDesigAZ) == sortMode)
+				if ((Pelvirel.Valvestar.Core.Common.SortMode.TagAsc) == sortMode)
 				{
 					text += strAZ;
 				}
-				else if ((Pelvirel.Valvestar.Core.Common.SortMode.SortByDesigZA) == sortMode)
+				else if ((Pelvirel.Valvestar.Core.Common.SortMode.TagDesc) == sortMode)
 				{
 					text += strZA;
 				}
 				((MenuButtonItem)mi.Items[0]).Text = text;
 
 				text = Utils.GetResourceString("MainMenu.View.Sort.Standard");
-				if ((Pelvirel.Valvestar.Core.Common.SortMode.SortBySerialDesigAZ) == sortMode)
+				if ((Pelvirel.Valvestar.Core.Common.SortMode.StandardAsc) == sortMode)
 				{
 					text += strAZ;
 				}
-				else if ((Pelvirel.Valvestar.Core.Common.SortMode.SortBySerialDesigZA) == sortMode)
+				else if ((Pelvirel.Valvestar.Core.Common.SortMode.StandardDesc) == sortMode)
 				{
 					text += strZA;
 				}
 				((MenuButtonItem)mi.Items[1]).Text = text;
 
 				text = Utils.GetResourceString("MainMenu.View.Sort.FirstValve");
-				if ((Pelvirel.Valvestar.Core.Common.SortMode.SortByFirstValveDesigAZ) == sortMode)
+				if ((Pelvirel.Valvestar.Core.Common.SortMode.FirstValveAsc) == sortMode)
 				{
 					text += strAZ;
 				}
-				else if ((Pelvirel.Valvestar.Core.Common.SortMode.SortByFirstValveDesigZA) == sortMode)
+				else if ((Pelvirel.Valvestar.Core.Common.SortMode.FirstValveDesc) == sortMode)
 				{
 					text += strZA;
 				}
 				((MenuButtonItem)mi.Items[2]).Text = text;
  
-				((MenuButtonItem)mi.Items[0]).Checked = (Pelvirel.Valvestar.Core.Common.SortMode.SortByDesigAZ) == sortMode ||
-					(Pelvirel.Valvestar.Core.Common.SortMode.SortByDesigZA) == sortMode;
+				((MenuButtonItem)mi.Items[0]).Checked = (Pelvirel.Valvestar.Core.Common.SortMode.TagAsc) == sortMode ||
+					(Pelvirel.Valvestar.Core.Common.SortMode.TagDesc) == sortMode;
 
-				((MenuButtonItem)mi.Items[1]).Checked = (Pelvirel.Valvestar.Core.Common.SortMode.SortBySerialDesigAZ) == sortMode ||
-					(Pelvirel.Valvestar.Core.Common.SortMode.SortBySerialDesigZA) == sortMode;
+				((MenuButtonItem)mi.Items[1]).Checked = (Pelvirel.Valvestar.Core.Common.SortMode.StandardAsc) == sortMode ||
+					(Pelvirel.Valvestar.Core.Common.SortMode.StandardDesc) == sortMode;
 
-				((MenuButtonItem)mi.Items[2]).Checked = (Pelvirel.Valvestar.Core.Common.SortMode.SortByFirstValveDesigAZ) == sortMode ||
-					(Pelvirel.Valvestar.Core.Common.SortMode.SortByFirstValveDesigZA) == sortMode;
+				((MenuButtonItem)mi.Items[2]).Checked = (Pelvirel.Valvestar.Core.Common.SortMode.FirstValveAsc) == sortMode ||
+					(Pelvirel.Valvestar.Core.Common.SortMode.FirstValveDesc) == sortMode;
 			}
 		}
 		#endregion Public methods

@@ -554,7 +554,7 @@ namespace Pelvirel.Valvestar.Core.Controllers
 		private void OnProjectChanged(Project project)
 		{
 			if (ProjectChanged != null)
-				ProjectChanged(this, new ProjectEventArgs(project, Action.Modified));
+				ProjectChanged(this, new ProjectEventArgs(project, Action.Changed));
 		}
 
 		/// <summary>

@@ -179,7 +179,7 @@ namespace Pelvirel.Valvestar.Core.Controllers
         private void OnSizingChanged(Sizing sizing)
         {
             if (SizingChanged != null)
-                SizingChanged(this, new SizingEventArgs(sizing, Action.Modified));
+                SizingChanged(this, new SizingEventArgs(sizing, Action.Changed));
         }
 
         private void OnCurrentSizingSelectionChanged(Sizing sizing)

@@ -65,7 +65,7 @@ namespace Pelvirel.Valvestar.Core.Views
         private void Instance_ProjectChanged(Object sender, Projects.ProjectEventArgs e)
         {
             // Only modifications are passed on; other actions are ignored.
-            if (e.Action == Action.Modified)
+            if (e.Action == Action.Changed)
                 ProjectChanged(e.Project);
         }
 

@@ -19,8 +19,8 @@ namespace Pelvirel.Valvestar.Core.Views
         protected override void SelectionChanged(Projects.Project project)
         {
             _projectView.Project = project;
-            _projectView.Update(Target.View);
-            _projectView.Show(Target.View);
+            _projectView.Update(Target.ProjectForm);
+            _projectView.Show(Target.ProjectForm);
 
             // Focus goes back to the tree so keyboard navigation keeps working after the form
             // opens.

@@ -102,7 +102,7 @@ namespace Pelvirel.Valvestar.Core.Views
 
             switch (action)
             {
-                case Action.Add:
+                case Action.Added:
                     Node projectNode = CreateProjectTree(project);
 
                     TreeView.Items.Add(projectNode);
@@ -111,7 +111,7 @@ namespace Pelvirel.Valvestar.Core.Views
                     TreeView.SelectedItem = projectNode;
                     ItemSelected(project);
                     break;
-                case Action.Delete:
+                case Action.Deleted:
                     Node node = FindTreeNode(project);
 
                     if (node != null)
@@ -134,7 +134,7 @@ namespace Pelvirel.Valvestar.Core.Views
 
             switch (action)
             {
-                case Action.Add:
+                case Action.Added:
                     Node thisNode = FindTreeNode(sizing.ParentProject);
 
                     if (thisNode != null)
@@ -144,7 +144,7 @@ namespace Pelvirel.Valvestar.Core.Views
                         Sort(thisNode, sizing);
                     }
                     break;
-                case Action.Delete:
+                case Action.Deleted:
                     // Both lookups assume the parent project is still in the tree; a null project
                     // node would throw inside FindChildTreeNode.
                     Node treeNode = FindTreeNode(sizing.ParentProject);
@@ -170,7 +170,7 @@ namespace Pelvirel.Valvestar.Core.Views
 
             switch (action)
             {
-                case Action.Update:
+                case Action.Changed:
                     // The update may be raised off the UI thread, so the node is changed through
                     // Invoke on the tree's thread.
                     TreeView.Invoke(new MethodInvoker(delegate
@@ -209,7 +209,7 @@ namespace Pelvirel.Valvestar.Core.Views
 
             switch (action)
             {
-                case Action.Update:
+                case Action.Changed:
                     Node projectNode = FindTreeNode(sizing.ParentProject);
                     Node sizingNode = FindChildTreeNode(projectNode, sizing);
 

@@ -41,7 +41,7 @@ namespace Pelvirel.Valvestar.Core.Views
 
         private void Instance_SizingChanged(object sender, SizingEventArgs e)
         {
-            if (e.Action == Action.Update)
+            if (e.Action == Action.Changed)
             {
                 SizingChanged(e.Sizing);
             }
@@ -51,7 +51,7 @@ namespace Pelvirel.Valvestar.Core.Views
         {
             switch (e.Action)
             {
-                case Action.Delete:
+                case Action.Deleted:
                     // Once the last sizing is gone nothing is left to show, so the selection is
                     // cleared.
                     if (SizingController.Instance.Sizings.Count == 0)

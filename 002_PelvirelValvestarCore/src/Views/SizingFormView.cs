@@ -43,7 +43,7 @@ namespace Pelvirel.Valvestar.Core.Views
 
         protected override void SizingChanged(Sizing sizing)
         {
-            _sizingView.Update(Target.Sizing);
+            _sizingView.Update(Target.SizingForm);
         }
 
         /// <summary>
@@ -58,8 +58,8 @@ namespace Pelvirel.Valvestar.Core.Views
                 ProjectController.Instance.ProjectsTree.Focus();
 
                 _sizingView.Sizing = sender as Sizing;
-                _sizingView.Update(Target.Sizing);
-                _sizingView.Show(Target.Sizing);
+                _sizingView.Update(Target.SizingForm);
+                _sizingView.Show(Target.SizingForm);
 
                 ProjectController.Instance.ProjectsTree.Focus();
             }
@@ -68,8 +68,8 @@ namespace Pelvirel.Valvestar.Core.Views
                 ProjectController.Instance.ProjectsTree.Focus();
 
                 _valveView.Valve = sender as Valve;
-                _valveView.Update(Target.Valve);
-                _valveView.Show(Target.Valve);
+                _valveView.Update(Target.ValveForm);
+                _valveView.Show(Target.ValveForm);
 
                 ProjectController.Instance.ProjectsTree.Focus();
             }

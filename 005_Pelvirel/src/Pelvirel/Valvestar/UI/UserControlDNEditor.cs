@@ -38,7 +38,7 @@ namespace Pelvirel.Valvestar.UI
 				// the selected unit is restored, so the stored value does not depend on the unit
 				// shown.
 				_dn.Display = _dnForEdit.Display;
-				_dn.DIN[LengthUnit.MM] = _dnForEdit.DIN[LengthUnit.MM];
+				_dn.DIN[LengthUnit.mm] = _dnForEdit.DIN[LengthUnit.mm];
 				_dn.DIN.SelectedUnit = _dnForEdit.DIN.SelectedUnit;
 			}
 

@@ -5,11 +5,9 @@ using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.DAL;
 using Pelvirel.Valvestar.Core.Collections;
 using Pelvirel.Valvestar.Core.Profiles;
-using Pelvirel.Valvestar.Core.Profiles.Sizing;
 using Pelvirel.Valvestar.Core.Projects;
 using Pelvirel.Valvestar.Core.Properties;
 using Pelvirel.Valvestar.Core.Sizings;
-using Pelvirel.Valvestar.Core.Sizings.Interfaces;
 using Pelvirel.Valvestar.Core.Utility;
 
 using System.Drawing;
@@ -1442,6 +1440,12 @@ namespace Pelvirel.Valvestar.UI
         }
 
         public static void GetSymbolDesignationText(DesignationNumbers itemID,
+            Cell numberValue, Cell designationValue)
+        {
+            GetSymbolDesignationText(itemID, numberValue, designationValue, null);
+        }
+
+        public static void GetSymbolDesignationText(DesignationNumbers itemID,
             Cell numberValue, Cell designationValue, Cell symbolValue)
         {
             GetSymbolDesignationText(itemID, numberValue, designationValue, symbolValue, Sizing.CurrentSizing);
@@ -1559,7 +1563,7 @@ namespace Pelvirel.Valvestar.UI
             else if (control is SmartExplorerTaskPane)
             {
                 SmartExplorerTaskPane taskpane = control as SmartExplorerTaskPane;
-                foreach (Group group in taskpane.Items)
+                foreach (Xceed.SmartUI.Controls.ExplorerTaskPane.Group group in taskpane.Items)
                 {
                     if (group.Tag != null && group.Text != "")
                     {
@@ -2001,5 +2005,34 @@ namespace Pelvirel.Valvestar.UI
             if (folderBrowser) cell.Value = pe.folderDialog.SelectedPath;
             else cell.Value = pe.fileDialog.FileName;
         }
+
+        #region -- members of Core.Utils --
+        // Files in Pelvirel.Valvestar.UI.* bind an unqualified Utils to this class, so the Core.Utils
+        // members that they call are handed on from here.
+        public const int DatabaseVersionRequired = Core.Utils.DatabaseVersionRequired;
+        public static readonly MediumType SteamMediumType = Core.Utils.SteamMediumType;
+
+        public static string GetResourceString(string key) { return Core.Utils.GetResourceString(key); }
+        public static string GetTypeId(Type type) { return Core.Utils.GetTypeId(type); }
+        public static string GetSafeFolderPath(string folder) { return Core.Utils.GetSafeFolderPath(folder); }
+        public static string GetSafeFilePath(string fileName) { return Core.Utils.GetSafeFilePath(fileName); }
+        public static double GetValue(string text, NumberFormatInfo nfi) { return Core.Utils.GetValue(text, nfi); }
+        public static System.Xml.Serialization.XmlSerializer GetXmlSerializer(Type type) { return Core.Utils.GetXmlSerializer(type); }
+        public static string GetExceptionReport(Exception ex) { return Core.Utils.GetExceptionReport(ex); }
+        public static void SendInternalExceptionReport(string report) { Core.Utils.SendInternalExceptionReport(report); }
+        public static void StartProcess(string fileOrUrl) { Core.Utils.StartProcess(fileOrUrl); }
+        public static void InitializeResources() { Core.Utils.InitializeResources(); }
+        public static bool IsThemedEnabled() { return Core.Utils.IsThemedEnabled(); }
+        public static int GetDatabaseVersion() { return Core.Utils.GetDatabaseVersion(); }
+        public static string GetAppTitle() { return Core.Utils.GetAppTitle(); }
+        public static string GetAppVersion() { return Core.Utils.GetAppVersion(); }
+        public static string GetAppTrademark() { return Core.Utils.GetAppTrademark(); }
+        public static string SuperUserPassword { get { return Core.Utils.SuperUserPassword; } }
+        public static string SmtpServerAddress { get { return Core.Utils.SmtpServerAddress; } }
+        public static string FeedbackRobotEmail { get { return Core.Utils.FeedbackRobotEmail; } }
+        public static string InfoletterRobotEmail { get { return Core.Utils.InfoletterRobotEmail; } }
+        public static string UserManualUrl { get { return Core.Utils.UserManualUrl; } }
+        public static string EngineerHandbookUrl { get { return Core.Utils.EngineerHandbookUrl; } }
+        #endregion
     }
 }

@@ -32,6 +32,11 @@ namespace Pelvirel.Valvestar.UI.Components
 			_toolTips = new BalloonToolTip();
 		}
 
+		public void Register(XceedCell valueCell, XceedCell unitCell, PhysicalEntity entity)
+		{
+			Register(valueCell, unitCell, entity, null);
+		}
+
 		public void Register(XceedCell valueCell, XceedCell unitCell, PhysicalEntity entity, Rule rule)
 		{
 			if (_cells == null)

@@ -49,7 +49,7 @@ namespace Pelvirel.Valvestar.UI.PipeComponents
         public BendSegmentControl(OutletLine line)
         {
             // This runs before InitializeComponent creates any Xceed grid objects.
-            UI.Components.Utils.RegisterXceedComponents();
+            UI.Utils.RegisterXceedComponents();
 
             InitializeComponent();
             _line = line;            
@@ -73,8 +73,8 @@ namespace Pelvirel.Valvestar.UI.PipeComponents
             // Unlike the other texts, the roughness prompt and symbol come from the designation
             // tables. They are keyed on the line's sizing standard and the UI culture. A later
             // change of standard or culture is not picked up, because they are read only here.
-            _roughness_Prompt = Core.DAL.Designations.Designations.GetDesignationText(_line.ParentSizing.Standard, lang, Core.DAL.Designations.DesignationNumbers.kEPSILON);
-            _roughness_Label = Core.DAL.Designations.Designations.GetDesignationSymbol(_line.ParentSizing.Standard, lang, Core.DAL.Designations.DesignationNumbers.kEPSILON);
+            _roughness_Prompt = Core.DAL.Designations.Designations.GetDesignationText(_line.ParentSizing.Standard, lang, Core.DAL.Designations.DesignationNumbers.Equivalent_pipe_roughness_Outlet);
+            _roughness_Label = Core.DAL.Designations.Designations.GetDesignationSymbol(_line.ParentSizing.Standard, lang, Core.DAL.Designations.DesignationNumbers.Equivalent_pipe_roughness_Outlet);
         }
 
         /// <summary>
@@ -120,8 +120,8 @@ namespace Pelvirel.Valvestar.UI.PipeComponents
         {
             // The prompt columns are passed by their current VisibleIndex, so moving a column
             // keeps this call consistent.
-            UI.Components.Utils.ResizeGridColumns(grid, columnPrompt_Left.VisibleIndex, columnPrompt_Right.VisibleIndex);
-            UI.Components.Utils.SetActualGridHeight(grid);
+            UI.Utils.ResizeGridColumns(grid, columnPrompt_Left.VisibleIndex, columnPrompt_Right.VisibleIndex);
+            UI.Utils.SetActualGridHeight(grid);
         }
 
         /// <summary> 

@@ -293,6 +293,7 @@ namespace Pelvirel.Valvestar.UI.Pipeline
     }
   }
 
+#if false // repeat of PipeKindEnum in IPipelineView.cs, which is the one in the build
   public enum PipeKindEnum
   {
     Pipe0,
@@ -301,4 +302,5 @@ namespace Pelvirel.Valvestar.UI.Pipeline
     Pipe3,
     Pipe4
   }
+#endif
 }

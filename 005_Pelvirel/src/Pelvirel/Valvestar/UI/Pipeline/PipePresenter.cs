@@ -98,28 +98,28 @@ namespace Pelvirel.Valvestar.UI.Pipeline
         void PipelineModel_Changed(object sender, OutletLine.OutletChange changeType, int pipeId) {
 
             if (pipeId == _pipeModel.Id) {
-                if ((changeType & OutletLine.OutletChange.Diameter) != 0) {
+                if ((changeType & OutletLine.OutletChange.PipeInnerDiam) != 0) {
                     _pipeView.Diameter = _pipeModel.InnerDiameter;
                 }
 
-                if ((changeType & OutletLine.OutletChange.Length) != 0) {
+                if ((changeType & OutletLine.OutletChange.PipeLength) != 0) {
                     _pipeView.Length = _pipeModel.Length;
                 }
 
-                if ((changeType & OutletLine.OutletChange.Enabled) != 0) {
+                if ((changeType & OutletLine.OutletChange.PipeSelection) != 0) {
                     _pipeView.PipeEnabled = _pipeModel.Enabled;
                 }
 
-                if ((changeType & OutletLine.OutletChange.Parameters) != 0) {
+                if ((changeType & OutletLine.OutletChange.PipeDNList) != 0) {
                     // The DN list is rebuilt because the available sizes depend on the parameters.
                     _pipeView.DnList = _pipeModel.GetAvailableDNs();
                 }
 
-                if ((changeType & OutletLine.OutletChange.DN) != 0) {
+                if ((changeType & OutletLine.OutletChange.PipeDN) != 0) {
                     _pipeView.DnSelected = _pipeModel.DN;
                 }
 
-            } else if ((changeType & OutletLine.OutletChange.Structure) != 0) {
+            } else if ((changeType & OutletLine.OutletChange.PipeComponents) != 0) {
                 // A change of structure causes an automatic change of length
                 _pipeView.Length = _pipeModel.Length;
                 _pipeView.MaxLength = _pipeModel.MaxLength;

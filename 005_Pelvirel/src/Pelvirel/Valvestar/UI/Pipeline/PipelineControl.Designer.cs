@@ -1,7 +1,5 @@
 using Pelvirel.Valvestar.Core.Pipes;
-using Pelvirel.Valvestar.Core.RemoveMeLater;
 using Pelvirel.Valvestar.Core.Units;
-using Pelvirel.Valvestar.UI.Sizing;
 using Pelvirel.Valvestar.StateManagement;
 
 namespace Pelvirel.Valvestar.UI.Pipeline

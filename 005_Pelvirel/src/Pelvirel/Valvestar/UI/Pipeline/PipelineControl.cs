@@ -1,11 +1,9 @@
 using System.Windows.Forms;
 using Xceed.Grid;
 using Pelvirel.Valvestar.UI.Components;
-using Pelvirel.Valvestar.UI.Sizing;
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Pipes;
 using Pelvirel.Valvestar.Core.Units;
-using MagicLibrary;
 using Xceed.Grid.Editors;
 using Pelvirel.Valvestar.StateManagement;
 
@@ -205,7 +203,7 @@ namespace Pelvirel.Valvestar.UI.Pipeline
 				{
 					if (_builtupRatio == null)
 					{
-						_builtupRatio = new Percentage(value[value.SelectedUnit], PercentageUnit.PerCent);
+						_builtupRatio = new Percentage(value[value.SelectedUnit], PercentageUnit.percent);
 						unitController.Register(pipelineSummaryControl.cellBuiltupRatio_Value, null, _builtupRatio, null);
 					}
 					else
@@ -325,7 +323,7 @@ namespace Pelvirel.Valvestar.UI.Pipeline
 			
 				// Medium G shows the liquid column height. Every other medium shows the silencer
 				// pressure drop instead.
-				if (_lineModel.ParentSizing.MediumType == MediumType.G)
+				if (_lineModel.ParentSizing.MediumType == MediumType.Gas)
 				{
 					ValveSeatDistance = _lineModel.HeightOfLiquidColumn;
 				}
@@ -336,7 +334,7 @@ namespace Pelvirel.Valvestar.UI.Pipeline
 				EffTotalResistance = new ItemWithoutUnit((double)lineModel.EffTotalResistance);
 				BuiltupBackPressure = lineModel.BuiltupBackPressure;
 				// The ratio is always read and shown in PerCent, whatever unit the model holds.
-				BuiltupRatio = new Percentage(lineModel.BuiltupRatio[PercentageUnit.PerCent], PercentageUnit.PerCent);
+				BuiltupRatio = new Percentage(lineModel.BuiltupRatio[PercentageUnit.percent], PercentageUnit.percent);
 				unitController.Register(pipelineSummaryControl.cellEffTotalResistance_Value, null, EffTotalResistance, null);
 				unitController.Register(pipelineSummaryControl.cellBuiltupBackPressure_Value, pipelineSummaryControl.cellBuiltupBackPressure_Unit, BuiltupBackPressure, null);
 				unitController.Register(pipelineSummaryControl.cellBuiltupRatio_Value, null, BuiltupRatio, null);
@@ -367,7 +365,7 @@ namespace Pelvirel.Valvestar.UI.Pipeline
 
 			memoWarnings.SuspendLayout();
 			memoWarnings.Clear();
-			stateItemsDataSet = StateItemsDataSet.GenerateDataSet(LineModel, StateCriticality.Three);
+			stateItemsDataSet = StateItemsDataSet.GenerateDataSet(LineModel, StateCriticality.Warning);
 			foreach (StateItemsDataSet.StateItemsTableRow row in stateItemsDataSet.StateItemsTable.Rows)
 			{
 				memoWarnings.AppendText(row.Message + System.Environment.NewLine);
@@ -379,9 +377,9 @@ namespace Pelvirel.Valvestar.UI.Pipeline
 		{
 			// Only changes flagged DownstreamPipingParameter refresh the summary. Once created,
 			// the properties update their copies in place and do not rebind.
-			if ((changeType & OutletLine.OutletChange.DownstreamPipingParameter) != 0)
+			if ((changeType & OutletLine.OutletChange.OutletCalcData) != 0)
 			{
-				if (_lineModel.ParentSizing.MediumType == MediumType.G)
+				if (_lineModel.ParentSizing.MediumType == MediumType.Gas)
 				{
 					ValveSeatDistance = _lineModel.HeightOfLiquidColumn;
 				}
@@ -391,7 +389,7 @@ namespace Pelvirel.Valvestar.UI.Pipeline
 				}
 				EffTotalResistance = new ItemWithoutUnit((double)_lineModel.EffTotalResistance);
 				BuiltupBackPressure = _lineModel.BuiltupBackPressure;
-				BuiltupRatio = new Percentage(_lineModel.BuiltupRatio[PercentageUnit.PerCent], PercentageUnit.PerCent);
+				BuiltupRatio = new Percentage(_lineModel.BuiltupRatio[PercentageUnit.percent], PercentageUnit.percent);
 			}
 		}
 		#endregion

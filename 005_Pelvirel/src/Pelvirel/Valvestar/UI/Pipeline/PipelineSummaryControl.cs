@@ -39,7 +39,7 @@ namespace Pelvirel.Valvestar.UI.Pipeline
 		{
 			if (sizing.MediumType == MediumType.Gas)
 			{
-				Utils.GetSymbolDesignationText(DesignationNumbers.Seat,
+				Utils.GetSymbolDesignationText(DesignationNumbers.Distance_valve_seat_to_liquid_level_Outlet,
 					null, cellSeat_Prompt, cellSeat_Label, sizing);
 				rowSilencer.Visible = false;
 				// rowSeat is derived from rowSilencer, so exactly one of the two rows is visible.
@@ -48,7 +48,7 @@ namespace Pelvirel.Valvestar.UI.Pipeline
 			}
 			else
 			{
-				Utils.GetSymbolDesignationText(DesignationNumbers.Silencer,
+				Utils.GetSymbolDesignationText(DesignationNumbers.Pressure_drop_of_silencer,
 					null, cellSilencer_Prompt, cellSilencer_Label, sizing);
 				rowSilencer.Visible = true;
 				rowSeat.Visible = !rowSilencer.Visible;
@@ -56,13 +56,13 @@ namespace Pelvirel.Valvestar.UI.Pipeline
 			}
 
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.EffectiveTotalResistanceCoefficient,
+			Utils.GetSymbolDesignationText(DesignationNumbers.Coefficient_of_resistance_complete_pipe_Outlet,
 				null, cellEffTotalResistance_Prompt, cellEffTotalResistance_Label, sizing);
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.PressureAfterValveReal,
+			Utils.GetSymbolDesignationText(DesignationNumbers.Built_up_back_pressure,
 				null, cellBuiltupBackPressure_Prompt, cellBuiltupBackPressure_Label, sizing);
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.BackpressureRatio,
+			Utils.GetSymbolDesignationText(DesignationNumbers.Buitlup_backpressure_ratio,
 				null, cellBuiltupRatio_Prompt, cellBuiltupRatio_Label, sizing);
 
 

@@ -37,7 +37,7 @@ namespace Pelvirel.Valvestar.UI.Pipeline {
 
         private void SetupControls() {
 
-            Utils.GetSymbolDesignationText(DesignationNumbers.n1188_zPipe, null, cellEffPipeResistance_Prompt, cellEffPipeResistance_Label);
+            Utils.GetSymbolDesignationText(DesignationNumbers.Coefficient_of_resistance_complete_pipe_Outlet, null, cellEffPipeResistance_Prompt, cellEffPipeResistance_Label);
                       
             // Runs after the designation call, so this resource text is what the prompt cell
             // finally holds.

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Pelvirel.Valvestar.Core.Chart;
-using Pelvirel.Valvestar.Core.Chart.Legend;
+using static Pelvirel.Valvestar.Core.Chart.Legend;
 
 namespace Valvestar.UI.Components.SelectionChart {
     public class LegendView : System.Windows.Forms.UserControl {
