@@ -1982,7 +1982,7 @@ namespace Pelvirel.Valvestar.UI
             // Mark the default unit first:
             UnitsByStandard unitsByStd = GetUnitsByStandard(standards[0]);
 
-            foreach (var item in standards)
+            foreach (StandardInfo item in standards)
             {
                 if (item.Type == sizingType)
                 {
