@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Pelvirel.Valvestar.Core;
@@ -36,6 +37,8 @@ namespace Valvestar.Tests
         // The controllers are singletons; they are wired once, in the order FormMain wires them.
         static ControllersTests()
         {
+            // The tree view updates its nodes through Invoke, so the tree needs its window.
+            IntPtr handle = Tree.Handle;
             ProjectController pc = ProjectController.Instance;
             pc.ProjectsTree = Tree;
             pc.MessagesListBox = new ListView();
