@@ -13,11 +13,14 @@ using Xceed.SmartUI.Controls.TreeView;
 using Xunit;
 using CoreAction = Pelvirel.Valvestar.Core.Action;
 
+// Windows made on two test threads at once crash Mono's font lookup (fontconfig is not
+// thread-safe), so the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Valvestar.Tests
 {
     // Part 002: the controllers keep the projects and sizings, raise their events, and the
     // projects tree view shows a node per project and sizing (windows, so under Xvfb).
-    [Collection("Controllers")]
     public class ControllersTests
     {
         // Stands where FormProject / FormEditSizing / FormEditValve stand in the program.
