@@ -50,6 +50,8 @@ namespace Pelvirel.Valvestar.UI
         /// Pixel margin kept between the resized columns and the grid edge.
         /// </summary>
         private const int gridPixelsToFitWidth = 6;
+        // Metric indexes of user32 GetSystemMetrics (SM_CXVSCROLL, SM_CXEDGE); SystemInformation reads the
+        // same metrics and also works where user32 is not available (Mono).
         private const int verticalScrollWidth = 2;
         private const int control3DBorderWidth = 45;
         /// <summary>
@@ -1173,7 +1175,7 @@ namespace Pelvirel.Valvestar.UI
             // so the height covers only header, footer and fixed rows.
             if (grid.BorderStyle != System.Windows.Forms.BorderStyle.None)
             {
-                height += NativeMethods.GetSystemMetrics(control3DBorderWidth);
+                height += SystemInformation.Border3DSize.Width;
             }
 
             // A MaximumSize height of 0 means no limit. Otherwise the computed height is capped.
@@ -1198,7 +1200,7 @@ namespace Pelvirel.Valvestar.UI
         public static void ResizeGridColumns(GridControl grid, int columnIndexToResize, bool withScrollBar)
         {
             int reservedWidth = 0;
-            int scrollBarWidth = NativeMethods.GetSystemMetrics(verticalScrollWidth);
+            int scrollBarWidth = SystemInformation.VerticalScrollBarWidth;
             // A negative index is not caught here. Only an index past the last column returns
             // early.
             if (columnIndexToResize >= grid.Columns.Count)
@@ -1236,7 +1238,7 @@ namespace Pelvirel.Valvestar.UI
             // fittingWidth, the column is clamped to fittingWidth instead.
             if (grid.BorderStyle == System.Windows.Forms.BorderStyle.Fixed3D)
             {
-                int gridBorderWidth = NativeMethods.GetSystemMetrics(control3DBorderWidth);
+                int gridBorderWidth = SystemInformation.Border3DSize.Width;
                 if (fittingWidth <= grid.Columns[columnIndexToResize].Width - (gridBorderWidth + gridBorderWidth))
                 {
                     grid.Columns[columnIndexToResize].Width -= gridBorderWidth + gridBorderWidth;
