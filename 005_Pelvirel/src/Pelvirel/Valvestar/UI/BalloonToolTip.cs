@@ -16,6 +16,11 @@ namespace Pelvirel.Valvestar.UI
     {
         private System.ComponentModel.Container components = null;
         private NativeTooltipWindow m_window;
+        /// <summary>
+        /// Used instead of the native window where the Win32 tooltip class and user32 are not
+        /// available (Mono on Linux or macOS).
+        /// </summary>
+        private ToolTip m_managed;
         private Hashtable m_controls;
         private bool m_active;
         private bool m_showAlways;
@@ -27,6 +32,11 @@ namespace Pelvirel.Valvestar.UI
             m_showAlways = false;
 
             m_window = new NativeTooltipWindow();
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                m_managed = new ToolTip();
+                m_managed.IsBalloon = true;
+            }
 
             // Picks the ANSI or Unicode message IDs to match the platform character size, so the
             // TOOLINFO text is sent in the encoding the tooltip window expects.
@@ -58,6 +68,10 @@ namespace Pelvirel.Valvestar.UI
             if (m_window.Handle != IntPtr.Zero)
             {
                 m_window.DestroyHandle();
+            }
+            if (m_managed != null)
+            {
+                m_managed.Dispose();
             }
 
             base.Dispose(disposing);
@@ -121,6 +135,10 @@ namespace Pelvirel.Valvestar.UI
         ]
         public string GetToolTip(Control control)
         {
+            if (m_managed != null)
+            {
+                return m_managed.GetToolTip(control);
+            }
             string text = m_controls[control] as string;
 
             // Never returns null: a control with no tip reads as an empty string.
@@ -132,6 +150,11 @@ namespace Pelvirel.Valvestar.UI
             if (control == null)
             {
                 throw new ArgumentNullException("control");
+            }
+            if (m_managed != null)
+            {
+                m_managed.SetToolTip(control, text);
+                return;
             }
 
             bool found = m_controls.ContainsKey(control);
