@@ -5,11 +5,9 @@ using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.DAL;
 using Pelvirel.Valvestar.Core.Collections;
 using Pelvirel.Valvestar.Core.Profiles;
-using Pelvirel.Valvestar.Core.Profiles.Sizing;
 using Pelvirel.Valvestar.Core.Projects;
 using Pelvirel.Valvestar.Core.Properties;
 using Pelvirel.Valvestar.Core.Sizings;
-using Pelvirel.Valvestar.Core.Sizings.Interfaces;
 using Pelvirel.Valvestar.Core.Utility;
 
 using System.Drawing;
@@ -52,6 +50,8 @@ namespace Pelvirel.Valvestar.UI
         /// Pixel margin kept between the resized columns and the grid edge.
         /// </summary>
         private const int gridPixelsToFitWidth = 6;
+        // Metric indexes of user32 GetSystemMetrics (SM_CXVSCROLL, SM_CXEDGE); SystemInformation reads the
+        // same metrics and also works where user32 is not available (Mono).
         private const int verticalScrollWidth = 2;
         private const int control3DBorderWidth = 45;
         /// <summary>
@@ -1175,7 +1175,7 @@ namespace Pelvirel.Valvestar.UI
             // so the height covers only header, footer and fixed rows.
             if (grid.BorderStyle != System.Windows.Forms.BorderStyle.None)
             {
-                height += NativeMethods.GetSystemMetrics(control3DBorderWidth);
+                height += SystemInformation.Border3DSize.Width;
             }
 
             // A MaximumSize height of 0 means no limit. Otherwise the computed height is capped.
@@ -1200,7 +1200,7 @@ namespace Pelvirel.Valvestar.UI
         public static void ResizeGridColumns(GridControl grid, int columnIndexToResize, bool withScrollBar)
         {
             int reservedWidth = 0;
-            int scrollBarWidth = NativeMethods.GetSystemMetrics(verticalScrollWidth);
+            int scrollBarWidth = SystemInformation.VerticalScrollBarWidth;
             // A negative index is not caught here. Only an index past the last column returns
             // early.
             if (columnIndexToResize >= grid.Columns.Count)
@@ -1238,7 +1238,7 @@ namespace Pelvirel.Valvestar.UI
             // fittingWidth, the column is clamped to fittingWidth instead.
             if (grid.BorderStyle == System.Windows.Forms.BorderStyle.Fixed3D)
             {
-                int gridBorderWidth = NativeMethods.GetSystemMetrics(control3DBorderWidth);
+                int gridBorderWidth = SystemInformation.Border3DSize.Width;
                 if (fittingWidth <= grid.Columns[columnIndexToResize].Width - (gridBorderWidth + gridBorderWidth))
                 {
                     grid.Columns[columnIndexToResize].Width -= gridBorderWidth + gridBorderWidth;
@@ -1442,6 +1442,12 @@ namespace Pelvirel.Valvestar.UI
         }
 
         public static void GetSymbolDesignationText(DesignationNumbers itemID,
+            Cell numberValue, Cell designationValue)
+        {
+            GetSymbolDesignationText(itemID, numberValue, designationValue, null);
+        }
+
+        public static void GetSymbolDesignationText(DesignationNumbers itemID,
             Cell numberValue, Cell designationValue, Cell symbolValue)
         {
             GetSymbolDesignationText(itemID, numberValue, designationValue, symbolValue, Sizing.CurrentSizing);
@@ -1559,7 +1565,7 @@ namespace Pelvirel.Valvestar.UI
             else if (control is SmartExplorerTaskPane)
             {
                 SmartExplorerTaskPane taskpane = control as SmartExplorerTaskPane;
-                foreach (Group group in taskpane.Items)
+                foreach (Xceed.SmartUI.Controls.ExplorerTaskPane.Group group in taskpane.Items)
                 {
                     if (group.Tag != null && group.Text != "")
                     {
@@ -1978,7 +1984,7 @@ namespace Pelvirel.Valvestar.UI
             // Mark the default unit first:
             UnitsByStandard unitsByStd = GetUnitsByStandard(standards[0]);
 
-            foreach (var item in standards)
+            foreach (StandardInfo item in standards)
             {
                 if (item.Type == sizingType)
                 {
@@ -2001,5 +2007,34 @@ namespace Pelvirel.Valvestar.UI
             if (folderBrowser) cell.Value = pe.folderDialog.SelectedPath;
             else cell.Value = pe.fileDialog.FileName;
         }
+
+        #region -- members of Core.Utils --
+        // Files in Pelvirel.Valvestar.UI.* bind an unqualified Utils to this class, so the Core.Utils
+        // members that they call are handed on from here.
+        public const int DatabaseVersionRequired = Core.Utils.DatabaseVersionRequired;
+        public static readonly MediumType SteamMediumType = Core.Utils.SteamMediumType;
+
+        public static string GetResourceString(string key) { return Core.Utils.GetResourceString(key); }
+        public static string GetTypeId(Type type) { return Core.Utils.GetTypeId(type); }
+        public static string GetSafeFolderPath(string folder) { return Core.Utils.GetSafeFolderPath(folder); }
+        public static string GetSafeFilePath(string fileName) { return Core.Utils.GetSafeFilePath(fileName); }
+        public static double GetValue(string text, NumberFormatInfo nfi) { return Core.Utils.GetValue(text, nfi); }
+        public static System.Xml.Serialization.XmlSerializer GetXmlSerializer(Type type) { return Core.Utils.GetXmlSerializer(type); }
+        public static string GetExceptionReport(Exception ex) { return Core.Utils.GetExceptionReport(ex); }
+        public static void SendInternalExceptionReport(string report) { Core.Utils.SendInternalExceptionReport(report); }
+        public static void StartProcess(string fileOrUrl) { Core.Utils.StartProcess(fileOrUrl); }
+        public static void InitializeResources() { Core.Utils.InitializeResources(); }
+        public static bool IsThemedEnabled() { return Core.Utils.IsThemedEnabled(); }
+        public static int GetDatabaseVersion() { return Core.Utils.GetDatabaseVersion(); }
+        public static string GetAppTitle() { return Core.Utils.GetAppTitle(); }
+        public static string GetAppVersion() { return Core.Utils.GetAppVersion(); }
+        public static string GetAppTrademark() { return Core.Utils.GetAppTrademark(); }
+        public static string SuperUserPassword { get { return Core.Utils.SuperUserPassword; } }
+        public static string SmtpServerAddress { get { return Core.Utils.SmtpServerAddress; } }
+        public static string FeedbackRobotEmail { get { return Core.Utils.FeedbackRobotEmail; } }
+        public static string InfoletterRobotEmail { get { return Core.Utils.InfoletterRobotEmail; } }
+        public static string UserManualUrl { get { return Core.Utils.UserManualUrl; } }
+        public static string EngineerHandbookUrl { get { return Core.Utils.EngineerHandbookUrl; } }
+        #endregion
     }
 }
