@@ -1810,7 +1810,7 @@ namespace Pelvirel.Valvestar.UI
             bool isReadOnly;
 
             // Columns become read-only only in View mode and editable in every other mode.
-            if (Profile.CurrentProfile.Options.Mode == Mode.View)
+            if (Profile.CurrentProfile.Options.Mode == Mode.Standard)
             {
                 isReadOnly = true;
             }
@@ -1848,19 +1848,19 @@ namespace Pelvirel.Valvestar.UI
             // or any other value, leaves the column always editable.
             switch (modeToEnableEdit)
             {
-                case Mode.Edit:
-                    if (Profile.CurrentProfile.Options.Mode == Mode.View)
+                case Mode.Professional:
+                    if (Profile.CurrentProfile.Options.Mode == Mode.Standard)
                     {
                         isReadOnly = true;
                     }                    
                     break;
-                case Mode.Compare:
-                    if (Profile.CurrentProfile.Options.Mode != Mode.Compare)
+                case Mode.Superuser:
+                    if (Profile.CurrentProfile.Options.Mode != Mode.Superuser)
                     {
                         isReadOnly = true;
                     }
                     break;
-                case Mode.View:
+                case Mode.Standard:
                     break;
             }
 
