@@ -13,7 +13,6 @@ using Pelvirel.Valvestar.Core.DAL.Designations;
 using Pelvirel.Valvestar.Core.Valves.Connections;
 
 using Pelvirel.Valvestar.UI.Wizard;
-using Pelvirel.Valvestar.UI.ExtraComponents;
 using Pelvirel.Valvestar.UI.Components;
 
 

@@ -8,8 +8,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
     using System.Threading;
     using System.Windows.Forms;
     using Pelvirel.Valvestar.Core;
+    using Utils = Pelvirel.Valvestar.UI.Utils;
     using Pelvirel.Valvestar.Core.Controllers;
-    using Pelvirel.Valvestar.Core.DAL.Codes;
     using Pelvirel.Valvestar.Core.DAL.Connections;
     using Pelvirel.Valvestar.Core.DAL.Designations;
     using Pelvirel.Valvestar.Core.Valves.Connections;

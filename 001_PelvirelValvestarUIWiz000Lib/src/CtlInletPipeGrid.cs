@@ -9,6 +9,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
     using Pelvirel.Valvestar.UI.Components;
     using Xceed.Grid;
     using Pelvirel.Valvestar.Core;
+    using Utils = Pelvirel.Valvestar.UI.Utils;
     using Pelvirel.Valvestar.Core.DAL;
     using Pelvirel.Valvestar.Core.DAL.Designations;
     using Pelvirel.Valvestar.Core.Pipes;

@@ -1,6 +1,7 @@
 namespace Pelvirel.Valvestar.UI.Wiz000Lib
 {
     using Pelvirel.Valvestar.Core;
+    using Utils = Pelvirel.Valvestar.UI.Utils;
     using Pelvirel.Valvestar.Core.DAL.Designations;
     using Pelvirel.Valvestar.Core.Sizings.API520;
     using Pelvirel.Valvestar.Core.Units;
@@ -121,7 +122,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 this.rowNc.Visible = false;
                 switch (_case)
                 {
-                    case Case.Case2:
+                    case Case.CaseD2:
                         this.rowX0.Visible = true;
                         this.rowVV0.Visible = true;
                         this.rowV0.Visible = true;
@@ -131,12 +132,12 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                         this.rowK.Visible = true;
                         break;
 
-                    case Case.Case4:
+                    case Case.CaseD3:
                         this.rowV9.Visible = true;
                         this.rowV0.Visible = true;
                         break;
 
-                    case Case.Case8:
+                    case Case.CaseD4:
                         this.rowX0.Visible = true;
                         this.rowVVG0.Visible = true;
                         this.rowV0.Visible = true;
@@ -145,8 +146,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
                     // Case1, Case3 and any case not listed fall through to the same row set; Case2
                     // shows this set plus k. rowNc is never made visible by any branch.
-                    case Case.Case1:
-                    case Case.Case3:
+                    case Case.CaseD1:
+                    case Case.CaseD1 | Case.CaseD2:
                     default:
                         this.rowX0.Visible = true;
                         this.rowVV0.Visible = true;

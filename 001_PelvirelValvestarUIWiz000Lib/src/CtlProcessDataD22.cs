@@ -73,7 +73,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 					//Case-16
 					//Liquid only, steam not condensing, exiting as a two phase mixture 
 					//Water-steam appendix - 9.1.3.3 - 9.1.3.6 (Parts 1 and 2 only)
-					case Case.Case16:
+					case Case.CaseD8:
 						
 					
 						//Rhol0
@@ -112,7 +112,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 					//Case-32
 					//Vapor only, steam not condensing, exiting as a two phase mixture 
 					//Water-steam appendix - 9.1.3.20
-					case Case.Case32:
+					case Case.CaseD9:
 						
 						
 						//Rhol0

@@ -261,7 +261,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 						// Bends and straight line are built with the roughness of the current
 						// line, read without units, so changing the line's roughness needs a new
 						// selection to take effect.
-						double t = this.Line.Roughness[ ItemWithoutUnitUnit.None ];
+						double t = this.Line.Roughness[ ItemWithoutUnitUnit.free ];
 						newValue = BendOld.Create( rowBend, t );
 					}
 				}
@@ -270,7 +270,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 					PipesDataSet.StraightLineRow rowSL = _pipesDataSet.StraightLine.FindByID( selectedRow.ID );
 					if( rowSL != null )
 					{
-						double t = this.Line.Roughness[ ItemWithoutUnitUnit.None ];
+						double t = this.Line.Roughness[ ItemWithoutUnitUnit.free ];
 						// Straight line also takes the current line's length.
 						newValue = StraightLineOld.Create( rowSL, this.Line.Length, t );
 					}
@@ -399,7 +399,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 		{
 			if(gridSelectedPipeComponents.DataRows.Count > 0)
 			{
-				double value = this.Line.ResistanceOfPipeComponents[ ItemWithoutUnitUnit.None ];
+				double value = this.Line.ResistanceOfPipeComponents[ ItemWithoutUnitUnit.free ];
 				value = Double.IsInfinity( value ) || Double.IsNaN( value ) ? 0 : value;
 				labelTotalValue.Text				= value.ToString( "#,##0.###" );
 				this.labelTotal.Visible				= true;

@@ -438,7 +438,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 				Utils.GetSymbolDesignationText(DesignationNumbers.UID_QC_PIPEDIAMETER, null, cell, null, this._wizardData.Sizing);
 				// The unit shown here is the selected unit of a one-metre Length, so the header
 				// follows the user's unit choice and not the unit the data is stored in.
-				cell.Value = string.Format("{0} [{1}]", cell.Value, new Length(1.0, LengthUnit.Meter).LocalizedSelectedUnit);
+				cell.Value = string.Format("{0} [{1}]", cell.Value, new Length(1.0, LengthUnit.m).LocalizedSelectedUnit);
 				cell.VerticalAlignment = VerticalAlignment.Center;
 				cell.HorizontalAlignment = HorizontalAlignment.Center;
 			}
@@ -472,7 +472,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 			{
 				cell = this.rowAvailColumnManager.Cells[c.Index];
 				Utils.GetSymbolDesignationText(DesignationNumbers.UID_QC_LENGTH_LMAX, null, null, cell, this._wizardData.Sizing);
-				cell.Value = string.Format("{0} [{1}]", cell.Value, new Length(1.0, LengthUnit.Millimiter).LocalizedSelectedUnit);
+				cell.Value = string.Format("{0} [{1}]", cell.Value, new Length(1.0, LengthUnit.mm).LocalizedSelectedUnit);
 				cell.VerticalAlignment = VerticalAlignment.Center;
 				cell.HorizontalAlignment = HorizontalAlignment.Center;
 			}
@@ -595,11 +595,11 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 					// example 1500 mm gives 1.5 when the unit is metres. The value is set without
 					// raising an event, so the length cell does not reload the list before the
 					// diameter is written.
-					this._wizardData.Sizing.InletLine.Length.SetValueWithoutEvent(new Length(inletPipesRow.Lmax, LengthUnit.Millimiter)[this._wizardData.Sizing.InletLine.Length.SelectedUnit], this._wizardData.Sizing.InletLine.Length.SelectedUnit);
+					this._wizardData.Sizing.InletLine.Length.SetValueWithoutEvent(new Length(inletPipesRow.Lmax, LengthUnit.mm)[this._wizardData.Sizing.InletLine.Length.SelectedUnit], this._wizardData.Sizing.InletLine.Length.SelectedUnit);
 				}
 				// DIAMETER is stored in metres and is converted into the inner diameter's selected
 				// unit.
-				this._wizardData.Sizing.InletLine.InnerDiameter[this._wizardData.Sizing.InletLine.InnerDiameter.SelectedUnit] = new Diameter(inletPipesRow.DIAMETER, LengthUnit.Meter)[this._wizardData.Sizing.InletLine.InnerDiameter.SelectedUnit];
+				this._wizardData.Sizing.InletLine.InnerDiameter[this._wizardData.Sizing.InletLine.InnerDiameter.SelectedUnit] = new Diameter(inletPipesRow.DIAMETER, LengthUnit.m)[this._wizardData.Sizing.InletLine.InnerDiameter.SelectedUnit];
 				// The length update is fired only after both values are set, so anything listening
 				// sees the new length and diameter together.
 				if (!this._wizardData.Sizing.InletLine.Length.PreventChanging)

@@ -6,12 +6,12 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
   using Pelvirel.Valvestar.Core.DAL.Designations;
   using Pelvirel.Valvestar.Core;
+  using Utils = Pelvirel.Valvestar.UI.Utils;
 
   using Pelvirel.Valvestar.Core.Units;
   using Pelvirel.Valvestar.Rules;
   using Pelvirel.Valvestar.UI.Components;
   using Pelvirel.Valvestar.UI.Wizard;
-  using Pelvirel.Valvestar.Core.SimulationWrapper;
 
 using Xceed.Grid;
   using Xceed.Validation;

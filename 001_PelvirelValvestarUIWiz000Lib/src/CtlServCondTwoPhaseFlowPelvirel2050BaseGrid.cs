@@ -4,6 +4,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
     using System.Drawing;
     using System.Windows.Forms;
 	using Pelvirel.Valvestar.Core;
+	using Utils = Pelvirel.Valvestar.UI.Utils;
     using Pelvirel.Valvestar.Core.Units;
 	using Pelvirel.Valvestar.Rules;
 	using Pelvirel.Valvestar.Core.Sizings;

@@ -10,8 +10,6 @@ using Pelvirel.Valvestar.Core.Controllers;
 using Pelvirel.Valvestar.UI.Components;
 using Pelvirel.Valvestar.UI.Wizard;
 using Pelvirel.Valvestar.Rules;
-using Pelvirel.Valvestar.Resources;
-using Pelvirel.Valvestar.UI.Renderers;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.DAL.Designations;
 

@@ -10,6 +10,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
   using Xceed.Grid.Editors;
   
   using Pelvirel.Valvestar.Core;
+  
+  using Utils = Pelvirel.Valvestar.UI.Utils;
   using Pelvirel.Valvestar.UI.Wizard;
   
   /// <summary>
@@ -54,7 +56,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
               // Isentropic exponent source
               // Currently not configurable. We use the selection of the equation of state to decide which source must be used.
               
-              Pelvirel.Valvestar.UI.Wiz000Lib.Utils.SetupGridCellCombo(
+              Pelvirel.Valvestar.UI.Utils.SetupGridCellCombo(
                 this.cellVolumeFlowStandard_Value, 
                 _wizardData.Sizing.Configuration.VolumeFlowStandards,
                 _wizardData.Sizing.Configuration.VolumeFlowStandardId,
@@ -64,7 +66,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             }
             else if ((Pelvirel.Valvestar.Core.Utils.SteamMediumType & _wizardData.SelectedMediumType) != 0)
             {
-              Pelvirel.Valvestar.UI.Wiz000Lib.Utils.SetupGridCellCombo(
+              Pelvirel.Valvestar.UI.Utils.SetupGridCellCombo(
                 this.cellIsentropicExponentSource_Value, 
                 typeof(Pelvirel.Valvestar.Core.KTable), 
                 _wizardData.Sizing.Configuration.KTableSource.ToString(),
@@ -86,7 +88,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
               blowOfCase = (new EnumInfo(CaseForBlowOffEnum.Flare, typeof(CaseForBlowOffEnum))).ToString();
             }
 
-            Pelvirel.Valvestar.UI.Wiz000Lib.Utils.SetupGridCellComboWithCustomEdit(this.cellCaseForBlowOff_Value,
+            Pelvirel.Valvestar.UI.Utils.SetupGridCellComboWithCustomEdit(this.cellCaseForBlowOff_Value,
               blowOfCase,
               typeof(CaseForBlowOffEnum),
               new System.EventHandler(this.CaseForBlowOff_Changed));
@@ -104,13 +106,13 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
     /// </summary>
     public override void UnBindData()
     {
-      Pelvirel.Valvestar.UI.Wiz000Lib.Utils.ReleaseCellEditViewComboBox(this.cellVolumeFlowStandard_Value,
+      Pelvirel.Valvestar.UI.Utils.ReleaseCellEditViewComboBox(this.cellVolumeFlowStandard_Value,
         new System.EventHandler(this.VolumeFlowStandardCombo_SelectionChangeCommitted));
       
-      Pelvirel.Valvestar.UI.Wiz000Lib.Utils.ReleaseCellEditViewComboBox(this.cellIsentropicExponentSource_Value,
+      Pelvirel.Valvestar.UI.Utils.ReleaseCellEditViewComboBox(this.cellIsentropicExponentSource_Value,
         new System.EventHandler(this.IsentropicExponentSourceCombo_SelectionChangeCommitted));
         
-      Pelvirel.Valvestar.UI.Wiz000Lib.Utils.ReleaseCellEditViewComboBox(this.cellCaseForBlowOff_Value, null);
+      Pelvirel.Valvestar.UI.Utils.ReleaseCellEditViewComboBox(this.cellCaseForBlowOff_Value, null);
     }
 
     private void CaseForBlowOff_Changed(System.Object sender, System.EventArgs e)
@@ -126,7 +128,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
       System.EventArgs e)
     {
       _wizardData.Sizing.Configuration.KTableSource = 
-        Pelvirel.Valvestar.UI.Wiz000Lib.Utils.GetSelectedEnumItemFromCellCombo<KTable>(this.cellIsentropicExponentSource_Value);
+        Pelvirel.Valvestar.UI.Utils.GetSelectedEnumItemFromCellCombo<KTable>(this.cellIsentropicExponentSource_Value);
       
       _wizardData.Sizing.Medium.OnChanged();
     }
@@ -135,7 +137,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
       System.Object sender, 
       System.EventArgs e)
     {
-      Pelvirel.Valvestar.Core.ElementInfo val = Pelvirel.Valvestar.UI.Wiz000Lib.Utils.GetSelectedItemFromCellCombo<Pelvirel.Valvestar.Core.ElementInfo>(this.cellVolumeFlowStandard_Value);
+      Pelvirel.Valvestar.Core.ElementInfo val = Pelvirel.Valvestar.UI.Utils.GetSelectedItemFromCellCombo<Pelvirel.Valvestar.Core.ElementInfo>(this.cellVolumeFlowStandard_Value);
       
       // With no selection the stored standard stays as it was and no change is raised on the
       // medium.
@@ -156,7 +158,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
       // To maintain visibility of the control's background color,
       // the first column width is adjusted so that the "value" column
       // right margin is always at the same distance of the grid end.
-      Pelvirel.Valvestar.UI.Wiz000Lib.Utils.ResizeGridColumns(this.gridInternal, this.columnPrompt.VisibleIndex);
+      Pelvirel.Valvestar.UI.Utils.ResizeGridColumns(this.gridInternal, this.columnPrompt.VisibleIndex);
     }
     
 		

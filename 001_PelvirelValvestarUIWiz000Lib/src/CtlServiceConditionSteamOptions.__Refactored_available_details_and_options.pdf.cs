@@ -114,7 +114,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 // commits a choice in CaseForBlowOff_Changed.
                 if (caseForblowOff == null && _wizardData.Sizing.FireCase != null)
                 {
-                    caseForblowOff = new EnumInfo(CaseForBlowOffEnum.FireCase, typeof(CaseForBlowOffEnum)).ToString();
+                    caseForblowOff = new EnumInfo(CaseForBlowOffEnum.CaseForBlowOff_Firecase, typeof(CaseForBlowOffEnum)).ToString();
                 }
                 Utils.SetupGridCellComboWithCustomEdit(cellCaseForBlowOff_Value,
                                                        caseForblowOff,

@@ -1,6 +1,7 @@
 namespace Pelvirel.Valvestar.UI.Wiz000Lib {
     using Pelvirel.Valvestar.Calculations;
     using Pelvirel.Valvestar.Core;
+    using Utils = Pelvirel.Valvestar.UI.Utils;
     using Pelvirel.Valvestar.Core.Pipes;
     using Pelvirel.Valvestar.UI.Wizard;
     using System;
@@ -56,14 +57,14 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
             Utils.SetupCheckBoxCell(this.cellFirecase_API, (_wizardData.SelectedFirecaseCalculationPresence == FireCaseCalculationPresence.Definition), cellFirecase_API_CheckedChanged);
 
             // Row > Noise
-            Utils.SetupCheckBoxCell(this.cellNoise_ADA2, (_wizardData.SelectedNoiseCalculations & NoiseCalculation.AD2000) == NoiseCalculation.AD2000, cellNoise_ADA2_CheckedChanged);
+            Utils.SetupCheckBoxCell(this.cellNoise_ADA2, (_wizardData.SelectedNoiseCalculations & NoiseCalculation.AD2000A2) == NoiseCalculation.AD2000A2, cellNoise_ADA2_CheckedChanged);
             Utils.SetupCheckBoxCell(this.cellNoise_API , (_wizardData.SelectedNoiseCalculations & NoiseCalculation.API520) == NoiseCalculation.API520, cellNoise_API520_CheckedChanged);
-            Utils.SetupCheckBoxCell(this.cellNoise_ISO , (_wizardData.SelectedNoiseCalculations & NoiseCalculation.ISO4126_9) == NoiseCalculation.ISO4126_9, cellNoise_ISO_CheckedChanged);
+            Utils.SetupCheckBoxCell(this.cellNoise_ISO , (_wizardData.SelectedNoiseCalculations & NoiseCalculation.ISO4126) == NoiseCalculation.ISO4126, cellNoise_ISO_CheckedChanged);
 
             //Row > Reaction Force
-            Utils.SetupCheckBoxCell(this.cellRF_ADA2, (_wizardData.SelectedRFCalculations & ReactionForceCalculation.AD2000) == ReactionForceCalculation.AD2000, cellRF_ADA2_CheckedChanged);
+            Utils.SetupCheckBoxCell(this.cellRF_ADA2, (_wizardData.SelectedRFCalculations & ReactionForceCalculation.AD2000A2) == ReactionForceCalculation.AD2000A2, cellRF_ADA2_CheckedChanged);
             Utils.SetupCheckBoxCell(this.cellRF_API , (_wizardData.SelectedRFCalculations & ReactionForceCalculation.API520) == ReactionForceCalculation.API520, cellRF_API520_CheckedChanged);
-            Utils.SetupCheckBoxCell(this.cellRF_ISO , ((_wizardData.SelectedRFCalculations & ReactionForceCalculation.ISO4126_9) == ReactionForceCalculation.ISO4126_9), cellRF_ISO_CheckedChanged);
+            Utils.SetupCheckBoxCell(this.cellRF_ISO , ((_wizardData.SelectedRFCalculations & ReactionForceCalculation.ISO4126) == ReactionForceCalculation.ISO4126), cellRF_ISO_CheckedChanged);
 
             rowInlet.Visible = IsInletCalcAvailable();
 
@@ -310,10 +311,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
             // Each noise standard is its own flag, so several can be selected at once; unchecking
             // clears only its own bit.
             if (Utils.IsCellChecked(this.cellNoise_ADA2)) {
-                _wizardData.SelectedNoiseCalculations |= NoiseCalculation.AD2000;
+                _wizardData.SelectedNoiseCalculations |= NoiseCalculation.AD2000A2;
             }
             else {
-                _wizardData.SelectedNoiseCalculations = _wizardData.SelectedNoiseCalculations & ~NoiseCalculation.AD2000;
+                _wizardData.SelectedNoiseCalculations = _wizardData.SelectedNoiseCalculations & ~NoiseCalculation.AD2000A2;
             }
         }
 
@@ -328,10 +329,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 
         private void cellNoise_ISO_CheckedChanged(object sender, EventArgs e) {
             if (Utils.IsCellChecked(this.cellNoise_ISO)) {
-                _wizardData.SelectedNoiseCalculations |= NoiseCalculation.ISO4126_9;
+                _wizardData.SelectedNoiseCalculations |= NoiseCalculation.ISO4126;
             }
             else {
-                _wizardData.SelectedNoiseCalculations = _wizardData.SelectedNoiseCalculations & ~NoiseCalculation.ISO4126_9;
+                _wizardData.SelectedNoiseCalculations = _wizardData.SelectedNoiseCalculations & ~NoiseCalculation.ISO4126;
             }
         }
 
@@ -341,10 +342,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
         /// </summary>
         private void cellRF_ADA2_CheckedChanged(object sender, EventArgs e) {
             if (Utils.IsCellChecked(this.cellRF_ADA2)) {
-                _wizardData.SelectedRFCalculations |= ReactionForceCalculation.AD2000;
+                _wizardData.SelectedRFCalculations |= ReactionForceCalculation.AD2000A2;
             }
             else {
-                _wizardData.SelectedRFCalculations &= ~ReactionForceCalculation.AD2000;
+                _wizardData.SelectedRFCalculations &= ~ReactionForceCalculation.AD2000A2;
             }
         }
 
@@ -359,10 +360,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 
         private void cellRF_ISO_CheckedChanged(object sender, EventArgs e) {
             if (Utils.IsCellChecked(this.cellRF_ISO)) {
-                _wizardData.SelectedRFCalculations |= ReactionForceCalculation.ISO4126_9;
+                _wizardData.SelectedRFCalculations |= ReactionForceCalculation.ISO4126;
             }
             else {
-                _wizardData.SelectedRFCalculations &= ~ReactionForceCalculation.ISO4126_9;
+                _wizardData.SelectedRFCalculations &= ~ReactionForceCalculation.ISO4126;
             }
         }
     }

@@ -132,7 +132,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 		        column.ReadOnly = true;
 		        column.VisibleIndex = nDisplayIndex++;
 		        // The unit column has no data, so its null text is what every row displays.
-		        column.NullText = new EnumInfo(MolarMassUnit.Kg_kMol, typeof(MolarMassUnit)).ToString();
+		        column.NullText = new EnumInfo(MolarMassUnit.kg_kmol, typeof(MolarMassUnit)).ToString();
                 this.dataRowTemplate.Cells[column.Index].CanBeCurrent = false;
 		    
             // K column
@@ -170,11 +170,11 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
                 // The range rule excludes 0 and includes 100, matching the check in
                 // btnSelect_Click.
                 InputValueCriterionWithRule inputExpr = new InputValueCriterionWithRule(
-                    new LeftExclusiveRangeRule(new Range(new Percentage(0, PercentageUnit.Percent), new Percentage(100, PercentageUnit.Percent))), 
+                    new LeftExclusiveRangeRule(new Range(new Percentage(0, PercentageUnit.percent), new Percentage(100, PercentageUnit.percent))), 
                     this.dataRowTemplate.Cells[column.Index].CellEditorManager.TemplateControl,
                     true, 
                     ValidationLevel.High,
-                    PercentageUnit.Percent.ToString());
+                    PercentageUnit.percent.ToString());
                 validationProvider.SetValidationExpression(this.dataRowTemplate.Cells[column.Index], inputExpr);
 
 

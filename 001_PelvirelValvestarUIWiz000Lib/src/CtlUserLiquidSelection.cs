@@ -234,7 +234,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 				column.ReadOnly = true;
 				column.VisibleIndex = columnindex++;
 				column.NullText = new EnumInfo(
-					DensityUnit.KilogramsPerCubicMetre, typeof( DensityUnit ) ).ToString();
+					DensityUnit.kg_m3, typeof( DensityUnit ) ).ToString();
 				row.Cells[column.Index].CanBeCurrent = false;
 
 				// Percentage

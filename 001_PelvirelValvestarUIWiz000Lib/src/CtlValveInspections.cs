@@ -8,7 +8,7 @@ using Xceed.Grid.Editors;
 
 using Pelvirel.Valvestar.Core.Controllers;
 using Pelvirel.Valvestar.Core.Valves;
-using Pelvirel.Valvestar.Core.Valves.Components;
+using static Pelvirel.Valvestar.Core.Valves.Components;
 using Pelvirel.Valvestar.UI.Wizard;
 
 namespace Pelvirel.Valvestar.UI.Wiz000Lib

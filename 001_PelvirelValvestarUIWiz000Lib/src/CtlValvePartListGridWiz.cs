@@ -2,9 +2,8 @@ using System;
 using System.Windows.Forms;
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Profiles;
-using Pelvirel.Valvestar.Core.Valves.Components;
+using static Pelvirel.Valvestar.Core.Valves.Components;
 using Pelvirel.Valvestar.UI.Wiz000Lib.Controls.EditPart;
-using Pelvirel.Valvestar.UI.Wiz000Lib.Properties;
 using Pelvirel.Valvestar.UI.Wizard;
 using System.Resources;
 using Xceed.Grid;
@@ -222,7 +221,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         private void gridInternal_Resize(object sender, EventArgs e)
         {
             // colText is the column that is stretched or shrunk to fill the grid width.
-            Pelvirel.Valvestar.UI.Wiz000Lib.Utils.ResizeGridColumns(gridInternal, colText.Index, true);
+            Pelvirel.Valvestar.UI.Utils.ResizeGridColumns(gridInternal, colText.Index, true);
         }
 
         private void gridInternal_AddingDataRow(object sender, AddingDataRowEventArgs e)

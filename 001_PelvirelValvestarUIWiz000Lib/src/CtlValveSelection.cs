@@ -18,7 +18,6 @@ using Pelvirel.Valvestar.UI.Wizard;
 using Xceed.Grid;
 using Xceed.UI;
 using Xceed.Utils.UnitTypes;
-using Pelvirel.Valvestar.Core.DAL.TableAdapters;
 using System.ComponentModel;
 using HorizontalAlignment = Xceed.Grid.HorizontalAlignment;
 
@@ -396,7 +395,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             }
             else if (null != Profile.CurrentProfile)
             {
-                IUnitsInfo unitsInfo = Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.SI];
+                UnitsInfo unitsInfo = Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.SI];
                 diameterFormat = unitsInfo.Diameter.Format;
                 percentageSpecifier = unitsInfo.Percentage.Format;
             }
@@ -963,7 +962,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
                     string mvfilter = string.Empty;
                     // In Pro mode only rows with a capacity excess of zero or more are shown.
-                    if (Profile.CurrentProfile.Options.Mode == Core.Mode.Pro)
+                    if (Profile.CurrentProfile.Options.Mode == Core.Mode.Professional)
                     {
                         mvfilter = String.Format(" AND {0} >= 0 ", _tempDataSet.Valve.CapacityExceedColumn.ColumnName);
                     }
@@ -1122,7 +1121,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
 
             string mvfilter = string.Empty;
-            if(Profile.CurrentProfile.Options.Mode == Core.Mode.Pro)
+            if(Profile.CurrentProfile.Options.Mode == Core.Mode.Professional)
             {
                 mvfilter = String.Format(" AND {0} >= 0 ", _tempDataSet.Valve.CapacityExceedColumn.ColumnName);
             }

@@ -2,7 +2,6 @@ using Pelvirel.Valvestar.UI.Wizard;
 using Pelvirel.Valvestar.Core.Controllers;
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.UI;
-using Pelvirel.Valvestar.Core.Enums;
 
 namespace Pelvirel.Valvestar.UI.Wiz000Lib
 {

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Xceed.Grid;
 using Xceed.Editors;
 
-using Pelvirel.Valvestar.Core.Valves.Components;
+using static Pelvirel.Valvestar.Core.Valves.Components;
 using System.Text.RegularExpressions;
 
 namespace Pelvirel.Valvestar.UI.Wiz000Lib

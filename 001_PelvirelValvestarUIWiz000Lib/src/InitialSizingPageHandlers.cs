@@ -35,7 +35,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 					// two-phase flow came through the omega method pages, everything else through
 					// service condition selection.
 					if ((int)Pelvirel.Valvestar.Core.Sizings.API520.API520SubstandardCode.D == (int)wizardData.Sizing.Standard
-						&& Pelvirel.Valvestar.Core.MediumType.VapourLiquidTwoPhaseFlow == wizardData.Sizing.MediumType) {
+						&& Pelvirel.Valvestar.Core.MediumType.TwoPhaseFlow == wizardData.Sizing.MediumType) {
 
 						// This cast, and the ProcessDataD22 cast below, throw InvalidCastException
 						// if the sizing holds other types.

@@ -1,9 +1,7 @@
 using Pelvirel.Valvestar.UI.Wizard;
 using Pelvirel.Valvestar.Core.Controllers;
 using Pelvirel.Valvestar.Core;
-using Pelvirel.Valvestar.Core.Enums;
 using Pelvirel.Valvestar.Core.Sizings.API520;
-using Pelvirel.Valvestar.Core.Sizings.API521;
 using Pelvirel.Valvestar.Core.Sizings.ISO4126;
 using Pelvirel.Valvestar.UI;
 using Pelvirel.Valvestar.StateManagement;
@@ -32,7 +30,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             wizardData.Sizing.Medium.UpdateState();
             // Criticality is tested as flags: either Warning or Critical blocks Next after the
             // list is shown modally.
-            if (wizardData.Sizing.Medium.MostCriticalStateItem != null && ((int)wizardData.Sizing.Medium.MostCriticalStateItem.Criticality & ((int)StateCriticality.Warning | (int)StateCriticality.Critical)) != 0)
+            if (wizardData.Sizing.Medium.MostCriticalStateItem != null && ((int)wizardData.Sizing.Medium.MostCriticalStateItem.Criticality & ((int)StateCriticality.Warning | (int)StateCriticality.Error)) != 0)
             {
                 FormWarningListPreview form = new FormWarningListPreview(wizardData.Sizing.Medium);
                 form.ShowDialog();
@@ -53,11 +51,11 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
                     // A requested fire case calculation takes precedence; only without it do API
                     // 520 two-phase sizings go to the omega method quote page.
-                    if (FireCaseCalculationPresence.Calculate == wdata.SelectedFirecaseCalculationPresence)
+                    if (FireCaseCalculationPresence.Present == wdata.SelectedFirecaseCalculationPresence)
                     {
                         pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000ExternalFirePage));
                     }
-                    else if ((int)Standard.API_520 == (int)wdata.Sizing.Standard && MediumType.TwoPhaseFlow == wdata.Sizing.MediumType)
+                    else if ((int)Standard.API520 == (int)wdata.Sizing.Standard && MediumType.TwoPhaseFlow == wdata.Sizing.MediumType)
                     {
                         pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000API520OmegaMethodQuotePage));
                     }

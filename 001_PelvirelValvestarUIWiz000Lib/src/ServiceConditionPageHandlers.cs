@@ -1,8 +1,8 @@
 using Pelvirel.Valvestar.UI.Wizard;
 using Pelvirel.Valvestar.Core.Controllers;
 using Pelvirel.Valvestar.Core;
-using Pelvirel.Valvestar.Core.Enums;
 using Pelvirel.Valvestar.UI;
+using Pelvirel.Valvestar.StateManagement;
 
 namespace Pelvirel.Valvestar.UI.Wiz000Lib
 {
@@ -44,11 +44,11 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 {
                     // Two-phase API 520 must be tested before plain API 520, because the second
                     // condition also matches two-phase sizings.
-                    if ((int)Standard.API_520 == (int)wizardData.Sizing.Standard && MediumType.TwoPhaseFlow == wizardData.Sizing.MediumType)
+                    if ((int)Standard.API520 == (int)wizardData.Sizing.Standard && MediumType.TwoPhaseFlow == wizardData.Sizing.MediumType)
                     {
                         pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000API520OmegaMethodProcessDataPage));
                     }
-                    else if ((int)Standard.API_520 == (int)wizardData.Sizing.Standard)
+                    else if ((int)Standard.API520 == (int)wizardData.Sizing.Standard)
                     {
                         pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000InitialSizingSelectionPage));
                     }
@@ -64,11 +64,11 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             {
                 // Back mirrors the forward routes: fire case first, then media that came straight
                 // from the medium page, then the omega method case pages.
-                if (FireCaseCalculationPresence.Calculate == wizardData.SelectedFirecaseCalculationPresence)
+                if (FireCaseCalculationPresence.Present == wizardData.SelectedFirecaseCalculationPresence)
                 {
                     pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000FirecasePage));
                 }
-                else if (MediumType.Steam == wizardData.Sizing.MediumType
+                else if (MediumType.SuperheatedSteam == wizardData.Sizing.MediumType
                     || MediumType.SaturatedSteam == wizardData.Sizing.MediumType
                     || (MediumType.TwoPhaseFlow == wizardData.Sizing.MediumType 
                             && (int)Standard.API_521 == (int)wizardData.Sizing.Standard))
@@ -76,7 +76,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                     pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000MediumSelectionPage));
                 }
                 else if (MediumType.TwoPhaseFlow == wizardData.Sizing.MediumType
-                    && (int)Standard.API_520 == (int)wizardData.Sizing.Standard )
+                    && (int)Standard.API520 == (int)wizardData.Sizing.Standard )
                 {
 
                     // The cast assumes an API 520 two-phase sizing always carries this service
@@ -85,14 +85,14 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                     switch (serviceCond.Section)
                     {
                         // None shares the D21 page, so an unset section still has a Back target.
-                        case Core.Sizings.API520.Section.None:
-                        case Core.Sizings.API520.Section.D21:
+                        case Core.Sizings.API520.Section.SectionD211:
+                        case Core.Sizings.API520.Section.SectionD212:
                             pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000API520OmegaMethodCaseD21Page));
                             break;
-                        case Core.Sizings.API520.Section.D22:
+                        case Core.Sizings.API520.Section.SectionD22:
                             pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000API520OmegaMethodCaseD22Page));
                             break;
-                        case Core.Sizings.API520.Section.D23:
+                        case Core.Sizings.API520.Section.SectionD23:
                             pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000API520OmegaMethodCaseD23Page));
                             break;
                         default:

@@ -6,7 +6,6 @@ using Pelvirel.Valvestar.StateManagement;
 using Pelvirel.Valvestar.UI;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.FireCase;
-using Pelvirel.Valvestar.Core.Enums;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Sizings.API520;
 using Pelvirel.Valvestar.Core.Sizings.VdTUV100;
@@ -74,7 +73,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
                     // The fire case object is created only when it is missing, so its existing
                     // values survive; choosing not to calculate drops it entirely.
-                    if (FireCaseCalculationPresence.Calculate == wizardData.SelectedFirecaseCalculationPresence)
+                    if (FireCaseCalculationPresence.Present == wizardData.SelectedFirecaseCalculationPresence)
                     {
                         if (null == wizardData.Sizing.FireCase)
                         {
@@ -169,7 +168,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         /// </summary>
         public override StateCriticality Criticality
         {
-            get { return StateCriticality.Critical; }
+            get { return StateCriticality.Error; }
         }
 
         public override string Message

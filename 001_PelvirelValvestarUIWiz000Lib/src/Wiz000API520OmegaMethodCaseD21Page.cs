@@ -83,18 +83,18 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 				_sc = (ServiceConditionTwoPhaseFlowAPI520)_wizardData.Sizing.ServiceCondition;
 
 				// init case if not already
-				if(0 == ((int)(Case.Case_D1_10 | Case.Case_D2 | Case.Case_D3_11 | Case.Case_D4_12) & (int)_sc.Case)) {
-					_sc.Case = Case.Case_D1_10;
+				if(0 == ((int)(Case.CaseD1 | Case.CaseD2 | Case.CaseD3 | Case.CaseD4) & (int)_sc.Case)) {
+					_sc.Case = Case.CaseD1;
 				}
 
 				// set check for case D1/D10
-				Utils.SetupCheckBoxCell(cellCaseD1_Check, Case.Case_D1_10 == _sc.Case, checkCaseD210_Changed);
+				Utils.SetupCheckBoxCell(cellCaseD1_Check, Case.CaseD1 == _sc.Case, checkCaseD210_Changed);
 				// set check for case D2
-				Utils.SetupCheckBoxCell(cellCaseD2_Check, Case.Case_D2 == _sc.Case, checkCaseD2_Changed);
+				Utils.SetupCheckBoxCell(cellCaseD2_Check, Case.CaseD2 == _sc.Case, checkCaseD2_Changed);
 				// set check for case D3/D11
-				Utils.SetupCheckBoxCell(cellCaseD3_Check, Case.Case_D3_11 == _sc.Case, checkCaseD211_Changed);
+				Utils.SetupCheckBoxCell(cellCaseD3_Check, Case.CaseD3 == _sc.Case, checkCaseD211_Changed);
 				// set check for case D4/D12
-				Utils.SetupCheckBoxCell(cellCaseD4_Check, Case.Case_D4_12 == _sc.Case, checkCaseD212_Changed);
+				Utils.SetupCheckBoxCell(cellCaseD4_Check, Case.CaseD4 == _sc.Case, checkCaseD212_Changed);
 
 				// Called here once data is set and again below, so the prompt column also fits
 				// when no data is supplied.
@@ -164,10 +164,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 
 			// Only the tick states are reset here; the change handlers stay attached from
 			// PopulateData.
-			Utils.SetupCheckBoxCell(cellCaseD1_Check, Case.Case_D1_10 == _sc.Case);
-			Utils.SetupCheckBoxCell(cellCaseD2_Check, Case.Case_D2 == _sc.Case);
-			Utils.SetupCheckBoxCell(cellCaseD3_Check, Case.Case_D3_11 == _sc.Case);
-			Utils.SetupCheckBoxCell(cellCaseD4_Check, Case.Case_D4_12 == _sc.Case);
+			Utils.SetupCheckBoxCell(cellCaseD1_Check, Case.CaseD1 == _sc.Case);
+			Utils.SetupCheckBoxCell(cellCaseD2_Check, Case.CaseD2 == _sc.Case);
+			Utils.SetupCheckBoxCell(cellCaseD3_Check, Case.CaseD3 == _sc.Case);
+			Utils.SetupCheckBoxCell(cellCaseD4_Check, Case.CaseD4 == _sc.Case);
 		}
 
 		/// <summary>
@@ -178,8 +178,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 		private void checkCaseD210_Changed(object sender, EventArgs e) {
 			// The check works like a radio button: unticking the already selected case keeps that
 			// case, and AcceptCaseChange ticks it again, so one case is always selected.
-			if(Utils.IsCellChecked(this.cellCaseD1_Check) || Case.Case_D1_10 == _sc.Case) {
-				_sc.Case = Case.Case_D1_10;
+			if(Utils.IsCellChecked(this.cellCaseD1_Check) || Case.CaseD1 == _sc.Case) {
+				_sc.Case = Case.CaseD1;
 				this.AcceptCaseChange();
 			}
 
@@ -192,8 +192,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 		/// <param name="e"></param>
 		private void checkCaseD2_Changed(object sender, EventArgs e) {
 			// Same radio behaviour as for D1/D10.
-			if(Utils.IsCellChecked(this.cellCaseD2_Check) || Case.Case_D2 == _sc.Case) {
-				_sc.Case = Case.Case_D2;
+			if(Utils.IsCellChecked(this.cellCaseD2_Check) || Case.CaseD2 == _sc.Case) {
+				_sc.Case = Case.CaseD2;
 				this.AcceptCaseChange();
 			}
 		}
@@ -205,8 +205,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 		/// <param name="e"></param>
 		private void checkCaseD211_Changed(object sender, EventArgs e) {
 			// Same radio behaviour as for D1/D10.
-			if(Utils.IsCellChecked(this.cellCaseD3_Check) || Case.Case_D3_11 == _sc.Case) {
-				_sc.Case = Case.Case_D3_11;
+			if(Utils.IsCellChecked(this.cellCaseD3_Check) || Case.CaseD3 == _sc.Case) {
+				_sc.Case = Case.CaseD3;
 				this.AcceptCaseChange();
 			}
 		}
@@ -218,8 +218,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 		/// <param name="e"></param>
 		private void checkCaseD212_Changed(object sender, EventArgs e) {
 			// Same radio behaviour as for D1/D10.
-			if(Utils.IsCellChecked(this.cellCaseD4_Check) || Case.Case_D4_12 == _sc.Case) {
-				_sc.Case = Case.Case_D4_12;
+			if(Utils.IsCellChecked(this.cellCaseD4_Check) || Case.CaseD4 == _sc.Case) {
+				_sc.Case = Case.CaseD4;
 				this.AcceptCaseChange();
 			}
 		}

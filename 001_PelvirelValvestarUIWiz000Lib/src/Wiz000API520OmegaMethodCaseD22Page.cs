@@ -79,15 +79,15 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 // Case is read as bit flags, so a zero result means neither D2-2 nor D2-3 is set
                 // (a value left from another page, or none at all). D2-2 is then preselected so
                 // exactly one box starts checked.
-                if ((((int)this._sc.Case) & ((int)(Case.CaseD22 | Case.CaseD23))) == 0)
-                        this._sc.Case = Case.CaseD22;
+                if ((((int)this._sc.Case) & ((int)(Case.CaseD8 | Case.CaseD9))) == 0)
+                        this._sc.Case = Case.CaseD8;
 
                 // Case D2-2
-                Utils.SetupCheckBoxCell(this.cellCaseD220_Check, Case.CaseD22 == this._sc.Case, 
+                Utils.SetupCheckBoxCell(this.cellCaseD220_Check, Case.CaseD8 == this._sc.Case, 
                                         new System.EventHandler(this.checkCaseD220_Changed));
                 
                 // Case D2-3
-                Utils.SetupCheckBoxCell(this.cellCaseD221_Check, Case.CaseD23 == this._sc.Case, 
+                Utils.SetupCheckBoxCell(this.cellCaseD221_Check, Case.CaseD9 == this._sc.Case, 
                                         new System.EventHandler(this.checkCaseD221_Changed));
 
                 Utils.SetActualGridHeight(this.gridCaseItems);
@@ -124,8 +124,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         /// </summary>
         private void AcceptCaseChange()
         {            
-            Utils.SetupCheckBoxCell(this.cellCaseD220_Check, Case.CaseD22 == _sc.Case);
-            Utils.SetupCheckBoxCell(this.cellCaseD221_Check, Case.CaseD23 == _sc.Case);
+            Utils.SetupCheckBoxCell(this.cellCaseD220_Check, Case.CaseD8 == _sc.Case);
+            Utils.SetupCheckBoxCell(this.cellCaseD221_Check, Case.CaseD9 == _sc.Case);
         }
 
         private void checkCaseD220_Changed(object sender, System.EventArgs e)
@@ -133,9 +133,9 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             // The second test keeps the choice when the engineer unticks the box that is already
             // selected. Case is reset to D2-2 and both boxes are redrawn, so one of the two always
             // stays checked.
-            if (Utils.IsCellChecked(cellCaseD220_Check) || Case.CaseD22 == _sc.Case)
+            if (Utils.IsCellChecked(cellCaseD220_Check) || Case.CaseD8 == _sc.Case)
             {
-                this._sc.Case = Case.CaseD22;
+                this._sc.Case = Case.CaseD8;
                 AcceptCaseChange();
             }
         }
@@ -144,9 +144,9 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         {
             // As with D2-2, unticking the selected D2-3 box writes D2-3 back and redraws it as
             // checked, so the pair behaves like radio buttons.
-            if (Utils.IsCellChecked(cellCaseD221_Check) || Case.CaseD23 == _sc.Case)
+            if (Utils.IsCellChecked(cellCaseD221_Check) || Case.CaseD9 == _sc.Case)
             {
-                this._sc.Case = Case.CaseD23;
+                this._sc.Case = Case.CaseD9;
                 AcceptCaseChange();
             }
         }       

@@ -78,15 +78,15 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
                 // Case is read as bit flags, so a zero result means neither D2-4 nor D2-5 is set.
                 // D2-4 is then preselected so exactly one box starts checked on this page.
-                if ((((int)this._sc.Case) & ((int)(Case.CaseD24 |  Case.CaseD25))) == 0)
-                    this._sc.Case = Case.CaseD24;
+                if ((((int)this._sc.Case) & ((int)(Case.CaseD14 |  Case.CaseD15))) == 0)
+                    this._sc.Case = Case.CaseD14;
 
                 // Case D2-4
-                Utils.SetupCheckBoxCell(this.cellCaseD230_Check, Case.CaseD24 == this._sc.Case,
+                Utils.SetupCheckBoxCell(this.cellCaseD230_Check, Case.CaseD14 == this._sc.Case,
                                             new System.EventHandler(this.checkCaseD230_Changed));
                 
                 // Case D2-5
-                Utils.SetupCheckBoxCell(this.cellCaseD231_Check, Case.CaseD25 == this._sc.Case, 
+                Utils.SetupCheckBoxCell(this.cellCaseD231_Check, Case.CaseD15 == this._sc.Case, 
                                             new System.EventHandler(this.checkCaseD231_Changed));
 
                Utils.SetActualGridHeight(this.gridCaseItems);
@@ -122,17 +122,17 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         /// </summary>
         private void AcceptCaseChange()
         {            
-            Utils.SetupCheckBoxCell(this.cellCaseD230_Check, Case.CaseD24 == _sc.Case);
-            Utils.SetupCheckBoxCell(this.cellCaseD231_Check, Case.CaseD25 == _sc.Case);
+            Utils.SetupCheckBoxCell(this.cellCaseD230_Check, Case.CaseD14 == _sc.Case);
+            Utils.SetupCheckBoxCell(this.cellCaseD231_Check, Case.CaseD15 == _sc.Case);
         }
 
         private void checkCaseD230_Changed(object sender, System.EventArgs e)
         {
             // The second test keeps the choice when the selected box is unticked. Case is written
             // again and both boxes are redrawn, so one of D2-4 and D2-5 always stays checked.
-            if (Utils.IsCellChecked(cellCaseD230_Check) || Case.CaseD24 == _sc.Case)
+            if (Utils.IsCellChecked(cellCaseD230_Check) || Case.CaseD14 == _sc.Case)
             {
-                this._sc.Case = Case.CaseD24;
+                this._sc.Case = Case.CaseD14;
                 AcceptCaseChange();
             }
         }
@@ -141,9 +141,9 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         {
             // As with D2-4, unticking the selected D2-5 box writes D2-5 back and redraws it as
             // checked.
-            if (Utils.IsCellChecked(cellCaseD231_Check) || Case.CaseD25 == _sc.Case)
+            if (Utils.IsCellChecked(cellCaseD231_Check) || Case.CaseD15 == _sc.Case)
             {
-                this._sc.Case = Case.CaseD25;
+                this._sc.Case = Case.CaseD15;
                 AcceptCaseChange();
             }
         }       

@@ -3,12 +3,10 @@ using System.Windows.Forms;
 
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Controllers;
-using Pelvirel.Valvestar.Core.DAL.Configuration;
 using Pelvirel.Valvestar.Core.DAL.Designations;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Sizings.API520;
 using Pelvirel.Valvestar.Rules;
-using Pelvirel.Valvestar.Rules.Base;
 
 using Xceed.Editors;
 
@@ -658,9 +656,9 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 			Wiz000WizardData wizData = (Wiz000WizardData) wizardData;
 			ProcessDataD22 pd22 = (ProcessDataD22) ((ServiceConditionTwoPhaseFlowAPI520) wizData.Sizing.ServiceCondition).ProcessData;
 
-			Pelvirel.Valvestar.UI.Wiz000Lib.Utils.GetSymbolDesignationText (DesignationNumbers.omega_parameter, null, this.cellOmega_Prompt, this.cellOmega_Label, wizData.Sizing);
-			Pelvirel.Valvestar.UI.Wiz000Lib.Utils.GetSymbolDesignationText (DesignationNumbers.Saturation_pressure_ratio, null, this.cellSPR_Prompt, this.cellSPR_Label, wizData.Sizing);
-			Pelvirel.Valvestar.UI.Wiz000Lib.Utils.GetSymbolDesignationText (DesignationNumbers.Critical_pressure_ratio, null, this.cellDataCPR_Prompt, this.cellDataCPR_Label, wizData.Sizing);
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText (DesignationNumbers.omega_parameter, null, this.cellOmega_Prompt, this.cellOmega_Label, wizData.Sizing);
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText (DesignationNumbers.Saturation_pressure_ratio, null, this.cellSPR_Prompt, this.cellSPR_Label, wizData.Sizing);
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText (DesignationNumbers.Critical_pressure_ratio, null, this.cellDataCPR_Prompt, this.cellDataCPR_Label, wizData.Sizing);
 
 			// Each value cell is bound to a process-data quantity with its unit cell, so
 			// UnBindData must unregister these same value cells.

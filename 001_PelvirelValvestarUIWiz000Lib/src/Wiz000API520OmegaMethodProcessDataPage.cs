@@ -61,16 +61,16 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 				// then the old control has already been removed, so the panel stays empty.
 				switch(sc.Section) {
 
-				case Section.D2_1:
-				case Section.D2_4:
+				case Section.SectionD211:
+				case Section.SectionD212:
 					_processDataControl = new CtlProcessDataD21();
 					break;
 
-				case Section.D2_2:
+				case Section.SectionD22:
 					_processDataControl = new CtlProcessDataD22();
 					break;
 
-				case Section.D2_3:
+				case Section.SectionD23:
 					_processDataControl = new CtlProcessDataD23();
 					break;
 

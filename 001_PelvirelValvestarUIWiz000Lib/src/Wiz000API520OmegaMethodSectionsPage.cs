@@ -69,10 +69,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
                 // Initial ticks come from the stored section. If the section is none of the four,
                 // every box starts unticked.
-                Utils.SetupCheckBoxCell(cellCheck01, _sc.Section == Section.Section211, new System.EventHandler(this.section01_CheckChanged));
-                Utils.SetupCheckBoxCell(cellCheck02, _sc.Section == Section.Section212, new System.EventHandler(this.section02_CheckChanged));
-                Utils.SetupCheckBoxCell(cellCheck03, _sc.Section == Section.Section22, new System.EventHandler(this.section03_CheckChanged));
-                Utils.SetupCheckBoxCell(cellCheck04, _sc.Section == Section.Section23, new System.EventHandler(this.section04_CheckChanged));
+                Utils.SetupCheckBoxCell(cellCheck01, _sc.Section == Section.SectionD211, new System.EventHandler(this.section01_CheckChanged));
+                Utils.SetupCheckBoxCell(cellCheck02, _sc.Section == Section.SectionD212, new System.EventHandler(this.section02_CheckChanged));
+                Utils.SetupCheckBoxCell(cellCheck03, _sc.Section == Section.SectionD22, new System.EventHandler(this.section03_CheckChanged));
+                Utils.SetupCheckBoxCell(cellCheck04, _sc.Section == Section.SectionD23, new System.EventHandler(this.section04_CheckChanged));
 			}
 
 			// Fits the columns once now, because Resize or ClientSizeChanged may not fire before
@@ -98,10 +98,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 		/// </summary>
 		private void AcceptSectionChange()
 		{
-			Utils.SetupCheckBoxCell (cellCheck01, _sc.Section == Section.Section211);
-			Utils.SetupCheckBoxCell (cellCheck02, _sc.Section == Section.Section212);
-			Utils.SetupCheckBoxCell (cellCheck03, _sc.Section == Section.Section22);
-			Utils.SetupCheckBoxCell (cellCheck04, _sc.Section == Section.Section23);
+			Utils.SetupCheckBoxCell (cellCheck01, _sc.Section == Section.SectionD211);
+			Utils.SetupCheckBoxCell (cellCheck02, _sc.Section == Section.SectionD212);
+			Utils.SetupCheckBoxCell (cellCheck03, _sc.Section == Section.SectionD22);
+			Utils.SetupCheckBoxCell (cellCheck04, _sc.Section == Section.SectionD23);
 		}		
 		#endregion;
 
@@ -112,44 +112,44 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 			// this scenario is already the active one. The second case covers an attempt to untick
 			// the active box: section and case are set again and the tick comes back, so exactly
 			// one box always stays ticked.
-			if ( (Utils.IsCellChecked (cellCheck01) && (_sc.Section != Section.Section211)) ||
-				  _sc.Section == Section.Section211)
+			if ( (Utils.IsCellChecked (cellCheck01) && (_sc.Section != Section.SectionD211)) ||
+				  _sc.Section == Section.SectionD211)
 			{
-				this._sc.Section = Section.Section211;
+				this._sc.Section = Section.SectionD211;
 				// Each section starts from a fixed case: D.2.1.1 and D.2.1.2 use Case1, D.2.2 uses
 				// Case16, and D.2.3 uses Case64. Changing the section always replaces the previous
 				// case.
-				this._sc.Case = Case.Case1;
+				this._sc.Case = Case.CaseD1;
 				AcceptSectionChange();
 			}
 		}
 		private void section02_CheckChanged(object sender, System.EventArgs e)
 		{
-			if ( (Utils.IsCellChecked (cellCheck02) && (_sc.Section != Section.Section212)) ||
-				  _sc.Section == Section.Section212)
+			if ( (Utils.IsCellChecked (cellCheck02) && (_sc.Section != Section.SectionD212)) ||
+				  _sc.Section == Section.SectionD212)
 			{
-				this._sc.Section = Section.Section212;
-				this._sc.Case = Case.Case1;
+				this._sc.Section = Section.SectionD212;
+				this._sc.Case = Case.CaseD1;
 				AcceptSectionChange();
 			}
 		}
 		private void section03_CheckChanged(object sender, System.EventArgs e)
 		{
-			if ( (Utils.IsCellChecked (cellCheck03) && (_sc.Section != Section.Section22)) ||
-				  _sc.Section == Section.Section22)
+			if ( (Utils.IsCellChecked (cellCheck03) && (_sc.Section != Section.SectionD22)) ||
+				  _sc.Section == Section.SectionD22)
 			{
-				this._sc.Section = Section.Section22;
-				this._sc.Case = Case.Case16;
+				this._sc.Section = Section.SectionD22;
+				this._sc.Case = Case.CaseD8;
 				AcceptSectionChange();
 			}
 		}
 		private void section04_CheckChanged(object sender, System.EventArgs e)
 		{
-			if ( (Utils.IsCellChecked (cellCheck04) && (_sc.Section != Section.Section23)) ||
-				  _sc.Section == Section.Section23)
+			if ( (Utils.IsCellChecked (cellCheck04) && (_sc.Section != Section.SectionD23)) ||
+				  _sc.Section == Section.SectionD23)
 			{
-				this._sc.Section = Section.Section23;
-				this._sc.Case = Case.Case64;
+				this._sc.Section = Section.SectionD23;
+				this._sc.Case = Case.CaseD14;
 				AcceptSectionChange();
 			}
 		}

@@ -140,12 +140,12 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
         private void unWettedCheck_Changed(object sender, EventArgs e)
         {
-            bool isAlreadyUnWetted = (Core.FireCaseCalculationType.UnWetted 
+            bool isAlreadyUnWetted = (Core.FireCaseCalculationType.Unwetted 
                                                         == _wizardData.Sizing.FireCase.CalculationType);
 
             if (Utils.IsCellChecked(cellUnWetted_Value) && ! isAlreadyUnWetted)
             {
-                _wizardData.Sizing.FireCase.CalculationType = Core.FireCaseCalculationType.UnWetted;
+                _wizardData.Sizing.FireCase.CalculationType = Core.FireCaseCalculationType.Unwetted;
             }
 
             UpdateCheckBoxes();

@@ -103,7 +103,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             this.ctlStateItemsGrid.Name = "ctlStateItemsGrid";
             this.ctlStateItemsGrid.Padding = new System.Windows.Forms.Padding(5);
             this.ctlStateItemsGrid.Size = new System.Drawing.Size(486, 230);
-            this.ctlStateItemsGrid.StateFilter = Pelvirel.Valvestar.StateManagement.StateCriticality.WarningOrError;
+            this.ctlStateItemsGrid.StateFilter = Pelvirel.Valvestar.StateManagement.StateCriticality.Warning | Pelvirel.Valvestar.StateManagement.StateCriticality.Error;
             this.ctlStateItemsGrid.StateObject = null;
             this.ctlStateItemsGrid.TabIndex = 0;
             // 

@@ -39,11 +39,11 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
             // Bitwise test: any flag shared with WarningOrError counts, so a warning alone is
             // enough to show the grid. A null most-critical item is treated as success.
-            if (_wizardData.Sizing.MostCriticalStateItem != null && (_wizardData.Sizing.MostCriticalStateItem.Criticality & StateCriticality.WarningOrError) != 0)
+            if (_wizardData.Sizing.MostCriticalStateItem != null && (_wizardData.Sizing.MostCriticalStateItem.Criticality & (StateCriticality.Warning | StateCriticality.Error)) != 0)
             {
                 PageSubHeader = Pelvirel.Valvestar.Core.Utils.GetResourceString("Wizard.ErrorComplete");
                 ctlStateItemsGrid.Visible = true;
-                ctlStateItemsGrid.UpdateDataSet(_wizardData.Sizing, StateCriticality.WarningOrError);
+                ctlStateItemsGrid.UpdateDataSet(_wizardData.Sizing, StateCriticality.Warning | StateCriticality.Error);
             }
             else
             {

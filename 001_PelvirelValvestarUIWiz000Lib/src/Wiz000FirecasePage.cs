@@ -192,7 +192,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             pictureVesselType.Image         = imageVesselTypeSmall;
             // The head picture is hidden for a spherical vessel. Its image is still loaded and
             // kept, but a hidden box cannot be clicked.
-            pictureHeadType.Visible         = (_savedVesselType != Core.VesselType.Sphere);
+            pictureHeadType.Visible         = (_savedVesselType != Core.VesselType.Spherical);
         }
 
         private void imgTypeOfVessel_Click(object sender, System.EventArgs e)

@@ -14,6 +14,8 @@ using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.UI.Components;
 using Pelvirel.Valvestar.UI.Wizard;
 using Xceed.Grid;
+using HorizontalAlignment = Xceed.Grid.HorizontalAlignment;
+using Orifice = Pelvirel.Valvestar.Core.Sizings.API520.Orifice;
 
 
 namespace Pelvirel.Valvestar.UI.Wiz000Lib
@@ -145,7 +147,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             // two-phase.
             if ((null != _wizardData) && (null != _wizardData.Sizing)
                 && (StandardList.API520_8th == _wizardData.Sizing.Standard)
-                && (MediumType.TwoPhase == _wizardData.Sizing.MediumType)
+                && (MediumType.TwoPhaseFlow == _wizardData.Sizing.MediumType)
                 && (Core.Sizings.API520.Section.Appendix_D == ((ServiceConditionTwoPhaseFlowAPI520)_wizardData.Sizing.ServiceCondition).Section))
             {
                 // The header text is a format string that takes the unit of the required volume
@@ -301,7 +303,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             // pick the same flow heading.
             if ((null != _wizardData) && (null != _wizardData.Sizing)
                 && (StandardList.API520_8th == _wizardData.Sizing.Standard)
-                && (MediumType.TwoPhase == _wizardData.Sizing.MediumType)
+                && (MediumType.TwoPhaseFlow == _wizardData.Sizing.MediumType)
                 && (Core.Sizings.API520.Section.Appendix_D == ((ServiceConditionTwoPhaseFlowAPI520)_wizardData.Sizing.ServiceCondition).Section))
             {
                 // The data is taken from the certified mass flow column of the dataset in both

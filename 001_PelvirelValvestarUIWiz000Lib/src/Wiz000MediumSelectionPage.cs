@@ -3,6 +3,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using Pelvirel.Valvestar.Core;
+	using Utils = Pelvirel.Valvestar.UI.Utils;
 	using Pelvirel.Valvestar.UI.Wizard;
 
 	/// <summary>
@@ -34,15 +35,15 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 						_mediumEditor = new CtlUserLiquidSelection();
 						break;
 						
-					case MediumType.LowFlowSaturatedSteam:
+					case MediumType.SaturatedSteam:
 						_mediumEditor = null;
 						break;
 
-					case MediumType.WetSaturatedSteam:
+					case MediumType.WettedSteam:
 						_mediumEditor = null;
 						break;
 					
-					case MediumType.SuperHeatedSteam:
+					case MediumType.SuperheatedSteam:
 						_mediumEditor = null;
 						break;
 						

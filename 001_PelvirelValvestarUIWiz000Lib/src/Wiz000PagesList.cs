@@ -2,7 +2,6 @@ using System.Resources;
 using System.Windows.Forms;
 using Pelvirel.Valvestar.Calculations;
 using Pelvirel.Valvestar.Core;
-using Pelvirel.Valvestar.Core.Assets;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.UI.Wizard;
@@ -80,9 +79,9 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             // The wizard always sizes a single valve, both here and when loading an existing
             // sizing.
             wizardData.SelectedCalculationType = CalculationType.CalcTypeSizingOfOneValve;
-            wizardData.SelectedFirecaseCalculationPresence = FireCaseCalculationPresence.WithoutFireCaseCalculation;
-            wizardData.SelectedNoiseCalculations = NoiseCalculation.NoNoiseCalculation;
-            wizardData.SelectedRFCalculations = ReactionForceCalculation.NoCalculation;
+            wizardData.SelectedFirecaseCalculationPresence = FireCaseCalculationPresence.None;
+            wizardData.SelectedNoiseCalculations = NoiseCalculation.None;
+            wizardData.SelectedRFCalculations = ReactionForceCalculation.None;
             wizardData.SelectedInletLine = null;
             wizardData.SelectedOutletLine = null;
             wizardData.Sizing = null;
@@ -96,7 +95,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             wizardData.BonnetId = -1;
             wizardData.ProductId = -1;
             wizardData.OperChartId = -1;
-            wizardData.SelectedNozzleDesign = NozzleDesign.NoNozzle;
+            wizardData.SelectedNozzleDesign = NozzleDesign.NozzleAbsent;
 
             wizardData.SelectedValve = null;
 
@@ -136,8 +135,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             // Fire case presence is inferred: any non-null FireCase counts as a fire case
             // calculation.
             wizardData.SelectedFirecaseCalculationPresence = sizing.FireCase == null ? 
-                FireCaseCalculationPresence.WithoutFireCaseCalculation 
-                : FireCaseCalculationPresence.WithFireCaseCalculation;
+                FireCaseCalculationPresence.None 
+                : FireCaseCalculationPresence.Present;
             wizardData.SelectedNoiseCalculations = sizing.SelectedNoiseCalculations;
             wizardData.SelectedRFCalculations = sizing.SelectedReactionForceCalculations;
             // Valve ids are reset to -1 here, the same as in the parameterless defaults, even when
@@ -322,7 +321,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
             // The transition table maps a (page id, command) pair to the id of the next page. Ids
             // come from Utils.GetTypeId, so renaming or moving a page type changes its key.
-            TransitionTable transTab = Transition;
+            IWizardTransition transTab = Transition;
         	
             // Transaition from Wiz000WelcomePage
             transTab[Utils.GetTypeId(typeof(Wiz000WelcomePage)), CommandText_Next] = 

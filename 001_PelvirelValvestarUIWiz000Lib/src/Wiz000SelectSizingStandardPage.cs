@@ -8,14 +8,9 @@ using Xceed.Grid.Editors;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Valves;
 
-using Pelvirel.Valvestar.Core.ISO5167;
-using Pelvirel.Valvestar.Core.Gases;
 
-using Pelvirel.Valvestar.Core.Standards;
 using Pelvirel.Valvestar.Rules;
 using Pelvirel.Valvestar.Core.DAL.Designations;
-using Pelvirel.Valvestar.Core.Steam;
-using Pelvirel.Valvestar.Core.Liquids;
 using Pelvirel.Valvestar.Core;
 
 using Pelvirel.Valvestar.UI.Wizard;

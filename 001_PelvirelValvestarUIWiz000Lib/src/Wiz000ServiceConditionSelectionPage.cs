@@ -12,7 +12,6 @@ using Pelvirel.Valvestar.Core.Sizings.Gost;
 using Pelvirel.Valvestar.Core.Sizings.HotWater;
 using Pelvirel.Valvestar.Core.Sizings.ISO4126;
 using Pelvirel.Valvestar.UI.Wizard;
-using Pelvirel.Valvestar.Resources;
 using System.Drawing;
 
 namespace Pelvirel.Valvestar.UI.Wiz000Lib

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Pelvirel.Valvestar.Core.Components;
 using Pelvirel.Valvestar.Core.Controllers;
-using Pelvirel.Valvestar.Core.Domain;
-using Pelvirel.Valvestar.Core.Services;
 using Pelvirel.Valvestar.UI.Wizard;
 using Xceed.Grid;
 using Xceed.Validation;

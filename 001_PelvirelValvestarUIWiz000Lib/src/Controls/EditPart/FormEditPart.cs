@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Pelvirel.Valvestar.Core.Valves.Components;
+using static Pelvirel.Valvestar.Core.Valves.Components;
 
 namespace Pelvirel.Valvestar.UI.Wiz000Lib.Controls.EditPart {
 	public partial class FormEditPart : Form {

@@ -1,0 +1,40 @@
+using Pelvirel.Valvestar.UI.Wizard;
+using Pelvirel.Valvestar.Core;
+
+namespace Pelvirel.Valvestar.UI.Wiz000Lib
+{
+    /// <summary>
+    /// Routing for the inlet pipe page, between the inlet components and the valve construction.
+    /// </summary>
+    public class SelectInletPipePageHandlers
+    {
+        private SelectInletPipePageHandlers() { }
+
+        public static bool IsValidHandler(IWizardHost sender, string sourceId, string commandId, object data)
+        {
+            return true;
+        }
+
+        public static void CommandHandler(IWizardHost sender, string sourceId, string commandId, object data)
+        {
+            string pageIDToNavigateTo = null;
+
+            if (BaseWizardPagesList.CommandText_Next == commandId)
+            {
+                if (IsValidHandler(sender, sourceId, commandId, data))
+                {
+                    pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000ValveConstructionPage));
+                }
+            }
+            else if (BaseWizardPagesList.CommandText_Prev == commandId)
+            {
+                pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000SetInletComponentsPage));
+            }
+
+            if (null != pageIDToNavigateTo)
+            {
+                sender.CurrentPage = sender.WizardPages.GetPageById(pageIDToNavigateTo);
+            }
+        }
+    }
+}
