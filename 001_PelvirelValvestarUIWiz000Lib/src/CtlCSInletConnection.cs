@@ -271,7 +271,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                                                                                    _wizardData.SelectedValve.ArticleNumber,
                                                                                    selectedPipeStandard,
                                                                                    _valveConnection,
-                                                                                   Pelvirel.Valvestar.Core.ConnectionInletOutletType.INLET);
+                                                                                   Pelvirel.Valvestar.Core.ConnectionInletOutletType.Inlet);
 
             // Detaches the old handler before rebinding, so repeated changes do not subscribe the
             // handler twice.

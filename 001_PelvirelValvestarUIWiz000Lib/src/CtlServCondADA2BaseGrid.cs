@@ -190,10 +190,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                     rowVolumeFlowStd.Visible = false;
                     break;
 
-                case MediumType.IAPWSIF97SteamSaturated:
+                case MediumType.SaturatedSteam:
                     break;
 
-                case MediumType.IAPWSIF97SteamSuperheated:
+                case MediumType.SuperheatedSteam:
                     ruleMAWP = new MAWPRule();
                     rulePressureSet = new IAPWSIF97SteamFullPressureRule(sc);
                     ruleBackPressure = new ConstantBackPressureRule(sc);

@@ -176,12 +176,12 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                         // C does the reverse. Any other section leaves both rows visible.
                         switch (twoPhase.Section)
                         {
-                            case Section.A:
-                            case Section.B:
-                            case Section.D:
+                            case Section.SectionD211:
+                            case Section.SectionD212:
+                            case Section.SectionD23:
                                 this.rowVolumeFlowServ.Visible = false; // Not supported by API520
                                 break;
-                            case Section.C: 
+                            case Section.SectionD22: 
                                 this.rowMassFlow.Visible = false; // Not supported by API520
                                 break;
                         }

@@ -181,7 +181,7 @@ using Xceed.Grid;
       // row. GAS, SATURATED_STEAM and SUPERHEATED_STEAM hide it.
       switch (_wizardData.SelectedMediumType)
       {
-        case MediumType.STEAM:
+        case MediumType.WettedSteam:
 
           rlMAWP = new MAWPRule();
           rlSetPressure = new SetPressureRule();
@@ -194,7 +194,7 @@ using Xceed.Grid;
           rlStdVolumeFlow = new StandardVolumeFlowRule();
           break;
 
-        case MediumType.GAS:
+        case MediumType.Gas:
 
           rlMAWP = new MAWPRule();
           rlSetPressure = new SetPressureRule();
@@ -208,7 +208,7 @@ using Xceed.Grid;
           rowVolumeFlowStd.Visible = false;
 
           break;
-        case MediumType.SATURATED_STEAM:
+        case MediumType.SaturatedSteam:
           rlMAWP = new MAWPRule();
           // Saturated and superheated steam use set-pressure rules that take the service
           // condition, unlike the plain SetPressureRule.
@@ -226,7 +226,7 @@ using Xceed.Grid;
 
           break;
 
-        case MediumType.SUPERHEATED_STEAM:
+        case MediumType.SuperheatedSteam:
 
           rlMAWP = new MAWPRule();
           rlSetPressure = new ASMEVIIISuperheatedSteamFullPressureRule(ServCond);
@@ -243,7 +243,7 @@ using Xceed.Grid;
 
           break;
 
-        case MediumType.WATER:
+        case MediumType.Liquid:
 
 
         default:

@@ -185,7 +185,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 					this._uc.Register(this.cellDrynessValue, this.cellDrynessUnit, ((ServiceConditionWettedSteamISO4126)serviceCondition).x, new XRule());
 					break;
 
-				case MediumType.Water:
+				case MediumType.Liquid:
 					
 					break;
 

@@ -42,19 +42,19 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
             this.cellrowAdditCalcManager_Standard03.Value = Core.Utils.GetResourceString("Wizard.SelectSizingStandardPage.labelISO4126");
 
             // Row > Inlet Line
-            bool isCellChecked = _wizardData.SelectedInletLine != null && _wizardData.SelectedInletLine.Standard == Standard.AD2000;
+            bool isCellChecked = _wizardData.SelectedInletLine != null && _wizardData.SelectedInletLine.Standard == Standard.AD2000A2;
             Utils.SetupCheckBoxCell(this.cellInlet_ADA2, isCellChecked, cellInlet_ADA2_CheckedChanged);
-            isCellChecked = _wizardData.SelectedInletLine != null && _wizardData.SelectedInletLine.Standard == Standard.ISO4126_9;
+            isCellChecked = _wizardData.SelectedInletLine != null && _wizardData.SelectedInletLine.Standard == Standard.ENISO4126;
             Utils.SetupCheckBoxCell(this.cellInlet_ISO , isCellChecked, cellInlet_ISO_CheckedChanged);
 
             // Row > Outlet Line
-            isCellChecked = _wizardData.SelectedOutletLine != null && _wizardData.SelectedOutletLine.Standard == Standard.AD2000;
+            isCellChecked = _wizardData.SelectedOutletLine != null && _wizardData.SelectedOutletLine.Standard == Standard.AD2000A2;
             Utils.SetupCheckBoxCell(this.cellOutlet_ADA2, isCellChecked, cellOutlet_ADA2_CheckedChanged);
-            isCellChecked = _wizardData.SelectedOutletLine != null && _wizardData.SelectedOutletLine.Standard == Standard.ISO4126_9;
+            isCellChecked = _wizardData.SelectedOutletLine != null && _wizardData.SelectedOutletLine.Standard == Standard.ENISO4126;
             Utils.SetupCheckBoxCell(this.cellOutlet_ISO, isCellChecked, cellOutlet_ISO_CheckedChanged);
 
             // Row > Firecase
-            Utils.SetupCheckBoxCell(this.cellFirecase_API, (_wizardData.SelectedFirecaseCalculationPresence == FireCaseCalculationPresence.Definition), cellFirecase_API_CheckedChanged);
+            Utils.SetupCheckBoxCell(this.cellFirecase_API, (_wizardData.SelectedFirecaseCalculationPresence == FireCaseCalculationPresence.Present), cellFirecase_API_CheckedChanged);
 
             // Row > Noise
             Utils.SetupCheckBoxCell(this.cellNoise_ADA2, (_wizardData.SelectedNoiseCalculations & NoiseCalculation.AD2000A2) == NoiseCalculation.AD2000A2, cellNoise_ADA2_CheckedChanged);
@@ -126,13 +126,13 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
                 if (Utils.IsCellChecked(this.cellInlet_ADA2) && this.rowInlet.Visible) {
                     // An existing inlet line of the same standard is kept, so values entered for
                     // it survive another pass through Next; only a change of standard replaces it.
-                    if (_wizardData.SelectedInletLine == null || _wizardData.SelectedInletLine.Standard != Standard.AD2000) {
-                        _wizardData.SelectedInletLine = InletLine.Create(Standard.AD2000, _wizardData.SelectedUnitsByStandard);
+                    if (_wizardData.SelectedInletLine == null || _wizardData.SelectedInletLine.Standard != Standard.AD2000A2) {
+                        _wizardData.SelectedInletLine = InletLine.Create(Standard.AD2000A2, _wizardData.SelectedUnitsByStandard);
                     }
                 }
                 else if ((Utils.IsCellChecked(this.cellInlet_ISO)) && this.rowInlet.Visible) {
-                    if (_wizardData.SelectedInletLine == null || _wizardData.SelectedInletLine.Standard != Standard.ISO4126_9) {
-                        _wizardData.SelectedInletLine = InletLine.Create(Standard.ISO4126_9, _wizardData.SelectedUnitsByStandard);
+                    if (_wizardData.SelectedInletLine == null || _wizardData.SelectedInletLine.Standard != Standard.ENISO4126) {
+                        _wizardData.SelectedInletLine = InletLine.Create(Standard.ENISO4126, _wizardData.SelectedUnitsByStandard);
                     }
                 }
                 else {
@@ -142,13 +142,13 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
                 // Same rule as the inlet: ADA2 wins, a hidden row or no check gives null, and a
                 // line of the same standard is kept.
                 if (Utils.IsCellChecked(this.cellOutlet_ADA2) && this.rowOutlet.Visible) {
-                    if (_wizardData.SelectedOutletLine == null || _wizardData.SelectedOutletLine.Standard != Standard.AD2000) {
-                        _wizardData.SelectedOutletLine = OutletLine.Create(Standard.AD2000, _wizardData.SelectedUnitsByStandard);
+                    if (_wizardData.SelectedOutletLine == null || _wizardData.SelectedOutletLine.Standard != Standard.AD2000A2) {
+                        _wizardData.SelectedOutletLine = OutletLine.Create(Standard.AD2000A2, _wizardData.SelectedUnitsByStandard);
                     }
                 }
                 else if ((Utils.IsCellChecked(this.cellOutlet_ISO)) && this.rowOutlet.Visible) {
-                    if (_wizardData.SelectedOutletLine == null || _wizardData.SelectedOutletLine.Standard != Standard.ISO4126_9) {
-                        _wizardData.SelectedOutletLine = OutletLine.Create(Standard.ISO4126_9, _wizardData.SelectedUnitsByStandard);
+                    if (_wizardData.SelectedOutletLine == null || _wizardData.SelectedOutletLine.Standard != Standard.ENISO4126) {
+                        _wizardData.SelectedOutletLine = OutletLine.Create(Standard.ENISO4126, _wizardData.SelectedUnitsByStandard);
                     }
                 }
                 else {
@@ -207,7 +207,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
             try {
                 // Any of vapor, liquid or multiphase takes this branch even when the gas bit is
                 // also set, because it tests with a bitwise AND rather than equality.
-                if ((_wizardData.SelectedMediumType & (MediumType.Vapor | MediumType.Liquid | MediumType.MultiPhase)) != 0)
+                if ((_wizardData.SelectedMediumType & (MediumType.Gas | MediumType.Liquid | MediumType.TwoPhaseFlow)) != 0)
                 {
                     rowNoise.Visible = true;
                     cellNoise_ISO.Visible = true;
@@ -274,7 +274,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
         private void cellInlet_ADA2_CheckedChanged(object sender, EventArgs e) {
             if (Utils.IsCellChecked(this.cellInlet_ADA2)) {
                 Utils.SetupCheckBoxCell(this.cellInlet_ISO, false);
-                _wizardData.SelectedInletLine = InletLine.Create(Standard.AD2000, _wizardData.SelectedUnitsByStandard);
+                _wizardData.SelectedInletLine = InletLine.Create(Standard.AD2000A2, _wizardData.SelectedUnitsByStandard);
             }
 
 
@@ -283,28 +283,28 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
         private void cellInlet_ISO_CheckedChanged(object sender, EventArgs e) {
             if (Utils.IsCellChecked(this.cellInlet_ISO)) {
                 Utils.SetupCheckBoxCell(this.cellInlet_ADA2, false);
-                _wizardData.SelectedInletLine = InletLine.Create(Standard.ISO4126_9, _wizardData.SelectedUnitsByStandard);
+                _wizardData.SelectedInletLine = InletLine.Create(Standard.ENISO4126, _wizardData.SelectedUnitsByStandard);
             }
         }
 
         private void cellOutlet_ADA2_CheckedChanged(object sender, EventArgs e) {
             if (Utils.IsCellChecked(this.cellOutlet_ADA2)) {
                 Utils.SetupCheckBoxCell(this.cellOutlet_ISO, false);
-                _wizardData.SelectedOutletLine = OutletLine.Create(Standard.AD2000, _wizardData.SelectedUnitsByStandard);
+                _wizardData.SelectedOutletLine = OutletLine.Create(Standard.AD2000A2, _wizardData.SelectedUnitsByStandard);
             }
         }
 
         private void cellOutlet_ISO_CheckedChanged(object sender, EventArgs e) {
             if (Utils.IsCellChecked(this.cellOutlet_ISO)) {
                 Utils.SetupCheckBoxCell(this.cellOutlet_ADA2, false);
-                _wizardData.SelectedOutletLine = OutletLine.Create(Standard.ISO4126_9, _wizardData.SelectedUnitsByStandard);
+                _wizardData.SelectedOutletLine = OutletLine.Create(Standard.ENISO4126, _wizardData.SelectedUnitsByStandard);
             }
         }
 
         private void cellFirecase_API_CheckedChanged(object sender, EventArgs e) {
             // Checked means Definition and unchecked means None; no other presence value is ever
             // set from this grid.
-            _wizardData.SelectedFirecaseCalculationPresence = Utils.IsCellChecked(this.cellFirecase_API) ? FireCaseCalculationPresence.Definition : FireCaseCalculationPresence.None;
+            _wizardData.SelectedFirecaseCalculationPresence = Utils.IsCellChecked(this.cellFirecase_API) ? FireCaseCalculationPresence.Present : FireCaseCalculationPresence.None;
         }
 
         private void cellNoise_ADA2_CheckedChanged(object sender, EventArgs e) {

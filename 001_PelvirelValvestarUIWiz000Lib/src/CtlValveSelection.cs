@@ -147,8 +147,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                     // API 520 two-phase liquid with the replacement method: the header names a
                     // volume flow in the required volume flow unit. The column bound is still
                     // CertifiedMassFlow, with the mass flow format.
-                    if (Standard.API_520_Part1_2003 == wizardData.Sizing.Standard &&
-                        MediumType.TwoPhaseLiquid == wizardData.Sizing.MediumType &&
+                    if (Standard.API520 == wizardData.Sizing.Standard &&
+                        MediumType.TwoPhaseFlow == wizardData.Sizing.MediumType &&
                         Core.Sizings.API520.Section.ReplacementMethodSection == ((wizardData.Sizing.ServiceCondition) as ServiceConditionTwoPhaseFlowAPI520).Section)
                     {
                         column = grid.Columns["CertifiedMassFlow"];
@@ -454,8 +454,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
                 // Same two-phase replacement-method case as in the available grid. Here the column
                 // switches to CertifiedVolumeflow.
-                if (Standard.API_520_Part1_2003 == sizing.Standard &&
-                    MediumType.TwoPhaseLiquid == sizing.MediumType &&
+                if (Standard.API520 == sizing.Standard &&
+                    MediumType.TwoPhaseFlow == sizing.MediumType &&
                     Core.Sizings.API520.Section.ReplacementMethodSection == ((sizing.ServiceCondition) as ServiceConditionTwoPhaseFlowAPI520).Section)
                 {
                     Column column = grid.Columns["CertifiedVolumeflow"];
@@ -757,7 +757,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         {
             _tempDataSet = Core.DAL.Valves.Valves.GetValves(lcid, sizing, Profile.CurrentProfile,
                                                        _wizardData.ProductId, _wizardData.OperChartId, _wizardData.BonnetId,
-                                                        (NozzleDesign.One == _wizardData.SelectedNozzleDesign));
+                                                        (NozzleDesign.NozzlePresent == _wizardData.SelectedNozzleDesign));
         }
 
         /// <summary>
@@ -876,7 +876,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             // An API 520 sizing that already holds API 520 valves reopens on its first valve's
             // type, body, lifting device and article. Otherwise the filter is applied and, if
             // empty, another body material is searched.
-            if (Standard.API_520_Part1_2003 == _wizardData.Sizing.Standard &&
+            if (Standard.API520 == _wizardData.Sizing.Standard &&
                 ((_wizardData.Sizing as API520Sizing).API520Valves.Count > 0))
             {
                 NavigateAPI520Case();
