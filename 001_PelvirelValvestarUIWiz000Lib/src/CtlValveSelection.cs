@@ -77,7 +77,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             }
             else if (null != Profile.CurrentProfile)
             {
-                diameterFormat = Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.SI].Diameter.Format;
+                diameterFormat = Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2].Diameter.Format;
             }
 
 
@@ -395,7 +395,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             }
             else if (null != Profile.CurrentProfile)
             {
-                UnitsInfo unitsInfo = Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.SI];
+                UnitsInfo unitsInfo = Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2];
                 diameterFormat = unitsInfo.Diameter.Format;
                 percentageSpecifier = unitsInfo.Percentage.Format;
             }
