@@ -32,11 +32,11 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         }
 
         /// <summary>
-        /// With no known previous type, OldConnectionType is set to ValveConnection.Undefined, so
+        /// With no known previous type, OldConnectionType is set to ValveConnection.None, so
         /// handlers can tell a first assignment from a real change.
         /// </summary>
         public ConnectionTypeChangedEventArgs( ValveConnection newConnectionType )
-            : this( ValveConnection.Undefined, newConnectionType )
+            : this( ValveConnection.None, newConnectionType )
         {
         }
     }

@@ -23,7 +23,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         /// Clean-service connection type this panel was built for. It is passed to each lookup, and
         /// upperFlangeType_Changed compares the type combo against it.
         /// </summary>
-        private Pelvirel.Valvestar.Core.ValveConnection _valveConnection = Pelvirel.Valvestar.Core.ValveConnection.OutletCleanStandard;
+        private Pelvirel.Valvestar.Core.ValveConnection _valveConnection = Pelvirel.Valvestar.Core.ValveConnection.CleanServiceAny;
         /// <summary>
         /// Re-entrancy guard for gridUpper_Resize. Resizing the grid there raises Resize again.
         /// </summary>
@@ -76,7 +76,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         /// Parameterless constructor for the designer. It uses the same default type as the field
         /// initializer.
         /// </summary>
-        public CtlCSInletConnection() : this(Core.ValveConnection.OutletCleanStandard)
+        public CtlCSInletConnection() : this(Core.ValveConnection.CleanServiceAny)
         {
         }
 
@@ -227,9 +227,9 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                     _actualConnection.Dispose();
                     _actualConnection = null;
                 }
-            if (_wizardData.SelectedValve.InletConnection.ConnectionType == Core.ValveConnection.Flange)
+            if (_wizardData.SelectedValve.InletConnection.ConnectionType == Core.ValveConnection.Flanged)
                 _actualConnection = new CtlActualFlangedInletConnection();
-            else if (_wizardData.SelectedValve.InletConnection.ConnectionType == Core.ValveConnection.Thread)
+            else if (_wizardData.SelectedValve.InletConnection.ConnectionType == Core.ValveConnection.Threaded)
                 _actualConnection = new CtlActualThreadedInletConnection();
             else
                 _actualConnection = new CtlActualCSInletConnection();

@@ -81,7 +81,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         /// The parameterless constructor uses StraightAngleRingNeck as the connection type this
         /// panel handles.
         /// </summary>
-        public CtlCSOutletConnection() : this(ValveConnection.StraightAngleRingNeck)
+        public CtlCSOutletConnection() : this(ValveConnection.CSThreaded)
         {
         }
         public CtlCSOutletConnection(ValveConnection valveConnection)
@@ -199,10 +199,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 case ValveConnection.Threaded:
                     _actualConnection = new CtlActualThreadedOutletConnection();
                     break;
-                case ValveConnection.Clamped:
-                case ValveConnection.StraightAngleRingNeck:
-                case ValveConnection.Welded:
-                case ValveConnection.Wafer:
+                case ValveConnection.CSClamped:
+                case ValveConnection.CSThreaded:
+                case ValveConnection.CSWelded:
+                case ValveConnection.CSFlanged:
                 default:
                     _actualConnection = new CtlActualCSOutletConnection();
                     break;

@@ -62,7 +62,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                     // then forced as the selection because this page edits the flanged inlet only.
                     Utils.SetupGridCellComboDataBound(cellUpperType_Value, Connections.GetLocalizedConnectionList(_wizardData.SelectedValve.PossibleOutletConnections),
                         "Value", "Key", upperFlangeType_Changed);
-                    Utils.SetupGridCellCombo<ValveConnection>(cellUpperType_Value, ValveConnection.ValveConnectionFlanged);
+                    Utils.SetupGridCellCombo<ValveConnection>(cellUpperType_Value, ValveConnection.Flanged);
 
                     _datasetConnections = new DataSetConnections();
 
@@ -157,16 +157,16 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             // not be flanged; unknown types fall back to the flanged view.
             switch (_wizardData.SelectedValve.InletConnection.ConnectionType)
             {
-                case ValveConnection.ValveConnectionThreaded:
+                case ValveConnection.Threaded:
                     _actualConnection = new CtlActualThreadedInletConnection();
                     break;
-                case ValveConnection.ValveConnectionClampSeat:
-                case ValveConnection.ValveConnectionTriClamp:
-                case ValveConnection.ValveConnectionSpigotEnd:
-                case ValveConnection.ValveConnectionWeld:
+                case ValveConnection.CSClamped:
+                case ValveConnection.CSFlanged:
+                case ValveConnection.CSThreaded:
+                case ValveConnection.CSWelded:
                     _actualConnection = new CtlActualCSInletConnection();
                     break;
-                case ValveConnection.ValveConnectionFlanged:
+                case ValveConnection.Flanged:
                 default:
                     _actualConnection = new CtlActualFlangedInletConnection();
                     break;
@@ -187,7 +187,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
             // Only a change away from Flanged is raised, so the host can swap to the page for the
             // new type.
-            if (newValveConnection != ValveConnection.ValveConnectionFlanged)
+            if (newValveConnection != ValveConnection.Flanged)
             {
                 OnConnectionTypeChanged();
             }

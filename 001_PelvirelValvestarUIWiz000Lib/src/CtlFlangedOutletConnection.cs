@@ -257,7 +257,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 			switch ( _wizardData.SelectedValve.OutletConnection.ConnectionType )
 			{
 				case ValveConnection.Flanged:
-				case ValveConnection.Grooved:
+				case ValveConnection.None:
 				// Flanged, Grooved and any type not listed all get the flanged detail control.
 				default:
 					_actualConnection = new CtlActualFlangedOutletConnection();
@@ -267,10 +267,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 					_actualConnection = new CtlActualThreadedOutletConnection();
 					break;
 
-				case ValveConnection.ClampedCoupling:
-				case ValveConnection.Weld:
-				case ValveConnection.WeldCoated:
-				case ValveConnection.WeldCoatedW27:
+				case ValveConnection.CSClamped:
+				case ValveConnection.CSWelded:
+				case ValveConnection.CSFlanged:
+				case ValveConnection.CSThreaded:
 					_actualConnection = new CtlActualCSOutletConnection(); 
 					break;
 			}

@@ -123,7 +123,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         {
             _wizardData.SelectedValve.Lift.LiftSource = Utils.GetSelectedEnumItemFromCellCombo<LiftSource>(cellPrompt);
             
-            if ( _wizardData.SelectedValve.Lift.LiftSource == LiftSource.CVValue )
+            if ( _wizardData.SelectedValve.Lift.LiftSource == LiftSource.Manual )
             {
                 cellValue.ReadOnly = false;
                 return;

@@ -49,7 +49,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 Utils.SetupGridCellComboDataBound(cellUpperType_Value, Connections.GetLocalizedConnectionList(_wizardData.SelectedValve.PossibleInletConnections), "Value", "Key", upperFlangeType_Changed);
                 // The type combo starts on THREADED, because this panel edits threaded inlets
                 // only.
-                Utils.SetupGridCellCombo(cellUpperType_Value, ValveConnection.THREADED);
+                Utils.SetupGridCellCombo(cellUpperType_Value, ValveConnection.Threaded);
 
                 Connections.GetAvailableThreadTypesInlet(_datasetConnections, _wizardData.SelectedValve.ArticleNumber);
                 Utils.SetupGridCellComboDataBound(cellUpperThreadStandard_Value, _datasetConnections.ThreadInletStandards, _datasetConnections.ThreadInletStandards.TEXTColumn.ColumnName, _datasetConnections.ThreadInletStandards.CODEIDColumn.ColumnName, upperThreadStandard_Changed);
@@ -130,17 +130,17 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             // Create control depending on the connection type of the valve
             switch (_wizardData.SelectedValve.InletConnection.ConnectionType)
             {
-                case ValveConnection.FLANGE:
+                case ValveConnection.Flanged:
                     _actualConnection = new CtlActualFlangedInletConnection();
                     break;
-                case ValveConnection.CLAMP_SAEFTIGE:
-                case ValveConnection.CLAMP_SCHWEIZ_NORM:
-                case ValveConnection.CLAMP_DIN:
-                case ValveConnection.CLAMP_ISO:
+                case ValveConnection.CSClamped:
+                case ValveConnection.CSFlanged:
+                case ValveConnection.CSThreaded:
+                case ValveConnection.CSWelded:
                     _actualConnection = new CtlActualCSInletConnection();
                     break;
-                case ValveConnection.THREADED:
-                case ValveConnection.THREADED_INTERNAL:
+                case ValveConnection.Threaded:
+                case ValveConnection.None:
                 // Any connection type not listed, including the threaded ones, gets the threaded
                 // detail view.
                 default:
@@ -250,7 +250,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                     ThreadedConnection selectedconnection = ThreadedConnection.Create(
                         fieldsrow.A, 0.0, fieldsrow.C, fieldsrow.H, fieldsrow.HSB
                             , fieldsrow.OCINLET, fieldsrow.OCOUTLET, Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.DNsForThreadInletRow>(cellUpperDn_Value).DN
-                            , String.Empty, Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.DNsForThreadInletRow>(cellUpperDn_Value).DNOUT, ThreadType.NPT_ASME_63
+                            , String.Empty, Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.DNsForThreadInletRow>(cellUpperDn_Value).DNOUT, ThreadType.Male
                             , Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.ThreadInletStandardsRow>(cellUpperThreadStandard_Value).CODEID
                             , Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.ThreadInletStandardsRow>(cellUpperThreadStandard_Value).TEXTID
                             );

@@ -167,13 +167,13 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 case ValveConnection.Flanged:
                     _actualConnection = new CtlActualFlangedOutletConnection();
                     break;
-                case ValveConnection.ButtWeld:
-                case ValveConnection.HubEndsOnButtWeldEnds:
+                case ValveConnection.CSWelded:
+                case ValveConnection.CSFlanged:
                     _actualConnection = new CtlActualCSOutletConnection();
                     break;
                 case ValveConnection.Threaded:
-                case ValveConnection.Canduct:
-                case ValveConnection.SocketWeld:
+                case ValveConnection.None:
+                case ValveConnection.All:
                 default:
                     _actualConnection = new CtlActualThreadedOutletConnection();
                     break;
@@ -277,7 +277,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         {
             // Only B, OCINLET and OCOUTLET come from the calculation row; the other dimensions are
             // passed as zero and the thread type is fixed.
-            return (ThreadedConnection)ThreadedConnection.Create(0d, calcRow.B, 0d, 0d, 0d, calcRow.OCINLET, calcRow.OCOUTLET, Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.DNsForThreadOutletRow>(cellUpperDn_Value).DN, string.Empty, Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.DNsForThreadOutletRow>(cellUpperDn_Value).DNOUT, ThreadType.FemaleThreadDIN2999, Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.ThreadOutletStandardsRow>(cellUpperThreadStandard_Value).CODEID, Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.ThreadOutletStandardsRow>(cellUpperThreadStandard_Value).TEXTID);
+            return (ThreadedConnection)ThreadedConnection.Create(0d, calcRow.B, 0d, 0d, 0d, calcRow.OCINLET, calcRow.OCOUTLET, Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.DNsForThreadOutletRow>(cellUpperDn_Value).DN, string.Empty, Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.DNsForThreadOutletRow>(cellUpperDn_Value).DNOUT, ThreadType.Female, Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.ThreadOutletStandardsRow>(cellUpperThreadStandard_Value).CODEID, Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.ThreadOutletStandardsRow>(cellUpperThreadStandard_Value).TEXTID);
         }
         #endregion
 

@@ -239,8 +239,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                     panelConnections.Visible = false;
                     // A missing inlet connection is treated as ConnectionUndefined, which matches
                     // no case below, so the inlet panel is left empty.
-                    InletConnection_ConnectionTypeChanged(this, new ConnectionTypeChangedEventArgs(_wizardData.SelectedValve.InletConnection != null ? _wizardData.SelectedValve.InletConnection.ConnectionType : ValveConnection.ConnectionUndefined));
-                    OutletConnection_ConnectionTypeChanged(this, new ConnectionTypeChangedEventArgs(_wizardData.SelectedValve.OutletConnection != null ? _wizardData.SelectedValve.OutletConnection.ConnectionType : ValveConnection.ConnectionUndefined));
+                    InletConnection_ConnectionTypeChanged(this, new ConnectionTypeChangedEventArgs(_wizardData.SelectedValve.InletConnection != null ? _wizardData.SelectedValve.InletConnection.ConnectionType : ValveConnection.None));
+                    OutletConnection_ConnectionTypeChanged(this, new ConnectionTypeChangedEventArgs(_wizardData.SelectedValve.OutletConnection != null ? _wizardData.SelectedValve.OutletConnection.ConnectionType : ValveConnection.None));
 
                     BindSelectedValveStateChanged();
                     panelConnections.Visible = true;
@@ -295,10 +295,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                     break;
                 // All compression-fitting variants share one editor, which is given the exact
                 // type.
-                case ValveConnection.CompressionScrew:
-                case ValveConnection.Bicone1:
-                case ValveConnection.Bicone2:
-                case ValveConnection.Bicone3:
+                case ValveConnection.CSWelded:
+                case ValveConnection.CSFlanged:
+                case ValveConnection.CSThreaded:
+                case ValveConnection.CSClamped:
                     _inletConnection = 
                         new CtlCSInletConnection(e.NewConnectionType);
                     break;
@@ -355,10 +355,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                     _outletConnection = 
                         new CtlThreadedOutletConnection();
                     break;
-                case ValveConnection.CompressionScrew:
-                case ValveConnection.Bicone1:
-                case ValveConnection.Bicone2:
-                case ValveConnection.Bicone3:
+                case ValveConnection.CSWelded:
+                case ValveConnection.CSFlanged:
+                case ValveConnection.CSThreaded:
+                case ValveConnection.CSClamped:
                     _outletConnection = 
                         new CtlCSOutletConnection(e.NewConnectionType);
                     break;

@@ -66,7 +66,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             Cursor original = Cursor;
             Cursor = Cursors.WaitCursor;
 
-            buttonAddPart.Visible = (Profile.CurrentProfile.Options.Mode == Mode.Mode30 || Profile.CurrentProfile.Options.Mode == Mode.Mode40);
+            buttonAddPart.Visible = (Profile.CurrentProfile.Options.Mode == Mode.Professional || Profile.CurrentProfile.Options.Mode == Mode.Superuser);
             buttonDelPart.Visible = buttonAddPart.Visible;
             // Bail out if we don't get a valid pointer to wizardData.
             if ((wizardData != null) && (wizardData is Wiz000WizardData))
