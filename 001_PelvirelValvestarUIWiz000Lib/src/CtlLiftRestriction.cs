@@ -9,14 +9,9 @@ using Xceed.Grid.Editors;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Valves;
 
-using Pelvirel.Valvestar.Core.ISO5167;
-using Pelvirel.Valvestar.Core.Gases;
 
-using Pelvirel.Valvestar.Core.Standards;
 using Pelvirel.Valvestar.Rules;
 using Pelvirel.Valvestar.Core.DAL.Designations;
-using Pelvirel.Valvestar.Core.Steam;
-using Pelvirel.Valvestar.Core.Liquids;
 using Pelvirel.Valvestar.Core;
 
 using Pelvirel.Valvestar.UI.Wizard;
@@ -128,7 +123,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         {
             _wizardData.SelectedValve.Lift.LiftSource = Utils.GetSelectedEnumItemFromCellCombo<LiftSource>(cellPrompt);
             
-            if ( _wizardData.SelectedValve.Lift.LiftSource == LiftSource.CVValue )
+            if ( _wizardData.SelectedValve.Lift.LiftSource == LiftSource.Manual )
             {
                 cellValue.ReadOnly = false;
                 return;

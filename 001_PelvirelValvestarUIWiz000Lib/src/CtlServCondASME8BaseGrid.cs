@@ -6,12 +6,12 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
   using Pelvirel.Valvestar.Core.DAL.Designations;
   using Pelvirel.Valvestar.Core;
+  using Utils = Pelvirel.Valvestar.UI.Utils;
 
   using Pelvirel.Valvestar.Core.Units;
   using Pelvirel.Valvestar.Rules;
   using Pelvirel.Valvestar.UI.Components;
   using Pelvirel.Valvestar.UI.Wizard;
-  using Pelvirel.Valvestar.Core.SimulationWrapper;
 
 using Xceed.Grid;
   using Xceed.Validation;
@@ -181,7 +181,7 @@ using Xceed.Grid;
       // row. GAS, SATURATED_STEAM and SUPERHEATED_STEAM hide it.
       switch (_wizardData.SelectedMediumType)
       {
-        case MediumType.STEAM:
+        case MediumType.WettedSteam:
 
           rlMAWP = new MAWPRule();
           rlSetPressure = new SetPressureRule();
@@ -194,7 +194,7 @@ using Xceed.Grid;
           rlStdVolumeFlow = new StandardVolumeFlowRule();
           break;
 
-        case MediumType.GAS:
+        case MediumType.Gas:
 
           rlMAWP = new MAWPRule();
           rlSetPressure = new SetPressureRule();
@@ -208,7 +208,7 @@ using Xceed.Grid;
           rowVolumeFlowStd.Visible = false;
 
           break;
-        case MediumType.SATURATED_STEAM:
+        case MediumType.SaturatedSteam:
           rlMAWP = new MAWPRule();
           // Saturated and superheated steam use set-pressure rules that take the service
           // condition, unlike the plain SetPressureRule.
@@ -226,7 +226,7 @@ using Xceed.Grid;
 
           break;
 
-        case MediumType.SUPERHEATED_STEAM:
+        case MediumType.SuperheatedSteam:
 
           rlMAWP = new MAWPRule();
           rlSetPressure = new ASMEVIIISuperheatedSteamFullPressureRule(ServCond);
@@ -243,7 +243,7 @@ using Xceed.Grid;
 
           break;
 
-        case MediumType.WATER:
+        case MediumType.Liquid:
 
 
         default:

@@ -18,7 +18,6 @@ using Pelvirel.Valvestar.UI.Wizard;
 using Xceed.Grid;
 using Xceed.UI;
 using Xceed.Utils.UnitTypes;
-using Pelvirel.Valvestar.Core.DAL.TableAdapters;
 using System.ComponentModel;
 using HorizontalAlignment = Xceed.Grid.HorizontalAlignment;
 
@@ -78,7 +77,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             }
             else if (null != Profile.CurrentProfile)
             {
-                diameterFormat = Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.SI].Diameter.Format;
+                diameterFormat = Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2].Diameter.Format;
             }
 
 
@@ -148,8 +147,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                     // API 520 two-phase liquid with the replacement method: the header names a
                     // volume flow in the required volume flow unit. The column bound is still
                     // CertifiedMassFlow, with the mass flow format.
-                    if (Standard.API_520_Part1_2003 == wizardData.Sizing.Standard &&
-                        MediumType.TwoPhaseLiquid == wizardData.Sizing.MediumType &&
+                    if (Standard.API520 == wizardData.Sizing.Standard &&
+                        MediumType.TwoPhaseFlow == wizardData.Sizing.MediumType &&
                         Core.Sizings.API520.Section.ReplacementMethodSection == ((wizardData.Sizing.ServiceCondition) as ServiceConditionTwoPhaseFlowAPI520).Section)
                     {
                         column = grid.Columns["CertifiedMassFlow"];
@@ -396,7 +395,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             }
             else if (null != Profile.CurrentProfile)
             {
-                IUnitsInfo unitsInfo = Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.SI];
+                UnitsInfo unitsInfo = Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2];
                 diameterFormat = unitsInfo.Diameter.Format;
                 percentageSpecifier = unitsInfo.Percentage.Format;
             }
@@ -455,8 +454,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
                 // Same two-phase replacement-method case as in the available grid. Here the column
                 // switches to CertifiedVolumeflow.
-                if (Standard.API_520_Part1_2003 == sizing.Standard &&
-                    MediumType.TwoPhaseLiquid == sizing.MediumType &&
+                if (Standard.API520 == sizing.Standard &&
+                    MediumType.TwoPhaseFlow == sizing.MediumType &&
                     Core.Sizings.API520.Section.ReplacementMethodSection == ((sizing.ServiceCondition) as ServiceConditionTwoPhaseFlowAPI520).Section)
                 {
                     Column column = grid.Columns["CertifiedVolumeflow"];
@@ -758,7 +757,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         {
             _tempDataSet = Core.DAL.Valves.Valves.GetValves(lcid, sizing, Profile.CurrentProfile,
                                                        _wizardData.ProductId, _wizardData.OperChartId, _wizardData.BonnetId,
-                                                        (NozzleDesign.One == _wizardData.SelectedNozzleDesign));
+                                                        (NozzleDesign.NozzlePresent == _wizardData.SelectedNozzleDesign));
         }
 
         /// <summary>
@@ -877,7 +876,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             // An API 520 sizing that already holds API 520 valves reopens on its first valve's
             // type, body, lifting device and article. Otherwise the filter is applied and, if
             // empty, another body material is searched.
-            if (Standard.API_520_Part1_2003 == _wizardData.Sizing.Standard &&
+            if (Standard.API520 == _wizardData.Sizing.Standard &&
                 ((_wizardData.Sizing as API520Sizing).API520Valves.Count > 0))
             {
                 NavigateAPI520Case();
@@ -963,7 +962,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
                     string mvfilter = string.Empty;
                     // In Pro mode only rows with a capacity excess of zero or more are shown.
-                    if (Profile.CurrentProfile.Options.Mode == Core.Mode.Pro)
+                    if (Profile.CurrentProfile.Options.Mode == Core.Mode.Professional)
                     {
                         mvfilter = String.Format(" AND {0} >= 0 ", _tempDataSet.Valve.CapacityExceedColumn.ColumnName);
                     }
@@ -1122,7 +1121,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
 
             string mvfilter = string.Empty;
-            if(Profile.CurrentProfile.Options.Mode == Core.Mode.Pro)
+            if(Profile.CurrentProfile.Options.Mode == Core.Mode.Professional)
             {
                 mvfilter = String.Format(" AND {0} >= 0 ", _tempDataSet.Valve.CapacityExceedColumn.ColumnName);
             }
