@@ -191,7 +191,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
                     // LiquidOrGas sets no rules, so every value is registered with a null rule,
                     // and no row is hidden.
-                    case MediumType.LiquidOrGas:
+                    case MediumType.Liquid:
                         break;
                 }
 

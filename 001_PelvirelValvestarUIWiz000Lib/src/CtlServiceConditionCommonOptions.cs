@@ -85,7 +85,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
               // This is meant for backward compatiblity, because projects saved with previous Version
               // may already have a selected fire case which must now be interpreted as a selection
               // of the "flare" case in the blow off row
-              blowOfCase = (new EnumInfo(CaseForBlowOffEnum.Flare, typeof(CaseForBlowOffEnum))).ToString();
+              blowOfCase = (new EnumInfo(CaseForBlowOffEnum.CaseForBlowOff_Firecase, typeof(CaseForBlowOffEnum))).ToString();
             }
 
             Pelvirel.Valvestar.UI.Utils.SetupGridCellComboWithCustomEdit(this.cellCaseForBlowOff_Value,

@@ -257,12 +257,12 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 				InputValueCriterionWithRule criterion = new InputValueCriterionWithRule(
 					new LeftExclusiveRangeRule(
 					new Range(
-					new Percentage( 0.0, PercentageUnit.DecimalFraction ),
-					new Percentage( 100.0, PercentageUnit.DecimalFraction ) ) ),
+					new Percentage( 0.0, PercentageUnit.percent ),
+					new Percentage( 100.0, PercentageUnit.percent ) ) ),
 					this.dataRowTemplate.Cells[column.Index].CellEditorManager.TemplateControl,
 					true,
 					ValidationLevel.Manual | ValidationLevel.OnValidating,
-					PercentageUnit.DecimalFraction.ToString() );
+					PercentageUnit.percent.ToString() );
 
 				this.validationProvider.SetValidationExpression(
 					this.dataRowTemplate.Cells[column.Index], criterion );

@@ -93,7 +93,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             // blank rows added below and the -1 preselection of each combo.
             _wizardData.BonnetId = -1;
             _wizardData.OperChartId = -1;
-            _wizardData.SelectedNozzleDesign = NozzleDesign.NotSelected;
+            _wizardData.SelectedNozzleDesign = NozzleDesign.NozzleAbsent;
 
             // Get a reference to the dataset containing the valvefilter values and check
             // if an unselect value is available in the lists (for example a value,
@@ -143,7 +143,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
             // The nozzle design list comes from the enum and starts on NotSelected, matching the
             // SelectedNozzleDesign reset above.
-            Utils.SetupGridCellCombo(cellNozzleDesign_Value, typeof(NozzleDesign), NozzleDesign.NotSelected.ToString(), new EventHandler(comboNozzleDesign_SelectionChangeCommitted));
+            Utils.SetupGridCellCombo(cellNozzleDesign_Value, typeof(NozzleDesign), NozzleDesign.NozzleAbsent.ToString(), new EventHandler(comboNozzleDesign_SelectionChangeCommitted));
         }
 
         /// <summary>

@@ -149,7 +149,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                     // CertifiedMassFlow, with the mass flow format.
                     if (Standard.API520 == wizardData.Sizing.Standard &&
                         MediumType.TwoPhaseFlow == wizardData.Sizing.MediumType &&
-                        Core.Sizings.API520.Section.ReplacementMethodSection == ((wizardData.Sizing.ServiceCondition) as ServiceConditionTwoPhaseFlowAPI520).Section)
+                        Core.Sizings.API520.Section.SectionD22 == ((wizardData.Sizing.ServiceCondition) as ServiceConditionTwoPhaseFlowAPI520).Section)
                     {
                         column = grid.Columns["CertifiedMassFlow"];
                         cell = headerRow.Cells[column.Index];
@@ -456,7 +456,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 // switches to CertifiedVolumeflow.
                 if (Standard.API520 == sizing.Standard &&
                     MediumType.TwoPhaseFlow == sizing.MediumType &&
-                    Core.Sizings.API520.Section.ReplacementMethodSection == ((sizing.ServiceCondition) as ServiceConditionTwoPhaseFlowAPI520).Section)
+                    Core.Sizings.API520.Section.SectionD22 == ((sizing.ServiceCondition) as ServiceConditionTwoPhaseFlowAPI520).Section)
                 {
                     Column column = grid.Columns["CertifiedVolumeflow"];
 

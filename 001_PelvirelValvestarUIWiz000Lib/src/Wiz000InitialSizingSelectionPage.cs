@@ -148,7 +148,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             if ((null != _wizardData) && (null != _wizardData.Sizing)
                 && (StandardList.API520_8th == _wizardData.Sizing.Standard)
                 && (MediumType.TwoPhaseFlow == _wizardData.Sizing.MediumType)
-                && (Core.Sizings.API520.Section.Appendix_D == ((ServiceConditionTwoPhaseFlowAPI520)_wizardData.Sizing.ServiceCondition).Section))
+                && (Core.Sizings.API520.Section.SectionD22 == ((ServiceConditionTwoPhaseFlowAPI520)_wizardData.Sizing.ServiceCondition).Section))
             {
                 // The header text is a format string that takes the unit of the required volume
                 // flow as its single argument.
@@ -304,7 +304,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             if ((null != _wizardData) && (null != _wizardData.Sizing)
                 && (StandardList.API520_8th == _wizardData.Sizing.Standard)
                 && (MediumType.TwoPhaseFlow == _wizardData.Sizing.MediumType)
-                && (Core.Sizings.API520.Section.Appendix_D == ((ServiceConditionTwoPhaseFlowAPI520)_wizardData.Sizing.ServiceCondition).Section))
+                && (Core.Sizings.API520.Section.SectionD22 == ((ServiceConditionTwoPhaseFlowAPI520)_wizardData.Sizing.ServiceCondition).Section))
             {
                 // The data is taken from the certified mass flow column of the dataset in both
                 // branches; only the header text and its unit differ.

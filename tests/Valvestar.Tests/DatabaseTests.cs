@@ -176,6 +176,8 @@ namespace Valvestar.Tests
             ConfigurationUtil.WebUserStore.ConnStrSettings = new ConnectionStringSettings(ConfigurationUtil.WebUserStore.ConnectionStringName,
                 "Data Source=ValvestarWebUsers.db", "Jet.Sqlite");
 
+            // The profile (and the configuration it reads) is set up before a web context exists, as in the program.
+            Assert.NotNull(Profile.CurrentProfile);
             HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
             SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
