@@ -455,7 +455,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 // row and this step fails.
                 var typeBody = profile.Options.ValvesInfo.ValveTypeInfo.TypeBody
                     .FindByTYPEID(API526ValveTypeId);
-                Utils.SetupGridCellCombo(cellSelBody_Value, typeBody.BODYMAT);
+                Utils.SetupGridCellCombo(cellSelBody_Value, apI520DataSet.ValveBodies.Rows.IndexOf(apI520DataSet.ValveBodies.FindByBODYMAT(typeBody.BODYMAT)));
 
                 Utils.SetupGridCellComboDataBound(cellSelLift_Value,
                                                   apI520DataSet.ValveCaps,
@@ -465,7 +465,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
                 var typeCap = profile.Options.ValvesInfo.ValveTypeInfo.TypeCap
                     .FindByTYPEID(API526ValveTypeId);
-                Utils.SetupGridCellCombo(cellSelLift_Value, typeCap.LIFTDEVID);
+                Utils.SetupGridCellCombo(cellSelLift_Value, apI520DataSet.ValveCaps.Rows.IndexOf(apI520DataSet.ValveCaps.FindByLIFTDEVID(typeCap.LIFTDEVID)));
 
                 // The first call fills the orifice combo with the API orifices and wires the
                 // change handler. The second call preselects the orifice required by the
