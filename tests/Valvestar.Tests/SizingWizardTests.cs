@@ -1,13 +1,22 @@
+using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.DAL.Mediums;
 using Pelvirel.Valvestar.Core.DAL.Valves;
+using Pelvirel.Valvestar.Core.FireCase;
 using Pelvirel.Valvestar.Core.Mediums;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Sizings;
+using Pelvirel.Valvestar.Core.Sizings.AD2000A2;
 using Pelvirel.Valvestar.Core.Sizings.API520;
+using Pelvirel.Valvestar.Core.Sizings.ASMEVIII;
+using Pelvirel.Valvestar.Core.Sizings.HotWater;
+using Pelvirel.Valvestar.Core.Sizings.ISO4126;
+using Pelvirel.Valvestar.Core.Sizings.VdTUV100;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.UI.Wiz000Lib;
@@ -18,91 +27,288 @@ namespace Valvestar.Tests
 {
     // Part 001: the sizing wizard, started as the main window starts it (Wiz000PagesList and its
     // Wiz000WizardData in a BaseWizardHost), moved on by its page handlers. The test enters on each
-    // page what the user would enter there.
+    // page what the user would enter there: values go into the sizing's own quantities, as the
+    // page grids write them. One sizing per medium, each to another standard, plus the omega
+    // method, the fire case and "Add valve".
     public class SizingWizardTests
     {
-        private static void Next(BaseWizardHost host)
-        {
-            host.DoCommand(BaseWizardPagesList.CommandText_Next);
-        }
-
-        [Fact]
-        public void GasSizingToApi520EndsWithAValveThatCoversTheRequiredFlow()
+        /// <summary>
+        /// Walks the wizard from the given page to the finish page, pressing Next as the Next button
+        /// does; enter fills each page in. On the valve selection page the catalogue valve with the
+        /// smallest capacity excess that still covers the flow is selected. Returns the pages seen.
+        /// </summary>
+        private static List<Type> Walk(Wiz000PagesList pages, Wiz000WizardData data, IWizardPage start, Action<IWizardPage, Sizing> enter)
         {
             // The catalogue's texts are English (UK).
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
-            var pages = new Wiz000PagesList();
-            var data = (Wiz000WizardData)pages.GetDefaultWizardData(null);
-            data.WelcomePageAllow = false;
-            data.SelectedTagNo = "PSV-101";
-            data.SelectedMediumType = MediumType.Gas;
-            data.SelectedSizingType = typeof(API520Sizing);
-            data.SelectedUnitsByStandard = UnitsByStandard.API520;
-
+            var seen = new List<Type>();
             using (var host = new BaseWizardHost())
             {
                 host.WizardPages = pages;
                 host.WizardData = data;
-                host.CurrentPage = pages.GetFirstPage(data);
-                Assert.IsType<Wiz000SelectSizingStandardPage>(host.CurrentPage);
-
-                Next(host);
-                Assert.IsType<Wiz000MediumSelectionPage>(host.CurrentPage);
-                Sizing sizing = data.Sizing;
-                Assert.IsType<API520Sizing>(sizing);
-
-                // Medium page: 100 % air from the database's gases.
-                var gases = (GasesDataSet)sizing.GetMediums(CultureInfo.CurrentCulture.LCID);
-                GasesDataSet.GasesRow air = gases.Gases.Cast<GasesDataSet.GasesRow>()
-                    .First(row => row["TEXT"].ToString().ToLowerInvariant().Contains("air"));
-                ((Gas)sizing.Medium).Components.Add(Gas.Create(air, 100));
-
-                Next(host);
-                Assert.IsType<Wiz000ServiceConditionSelectionPage>(host.CurrentPage);
-
-                // Service condition page: 10 bar g set pressure, 10 % overpressure, 20 °C, 5000 kg/h.
-                ServiceCondition sc = sizing.ServiceCondition;
-                sc.SetPressure = new Pressure(10, PressureUnit.bar_g);
-                sc.Overpressure["percent"] = 10;
-                sc.Temperature = new Temperature(20, TemperatureUnit.C);
-                sc.RequiredMassFlow = new MassFlow(5000, MassFlowUnit.kg_h);
-
-                Next(host);
-                Assert.IsType<Wiz000InitialSizingSelectionPage>(host.CurrentPage);
-                Next(host);
-                Assert.IsType<Wiz000ValveFilterPage>(host.CurrentPage);
-                Next(host);
-                Assert.IsType<Wiz000ValveSelectionPage>(host.CurrentPage);
-
-                // Valve selection page: the catalogue valves rated for this sizing; the one with the
-                // smallest capacity excess that still covers the flow is selected.
-                ValveDataSet valves = Valves.GetValves(CultureInfo.CurrentCulture.LCID, sizing, Profile.CurrentProfile,
-                    data.ProductId, data.OperChartId, data.BonnetId, NozzleDesign.NozzlePresent == data.SelectedNozzleDesign);
-                ValveDataSet.ValveRow best = valves.Valve.Cast<ValveDataSet.ValveRow>()
-                    .Where(row => row.CapacityExceed >= 0).OrderBy(row => row.CapacityExceed).First();
-                Valve valve = Valve.Create(best, sizing);
-                sizing.Valves.Add(valve);
-                data.SelectedValve = valve;
-
-                Next(host);
-                Assert.IsType<Wiz000ValveConstructionPage>(host.CurrentPage);
-                Next(host);
-                Next(host);
-                Next(host);
-                Next(host);
-                Assert.IsType<Wiz000FinishPage>(host.CurrentPage);
+                host.CurrentPage = start;
+                while (!(host.CurrentPage is Wiz000FinishPage))
+                {
+                    IWizardPage page = host.CurrentPage;
+                    seen.Add(page.GetType());
+                    Assert.True(seen.Count < 20, "no end after " + string.Join(", ", seen.Select(t => t.Name)));
+                    enter(page, data.Sizing);
+                    if (page is Wiz000ValveSelectionPage)
+                    {
+                        ValveDataSet valves = Valves.GetValves(CultureInfo.CurrentCulture.LCID, data.Sizing, Profile.CurrentProfile,
+                            data.ProductId, data.OperChartId, data.BonnetId, NozzleDesign.NozzlePresent == data.SelectedNozzleDesign);
+                        ValveDataSet.ValveRow best = valves.Valve.Cast<ValveDataSet.ValveRow>()
+                            .Where(row => row.CapacityExceed >= 0).OrderBy(row => row.CapacityExceed).First();
+                        Valve valve = Valve.Create(best, data.Sizing);
+                        data.Sizing.Valves.Add(valve);
+                        data.SelectedValve = valve;
+                    }
+                    if (WizardAction.ExecuteAction(BaseWizardPagesList.CommandText_Next, host.Actions, host, data))
+                        host.DoCommand(BaseWizardPagesList.CommandText_Next);
+                    Assert.NotSame(page, host.CurrentPage);
+                }
                 host.DoCommand(BaseWizardPagesList.CommandText_Finish);
             }
 
             // What ShowWizard does on OK.
             data.Sizing.SetDirty(true);
             data.Sizing.Recalculate();
+            return seen;
+        }
 
-            Valve selected = Assert.Single(data.Sizing.Valves.Cast<Valve>());
-            double required = data.Sizing.ServiceCondition.RequiredMassFlow[MassFlowUnit.kg_h];
-            Assert.True(selected.CalculationResult.CertifiedMassFlow[MassFlowUnit.kg_h] >= required,
-                "certified " + selected.CalculationResult.CertifiedMassFlow[MassFlowUnit.kg_h] + " kg/h < required " + required + " kg/h");
+        /// <summary>A new sizing from the standard page on, as "Add new sizing" starts it.</summary>
+        private static List<Type> NewSizing(out Wiz000WizardData data, MediumType medium, Type standard, Action<IWizardPage, Sizing> enter,
+            FireCaseCalculationPresence fireCase = FireCaseCalculationPresence.None)
+        {
+            var pages = new Wiz000PagesList();
+            data = (Wiz000WizardData)pages.GetDefaultWizardData(null);
+            data.WelcomePageAllow = false;
+            data.SelectedTagNo = "PSV-101";
+            data.SelectedMediumType = medium;
+            data.SelectedSizingType = standard;
+            // The standard's own units, as the standard page chooses them.
+            data.SelectedUnitsByStandard = Pelvirel.Valvestar.UI.Utils.GetUnitsByStandard(Sizing.GetStandards(medium).Cast<StandardInfo>().First(info => info.Type == standard));
+            data.SelectedFirecaseCalculationPresence = fireCase;
+            return Walk(pages, data, pages.GetFirstPage(data), enter);
+        }
+
+        /// <summary>Set pressure, 10 % overpressure and the required mass flow, entered in place.</summary>
+        private static void EnterServiceCondition(Sizing sizing, double setPressureBarG, double temperatureC, double massFlowKgH)
+        {
+            ServiceCondition sc = sizing.ServiceCondition;
+            sc.SetPressure["bar_g"] = setPressureBarG;
+            sc.Overpressure["percent"] = 10;
+            if (!double.IsNaN(temperatureC))
+                sc.Temperature["C"] = temperatureC;
+            if (!double.IsNaN(massFlowKgH))
+                sc.RequiredMassFlow["kg_h"] = massFlowKgH;
+        }
+
+        private static void AddGas(Sizing sizing, string name)
+        {
+            var gases = (GasesDataSet)sizing.GetMediums(CultureInfo.CurrentCulture.LCID);
+            ((Gas)sizing.Medium).Components.Add(Gas.Create(gases.Gases.Cast<GasesDataSet.GasesRow>()
+                .First(row => row["TEXT"].ToString().ToLowerInvariant().Contains(name)), 100));
+        }
+
+        /// <summary>The sizing holds one valve, and it covers the required flow.</summary>
+        private static Valve AssertCovered(Sizing sizing)
+        {
+            Valve selected = Assert.Single(sizing.Valves.Cast<Valve>());
+            double required = sizing.ServiceCondition.RequiredMassFlow[MassFlowUnit.kg_h];
+            double certified = selected.CalculationResult.CertifiedMassFlow[MassFlowUnit.kg_h];
+            Assert.True(certified >= required, "certified " + certified + " kg/h < required " + required + " kg/h");
             Assert.True(selected.CapacityExceed >= 0);
+            return selected;
+        }
+
+        [Fact]
+        public void GasSizingToApi520EndsWithAValveThatCoversTheRequiredFlow()
+        {
+            Wiz000WizardData data;
+            List<Type> seen = NewSizing(out data, MediumType.Gas, typeof(API520Sizing), (page, sizing) =>
+            {
+                if (page is Wiz000MediumSelectionPage)
+                    AddGas(sizing, "air");
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    EnterServiceCondition(sizing, 10, 20, 5000);
+            });
+
+            Assert.Equal(new[] { typeof(Wiz000SelectSizingStandardPage), typeof(Wiz000MediumSelectionPage), typeof(Wiz000ServiceConditionSelectionPage),
+                typeof(Wiz000InitialSizingSelectionPage), typeof(Wiz000ValveFilterPage), typeof(Wiz000ValveSelectionPage),
+                typeof(Wiz000ValveConstructionPage), typeof(Wiz000ValveAccessoriesPage), typeof(Wiz000ValvePartListPage),
+                typeof(Wiz000ValveDimensionsPage) }, seen);
+            Assert.IsType<API520Sizing>(data.Sizing);
+            AssertCovered(data.Sizing);
+        }
+
+        [Fact]
+        public void LiquidSizingToAsmeViii()
+        {
+            Wiz000WizardData data;
+            NewSizing(out data, MediumType.Liquid, typeof(ASMEVIIISizing), (page, sizing) =>
+            {
+                if (page is Wiz000MediumSelectionPage)
+                {
+                    var liquids = (LiquidsDataSet)sizing.GetMediums(CultureInfo.CurrentCulture.LCID);
+                    ((Liquid)sizing.Medium).Components.Add(Liquid.Create(liquids.Liquids.Cast<LiquidsDataSet.LiquidsRow>()
+                        .First(row => row["TEXT"].ToString().ToLowerInvariant().Contains("water")), 100));
+                }
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    EnterServiceCondition(sizing, 10, 20, 20000);
+            });
+
+            Assert.IsType<ASMEVIIISizing>(data.Sizing);
+            AssertCovered(data.Sizing);
+        }
+
+        [Fact]
+        public void SaturatedSteamSizingToAd2000A2SkipsTheMediumPage()
+        {
+            Wiz000WizardData data;
+            List<Type> seen = NewSizing(out data, MediumType.SaturatedSteam, typeof(AD2000A2Sizing), (page, sizing) =>
+            {
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    EnterServiceCondition(sizing, 10, double.NaN, 5000);
+            });
+
+            Assert.Equal(typeof(Wiz000ServiceConditionSelectionPage), seen[1]);
+            // The steam's state follows from the relieving pressure (11 bar g + 1 bar ambient, ISO 4126-7 table).
+            Assert.Equal(188, ((Steam)data.Sizing.Medium).Temperature[TemperatureUnit.C], 0);
+            AssertCovered(data.Sizing);
+        }
+
+        [Fact]
+        public void SuperheatedSteamSizingToIso4126()
+        {
+            Wiz000WizardData data;
+            NewSizing(out data, MediumType.SuperheatedSteam, typeof(ISO4126Sizing), (page, sizing) =>
+            {
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    EnterServiceCondition(sizing, 10, 250, 5000);
+            });
+
+            Assert.IsType<ISO4126Sizing>(data.Sizing);
+            AssertCovered(data.Sizing);
+        }
+
+        [Fact]
+        public void HotWaterSizing()
+        {
+            Wiz000WizardData data;
+            List<Type> seen = NewSizing(out data, MediumType.TwoPhaseFlow, typeof(HotWaterSizing), (page, sizing) =>
+            {
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    EnterServiceCondition(sizing, 10, 150, 5000);
+            });
+
+            Assert.DoesNotContain(typeof(Wiz000MediumSelectionPage), seen);
+            AssertCovered(data.Sizing);
+        }
+
+        [Fact]
+        public void TwoPhaseSizingToVdTuv100()
+        {
+            Wiz000WizardData data;
+            List<Type> seen = NewSizing(out data, MediumType.TwoPhaseFlow, typeof(VdTUV100Sizing), (page, sizing) =>
+            {
+                if (page is Wiz000MediumSelectionPage)
+                    AddGas(sizing, "air");
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    EnterServiceCondition(sizing, 10, 20, 5000);
+            });
+
+            Assert.Contains(typeof(Wiz000MediumSelectionPage), seen);
+            AssertCovered(data.Sizing);
+        }
+
+        [Fact]
+        public void TwoPhaseSizingToApi520ByTheOmegaMethod()
+        {
+            Wiz000WizardData data;
+            List<Type> seen = NewSizing(out data, MediumType.TwoPhaseFlow, typeof(API520Sizing), (page, sizing) =>
+            {
+                if (sizing == null)
+                    return;
+                var sc = (ServiceConditionTwoPhaseFlowAPI520)sizing.ServiceCondition;
+                if (page is Wiz000API520OmegaMethodQuotePage)
+                    ((CheckBox)((Control)page).Controls.Find("checkQuoteRead", true)[0]).Checked = true;
+                if (page is Wiz000API520OmegaMethodSectionsPage)
+                    sc.Section = Section.SectionD211;
+                if (page is Wiz000API520OmegaMethodCaseD21Page)
+                    sc.Case = Case.CaseD3;
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    EnterServiceCondition(sizing, 10, 20, 5000);
+                if (page is Wiz000API520OmegaMethodProcessDataPage)
+                {
+                    // D.12: omega = 9 (v9 / v0 - 1) = 9 (0.022 / 0.02 - 1) = 0.9
+                    ((ProcessDataD21)sc.ProcessData).v0["m3_kg"] = 0.02;
+                    ((ProcessDataD21)sc.ProcessData).v9["m3_kg"] = 0.022;
+                }
+            });
+
+            Assert.Equal(new[] { typeof(Wiz000SelectSizingStandardPage), typeof(Wiz000API520OmegaMethodQuotePage),
+                typeof(Wiz000API520OmegaMethodSectionsPage), typeof(Wiz000API520OmegaMethodCaseD21Page),
+                typeof(Wiz000ServiceConditionSelectionPage), typeof(Wiz000API520OmegaMethodProcessDataPage),
+                typeof(Wiz000InitialSizingSelectionPage) }, seen.Take(7));
+            Assert.Equal(0.9, ((ServiceConditionTwoPhaseFlowAPI520)data.Sizing.ServiceCondition).ProcessData.omega["free"], 6);
+            AssertCovered(data.Sizing);
+        }
+
+        [Fact]
+        public void SteamFromAWettedVesselInFireTakesTheApi521Flow()
+        {
+            Wiz000WizardData data;
+            List<Type> seen = NewSizing(out data, MediumType.SaturatedSteam, typeof(API520Sizing), (page, sizing) =>
+            {
+                if (sizing == null)
+                    return;
+                FireCaseAPI520 fire = sizing.FireCase;
+                if (page is Wiz000ExternalFirePage)
+                    fire.CalculationType = FireCaseCalculationType.Wetted;
+                if (page is Wiz000FirecasePage)
+                {
+                    fire.VesselDiameter["m"] = 2;
+                    fire.VesselLength["m"] = 5;
+                    fire.VesselElevation["m"] = 0;
+                    fire.LiquidDepth["m"] = 1;
+                    fire.EnvironmentFactor["free"] = 1;
+                    fire.EvaporationHeat["kJ_kg"] = 2000;
+                }
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    EnterServiceCondition(sizing, 10, double.NaN, double.NaN);
+            }, FireCaseCalculationPresence.Present);
+
+            Assert.Equal(new[] { typeof(Wiz000ExternalFirePage), typeof(Wiz000FirecasePage), typeof(Wiz000ServiceConditionSelectionPage) },
+                seen.Skip(1).Take(3));
+            // API 521 (no drainage): W = 34500 F A^0.82 / L, A in ft2, L in Btu/lb
+            FireCaseAPI520 fireCase = data.Sizing.FireCase;
+            double w = 34500 * Math.Pow(fireCase.WettedSurfaceCalculated["ft2"], 0.82) / new AvailableEnergy(2000, AvailableEnergyUnit.kJ_kg)["Btu_lb"];
+            Assert.Equal(w, data.Sizing.ServiceCondition.RequiredMassFlow["lb_h"], 1);
+            AssertCovered(data.Sizing);
+        }
+
+        [Fact]
+        public void AddValveSelectsAnotherValveOnACopyOfTheSizing()
+        {
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
+            Sizing current = Sizing.Create(typeof(ISO4126Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.ENISO4126);
+            current.TagNo = "PSV-102";
+            AddGas(current, "air");
+            EnterServiceCondition(current, 10, 20, 5000);
+            ValveDataSet.ValveRow first = Valves.GetValves(CultureInfo.CurrentCulture.LCID, current, Profile.CurrentProfile, -1, -1, -1, false)
+                .Valve.Cast<ValveDataSet.ValveRow>().OrderByDescending(row => row.CapacityExceed).First();
+            current.Valves.Add(Valve.Create(first, current));
+
+            // As the main window's "Add valve": the wizard works on a copy, from the valve selection page.
+            var pages = new Wiz000PagesList();
+            var data = (Wiz000WizardData)pages.GetDefaultWizardData((Sizing)current.Copy());
+            List<Type> seen = Walk(pages, data, pages.GetPageById(Pelvirel.Valvestar.Core.Utils.GetTypeId(typeof(Wiz000ValveSelectionPage))), (page, sizing) => { });
+
+            Assert.Equal(typeof(Wiz000ValveSelectionPage), seen[0]);
+            Assert.Equal(2, data.Sizing.Valves.Count);
+            Assert.Equal(1, current.Valves.Count);
+            Assert.Same(data.Sizing.Valves[1], data.SelectedValve);
         }
     }
 }
