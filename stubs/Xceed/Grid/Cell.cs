@@ -13,6 +13,7 @@ namespace Xceed.Grid
     {
         internal CellRow parentRow;
         internal Cell template;
+        internal Column autoColumn;
         internal string validationError = "";
         object value;
         CellEditor cellEditor;
@@ -331,6 +332,14 @@ namespace Xceed.Grid
         }
 
         internal virtual Type BoundType { get { return null; } }
+
+        /// <summary>A cell given a field name is the caller's own and goes under that column.</summary>
+        internal override void OnInitialized()
+        {
+            autoColumn = null;
+            if (parentRow != null)
+                parentRow.SyncCells();
+        }
 
         internal bool HasPaintHandler { get { return Paint != null; } }
         internal bool HasMouseUp { get { return MouseUp != null; } }

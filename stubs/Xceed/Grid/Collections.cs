@@ -51,8 +51,13 @@ namespace Xceed.Grid.Collections
 
         public void AddRange(Column[] columns)
         {
-            foreach (Column column in columns)
-                Add(column);
+            grid.BeginColumnBatch();
+            try
+            {
+                foreach (Column column in columns)
+                    Add(column);
+            }
+            finally { grid.EndColumnBatch(); }
         }
 
         internal void Remove(Column column)
@@ -75,14 +80,19 @@ namespace Xceed.Grid.Collections
         /// <summary>One bound column per public property of the type.</summary>
         public void GenerateFromType(Type type)
         {
-            foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(type))
+            grid.BeginColumnBatch();
+            try
             {
-                if (!property.IsBrowsable)
-                    continue;
-                DataBoundColumn column = new DataBoundColumn();
-                column.Initialize(property.Name, property.PropertyType);
-                Add(column);
+                foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(type))
+                {
+                    if (!property.IsBrowsable)
+                        continue;
+                    DataBoundColumn column = new DataBoundColumn();
+                    column.Initialize(property.Name, property.PropertyType);
+                    Add(column);
+                }
             }
+            finally { grid.EndColumnBatch(); }
         }
 
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
@@ -111,10 +121,17 @@ namespace Xceed.Grid.Collections
         }
     }
 
+    /// <summary>
+    /// A row's cells. In a grid they follow its columns: one cell per column, in column order
+    /// (a cell added by the code goes to the column of its field name, an unnamed one to the next
+    /// free column); the grid makes the cells no code added. Cells whose column left the grid are
+    /// kept aside and come back with it.
+    /// </summary>
     public class CellList : IEnumerable
     {
         readonly CellRow row;
-        internal readonly List<Cell> items = new List<Cell>();
+        internal List<Cell> items = new List<Cell>();
+        List<Cell> detached = new List<Cell>();
 
         internal CellList(CellRow row) { this.row = row; }
 
@@ -124,7 +141,51 @@ namespace Xceed.Grid.Collections
         {
             cell.parentRow = row;
             items.Add(cell);
+            row.SyncCells();
             cell.OnChanged(true);
+        }
+
+        /// <summary>Puts one cell under each column, in column order.</summary>
+        internal void Sync(ColumnList columns)
+        {
+            List<Cell> pool = new List<Cell>(items);
+            pool.AddRange(detached);
+            Cell[] placed = new Cell[columns.Count];
+            for (int i = 0; i < placed.Length; i++)
+            {
+                string name = columns[i].fieldName;
+                if (string.IsNullOrEmpty(name))
+                    continue;
+                placed[i] = Take(pool, delegate (Cell c) { return c.autoColumn == null && c.fieldName == name; })
+                    ?? Take(pool, delegate (Cell c) { return c.autoColumn == null && string.Equals(c.fieldName, name, StringComparison.OrdinalIgnoreCase); });
+            }
+            for (int i = 0; i < placed.Length; i++)
+                if (placed[i] == null)
+                    placed[i] = Take(pool, delegate (Cell c) { return c.autoColumn == null && string.IsNullOrEmpty(c.fieldName); });
+            for (int i = 0; i < placed.Length; i++)
+            {
+                Column column = columns[i];
+                if (placed[i] == null)
+                    placed[i] = Take(pool, delegate (Cell c) { return c.autoColumn == column; });
+                if (placed[i] == null)
+                {
+                    placed[i] = row.CreateCell();
+                    placed[i].autoColumn = column;
+                    placed[i].parentRow = row;
+                }
+            }
+            items = new List<Cell>(placed);
+            detached = pool.FindAll(delegate (Cell c) { return c.autoColumn == null; });
+        }
+
+        static Cell Take(List<Cell> pool, Predicate<Cell> match)
+        {
+            int index = pool.FindIndex(match);
+            if (index < 0)
+                return null;
+            Cell cell = pool[index];
+            pool.RemoveAt(index);
+            return cell;
         }
 
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
@@ -164,6 +225,8 @@ namespace Xceed.Grid.Collections
             row.grid = grid;
             row.ownerList = this;
             items.Add(row);
+            if (row is CellRow)
+                ((CellRow)row).SyncCells();
             if (grid != null)
                 grid.ElementChanged(true);
         }
@@ -197,7 +260,11 @@ namespace Xceed.Grid.Collections
         {
             grid = owner;
             foreach (Row row in items)
+            {
                 row.grid = owner;
+                if (row is CellRow)
+                    ((CellRow)row).SyncCells();
+            }
         }
     }
 

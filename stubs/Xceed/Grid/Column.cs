@@ -92,6 +92,13 @@ namespace Xceed.Grid
         }
 
         internal override Color InheritedBackColor { get { return GridControl != null ? GridControl.BackColor : SystemColors.Window; } }
+
+        /// <summary>A new field name may match cells the rows already hold.</summary>
+        internal override void OnInitialized()
+        {
+            if (owner != null)
+                owner.grid.ColumnsChanged();
+        }
     }
 
     public class DataBoundColumn : Column

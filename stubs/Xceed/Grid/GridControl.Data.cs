@@ -202,9 +202,10 @@ namespace Xceed.Grid
 
         DataRow NewDataRowFromTemplate()
         {
-            DataRow row = (dataRowTemplate ?? new DataRow()).CreateFromTemplate(columns.Count);
+            DataRow row = (dataRowTemplate ?? new DataRow()).CreateFromTemplate();
             row.grid = this;
             row.ownerRows = dataRows;
+            row.SyncCells();
             return row;
         }
 

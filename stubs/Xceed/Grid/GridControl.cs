@@ -187,7 +187,10 @@ namespace Xceed.Grid
             {
                 dataRowTemplate = value;
                 if (value != null)
+                {
                     value.grid = this;
+                    value.SyncCells();
+                }
             }
         }
 
@@ -203,6 +206,7 @@ namespace Xceed.Grid
                 initCount--;
             if (initCount == 0)
             {
+                SyncAllRowCells();
                 if (bindPending)
                     Bind();
                 ElementChanged(true);
@@ -219,7 +223,39 @@ namespace Xceed.Grid
                 Invalidate();
         }
 
-        internal void ColumnsChanged() { ElementChanged(true); }
+        int columnBatch;
+
+        internal void BeginColumnBatch() { columnBatch++; }
+
+        internal void EndColumnBatch()
+        {
+            if (--columnBatch == 0)
+                ColumnsChanged();
+        }
+
+        /// <summary>The rows take cells for the columns as they are now.</summary>
+        internal void ColumnsChanged()
+        {
+            if (columnBatch == 0 && initCount == 0)
+                SyncAllRowCells();
+            ElementChanged(true);
+        }
+
+        void SyncAllRowCells()
+        {
+            foreach (RowList rows in new[] { fixedHeaderRows, headerRows, footerRows, fixedFooterRows })
+                foreach (Row row in rows.items)
+                    if (row is CellRow)
+                        ((CellRow)row).SyncCells();
+            foreach (Group template in groupTemplates.items)
+                foreach (Row row in template.HeaderRows.items)
+                    if (row is CellRow)
+                        ((CellRow)row).SyncCells();
+            if (dataRowTemplate != null)
+                dataRowTemplate.SyncCells();
+            foreach (DataRow row in dataRows.items)
+                row.SyncCells();
+        }
 
         internal void SortChanged()
         {

@@ -123,15 +123,27 @@ namespace Xceed.Grid
         public bool FitHeightToEditors { get; set; }
         public Collections.CellList Cells { get { return cells; } }
 
-        /// <summary>Gives the row copies of the source row's cells, one per column at least.</summary>
-        internal void CopyCellsFrom(CellRow source, int columnCount)
+        /// <summary>Gives the row copies of the source row's cells.</summary>
+        internal void CopyCellsFrom(CellRow source)
         {
             cells = new Collections.CellList(this);
             foreach (Cell cell in source.cells.items)
-                cells.Add(cell.CloneForRow());
-            while (cells.Count < columnCount)
-                cells.Add(new DataCell());
+            {
+                Cell copy = cell.CloneForRow();
+                copy.parentRow = this;
+                cells.items.Add(copy);
+            }
         }
+
+        /// <summary>Makes the cells follow the grid's columns (not while the grid is being initialised).</summary>
+        internal void SyncCells()
+        {
+            if (grid != null && !grid.Initializing)
+                cells.Sync(grid.Columns);
+        }
+
+        /// <summary>The kind of cell the grid makes for a column this row has no cell for.</summary>
+        internal virtual Cell CreateCell() { return new ValueCell(); }
 
         public new void Invalidate()
         {
@@ -229,6 +241,8 @@ namespace Xceed.Grid
             return !e.Cancel;
         }
 
+        internal override Cell CreateCell() { return new DataCell(); }
+
         internal override Color InheritedBackColor
         {
             get
@@ -244,7 +258,7 @@ namespace Xceed.Grid
         }
 
         /// <summary>A new row from this template: settings, cells and event handlers are copied.</summary>
-        internal DataRow CreateFromTemplate(int columnCount)
+        internal DataRow CreateFromTemplate()
         {
             DataRow row = (DataRow)MemberwiseClone();
             row.grid = null;
@@ -252,7 +266,7 @@ namespace Xceed.Grid
             row.ownerRows = null;
             row.template = this;
             row.SourceObject = null;
-            row.CopyCellsFrom(this, columnCount);
+            row.CopyCellsFrom(this);
             return row;
         }
     }
@@ -268,6 +282,8 @@ namespace Xceed.Grid
 
         public bool AllowColumnReorder { get; set; }
         public bool AllowSort { get; set; }
+
+        internal override Cell CreateCell() { return new ColumnManagerCell(); }
 
         internal override Color InheritedBackColor { get { return SystemColors.Control; } }
     }
