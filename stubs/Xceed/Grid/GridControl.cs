@@ -1090,8 +1090,12 @@ namespace Xceed.Grid
         {
             if (EditingCell != null)
             {
-                if (keyData == Keys.Enter && !(EditorControl is ComboBox && ((ComboBox)EditorControl).DroppedDown))
+                if (keyData == Keys.Enter)
                 {
+                    // Enter on an open list takes the item and leaves the edit too; it does not reach the form.
+                    ComboBox combo = EditorControl as ComboBox;
+                    if (combo != null && combo.DroppedDown)
+                        combo.DroppedDown = false;
                     EndEdit(true, true);
                     return true;
                 }
