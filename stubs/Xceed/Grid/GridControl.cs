@@ -269,6 +269,20 @@ namespace Xceed.Grid
             base.OnResize(e);
         }
 
+        /// <summary>
+        /// The grid's client area is settled once its window exists: ClientSizeChanged is raised
+        /// then, so handlers that fit the columns to it (and skip grids without a window) run.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed && !Disposing)
+                    OnClientSizeChanged(EventArgs.Empty);
+            });
+        }
+
         protected override void OnFontChanged(EventArgs e)
         {
             layoutValid = false;
@@ -966,7 +980,12 @@ namespace Xceed.Grid
                 format.LineAlignment = vertical == VerticalAlignment.Top ? StringAlignment.Near
                     : vertical == VerticalAlignment.Bottom ? StringAlignment.Far : StringAlignment.Center;
                 if (!wordWrap)
+                {
                     format.FormatFlags |= StringFormatFlags.NoWrap;
+                    // A line wider than the cell shows its start and loses its end, whatever the alignment.
+                    if (format.Alignment != StringAlignment.Near && g.MeasureString(text, font).Width > bounds.Width)
+                        format.Alignment = StringAlignment.Near;
+                }
                 format.Trimming = trimming;
                 g.DrawString(text, font, brush, bounds, format);
             }
