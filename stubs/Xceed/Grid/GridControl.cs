@@ -187,7 +187,10 @@ namespace Xceed.Grid
             {
                 dataRowTemplate = value;
                 if (value != null)
+                {
                     value.grid = this;
+                    value.SyncCells();
+                }
             }
         }
 
@@ -203,6 +206,7 @@ namespace Xceed.Grid
                 initCount--;
             if (initCount == 0)
             {
+                SyncAllRowCells();
                 if (bindPending)
                     Bind();
                 ElementChanged(true);
@@ -219,7 +223,39 @@ namespace Xceed.Grid
                 Invalidate();
         }
 
-        internal void ColumnsChanged() { ElementChanged(true); }
+        int columnBatch;
+
+        internal void BeginColumnBatch() { columnBatch++; }
+
+        internal void EndColumnBatch()
+        {
+            if (--columnBatch == 0)
+                ColumnsChanged();
+        }
+
+        /// <summary>The rows take cells for the columns as they are now.</summary>
+        internal void ColumnsChanged()
+        {
+            if (columnBatch == 0 && initCount == 0)
+                SyncAllRowCells();
+            ElementChanged(true);
+        }
+
+        void SyncAllRowCells()
+        {
+            foreach (RowList rows in new[] { fixedHeaderRows, headerRows, footerRows, fixedFooterRows })
+                foreach (Row row in rows.items)
+                    if (row is CellRow)
+                        ((CellRow)row).SyncCells();
+            foreach (Group template in groupTemplates.items)
+                foreach (Row row in template.HeaderRows.items)
+                    if (row is CellRow)
+                        ((CellRow)row).SyncCells();
+            if (dataRowTemplate != null)
+                dataRowTemplate.SyncCells();
+            foreach (DataRow row in dataRows.items)
+                row.SyncCells();
+        }
 
         internal void SortChanged()
         {
@@ -231,6 +267,20 @@ namespace Xceed.Grid
         {
             layoutValid = false;
             base.OnResize(e);
+        }
+
+        /// <summary>
+        /// The grid's client area is settled once its window exists: ClientSizeChanged is raised
+        /// then, so handlers that fit the columns to it (and skip grids without a window) run.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (!IsDisposed && !Disposing)
+                    OnClientSizeChanged(EventArgs.Empty);
+            });
         }
 
         protected override void OnFontChanged(EventArgs e)
@@ -930,7 +980,12 @@ namespace Xceed.Grid
                 format.LineAlignment = vertical == VerticalAlignment.Top ? StringAlignment.Near
                     : vertical == VerticalAlignment.Bottom ? StringAlignment.Far : StringAlignment.Center;
                 if (!wordWrap)
+                {
                     format.FormatFlags |= StringFormatFlags.NoWrap;
+                    // A line wider than the cell shows its start and loses its end, whatever the alignment.
+                    if (format.Alignment != StringAlignment.Near && g.MeasureString(text, font).Width > bounds.Width)
+                        format.Alignment = StringAlignment.Near;
+                }
                 format.Trimming = trimming;
                 g.DrawString(text, font, brush, bounds, format);
             }
@@ -1054,8 +1109,12 @@ namespace Xceed.Grid
         {
             if (EditingCell != null)
             {
-                if (keyData == Keys.Enter && !(EditorControl is ComboBox && ((ComboBox)EditorControl).DroppedDown))
+                if (keyData == Keys.Enter)
                 {
+                    // Enter on an open list takes the item and leaves the edit too; it does not reach the form.
+                    ComboBox combo = EditorControl as ComboBox;
+                    if (combo != null && combo.DroppedDown)
+                        combo.DroppedDown = false;
                     EndEdit(true, true);
                     return true;
                 }
