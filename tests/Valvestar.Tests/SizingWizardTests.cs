@@ -185,7 +185,11 @@ namespace Valvestar.Tests
             NewSizing(out data, MediumType.SuperheatedSteam, typeof(ISO4126Sizing), (page, sizing) =>
             {
                 if (page is Wiz000ServiceConditionSelectionPage)
-                    EnterServiceCondition(sizing, 10, 250, 5000);
+                {
+                    EnterServiceCondition(sizing, 10, double.NaN, 5000);
+                    // Entered last: the steam's k and v must follow it before the valves are rated.
+                    sizing.ServiceCondition.Temperature["C"] = 250;
+                }
             });
 
             Assert.IsType<ISO4126Sizing>(data.Sizing);

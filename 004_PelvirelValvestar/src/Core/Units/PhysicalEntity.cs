@@ -69,6 +69,12 @@ namespace Pelvirel.Valvestar.Core.Units
         /// </summary>
         private bool _stopFiringEvents;
 
+        /// <summary>
+        /// Subscribers held while the instance is serialized (a copy is made by serializing it).
+        /// </summary>
+        [NonSerialized]
+        private EventHandler[] _subscribers;
+
         #endregion
 
         #region Constructors
@@ -793,7 +799,17 @@ namespace Pelvirel.Valvestar.Core.Units
         internal void OnSerializingMethod(System.Runtime.Serialization.StreamingContext context)
         {
             // remove explicit all of the event subscribers
+            this._subscribers = new EventHandler[] { this.Changed, this.Updated, this.SelectedUnitChanged };
             this.RemoveAllSubscribers();
+        }
+
+        [OnSerialized()]
+        internal void OnSerializedMethod(System.Runtime.Serialization.StreamingContext context)
+        {
+            // Only the stream goes without subscribers: the instance itself keeps them.
+            this.Changed = this._subscribers[0];
+            this.Updated = this._subscribers[1];
+            this.SelectedUnitChanged = this._subscribers[2];
         }
 
         #endregion
