@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Profiles;
-using Pelvirel.Valvestar.Core.Valves.Components;
+using static Pelvirel.Valvestar.Core.Valves.Components;
 
 namespace Pelvirel.Valvestar.UI
 {

@@ -1,27 +1,16 @@
 namespace Pelvirel.Valvestar.UI
 {
     using System;
-    using Pelvirel.Valvestar.Controllers;
     using Xceed.Grid;
-    using Pelvirel.Valvestar.Core.Log;
     using Pelvirel.Valvestar.Core;
-    using Pelvirel.Valvestar.Core.Utils;
     using Pelvirel.Valvestar.Core.Profiles;
-    using Pelvirel.Valvestar.Core.DAL.Selection;
     using Pelvirel.Valvestar.Core.Sizings;
     using Pelvirel.Valvestar.Core.DAL;
-    using Pelvirel.Valvestar.Core.DAL.Sizing;
     using Pelvirel.Valvestar.Core.Units;
     using Pelvirel.Valvestar.Core.Valves;
-    using Pelvirel.Valvestar.Core.Visitor.Application;
-    using Pelvirel.Valvestar.Core.Visitor.CoreComponents;
     using Pelvirel.Valvestar.Rules;
     using System.Windows.Forms;
     using Pelvirel.Valvestar.Core.DAL.Types;
-    using Pelvirel.Valvestar.Core.DAL.Save;
-    using Pelvirel.Valvestar.UI.Components.Filters;
-    using Pelvirel.Valvestar.Core.Noise;
-    using Pelvirel.Valvestar.Core.EN60534;
 
     public partial class FormEditProfile : Form
     {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Pelvirel.Valvestar.UI.Components;
 using Pelvirel.Valvestar.Core.Controllers;
 using Xceed.Grid;
-using Pelvirel.Valvestar.Core.Controllers.Managers;
 using Microsoft.Win32;
 using Pelvirel.Valvestar.Core.Profiles;
 using Xceed.Validation;

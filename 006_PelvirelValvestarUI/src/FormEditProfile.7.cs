@@ -4,13 +4,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Pelvirel.Valvestar.UI;
-using Pelvirel.Valvestar.UI.Wizards;
 using Xceed;
 using Xceed.Grid;
 using Xceed.UI;         
 
 using Pelvirel.Valvestar.Core;
-using Pelvirel.Valvestar.UI.Controls;
 using Xceed.Editors;
 
 namespace Pelvirel.Valvestar.UI

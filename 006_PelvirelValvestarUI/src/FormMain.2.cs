@@ -19,7 +19,6 @@ using Xceed.SmartUI.Controls.TreeView;
 
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Controllers;
-using Pelvirel.Valvestar.Core.Design;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Projects;
 using Pelvirel.Valvestar.Core.Utility;

@@ -1,35 +1,17 @@
 using System.Windows.Forms;
 using Pelvirel.Valvestar.Core.Common;
 using Pelvirel.Valvestar.Core.Profiles;
-using ExpressProfessional;
 using System;
-using ValvestarNewVersion;
 using Pelvirel.Valvestar.UI.Components;
 using TD.SandBar;
 using Pelvirel.Valvestar.Core.Controllers;
 using Form = System.Windows.Forms.Form;
 using Screen = System.Windows.Forms.Screen;
-using Pelvirel.Valvestar.Core.Interfaces.Controllers.Gatherers;
-using Pelvirel.Valvestar.Core.Controllers.Gatherers;
-using Pelvirel.Valvestar.UI.Userformat;
 using Xceed.SmartUI;
-using Pelvirel.Valvestar.Data.Engines;
-using Pelvirel.Valvestar.UI.FTPTransfer;
-using Pelvirel.Valvestar.Core.Interfaces;
 using Pelvirel.Valvestar.Core;
-using Whomever;
-using Pelvirel.Valvestar.Data.RecordObjects;
 using DevExpress.XtraReports.UI;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
-using Pelvirel.Valvestar.Data.Databases;
-using Pelvirel.Valvestar.Core.Controllers.Report;
-using Pelvirel.Valvestar.Core.Linq2Sql.Filter;
-using Pelvirel.Valvestar.Core.Interfaces.Report;
-using Pelvirel.Valvestar.UI.RetrieveProcessReviewReports;
-using Pelvirel.Valvestar.Data.Managers;
-using Pelvirel.Valvestar.Cleanser.UI;
-using Pelvirel.Valvestar.Core.Helpers;
 
 namespace Pelvirel.Valvestar.UI
 {

@@ -4,8 +4,6 @@ using Pelvirel.Valvestar.Core.Controllers;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Pelvirel.Valvestar.Core.Enums;
-using Pelvirel.Valvestar.Core.Projects.ValveTool;
 using Pelvirel.Valvestar.UI.Components;
 using Xceed.SmartUI;
 using Xceed.SmartUI.Controls.ButtonBar;
@@ -13,14 +11,11 @@ using System.Collections.Generic;
 using System.Globalization;
 using Xceed.SmartUI.Controls.ShellBar;
 using Xceed.Wizard;
-using Pelvirel.Valvestar.UI.Wiz000Lib.Navigation;
 using Xceed.Wizard.Routing;
 using Xceed.Wizard.Routing.Buttons;
 using Xceed.Wizard.Routing.Pages;
-using RemotingClient;
 using Pelvirel.Valvestar.Core.Projects;
 using Pelvirel.Valvestar.UI.Wiz000Lib;
-using Pelvirel.Valvestar.Interface;
 
 namespace Pelvirel.Valvestar.UI
 {

@@ -18,11 +18,8 @@ namespace Pelvirel.Valvestar.UI
     using System.ComponentModel;
     using System.Globalization;
     using System.Drawing.Printing;
-    using Pelvirel.valveStar.Core.Reporting;
     using Pelvirel.Valvestar.Core.Sizings;
     using Pelvirel.Valvestar.Core.Sizings.AD2000A2;
-    using Pelvirel.Valvestar.UI.Wizards.ValveSizingWizard;
-    using Pelvirel.Valvestar.Core.Data;
 
     /// <summary>
     /// Capacity table calculation dialog

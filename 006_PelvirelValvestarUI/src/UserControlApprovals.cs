@@ -6,14 +6,11 @@ using Xceed.Grid;
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.DAL;
 using Pelvirel.Valvestar.Core.DAL.Designations;
-using Pelvirel.Valvestar.Core.Mapping.Model;
-using Pelvirel.Valvestar.Core.Mapping.Model.Properties;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Views;
 using Pelvirel.Valvestar.Rules;
 using Pelvirel.Valvestar.UI.Components;
-using Pelvirel.Valvestar.UI.Controls;
 
 namespace Pelvirel.Valvestar.UI
 {

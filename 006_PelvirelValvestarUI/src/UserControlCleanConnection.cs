@@ -14,7 +14,7 @@ using Xceed.Editors;
 
 namespace Pelvirel.Valvestar.UI
 {
-    public partial class UserControlCleanConnection : UserControl, IConnectionView
+    public partial class UserControlCleanConnection : UserControl, IValveView, IConnectionView
     {
         private Valve _currentValve = null;
 

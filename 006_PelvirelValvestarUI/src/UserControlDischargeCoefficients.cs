@@ -6,16 +6,12 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Pelvirel.Valvestar.Core;
-using Pelvirel.Valvestar.Core.Evaluation;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Views;
 
-using Pelvirel.Valvestar.Core.DAL.Calculations;
-using Pelvirel.Valvestar.Core.DAL.NamedValuesConstants;
 using Pelvirel.Valvestar.Core.DAL.Designations;
 using Pelvirel.Valvestar.UI.Components;
-using Pelvirel.Valvestar.Core.Charts;
 
 #endregion
 

@@ -7,8 +7,6 @@ using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.DAL.Designations;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.Core.Valves.Connections;
-using Pelvirel.Valvestar.Core.Valves.Inserts;
-using Pelvirel.Valvestar.Core.Valves.Modules;
 using Pelvirel.Valvestar.Core.Views;
 using Pelvirel.Valvestar.UI.Components;
 

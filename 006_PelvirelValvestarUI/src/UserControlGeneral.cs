@@ -14,7 +14,6 @@ using Pelvirel.Valvestar.Core.DAL.Designations;
 using Pelvirel.Valvestar.UI.Components;
 using Pelvirel.Valvestar.Core.DAL;
 using Pelvirel.Valvestar.Core.Valves;
-using Pelvirel.Valvestar.Core.Valves.ValveRelatedComponents;
 using Pelvirel.Valvestar.Core.Views;
 
 namespace Pelvirel.Valvestar.UI

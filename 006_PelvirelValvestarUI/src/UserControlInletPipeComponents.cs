@@ -14,7 +14,6 @@ using Xceed.Editors;
 
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Sizings;
-using Pelvirel.Valvestar.Core.Fittings;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Views;
 using Pelvirel.Valvestar.Core.Pipes;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Controllers;
 using Pelvirel.Valvestar.Core.Valves;
-using Pelvirel.Valvestar.Core.Valves.Components;
+using static Pelvirel.Valvestar.Core.Valves.Components;
 using Pelvirel.Valvestar.Core.Views;
 using Xceed.Editors;
 using Xceed.Grid;
@@ -22,7 +22,7 @@ namespace Pelvirel.Valvestar.UI
         private Valve _currentValve;
         private Xceed.Grid.ColumnManagerCell cellcolumnAccessoriesManagerRowcolumn1;
         private Xceed.Grid.ColumnManagerCell cellcolumnAccessoriesManagerRowcolumn11;
-        private System.Windows.Forms.IContainer components;
+        private System.ComponentModel.IContainer components;
         public System.Windows.Forms.BindingSource bindingSourceInspections;
         private Xceed.Grid.DataRow rowDataTemplate;
         private Xceed.Grid.GroupByRow groupByRow1;

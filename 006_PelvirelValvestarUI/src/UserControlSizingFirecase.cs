@@ -11,7 +11,6 @@ using Pelvirel.Valvestar.Core.DAL.Designations;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.UI.Components;
 using Pelvirel.Valvestar.Core.Views;
-using Pelvirel.Valvestar.Core.Exceptions;
 using Pelvirel.Valvestar.Core.Units;
 
 namespace Pelvirel.Valvestar.UI

@@ -10,6 +10,7 @@ using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Views;
 using Pelvirel.Valvestar.Core.DAL.Designations;
 using Pelvirel.Valvestar.UI.Components;
+using HorizontalAlignment = Xceed.Grid.HorizontalAlignment;
 
 namespace Pelvirel.Valvestar.UI
 {

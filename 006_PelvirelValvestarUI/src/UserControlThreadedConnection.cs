@@ -14,7 +14,7 @@ using Pelvirel.Valvestar.Core.DAL.Connections;
 
 namespace Pelvirel.Valvestar.UI
 {
-        public partial class UserControlThreadedConnection : UserControl, IConnectionView
+        public partial class UserControlThreadedConnection : UserControl, IValveView, IConnectionView
         {
                 /// <summary>
                 /// DefaultItemIndex is not used; IsInlet picks inlet or outlet designations and

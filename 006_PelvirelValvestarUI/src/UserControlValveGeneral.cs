@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Valves;
-using Pelvirel.Valvestar.Core.MetaData;
 using Pelvirel.Valvestar.Core.DAL.Valves;
 using Pelvirel.Valvestar.Core.DAL.Designations;
 using Pelvirel.Valvestar.Core.Views;

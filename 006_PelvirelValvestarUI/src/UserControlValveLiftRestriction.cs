@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Pelvirel.Valvestar.Core.Valves ; 
 using Pelvirel.Valvestar.Core.DAL ; 
 using Pelvirel.Valvestar.Core.DAL.Designations ; 
-using Pelvirel.Valvestar.Core.DAL.Processes ; 
 using Pelvirel.Valvestar.Core.Sizings ; 
 using Pelvirel.Valvestar.Core.Controllers ; 
 using Pelvirel.Valvestar.Core.Units;

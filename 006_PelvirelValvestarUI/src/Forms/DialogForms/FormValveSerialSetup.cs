@@ -8,7 +8,6 @@ using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Projects;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Valves;
-using Pelvirel.Valvestar.UI.Components.Grids;
 
 using Xceed.Grid;
 

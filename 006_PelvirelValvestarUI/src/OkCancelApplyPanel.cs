@@ -1,0 +1,69 @@
+using System;
+using System.Windows.Forms;
+
+namespace Pelvirel.Valvestar.UI
+{
+    /// <summary>
+    /// The OK, Cancel and Apply buttons of the editor forms, right-aligned; the forms wire the
+    /// buttons' Click events themselves. OK and Cancel close the dialog unless its Closing
+    /// handler cancels.
+    /// </summary>
+    public class OkCancelApplyPanel : System.Windows.Forms.UserControl
+    {
+        public System.Windows.Forms.Button btnOk;
+        public System.Windows.Forms.Button btnCancel;
+        public System.Windows.Forms.Button btnApply;
+
+        public OkCancelApplyPanel()
+        {
+            InitializeComponent();
+
+            btnOk.Text = Core.Utils.GetResourceString("ButtonOk");
+            btnCancel.Text = Core.Utils.GetResourceString("ButtonCancel");
+            btnApply.Text = Core.Utils.GetResourceString("ButtonApply");
+        }
+
+        private void InitializeComponent()
+        {
+            this.btnOk = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
+            this.btnApply = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            //
+            // btnOk
+            //
+            this.btnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOk.Location = new System.Drawing.Point(481, 12);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(75, 23);
+            this.btnOk.TabIndex = 0;
+            //
+            // btnCancel
+            //
+            this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.Location = new System.Drawing.Point(562, 12);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 1;
+            //
+            // btnApply
+            //
+            this.btnApply.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnApply.Location = new System.Drawing.Point(643, 12);
+            this.btnApply.Name = "btnApply";
+            this.btnApply.Size = new System.Drawing.Size(75, 23);
+            this.btnApply.TabIndex = 2;
+            //
+            // OkCancelApplyPanel
+            //
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnApply);
+            this.Name = "OkCancelApplyPanel";
+            this.Size = new System.Drawing.Size(730, 46);
+            this.ResumeLayout(false);
+        }
+    }
+}
