@@ -299,7 +299,7 @@ namespace Pelvirel.Valvestar.UI
 				this.panelPartList2.Visible = true;
 				if (panelPartList.Controls.Count == 0)
 				{
-					UserControlPartList controlPartList = new UserControlPartList(PoprvInfo.Posv);
+					UserControlPartList controlPartList = new UserControlPartList(PoprvInfo.Main);
 					this.panelPartList.Controls.Add(controlPartList);
 					this.panelPartList.Height = controlPartList.Height;
 					controlPartList.Dock = DockStyle.Fill;
@@ -307,11 +307,11 @@ namespace Pelvirel.Valvestar.UI
 				else
 				{
 					UserControlPartList controlPartList = (UserControlPartList) panelPartList.Controls[0];
-					controlPartList.PoprvID = PoprvInfo.Posv;
+					controlPartList.PoprvID = PoprvInfo.Main;
 				}
 				if (panelPartList1.Controls.Count == 0)
 				{
-					UserControlPartList controlPartList = new UserControlPartList(PoprvInfo.PilotA);
+					UserControlPartList controlPartList = new UserControlPartList(PoprvInfo.Pilot);
 					this.panelPartList1.Controls.Add(controlPartList);
 					this.panelPartList1.Height = controlPartList.Height;
 					controlPartList.Dock = DockStyle.Fill;
@@ -319,7 +319,7 @@ namespace Pelvirel.Valvestar.UI
 
 				if (panelPartList2.Controls.Count == 0)
 				{
-					UserControlPartList controlPartList = new UserControlPartList(PoprvInfo.PilotB);
+					UserControlPartList controlPartList = new UserControlPartList(PoprvInfo.Tubing);
 					this.panelPartList2.Controls.Add(controlPartList);
 					this.panelPartList2.Height = controlPartList.Height;
 					controlPartList.Dock = DockStyle.Fill;
@@ -332,7 +332,7 @@ namespace Pelvirel.Valvestar.UI
 
 				if (panelPartList.Controls.Count == 0)
 				{
-					UserControlPartList controlPartList = new UserControlPartList(PoprvInfo.Regular);
+					UserControlPartList controlPartList = new UserControlPartList(PoprvInfo.All);
 					this.panelPartList.Controls.Add(controlPartList);
 					this.panelPartList.Height = controlPartList.Height;
 					controlPartList.Dock = DockStyle.Fill;
@@ -340,7 +340,7 @@ namespace Pelvirel.Valvestar.UI
 				else
 				{
 					UserControlPartList controlPartList = (UserControlPartList) panelPartList.Controls[0];
-					controlPartList.PoprvID = PoprvInfo.Regular;
+					controlPartList.PoprvID = PoprvInfo.All;
 				}
 
 			}
@@ -370,7 +370,7 @@ namespace Pelvirel.Valvestar.UI
 				this.panelInletConnection.Height = controlThreadConnection.Height;
 				controlThreadConnection.Dock = DockStyle.Fill;
 			}
-			else if ((connType & (ValveConnection.Tube | ValveConnection.TubeInch | ValveConnection.SanitaryTube | ValveConnection.SanitaryTubeInch)) != 0)
+			else if ((connType & (ValveConnection.CSWelded | ValveConnection.CSThreaded | ValveConnection.CSFlanged | ValveConnection.CSClamped)) != 0)
 			{
 				UserControlCleanConnection controlClean = new UserControlCleanConnection(0, true);
 				this.panelInletConnection.Controls.Add(controlClean);
@@ -402,7 +402,7 @@ namespace Pelvirel.Valvestar.UI
 				this.panelOutletConnection.Height = controlThreadConnection.Height;
 				controlThreadConnection.Dock = DockStyle.Fill;
 			}
-			else if ((connType & (ValveConnection.Tube | ValveConnection.TubeInch | ValveConnection.SanitaryTube | ValveConnection.SanitaryTubeInch)) != 0)
+			else if ((connType & (ValveConnection.CSWelded | ValveConnection.CSThreaded | ValveConnection.CSFlanged | ValveConnection.CSClamped)) != 0)
 			{
 				UserControlCleanConnection controlClean = new UserControlCleanConnection(0, false);
 				this.panelOutletConnection.Controls.Add(controlClean);
@@ -474,7 +474,7 @@ namespace Pelvirel.Valvestar.UI
 						if (userControl != null)
 						{
 							((IValveView) userControl).Valve = this._currentValve;
-							((IBaseView) userControl).Update(Target.Current);
+							((IBaseView) userControl).Update(Target.ValveInfoForm);
 						}
 					}
 				}

@@ -136,14 +136,14 @@ namespace Pelvirel.Valvestar.UI
             {
                 int lcid = Convert.ToInt32(item);
                 // Only the display name changes. The stored lcid is also replaced here, so the
-                // comparison with Language.enumGB below sees 1046 instead of 2070.
+                // comparison with Language.English below sees 1046 instead of 2070.
                 if (2070 == lcid)
                     lcid = 1046;
                 // Items are added in the same order as names, so SelectedIndex can later index
                 // names directly. Sorting or skipping entries would break that mapping.
                 index = cmbLanguages.Items.Add(new CultureInfo(lcid).DisplayName);
-                // The source language is preselected to Language.enumGB.
-                if (lcid == Convert.ToInt32(Language.enumGB))
+                // The source language is preselected to Language.English.
+                if (lcid == Convert.ToInt32(Language.English))
                 {
                     cmbLanguages.SelectedIndex = index;
                     cellLanguageFrom.Value = cmbLanguages.Items[index];

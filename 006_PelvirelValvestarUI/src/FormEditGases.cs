@@ -90,7 +90,7 @@ namespace Pelvirel.Valvestar.UI
 			this.okCancelApplyPanel1.btnCancel.Click+=new System.EventHandler(this.btnCancel_Click);
 
 			//Formats
-			this.colMolarmass.FormatSpecifier=Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.Si].MolarMass.Format;
+			this.colMolarmass.FormatSpecifier=Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2].MolarMass.Format;
 	
 			//Validations
 			//"K" column must be >1
@@ -661,7 +661,7 @@ namespace Pelvirel.Valvestar.UI
 					// administrators.
 					Medium.UpdateGasesInUserDb(this.gasesDataSet1);
 					//Only if mode is admin
-					if (Profile.CurrentProfile.Options.Mode==Mode.Administrator)
+					if (Profile.CurrentProfile.Options.Mode==Mode.Superuser)
 					{
 						Medium.UpdateGasesInApplicationDb(this.gasesDataSet1);
 					}
@@ -702,7 +702,7 @@ namespace Pelvirel.Valvestar.UI
 		{
 			//Only if mode is admin you can edit fixed aplication DB's gases
 			if (((int)((Xceed.Grid.DataRow)sender).Cells["TEXTID"].Value<100000)&&
-				(Profile.CurrentProfile.Options.Mode!=Mode.Administrator))
+				(Profile.CurrentProfile.Options.Mode!=Mode.Superuser))
 			{
 				e.Cancel=true;
 			}
@@ -725,7 +725,7 @@ namespace Pelvirel.Valvestar.UI
 					{
 						Medium.UpdateGasesInUserDb(this.gasesDataSet1);
 						//Only if mode is admin
-						if (Profile.CurrentProfile.Options.Mode==Mode.Administrator)
+						if (Profile.CurrentProfile.Options.Mode==Mode.Superuser)
 						{
 							Medium.UpdateGasesInApplicationDb(this.gasesDataSet1);
 						}
@@ -775,7 +775,7 @@ namespace Pelvirel.Valvestar.UI
 				{
 					//Only if mode is admin you can delete fixed aplication DB's gases
 					if (((int)((Xceed.Grid.DataRow)this.grid.CurrentRow).Cells["TEXTID"].Value<100000)&&
-						(Profile.CurrentProfile.Options.Mode!=Mode.Administrator))
+						(Profile.CurrentProfile.Options.Mode!=Mode.Superuser))
 					{
 						return;
 					}

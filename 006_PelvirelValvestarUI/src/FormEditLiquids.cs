@@ -97,7 +97,7 @@ namespace Pelvirel.Valvestar.UI
 
 			// The display format follows the profile's density units. The rule validates in kg_m3,
 			// matching the fixed "kg/m³" shown in the Unit column.
-			colDensity.FormatSpecifier = (Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.Density].Density.Format);
+			colDensity.FormatSpecifier = (Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2].Density.Format);
 			validationProvider1.SetValidationExpression(
 				this.celldataRowTemplate1Density, 
 				new InputValueCriterionWithRule(

@@ -506,25 +506,25 @@ namespace Pelvirel.Valvestar.UI
                     ShowUserControl(panelMedium, typeof (UserControlSizingMediumLiquid));
                     ShowUserControl(panelServiceConditions, typeof (UserControlSizingServiceConditionLiquid));
                 }
-                else if (_currentSizing.MediumType == MediumType.Steam ||
+                else if ((Core.Utils.SteamMediumType & _currentSizing.MediumType) != 0 ||
                          _currentSizing.MediumType == MediumType.CompressedAir ||
                          _currentSizing.MediumType == MediumType.Air)
                 {
                     ShowUserControl(panelMedium, typeof (UserControlSizingMediumSteam));
                     ShowUserControl(panelServiceConditions, typeof (UserControlSizingServiceConditionSteam));
                 }
-                else if (_currentSizing.Standard == SizingStandard.ASMEVIII)
+                else if (_currentSizing.Standard == Standard.HotWater)
                 {
                     ShowUserControl(panelMedium, typeof (UserControlSizingMediumHotWater));
                     ShowUserControl(panelServiceConditions, typeof (UserControlSizingServiceConditionSteam));
                 }
-                else if (_currentSizing.Standard == SizingStandard.PED2014_68)
+                else if (_currentSizing.Standard == Standard.VdTÜV_100_2)
                 {
                     ShowUserControl(panelMedium, typeof (UserControlSizingMediumGas));
                     ShowUserControl(panelServiceConditions, typeof (UserControlSizingServiceConditionSteam));
                 }
                     // API520-II
-                else if (_currentSizing.Standard == SizingStandard.API520II &&
+                else if (_currentSizing.Standard == Standard.API520 &&
                          _currentSizing.MediumType == MediumType.TwoPhaseFlow)
                 {
                     // This branch requires ServiceCondition to be a
@@ -534,16 +534,16 @@ namespace Pelvirel.Valvestar.UI
                     var currentServiceCondition =
                         (Pelvirel.Valvestar.Core.Sizings.API520.ServiceConditionTwoPhaseFlowAPI520)
                             _currentSizing.ServiceCondition;
-                    if (currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.D21 ||
-                        currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.D3)
+                    if (currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.SectionD211 ||
+                        currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.SectionD212)
                     {
                         ShowUserControl(panelProcessData, typeof (UserControlSizingProcessDataD21));
                     }
-                    else if (currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.D22)
+                    else if (currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.SectionD22)
                     {
                         ShowUserControl(panelProcessData, typeof (UserControlSizingProcessDataD22));
                     }
-                    else if (currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.D23)
+                    else if (currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.SectionD23)
                     {
                         ShowUserControl(panelProcessData, typeof (UserControlSizingProcessDataD23));
                     }
@@ -579,7 +579,7 @@ namespace Pelvirel.Valvestar.UI
             {
                 userControl.SuspendLayout();
                 ((ISizingView) userControl).Sizing = _currentSizing;
-                ((IBaseView) userControl).Update(Target.Model);
+                ((IBaseView) userControl).Update(Target.SizingForm);
                 userControl.ResumeLayout();
             }
 
@@ -588,7 +588,7 @@ namespace Pelvirel.Valvestar.UI
             {
                 userControl.SuspendLayout();
                 ((ISizingView) userControl).Sizing = _currentSizing;
-                ((IBaseView) userControl).Update(Target.Model);
+                ((IBaseView) userControl).Update(Target.SizingForm);
                 userControl.ResumeLayout();
             }
 
@@ -597,20 +597,20 @@ namespace Pelvirel.Valvestar.UI
             {
                 userControl.SuspendLayout();
                 ((ISizingView) userControl).Sizing = _currentSizing;
-                ((IBaseView) userControl).Update(Target.Model);
+                ((IBaseView) userControl).Update(Target.SizingForm);
                 userControl.ResumeLayout();
             }
 
             // For two-phase API520II sizings the process-data panel replaces the medium panel. The
             // medium panel is hidden only when a process-data control was found and bound.
-            if (_currentSizing.Standard == SizingStandard.API520II && _currentSizing.MediumType == MediumType.TwoPhaseFlow)
+            if (_currentSizing.Standard == Standard.API520 && _currentSizing.MediumType == MediumType.TwoPhaseFlow)
             {
                 userControl = GetVisibleUserControl(panelProcessData);
                 if (userControl != null)
                 {
                     userControl.SuspendLayout();
                     ((ISizingView) userControl).Sizing = _currentSizing;
-                    ((IBaseView) userControl).Update(Target.Model);
+                    ((IBaseView) userControl).Update(Target.SizingForm);
                     panelProcessData.Visible = true;
                     panelMedium.Visible = false;
                     userControl.ResumeLayout();
@@ -629,7 +629,7 @@ namespace Pelvirel.Valvestar.UI
                 {
                     userControl.SuspendLayout();
                     ((ISizingView) userControl).Sizing = _currentSizing;
-                    ((IBaseView) userControl).Update(Target.Model);
+                    ((IBaseView) userControl).Update(Target.SizingForm);
                     panelInletPipe.Visible = true;
                     userControl.ResumeLayout();
                 }
@@ -641,7 +641,7 @@ namespace Pelvirel.Valvestar.UI
                     {
                         userControl.SuspendLayout();
                         ((ISizingView) userControl).Sizing = _currentSizing;
-                        ((IBaseView) userControl).Update(Target.Model);
+                        ((IBaseView) userControl).Update(Target.SizingForm);
                         panelInletComponents.Visible = true;
                         userControl.ResumeLayout();
                     }
@@ -664,7 +664,7 @@ namespace Pelvirel.Valvestar.UI
                 {
                     userControl.SuspendLayout();
                     ((ISizingView) userControl).Sizing = _currentSizing;
-                    ((IBaseView) userControl).Update(Target.Model);
+                    ((IBaseView) userControl).Update(Target.SizingForm);
                     userControl.ResumeLayout();
                 }
             }
@@ -687,7 +687,7 @@ namespace Pelvirel.Valvestar.UI
                 {
                     userControl.SuspendLayout();
                     ((ISizingView) userControl).Sizing = _currentSizing;
-                    ((IBaseView) userControl).Update(Target.Model);
+                    ((IBaseView) userControl).Update(Target.SizingForm);
                     panelFirecase.Visible = true;
                     userControl.ResumeLayout();
                 }
@@ -702,7 +702,7 @@ namespace Pelvirel.Valvestar.UI
             {
                 userControl.SuspendLayout();
                 ((ISizingView) userControl).Sizing = _currentSizing;
-                ((IBaseView) userControl).Update(Target.Model);
+                ((IBaseView) userControl).Update(Target.SizingForm);
                 panelSizing.Visible = true;
                 userControl.ResumeLayout();
             }
@@ -714,7 +714,7 @@ namespace Pelvirel.Valvestar.UI
             // A sizing with standard API520II is taken to be an API520Sizing. The initial-sizing
             // panel is shown only once it holds at least one valve.
             if (
-                _currentSizing.Standard == SizingStandard.API520II &&
+                _currentSizing.Standard == Standard.API520 &&
                 (_currentSizing as Pelvirel.Valvestar.Core.Sizings.API520.API520Sizing).API520Valves.Count > 0)
             {
                 userControl = GetVisibleUserControl(panelInitialSizing);
@@ -722,7 +722,7 @@ namespace Pelvirel.Valvestar.UI
                 {
                     userControl.SuspendLayout();
                     ((ISizingView) userControl).Sizing = _currentSizing;
-                    ((IBaseView) userControl).Update(Target.Model);
+                    ((IBaseView) userControl).Update(Target.SizingForm);
                     panelInitialSizing.Visible = true;
                     userControl.ResumeLayout();
                 }
@@ -855,7 +855,7 @@ namespace Pelvirel.Valvestar.UI
                             userControlType = typeof (UserControlSizingServiceConditionLiquid);
                         }
                     }
-                    else if (_currentSizing.MediumType == MediumType.Steam ||
+                    else if ((Core.Utils.SteamMediumType & _currentSizing.MediumType) != 0 ||
                              _currentSizing.MediumType == MediumType.CompressedAir ||
                              _currentSizing.MediumType == MediumType.Air)
                     {
@@ -868,7 +868,7 @@ namespace Pelvirel.Valvestar.UI
                             userControlType = typeof (UserControlSizingServiceConditionSteam);
                         }
                     }
-                    else if (_currentSizing.Standard == SizingStandard.ASMEVIII)
+                    else if (_currentSizing.Standard == Standard.HotWater)
                     {
                         if (panel == panelMedium)
                         {
@@ -879,7 +879,7 @@ namespace Pelvirel.Valvestar.UI
                             userControlType = typeof (UserControlSizingServiceConditionSteam);
                         }
                     }
-                    else if (_currentSizing.Standard == SizingStandard.PED2014_68)
+                    else if (_currentSizing.Standard == Standard.VdTÜV_100_2)
                     {
                         if (panel == panelMedium)
                         {
@@ -891,22 +891,22 @@ namespace Pelvirel.Valvestar.UI
                         }
                     }
                         // API520
-                    else if (_currentSizing.Standard == SizingStandard.API520II &&
+                    else if (_currentSizing.Standard == Standard.API520 &&
                              _currentSizing.MediumType == MediumType.TwoPhaseFlow)
                     {
                         var currentServiceCondition =
                             _currentSizing.ServiceCondition as
                                 Pelvirel.Valvestar.Core.Sizings.API520.ServiceConditionTwoPhaseFlowAPI520;
-                        if (currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.D21 ||
-                            currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.D3)
+                        if (currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.SectionD211 ||
+                            currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.SectionD212)
                         {
                             userControlType = typeof (UserControlSizingProcessDataD21);
                         }
-                        else if (currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.D22)
+                        else if (currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.SectionD22)
                         {
                             userControlType = typeof (UserControlSizingProcessDataD22);
                         }
-                        else if (currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.D23)
+                        else if (currentServiceCondition.Section == Pelvirel.Valvestar.Core.Sizings.API520.Section.SectionD23)
                         {
                             userControlType = typeof (UserControlSizingProcessDataD23);
                         }
@@ -982,7 +982,7 @@ namespace Pelvirel.Valvestar.UI
             if (userControl != null)
             {
                 ((ISizingView) userControl).Sizing = _currentSizing;
-                ((IBaseView) userControl).Update(Target.Model);
+                ((IBaseView) userControl).Update(Target.SizingForm);
             }
 
             if (_currentSizing.OutletLine.Pipes[segmentNumber].Components.Count > 0)
@@ -991,7 +991,7 @@ namespace Pelvirel.Valvestar.UI
                 if (userControl != null)
                 {
                     ((ISizingView) userControl).Sizing = _currentSizing;
-                    ((IBaseView) userControl).Update(Target.Model);
+                    ((IBaseView) userControl).Update(Target.SizingForm);
                 }
             }
             else

@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 using Pelvirel.Valvestar.Core;
-using Pelvirel.Valvestar.Core.Actuators;
 using Pelvirel.Valvestar.Core.Controllers;
 using Pelvirel.Valvestar.Core.Properties;
 using Pelvirel.Valvestar.Core.Valves;
@@ -314,10 +313,10 @@ namespace Pelvirel.Valvestar.UI
                 panelInletConnection.Height = userControlThreadedConnection.Height;
                 userControlThreadedConnection.Dock = DockStyle.Fill;
             }
-            else if ((valveConnection & (ValveConnection.APV |
-                ValveConnection.TriClamp |
-                ValveConnection.Ingold |
-                ValveConnection.Varivent)) != 0)
+            else if ((valveConnection & (ValveConnection.CSWelded |
+                ValveConnection.CSClamped |
+                ValveConnection.CSThreaded |
+                ValveConnection.CSFlanged)) != 0)
             {
                 // Reached when the type has any of the hygienic flags set. A type that matches no
                 // branch leaves the section empty and hidden.
@@ -359,10 +358,10 @@ namespace Pelvirel.Valvestar.UI
                 panelOutletConnection.Height = userControlThreadedConnection.Height;
                 userControlThreadedConnection.Dock = DockStyle.Fill;
             }
-            else if ((valveConnection & (ValveConnection.APV |
-                ValveConnection.TriClamp |
-                ValveConnection.Ingold |
-                ValveConnection.Varivent)) != 0)
+            else if ((valveConnection & (ValveConnection.CSWelded |
+                ValveConnection.CSClamped |
+                ValveConnection.CSThreaded |
+                ValveConnection.CSFlanged)) != 0)
             {
                 UserControlCleanConnection userControlCleanConnection = new UserControlCleanConnection(0, false);
                 panelOutletConnection.Controls.Add(userControlCleanConnection);
@@ -390,8 +389,8 @@ namespace Pelvirel.Valvestar.UI
 
             // Lift restriction applies only to NAMUR and NonNAMUR sizings. When hidden, its
             // control is kept for later valves.
-            if (_currentValve.ParentSizing.Standard == ActuatorStandard.NAMUR ||
-                _currentValve.ParentSizing.Standard == ActuatorStandard.NonNAMUR)
+            if (_currentValve.ParentSizing.Standard == Standard.ASMEVIII ||
+                _currentValve.ParentSizing.Standard == Standard.API520)
             {
                 panelLiftRestriction.Visible = true;
                 if (panelLiftRestriction.Controls.Count == 0)
@@ -433,7 +432,7 @@ namespace Pelvirel.Valvestar.UI
                         if (userControl != null)
                         {
                             ((Core.Views.IValveView)userControl).Valve = _currentValve;
-                            ((Core.Views.IBaseView)userControl).Update(Core.Target.Valve);
+                            ((Core.Views.IBaseView)userControl).Update(Core.Target.ValveForm);
                         }
                     }
                 }

@@ -534,7 +534,7 @@ namespace Pelvirel.Valvestar.UI
             // profile after the handlers are attached. When the cached mode is Superuser, the
             // restore goes through the password check in Options_ModeChanging.
             Mode cachedMode = Profile.CurrentProfile.Options.Mode;
-            Profile.CurrentProfile.Options.Mode = Mode.Engineering;
+            Profile.CurrentProfile.Options.Mode = Mode.Professional;
             Profile.CurrentProfile.Options.Mode = cachedMode;
         }
 
@@ -556,7 +556,7 @@ namespace Pelvirel.Valvestar.UI
             if (IsValidSuperuserPassword())
                 return;
 
-            newProfile.Options.Mode = Mode.Engineering;
+            newProfile.Options.Mode = Mode.Professional;
             string message = String.Format(Utils.GetResourceString("FormInputBox.UnableChangeMode"), Profile.CurrentProfile.Options.Mode);
             MessageBox.Show(message, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }

@@ -334,7 +334,7 @@ namespace Pelvirel.Valvestar.UI
             var wizardData = (Wiz000WizardData)wizardPagesList.GetDefaultWizardData();
 
             DialogResult res;
-            if (Pelvirel.Valvestar.Core.Profiles.Profile.CurrentProfile.Options.Mode == Mode.Normal)
+            if (Pelvirel.Valvestar.Core.Profiles.Profile.CurrentProfile.Options.Mode == Mode.Standard)
             {
                 res = wizardPagesList.ShowWizard(wizardData);
             }

@@ -85,7 +85,7 @@ namespace Pelvirel.Valvestar.UI
 			Project prj = Sizing.CurrentSizing.ParentProject;
 			// The new inlet line is attached only to the copy. The current sizing gets an inlet
 			// line only if the wizard is confirmed.
-			currentSizing.InletLine = InletLine.Create(Standard.DIN2000A2, currentSizing.SelectedUnits);
+			currentSizing.InletLine = InletLine.Create(Standard.AD2000A2, currentSizing.SelectedUnits);
 			Wiz000PagesList pageList = new Wiz000PagesList();
 			Wiz000WizardData createPipeWd = (Wiz000WizardData) pageList.GetDefaultWizardData(currentSizing);
 			DialogResult result = pageList.ShowWizard(createPipeWd, Utils.GetTypeId(typeof (Wiz000SetInletComponentsPage)));
@@ -101,7 +101,7 @@ namespace Pelvirel.Valvestar.UI
 				if (createPipeWd.IsRestartWizardSelected)
 					StartWizard();
 				MenuController.Instance.Update();
-				ProjectController.Instance.SizingForm.Update(Target.Controls);
+				ProjectController.Instance.SizingForm.Update(Target.SizingForm);
 			}
 		}
 		private static void EditInletPipe()
@@ -133,14 +133,14 @@ namespace Pelvirel.Valvestar.UI
 			Sizing oldSizing = Sizing.CurrentSizing;
 			oldSizing.InletLine = null;
 			MenuController.Instance.Update();
-			ProjectController.Instance.SizingForm.Update(Target.Controls);
+			ProjectController.Instance.SizingForm.Update(Target.SizingForm);
 			CollectGarbage();
 		}
 		private static void AddInletPipeIso() {
 			Sizing oldSizing = Sizing.CurrentSizing;
 			Sizing currentSizing = (Sizing) Sizing.CurrentSizing.Copy();
 			Project prj = Sizing.CurrentSizing.ParentProject;
-			currentSizing.InletLine = InletLine.Create(Standard.DIN2004_ISO, currentSizing.SelectedUnits);
+			currentSizing.InletLine = InletLine.Create(Standard.ENISO4126, currentSizing.SelectedUnits);
 			Wiz000PagesList pageList = new Wiz000PagesList();
 			Wiz000WizardData createPipeWd = (Wiz000WizardData) pageList.GetDefaultWizardData(currentSizing);
 			DialogResult result = pageList.ShowWizard(createPipeWd, Utils.GetTypeId(typeof (Wiz000SetInletComponentsPage)));
@@ -156,19 +156,19 @@ namespace Pelvirel.Valvestar.UI
 				if (createPipeWd.IsRestartWizardSelected)
 					StartWizard();
 				MenuController.Instance.Update();
-				ProjectController.Instance.SizingForm.Update(Target.Controls);
+				ProjectController.Instance.SizingForm.Update(Target.SizingForm);
 			}
 		}
 		private static void AddOutletPipeAD2000A2()
 		{
 			// Unlike the inlet variants, this assigns the new outlet line straight onto the
 			// current sizing. It stays there even if the following edit dialog is cancelled.
-			Sizing.CurrentSizing.OutletLine = OutletLine.Create(Standard.DIN2000A2, Sizing.CurrentSizing.SelectedUnits);
+			Sizing.CurrentSizing.OutletLine = OutletLine.Create(Standard.AD2000A2, Sizing.CurrentSizing.SelectedUnits);
 			EditOutletPipe();
 		}
 		private static void AddOutletPipeIso()
 		{
-			Sizing.CurrentSizing.OutletLine = OutletLine.Create(Standard.DIN2004_ISO, Sizing.CurrentSizing.SelectedUnits);
+			Sizing.CurrentSizing.OutletLine = OutletLine.Create(Standard.ENISO4126, Sizing.CurrentSizing.SelectedUnits);
 			EditOutletPipe();
 		}
 		/// <summary>
@@ -190,7 +190,7 @@ namespace Pelvirel.Valvestar.UI
 			Sizing oldSizing = Sizing.CurrentSizing;
 			oldSizing.OutletLine = null;
 			MenuController.Instance.Update();
-			ProjectController.Instance.SizingForm.Update(Target.Controls);
+			ProjectController.Instance.SizingForm.Update(Target.SizingForm);
 		}
 		private static void ChangesHistory() {
 			using(FormSizingHistory f = new FormSizingHistory())
@@ -199,8 +199,8 @@ namespace Pelvirel.Valvestar.UI
 		private static void ValveInfo()
 		{
 			ProjectController.Instance.ValveInfoForm.Valve = ProjectController.Instance.SelectedItem as Valve;
-			ProjectController.Instance.ValveInfoForm.Update(Target.All);
-			ProjectController.Instance.ValveInfoForm.Show(Target.All);
+			ProjectController.Instance.ValveInfoForm.Update(Target.ValveInfoForm);
+			ProjectController.Instance.ValveInfoForm.Show(Target.ValveInfoForm);
 		}
 		private static void Inspection()
 		{
@@ -287,13 +287,13 @@ namespace Pelvirel.Valvestar.UI
 			Dimensions valveDimensions = oldValve.Dimensions;
 			// Lengths are passed in millimetres, as taken from the database valve. Weight, display
 			// and connections are kept from the valve being updated.
-			valveToUpdate.Dimensions = Dimensions.Create(valveDimensions.D0[LengthUnit.Millimeter],
-			                                             valveDimensions.A[LengthUnit.Millimeter],
-			                                             valveDimensions.B[LengthUnit.Millimeter],
-			                                             valveDimensions.D[LengthUnit.Millimeter],
-			                                             valveDimensions.E[LengthUnit.Millimeter],
-			                                             valveDimensions.H[LengthUnit.Millimeter],
-			                                             valveToUpdate.Weight[MassUnit.Kilogram],
+			valveToUpdate.Dimensions = Dimensions.Create(valveDimensions.D0[LengthUnit.mm],
+			                                             valveDimensions.A[LengthUnit.mm],
+			                                             valveDimensions.B[LengthUnit.mm],
+			                                             valveDimensions.D[LengthUnit.mm],
+			                                             valveDimensions.E[LengthUnit.mm],
+			                                             valveDimensions.H[LengthUnit.mm],
+			                                             valveToUpdate.Weight[MassUnit.kg],
 			                                             valveDimensions.ConnectionDisplay,
 			                                             valveToUpdate.InletConnection,
 			                                             valveToUpdate.OutletConnection);
@@ -460,7 +460,7 @@ namespace Pelvirel.Valvestar.UI
 		}
 		private void CheckForUpdates()
 		{
-			CheckForUpdates(UpdateKinds.User);
+			CheckForUpdates(UpdateKinds.Manual);
 		}
 		private void CheckForUpdates(UpdateKinds updateKind)
 		{
@@ -508,7 +508,7 @@ namespace Pelvirel.Valvestar.UI
 								TimeSpan ts = newDate.Subtract(oldDate);
 								switch (Profile.CurrentProfile.Configuration.AutomaticUpdates)
 								{
-									case AutomaticUpdatesTypes.NoUpdate:
+									case AutomaticUpdatesTypes.Never:
 										break;
 									case AutomaticUpdatesTypes.Daily:
 										if (ts.Days >= 1)
@@ -518,7 +518,7 @@ namespace Pelvirel.Valvestar.UI
 										if (ts.Days >= 7)
 											needUpdate = true;
 										break;
-									case AutomaticUpdatesTypes.Monthly:
+									case AutomaticUpdatesTypes.OncePerMonth:
 										if (ts.Days >= 31)
 											needUpdate = true;
 										break;
@@ -597,11 +597,11 @@ namespace Pelvirel.Valvestar.UI
 		private void miSortByTag_Activate(object sender, EventArgs e)
 		{
 			switch (Profile.CurrentProfile.Configuration.SortMode) {
-				case SortMode.Tag:
-					Profile.CurrentProfile.Configuration.SortMode = SortMode.Tag_Reverse; break;
-				case SortMode.Tag_Reverse:
+				case SortMode.TagAsc:
+					Profile.CurrentProfile.Configuration.SortMode = SortMode.TagDesc; break;
+				case SortMode.TagDesc:
 				default:
-					Profile.CurrentProfile.Configuration.SortMode = SortMode.Tag;
+					Profile.CurrentProfile.Configuration.SortMode = SortMode.TagAsc;
 					break;
 			}
 			HandleSortModeChange();
@@ -612,11 +612,11 @@ namespace Pelvirel.Valvestar.UI
 		private void miSortByStandard_Activate(object sender, EventArgs e)
 		{
 			switch (Profile.CurrentProfile.Configuration.SortMode) {
-				case SortMode.Standard:
-					Profile.CurrentProfile.Configuration.SortMode = SortMode.Standard_Reverse; break;
-				case SortMode.Standard_Reverse:
+				case SortMode.StandardAsc:
+					Profile.CurrentProfile.Configuration.SortMode = SortMode.StandardDesc; break;
+				case SortMode.StandardDesc:
 				default:
-					Profile.CurrentProfile.Configuration.SortMode = SortMode.Standard;
+					Profile.CurrentProfile.Configuration.SortMode = SortMode.StandardAsc;
 					break;
 			}
 			HandleSortModeChange();

@@ -24,9 +24,9 @@ namespace Pelvirel.Valvestar.UI
             {
                 // Only BuildUp and BuildUpReverse swap with each other; any other mode, including
                 // the first activation from a different sort, starts at BuildUp ascending.
-                case SortMode.BuildUp: Profile.CurrentProfile.Configuration.SortMode = SortMode.BuildUpReverse; break;
-                case SortMode.BuildUpReverse: Profile.CurrentProfile.Configuration.SortMode = SortMode.BuildUp; break;
-                default: Profile.CurrentProfile.Configuration.SortMode = SortMode.BuildUp; break;
+                case SortMode.FirstValveAsc: Profile.CurrentProfile.Configuration.SortMode = SortMode.FirstValveDesc; break;
+                case SortMode.FirstValveDesc: Profile.CurrentProfile.Configuration.SortMode = SortMode.FirstValveAsc; break;
+                default: Profile.CurrentProfile.Configuration.SortMode = SortMode.FirstValveAsc; break;
             }
 
             // Runs after the profile's SortMode is already updated, so it always sees the new

@@ -403,9 +403,9 @@ namespace Pelvirel.Valvestar.UI
             // Automatic update check
             if (IsItTimeToAutomaticUpdate())
             {
-                // UpdateKinds.None is passed for the automatic check, unlike the explicit menu
+                // UpdateKinds.Automatic is passed for the automatic check, unlike the explicit menu
                 // command.
-                CheckForUpdates(UpdateKinds.None);
+                CheckForUpdates(UpdateKinds.Automatic);
             }
         }
        

@@ -216,7 +216,7 @@ namespace Pelvirel.Valvestar.UI
 	    public void ShowDialog(ValveDataSet.ValveRow valveRow)
 	    {
 	        // this is a test report, so creation is done in here...
-	        _currentSizing = Sizing.Create(typeof(AD2000A2Sizing), MediumType.Gas, _profile, UnitsByStandard.SI);
+	        _currentSizing = Sizing.Create(typeof(AD2000A2Sizing), MediumType.Gas, _profile, UnitsByStandard.AD2000A2);
             _currentValve = Valve.Create(valveRow, _currentSizing);
 
 	        // Only this path sets ShowAllFocuses to true in the report parameters.

@@ -211,7 +211,7 @@ namespace Pelvirel.Valvestar.UI
                 // FirstPrintedReport. Unchecked sizings are skipped and do not clear the flag.
                 bool FirstReport = true; // report pagination “[current page number] of [total pages]”
 
-                if (rOutType == ReportOutputTypes.GeneratePDFFile)
+                if (rOutType == ReportOutputTypes.AllPDFExport)
                 {
                     #region File dialog: get PDF filename
                     // This is only the suggested path. ShowSaveDialog can replace it through ref,

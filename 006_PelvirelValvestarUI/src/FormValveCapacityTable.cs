@@ -166,15 +166,15 @@ namespace Pelvirel.Valvestar.UI
             // AD2000A2 volume row uses StandardVolumeFlowUnit, and the ASME volume row uses
             // VolumeFlowUnit.
             Utils.SetupGridCellCombo(cellSetPressureUnits_Value, typeof(PressureUnit),
-                PressureUnit.barg.ToString());
-            Utils.SetupGridCellCombo(cellMassFlowUnits_Value, typeof(MassFlowUnit), MassFlowUnit.kgh.ToString());
-            Utils.SetupGridCellCombo(cellVolumeFlowUnits_Value, typeof(StandardVolumeFlowUnit), StandardVolumeFlowUnit.Nm3h.ToString());
+                PressureUnit.bar_g.ToString());
+            Utils.SetupGridCellCombo(cellMassFlowUnits_Value, typeof(MassFlowUnit), MassFlowUnit.kg_h.ToString());
+            Utils.SetupGridCellCombo(cellVolumeFlowUnits_Value, typeof(StandardVolumeFlowUnit), StandardVolumeFlowUnit.Sm3_h.ToString());
 
             Utils.SetupGridCellCombo(cellSetPressureUnits_ValueASME, typeof(PressureUnit),
-                PressureUnit.psiag.ToString());
-            Utils.SetupGridCellCombo(cellMassFlowUnits_ValueASME, typeof(MassFlowUnit), MassFlowUnit.lbh.ToString());
-            Utils.SetupGridCellCombo(cellStandardVolumeFlowUnits_ValueASME, typeof(StandardVolumeFlowUnit), StandardVolumeFlowUnit.NCFMMin.ToString());
-            Utils.SetupGridCellCombo(cellVolumeFlowUnits_ValueASME, typeof(VolumeFlowUnit), VolumeFlowUnit.CFMMin.ToString());
+                PressureUnit.psi_g.ToString());
+            Utils.SetupGridCellCombo(cellMassFlowUnits_ValueASME, typeof(MassFlowUnit), MassFlowUnit.lb_h.ToString());
+            Utils.SetupGridCellCombo(cellStandardVolumeFlowUnits_ValueASME, typeof(StandardVolumeFlowUnit), StandardVolumeFlowUnit.SCFM.ToString());
+            Utils.SetupGridCellCombo(cellVolumeFlowUnits_ValueASME, typeof(VolumeFlowUnit), VolumeFlowUnit.ft3_min.ToString());
 
             //
             // Set the default rows

@@ -16,7 +16,7 @@ namespace Pelvirel.Valvestar.UI
 	/// </summary>
 	public class FormValveFinder : System.Windows.Forms.Form
 	{
-		private MediumType _mediumType = MediumType.WATER;
+		private MediumType _mediumType = MediumType.Liquid;
 		private ValveFilterDataSet _valveFilterDataSet;
 		private Core.DAL.Types.TypeInfoDataSet _typeInfoDataSet;
 		private int _valveTypeId;
@@ -96,7 +96,7 @@ namespace Pelvirel.Valvestar.UI
 			_bonnetId = -1;
 			// This matches the combo's initial selection in PopulateForm, so the search sends
 			// false for the nozzle until the user picks YES.
-			_nozzleDesign = NozzleDesign.NO;
+			_nozzleDesign = NozzleDesign.NozzleAbsent;
 			_operChartId = -1;
 			InitializeComponent();
 		}
@@ -176,7 +176,7 @@ namespace Pelvirel.Valvestar.UI
 				new System.EventHandler(this.comboBonnet_Changed));
 			Utils.SetupGridCellCombo(cellBonnet_Value, -1);
 			comboBonnet_Changed(this, EventArgs.Empty);
-			Utils.SetupGridCellCombo(cellNozzleDesign_Value, typeof(NozzleDesign), NozzleDesign.NO.ToString(), new System.EventHandler(comboNozzle_Changed));
+			Utils.SetupGridCellCombo(cellNozzleDesign_Value, typeof(NozzleDesign), NozzleDesign.NozzleAbsent.ToString(), new System.EventHandler(comboNozzle_Changed));
 			comboNozzle_Changed(this, EventArgs.Empty);
 
 			if (_valveFilterDataSet.LiftChars.FindByLIFTCHARID(-1) == null)
@@ -195,7 +195,7 @@ namespace Pelvirel.Valvestar.UI
 			comboOperChart_SelectionChangeCommitted(this, EventArgs.Empty);
 			
 			// Capacity tables are offered only in advanced mode.
-			buttonCapacityTable.Visible = Core.Profiles.Profile.CurrentProfile.Options.Mode == Core.Mode.ADVANCED;
+			buttonCapacityTable.Visible = Core.Profiles.Profile.CurrentProfile.Options.Mode == Core.Mode.Professional;
 
 			this.Cursor = cursor;
 		}
@@ -431,7 +431,7 @@ namespace Pelvirel.Valvestar.UI
 
 			valveDataSet.Clear();
 			Core.DAL.Valves.ValveDataSet foundValves = Core.DAL.Valves.Valves.GetValves(lcId, _mediumType, false, false,
-				_productId, _operChartId, _bonnetId, NozzleDesign.YES == _nozzleDesign);
+				_productId, _operChartId, _bonnetId, NozzleDesign.NozzlePresent == _nozzleDesign);
 			if (foundValves.Valve.Count > 0)
 			{
 				// The grid is detached before the merge. PrepareAvailableValvesGrid receives the
@@ -562,9 +562,9 @@ namespace Pelvirel.Valvestar.UI
 			Core.DAL.Valves.ValveDataSet.ValveRow valveRow = null;
 			if (valveDataSet.Valve.Count > 0)
 			{
-				UnitsByStandard standard = UnitsByStandard.EN;
+				UnitsByStandard standard = UnitsByStandard.ENISO4126;
 				Core.Profiles.UnitsInfo unitsInfo = Core.Profiles.UnitsInfo.DefaultUnits[standard];
-				unitsInfo.Pressure.Unit = Core.Units.PressureUnit.barg.ToString();
+				unitsInfo.Pressure.Unit = Core.Units.PressureUnit.bar_g.ToString();
 				string pressureUnit = unitsInfo.Pressure.Unit;
 				Calculations.RangesAndUnits rangesAndUnits = new Calculations.RangesAndUnits(Core.Profiles.Profile.CurrentProfile, unitsInfo, standard);
 				// These are three consecutive pressure bands in barg: 0.2–1, 1–10 and 10–150. Each

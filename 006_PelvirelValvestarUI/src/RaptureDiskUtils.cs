@@ -110,9 +110,9 @@ namespace Pelvirel.Valvestar.UI
 				tempVolume = ((Pelvirel.Valvestar.Core.Sizings.API520.ServiceConditionAPI520)_currentSizing.ServiceCondition).Kc;
 			}
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.N21, _cellRaptureNumber, _cellRaptureDesignation, _cellRaptureSymbol);
-			commentsController1.Register(DesignationNumbers.N21, _cellRaptureNumber);
-			commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.ServiceCondition);
+			Utils.GetSymbolDesignationText(DesignationNumbers.Rapture_disk_correction_factor, _cellRaptureNumber, _cellRaptureDesignation, _cellRaptureSymbol);
+			commentsController1.Register(DesignationNumbers.Rapture_disk_correction_factor, _cellRaptureNumber);
+			commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.SizingServicecondition);
 			Utils.SetupCheckBoxCell(_cellRaptureCheck, RaptureInstalled, new EventHandler(raptureCheck_Changed));
 
 			_unitController.Register(_cellRaptureValue, (Cell)null, tempVolume, new KcRule());

@@ -584,7 +584,7 @@ namespace Pelvirel.Valvestar.UI
             this.bindingSource1.DataSource = line.PipeComponents;
             // The resistance coefficient has no unit, so it is read with
             // ItemWithoutUnitUnit.Undefined.
-            this.cellValueTotal.Value = line.ResistanceOfPipeComponents[ItemWithoutUnitUnit.Undefined];
+            this.cellValueTotal.Value = line.ResistanceOfPipeComponents[ItemWithoutUnitUnit.free];
         }
 
         private void gridControlServiceCondition_Resize(object sender, EventArgs e)

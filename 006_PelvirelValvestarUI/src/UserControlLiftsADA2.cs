@@ -306,26 +306,26 @@ namespace Pelvirel.Valvestar.UI
 
 			// Symbol and label text for the characteristics comes from the EN 12266 designations
 			// in the current UI culture, written into the symbol column and the field name cell.
-			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Core.Standard.InternationalEn12266, 
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Core.Standard.AD2000A2, 
 				System.Globalization.CultureInfo.CurrentCulture.LCID, 
-				Core.DAL.Designations.DesignationNumbers.LiftCharacteristicGas, 
+				Core.DAL.Designations.DesignationNumbers.Lift_characteristic_steam_gas, 
 				cellvalueRow12column1, valueCell26);
 
-			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Core.Standard.InternationalEn12266,
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Core.Standard.AD2000A2,
 				System.Globalization.CultureInfo.CurrentCulture.LCID,
-				Core.DAL.Designations.DesignationNumbers.LiftCharacteristicLiquid,
+				Core.DAL.Designations.DesignationNumbers.Lift_characteristic_liquid,
 				cellvalueRow1column1, cellvalueRow1Fieldname);
 
-			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Lift,
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Lift_ADA2,
 				cellvalueRow11column1, valueCell21);
 
 
 			// Each symbol cell is registered under the same designation number used for its label,
 			// so comments match their rows.
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.LiftCharacteristicGas, cellvalueRow12column1);
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.LiftCharacteristicLiquid, cellvalueRow1column1);
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Lift, cellvalueRow11column1);
-			commentsController1.UpdateSizing(_currentValve.ParentSizing, Core.DAL.Designations.ReportSectionsEnumeration.APPLICATION);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Lift_characteristic_steam_gas, cellvalueRow12column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Lift_characteristic_liquid, cellvalueRow1column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Lift_ADA2, cellvalueRow11column1);
+			commentsController1.UpdateSizing(_currentValve.ParentSizing, Core.DAL.Designations.ReportSectionsEnumeration.ValveCalculation);
 
 
 			Components.StringBindingController.Bind(cellValueLiftCharGas,

@@ -546,7 +546,7 @@ namespace Pelvirel.Valvestar.UI
       this.bindingSource1.DataSource = outletLine.Pipes[_segmentNo].Components;
 
       Core.Units.ItemWithoutUnit valEffResistance = new Core.Units.ItemWithoutUnit((double)outletLine.Pipes[this._segmentNo].EffResistanceFittings);
-      this.cellEffZetaTotal.Value = valEffResistance[Core.Units.ItemWithoutUnitUnit.None];
+      this.cellEffZetaTotal.Value = valEffResistance[Core.Units.ItemWithoutUnitUnit.free];
 
       // Sizes the host to two data rows plus the group-by header, column header and footer, plus 2
       // pixels. With the 22-pixel rows that is 2*22+22+22, plus the column header height, plus 2.

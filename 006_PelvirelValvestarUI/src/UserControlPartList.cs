@@ -598,7 +598,7 @@ namespace Pelvirel.Valvestar.UI
 
 			// Part.IsVisible is always given the set pressure in bar, whatever unit the sizing
 			// holds it in.
-			return Part.IsVisible(part, ((PhysicalEntity)sizing.ServiceCondition.SetPressure)[PressureUnit.Bar]);
+			return Part.IsVisible(part, ((PhysicalEntity)sizing.ServiceCondition.SetPressure)[PressureUnit.bar_g]);
 		}
 
 		/// <summary>
@@ -655,7 +655,7 @@ namespace Pelvirel.Valvestar.UI
 			}
 			// Once every row is registered, the comments are refreshed for the part list section
 			// of the parent sizing.
-			this.commentsController1.UpdateSizing(this._currentValve.ParentSizing, Pelvirel.Valvestar.Core.DAL.Designations.ReportSectionsEnumeration.IDEnum_tbUser_4x_PartList_pgn);
+			this.commentsController1.UpdateSizing(this._currentValve.ParentSizing, Pelvirel.Valvestar.Core.DAL.Designations.ReportSectionsEnumeration.ValvePartlist);
 		}
 
 		#endregion // Private Methods

@@ -907,79 +907,79 @@ namespace Pelvirel.Valvestar.UI
             _uc.Register(cellOperatingTemperature_Value, cellOperatingTemperature_Unit, serviceCondition.OperatingTemperature, new GeneralTemperatureRule());
 
             // see if typelabels contains matching info
-            Utils.GetSymbolDesignationText(DesignationNumbers.MAWPGDesignationNumber, cellvalueRow9column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_allowable_working_pressure, cellvalueRow9column2,
                                             cellvalueRow9Fieldname, cellvalueRow9column1);
 
             // Each call gets a designation number and the row's line-number, designation and
             // symbol cells, in that order.
-            Utils.GetSymbolDesignationText(DesignationNumbers.ASSetpressureGDesignationNumber, cellvalueRow6column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.Set_pressure, cellvalueRow6column2,
                                             cellLabelP0, cellvalueRow6column1);
 
-            Utils.GetSymbolDesignationText(DesignationNumbers.ConstantbackpressureGDesignationNumber,
+            Utils.GetSymbolDesignationText(DesignationNumbers.Constant_back_pressure,
                                             cellvalueRow13column2, cellvalueRow13Fieldname, cellvalueRow13column1);
 
-            Utils.GetSymbolDesignationText(DesignationNumbers.VariablesuperimposedbackpressureDesignationNumber,
+            Utils.GetSymbolDesignationText(DesignationNumbers.Superimposed_variable_backpressure,
                                             cellVarSupImpBackPressure_LineNo, cellVarSupImpBackPressure_Prompt,
                                             cellVarSupImpBackPressure_Symbol);
 
-            Utils.GetSymbolDesignationText(DesignationNumbers.variablebackpressuregDesignationNumber,
+            Utils.GetSymbolDesignationText(DesignationNumbers.Superimposed_back_pressure,
                                             cellvalueRow5column2, cellvalueRow10Fieldname, cellvalueRow5column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Variablebackpressure2GDesignationNumber,
+            Utils.GetSymbolDesignationText(DesignationNumbers.Built_up_back_pressure,
                                             cellBuiltUpBackpressure_LineNo, cellBuiltUpBackpressure_Prompt,
                                             cellBuiltUpBackpressure_Symbol);
-            Utils.GetSymbolDesignationText(DesignationNumbers.overpressureGDesignationNumber, cellvalueRow7column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.Overpressure, cellvalueRow7column2,
                                             cellLabelOverpressure, cellvalueRow7column1);
             Utils.GetSymbolDesignationText(
-                DesignationNumbers.EnvironmentalpressureupstreamGDesignationNumber, cellvalueRow2column2,
+                DesignationNumbers.Environmental_pressure, cellvalueRow2column2,
                 cellvalueRow2Fieldname, cellvalueRow2column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.UpstreamtemperatureGDesignationNumber, cellvalueRow14column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.RelievingTemperature, cellvalueRow14column2,
                                             cellvalueRow14Fieldname, cellvalueRow14column1);
 
-            Utils.GetSymbolDesignationText(DesignationNumbers.OperatingtemperatureDesignationNumber,
+            Utils.GetSymbolDesignationText(DesignationNumbers.OperatingTemperature,
                                            cellOperatingTemperature_LineNo, cellOperatingTemperature_Prompt, cellOperatingTemperature_Symbol);
 
-            Utils.GetSymbolDesignationText(DesignationNumbers.RequiredmassflowDesignationNumber, cellvalueRow8column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.Required_massflow, cellvalueRow8column2,
                                             cellLabelFlow, cellvalueRow8column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.VolumeflowdischargedGDesignationNumber,
+            Utils.GetSymbolDesignationText(DesignationNumbers.Volume_flow_to_be_discharged_working_condition,
                                             cellvalueRow3column2, cellvalueRow3Fieldname, cellvalueRow3column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.VolumeflowdischargedstandardDesignationNumber,
+            Utils.GetSymbolDesignationText(DesignationNumbers.Volume_flow_to_be_discharged_std_condition,
                                             cellvalueRow4column2, cellNameVolumeflowStd, cellvalueRow4column1);
 
 
             // register comments
 
-            _cc.Register(DesignationNumbers.MAWPGDesignationNumber, 
+            _cc.Register(DesignationNumbers.Maximum_allowable_working_pressure, 
                                             cellvalueRow9column2);
             // Comments are attached to the line-number cell of each row, the same cell that was
             // given to GetSymbolDesignationText.
-            _cc.Register(DesignationNumbers.ASSetpressureGDesignationNumber, 
+            _cc.Register(DesignationNumbers.Set_pressure, 
                                             cellvalueRow6column2);
-            _cc.Register(DesignationNumbers.ConstantbackpressureGDesignationNumber,
+            _cc.Register(DesignationNumbers.Constant_back_pressure,
                                             cellvalueRow13column2);
-            _cc.Register(DesignationNumbers.VariablesuperimposedbackpressureDesignationNumber,
+            _cc.Register(DesignationNumbers.Superimposed_variable_backpressure,
                                             cellVarSupImpBackPressure_LineNo);
-            _cc.Register(DesignationNumbers.Variablebackpressure2GDesignationNumber,
+            _cc.Register(DesignationNumbers.Built_up_back_pressure,
                                             cellBuiltUpBackpressure_LineNo);
-            _cc.Register(DesignationNumbers.variablebackpressuregDesignationNumber,
+            _cc.Register(DesignationNumbers.Superimposed_back_pressure,
                                             cellvalueRow5column2);
-            _cc.Register(DesignationNumbers.overpressureGDesignationNumber, 
+            _cc.Register(DesignationNumbers.Overpressure, 
                                             cellvalueRow7column2);
-            _cc.Register(DesignationNumbers.EnvironmentalpressureupstreamGDesignationNumber, 
+            _cc.Register(DesignationNumbers.Environmental_pressure, 
                                             cellvalueRow2column2);
-            _cc.Register(DesignationNumbers.UpstreamtemperatureGDesignationNumber, 
+            _cc.Register(DesignationNumbers.RelievingTemperature, 
                                             cellvalueRow14column2);
 
-            _cc.Register(DesignationNumbers.OperatingtemperatureDesignationNumber,
+            _cc.Register(DesignationNumbers.OperatingTemperature,
                                            cellOperatingTemperature_LineNo);
-            _cc.Register(DesignationNumbers.RequiredmassflowDesignationNumber, 
+            _cc.Register(DesignationNumbers.Required_massflow, 
                                             cellvalueRow8column2);
-            _cc.Register(DesignationNumbers.VolumeflowdischargedGDesignationNumber,
+            _cc.Register(DesignationNumbers.Volume_flow_to_be_discharged_working_condition,
                                             cellvalueRow3column2);
-            _cc.Register(DesignationNumbers.VolumeflowdischargedstandardDesignationNumber,
+            _cc.Register(DesignationNumbers.Volume_flow_to_be_discharged_std_condition,
                                             cellvalueRow4column2);
 
             // Comments are taken from the RationalVolumeFlowCalc report section.
-            _cc.UpdateSizing(_currentSizing, ReportSectionsEnumeration.RationalVolumeFlowCalc);
+            _cc.UpdateSizing(_currentSizing, ReportSectionsEnumeration.SizingServicecondition);
 
 
             // super user can set environmental pressure too
@@ -1012,7 +1012,7 @@ namespace Pelvirel.Valvestar.UI
             
             // The rupture disk row is shown only for the PEDCategory4 and PEDUndefined standards.
             // Any other standard hides it without clearing its data.
-            if (_currentSizing.Standard == StandardEnumeration.PEDCategory4 || _currentSizing.Standard == StandardEnumeration.PEDUndefined)
+            if (_currentSizing.Standard == Standard.API520 || _currentSizing.Standard == Standard.ASMEVIII)
             {
                 // show rupture disk row and populate
                 rowRaptureDisk.Visible = true;

@@ -838,7 +838,7 @@ namespace Pelvirel.Valvestar.UI
 			// Rules depend on the standard and the medium. Saturated steam temperature follows
 			// from pressure, so the temperature cell is read-only there. Superheated steam lets
 			// the user type it.
-			if (_currentSizing.Standard == Standards.ISO4126_2003)
+			if (_currentSizing.Standard == Standard.AD2000A2)
 			{
 				if (_currentSizing.MediumType == Core.MediumType.SaturatedSteam)
 				{
@@ -856,7 +856,7 @@ namespace Pelvirel.Valvestar.UI
 				}
 				_uc.Register(cellValueSetpressure, cellUnitSetpressure, ServiceConditionSteam.SetPressure, new IAPWSIF97SteamFullPressureRule(ServiceConditionSteam));
 			}
-			else if (_currentSizing.Standard == Standards.ASMEVIII || _currentSizing.Standard == Standards.EN4126)
+			else if (_currentSizing.Standard == Standard.ASMEVIII || _currentSizing.Standard == Standard.API520)
 			{
                 if (_currentSizing.MediumType == Core.MediumType.SaturatedSteam)
                 {
@@ -874,9 +874,9 @@ namespace Pelvirel.Valvestar.UI
                 }
 			}
 			// If it's wet steam, add the dryness & a modified temperature rule
-            else if (_currentSizing.Standard == Standards.EN4126_20007)
+            else if (_currentSizing.Standard == Standard.ENISO4126)
             {
-                if (_currentSizing.MediumType == Core.MediumType.WetSteam)
+                if (_currentSizing.MediumType == Core.MediumType.WettedSteam)
                 {
                     // The as-cast requires ServiceCondition to be a
                     // ServiceConditionWettedSteamISO4126 whenever wet steam is sized under this
@@ -906,47 +906,47 @@ namespace Pelvirel.Valvestar.UI
                     _uc.Register(cellValueSetpressure, cellUnitSetpressure, ServiceConditionSteam.SetPressure, new ISO4126SteamFullPressureRule(ServiceConditionSteam));
                 }
             }
-			else if(_currentSizing.Standard == Standards.VdTUV100){
+			else if(_currentSizing.Standard == Standard.HotWater){
 				cellValueTemperature.ReadOnly = false;
 				_uc.Register(cellValueTemperature, cellUnitTemperature, ServiceConditionSteam.Temperature, new HotWaterTemperatureRule(ServiceConditionSteam));
 				_uc.Register(cellOperatingTemperature_Value, cellOperatingTemperature_Unit, ServiceConditionSteam.OperatingTemperature, new HotWaterTemperatureRule(ServiceConditionSteam));
 			}
-			else if(_currentSizing.Standard == Standards.VdTUV100_804){
+			else if(_currentSizing.Standard == Standard.VdTÜV_100_2){
 				_uc.Register(cellValueSetpressure, cellUnitSetpressure, ServiceConditionSteam.SetPressure, new Pelvirel.Valvestar.Rules.VdTUV100PressureRule(ServiceConditionSteam));
 			}
 
 			// Designations
-			Utils.GetSymbolDesignationText(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_MAWP,					cellvalueRow4column2,				cellvalueRow4Fieldname,				cellvalueRow4column1);
-			Utils.GetSymbolDesignationText(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_SETPRESSURE,					cellvalueRow6column2,				cellLabelP0,						cellvalueRow6column1);
-			Utils.GetSymbolDesignationText(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_CONSTANTBACKPRESSURE,			cellvalueRow13column2,				cellvalueRow13Fieldname,			cellvalueRow13column1);
-			Utils.GetSymbolDesignationText(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_SUPERIMPVARBACKPRESSURE,		cellVarSupImpBackPressure_LineNo,	cellVarSupImpBackPressure_Prompt,	cellVarSupImpBackPressure_Symbol);
-			Utils.GetSymbolDesignationText(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_VARBACKPRESSURE,				cellvalueRow1column2,				cellvalueRow1Fieldname,				cellvalueRow1column1);
-			Utils.GetSymbolDesignationText(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_SUPERIMPBACKPRESSURE,			cellvalueRow5column2,				cellvalueRow10Fieldname,			cellvalueRow5column1);
-			Utils.GetSymbolDesignationText(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_OVERPRESSURE,					cellvalueRow7column2,				cellLabelOverpressure,				cellvalueRow7column1);
-			Utils.GetSymbolDesignationText(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_ENVIRONMENTALPRESSURE,		cellvalueRow2column2,				cellvalueRow2Fieldname,				cellvalueRow2column1);
-			Utils.GetSymbolDesignationText(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_TEMPERATURE,					cellvalueRow14column2,				cellvalueRow14Fieldname,			cellvalueRow14column1);
-			Utils.GetSymbolDesignationText(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_OPERATING_TEMPERATURE,					cellOperatingTemperature_LineNo,				cellOperatingTemperature_Prompt,			cellOperatingTemperature_Symbol);
-			Utils.GetSymbolDesignationText(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_REQUIREDMASSFLOW,				cellvalueRow8column2,				cellLabelFlow,						cellvalueRow8column1);
-			Utils.GetSymbolDesignationText(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_REQUIREDVOLUMEFLOW,			cellvalueRow3column2,				cellvalueRow3Fieldname,				cellvalueRow3column1);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Maximum_allowable_working_pressure,					cellvalueRow4column2,				cellvalueRow4Fieldname,				cellvalueRow4column1);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Set_pressure,					cellvalueRow6column2,				cellLabelP0,						cellvalueRow6column1);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Constant_back_pressure,			cellvalueRow13column2,				cellvalueRow13Fieldname,			cellvalueRow13column1);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Superimposed_variable_backpressure,		cellVarSupImpBackPressure_LineNo,	cellVarSupImpBackPressure_Prompt,	cellVarSupImpBackPressure_Symbol);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Built_up_back_pressure,				cellvalueRow1column2,				cellvalueRow1Fieldname,				cellvalueRow1column1);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Superimposed_back_pressure,			cellvalueRow5column2,				cellvalueRow10Fieldname,			cellvalueRow5column1);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Overpressure,					cellvalueRow7column2,				cellLabelOverpressure,				cellvalueRow7column1);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Environmental_pressure,		cellvalueRow2column2,				cellvalueRow2Fieldname,				cellvalueRow2column1);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.RelievingTemperature,					cellvalueRow14column2,				cellvalueRow14Fieldname,			cellvalueRow14column1);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.OperatingTemperature,					cellOperatingTemperature_LineNo,				cellOperatingTemperature_Prompt,			cellOperatingTemperature_Symbol);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Required_massflow,				cellvalueRow8column2,				cellLabelFlow,						cellvalueRow8column1);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Volume_flow_to_be_discharged_working_condition,			cellvalueRow3column2,				cellvalueRow3Fieldname,				cellvalueRow3column1);
 
 			// Comments are keyed by designation number and attached to the line-number cell of
 			// each row.
-			_cc.Register(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_MAWP,						cellvalueRow4column2                   );
-			_cc.Register(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_SETPRESSURE,					cellvalueRow6column2                   );
-			_cc.Register(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_CONSTANTBACKPRESSURE,		cellvalueRow13column2                  );
-			_cc.Register(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_SUPERIMPVARBACKPRESSURE,		cellVarSupImpBackPressure_LineNo       );
-			_cc.Register(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_VARBACKPRESSURE,				cellvalueRow1column2                   );
-			_cc.Register(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_SUPERIMPBACKPRESSURE,		cellvalueRow5column2                   );
-			_cc.Register(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_OVERPRESSURE,				cellvalueRow7column2                   );
-			_cc.Register(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_ENVIRONMENTALPRESSURE,		cellvalueRow2column2                   );
-			_cc.Register(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_TEMPERATURE,				cellvalueRow14column2                  );
-			_cc.Register(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_OPERATING_TEMPERATURE,				cellOperatingTemperature_LineNo                  );
-			_cc.Register(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_REQUIREDMASSFLOW,				cellvalueRow8column2                   );
-			_cc.Register(Designations.DesignationNumbers._SIZING_SERVICE_STEAM_REQUIREDVOLUMEFLOW,			cellvalueRow3column2                   );
+			_cc.Register(Core.DAL.Designations.DesignationNumbers.Maximum_allowable_working_pressure,						cellvalueRow4column2                   );
+			_cc.Register(Core.DAL.Designations.DesignationNumbers.Set_pressure,					cellvalueRow6column2                   );
+			_cc.Register(Core.DAL.Designations.DesignationNumbers.Constant_back_pressure,		cellvalueRow13column2                  );
+			_cc.Register(Core.DAL.Designations.DesignationNumbers.Superimposed_variable_backpressure,		cellVarSupImpBackPressure_LineNo       );
+			_cc.Register(Core.DAL.Designations.DesignationNumbers.Built_up_back_pressure,				cellvalueRow1column2                   );
+			_cc.Register(Core.DAL.Designations.DesignationNumbers.Superimposed_back_pressure,		cellvalueRow5column2                   );
+			_cc.Register(Core.DAL.Designations.DesignationNumbers.Overpressure,				cellvalueRow7column2                   );
+			_cc.Register(Core.DAL.Designations.DesignationNumbers.Environmental_pressure,		cellvalueRow2column2                   );
+			_cc.Register(Core.DAL.Designations.DesignationNumbers.RelievingTemperature,				cellvalueRow14column2                  );
+			_cc.Register(Core.DAL.Designations.DesignationNumbers.OperatingTemperature,				cellOperatingTemperature_LineNo                  );
+			_cc.Register(Core.DAL.Designations.DesignationNumbers.Required_massflow,				cellvalueRow8column2                   );
+			_cc.Register(Core.DAL.Designations.DesignationNumbers.Volume_flow_to_be_discharged_working_condition,			cellvalueRow3column2                   );
 
 			// This must run after all rows are registered, so the comment area starts from the
 			// current sizing.
-			_cc.UpdateSizing(_currentSizing, Designations.ReportSectionsEnumeration._panelServiceSteam);			// Set the initial value of the comment area
+			_cc.UpdateSizing(_currentSizing, Designations.ReportSectionsEnumeration.SizingServicecondition);			// Set the initial value of the comment area
 
 			// Hide the components that are irrelevant
 			
@@ -964,7 +964,7 @@ namespace Pelvirel.Valvestar.UI
 			rowConstantBackPressure.Visible = true;
 			rowTemperature.Visible = true;
 			rowOperatingTemperature.Visible = true;			
-			if (_currentSizing.Standard == Standards.VdTUV100)
+			if (_currentSizing.Standard == Standard.HotWater)
 			{
 				rowMAWP.Visible = false;
 				rowBuiltUpBackPressure.Visible = false;
@@ -977,7 +977,7 @@ namespace Pelvirel.Valvestar.UI
 				// list.
 				registeredRows = 7;
 			}
-			else if(_currentSizing.Standard == Standards.VdTUV100_804){
+			else if(_currentSizing.Standard == Standard.VdTÜV_100_2){
 				rowMAWP.Visible = false;
 				rowConstantBackPressure.Visible = false;
 				rowBuiltUpBackPressure.Visible = false;
@@ -993,21 +993,21 @@ namespace Pelvirel.Valvestar.UI
 				registeredRows = 10;
 			}else
 			{
-				if (_currentSizing.MediumType == Core.MediumType.WetSteam)
+				if (_currentSizing.MediumType == Core.MediumType.WettedSteam)
 				{
 					rowDryness.Visible = true;
 					// Showing the dryness row takes back one of the two rows counted as hidden by
 					// default.
 					registeredRows--;
 					// The dryness designation is only loaded when its row is shown.
-					Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers._SIZING_SERVICE_STEAM_DRYNESS, cellvalueRow9column2, cellvalueRow9Fieldname, cellvalueRow9column1);
+					Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Dryness_fraction_of_wet_steam, cellvalueRow9column2, cellvalueRow9Fieldname, cellvalueRow9column1);
 				}
 				else
 				{
 					rowDryness.Visible = false;
 				}
 				
-				if (_currentSizing.Standard == Standards.ASMEVIII || _currentSizing.Standard == Standards.EN4126)
+				if (_currentSizing.Standard == Standard.ASMEVIII || _currentSizing.Standard == Standard.API520)
 				{
 					rowRaptureDisk.Visible = true;
 					// Showing the rupture disk row takes back the other row counted as hidden by

@@ -80,25 +80,25 @@ namespace Pelvirel.Valvestar.UI
 					ThreadedConnection conn = null;
 					if (isInlet)
 					{
-						Utils.GetSymbolDesignationText(DesignationNumbers.InletConnectionTypeThreadStandard, cellvalueRow43column1, valueCell25, null);
-						Utils.GetSymbolDesignationText(DesignationNumbers.InletConnectionTypeThreadDN, cellvalueRow44column1, valueCell124, null);
-						commentsController1.Register(DesignationNumbers.InletConnectionTypeThreadStandard, cellvalueRow43column1);
-						commentsController1.Register(DesignationNumbers.InletConnectionTypeThreadDN, cellvalueRow44column1);
+						Utils.GetSymbolDesignationText(DesignationNumbers.Thread_standard_Inlet, cellvalueRow43column1, valueCell25, null);
+						Utils.GetSymbolDesignationText(DesignationNumbers.DN_Inlet, cellvalueRow44column1, valueCell124, null);
+						commentsController1.Register(DesignationNumbers.Thread_standard_Inlet, cellvalueRow43column1);
+						commentsController1.Register(DesignationNumbers.DN_Inlet, cellvalueRow44column1);
                         captionRow.NoGroupText = Core.Utils.GetResourceString("InletConnection");
 						// The cast yields null when the connection is not threaded, and then the
 						// value cells are left unbound.
 						conn = _currentValve.InletConnection as ThreadedConnection;
-						commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.DesignationsInletConnectionThreadDN);
+						commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.Inletconnection);
 					}
 					else
 					{
-						Utils.GetSymbolDesignationText(DesignationNumbers.OutletConnectionTypeThreadStandard, cellvalueRow43column1, valueCell25, null);
-						Utils.GetSymbolDesignationText(DesignationNumbers.OutletConnectionTypeThreadDN, cellvalueRow44column1, valueCell124, null);
-						commentsController1.Register(DesignationNumbers.OutletConnectionTypeThreadStandard, cellvalueRow43column1);
-						commentsController1.Register(DesignationNumbers.OutletConnectionTypeThreadDN, cellvalueRow44column1);
+						Utils.GetSymbolDesignationText(DesignationNumbers.Thread_standard_Outlet, cellvalueRow43column1, valueCell25, null);
+						Utils.GetSymbolDesignationText(DesignationNumbers.DN_Outlet, cellvalueRow44column1, valueCell124, null);
+						commentsController1.Register(DesignationNumbers.Thread_standard_Outlet, cellvalueRow43column1);
+						commentsController1.Register(DesignationNumbers.DN_Outlet, cellvalueRow44column1);
 						captionRow.NoGroupText = Core.Utils.GetResourceString("OutletConnection");
 						conn = _currentValve.OutletConnection as ThreadedConnection;
-						commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.DesignationsOutletConnectionThreadDN);
+						commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.Outletconnection);
 						
 					}
 					if (conn != null)
@@ -108,7 +108,7 @@ namespace Pelvirel.Valvestar.UI
 						// Only project mode binds the DN editor and lets the application mode
 						// decide read-only state; every other target forces both value cells
 						// read-only.
-						if (target == Target.Project)
+						if (target == Target.ValveForm)
 						{
 							UserControlDNEditor.BindToCell(cellThreadedDN, conn.DN);
 							Utils.SetColumnReadonlyDependOnAppMode(columnValues);

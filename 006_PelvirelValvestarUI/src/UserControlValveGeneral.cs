@@ -899,14 +899,14 @@ namespace Pelvirel.Valvestar.UI
 					Components.StringBindingController.Bind(cellvalueOrifice, _currentValve.Orifice, "LEO_GS");
 				}
 
-				Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ORIFICE,  
+				Utils.GetSymbolDesignationText(DesignationNumbers.Orifice,  
 					this.cellvalueRow2column21,
 					this.cellvalueRow2Fieldname1,
 					this.cellvalueRow2column11);
 
 				// The orifice comment cell is registered only when the row is shown. The other
 				// rows are registered unconditionally below.
-				this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ORIFICE, this.cellvalueRow2column21);
+				this.commentsController1.Register(DesignationNumbers.Orifice, this.cellvalueRow2column21);
 
 				this.rowOrifice.Visible = true;
 			}
@@ -919,85 +919,85 @@ namespace Pelvirel.Valvestar.UI
 
 
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ART_NUM,  
+			Utils.GetSymbolDesignationText(DesignationNumbers.Article_number,  
 				this.cellvalueRow6column2, this.cellLabelP0,
 				this.cellvalueRow6column1);
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ADDG,
+			Utils.GetSymbolDesignationText(DesignationNumbers.Certified_ad_for_steam_and_gases,
 				this.cellAlphaDG_LineNo, this.cellAlphaDG_Prompt,
 				this.cellAlphaDG_Symbol);
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ADF,
+			Utils.GetSymbolDesignationText(DesignationNumbers.Certified_ad_for_liquid,
 				this.cellvalueRow14column2, this.cellvalueRow14Fieldname,
 				this.cellvalueRow14column1);
 
 			// The lift characteristic labels are always looked up under RINGKANAL in the current
 			// UI culture, whatever standard the sizing uses. These rows are only visible under
 			// that standard.
-			Utils.GetSymbolDesignationText(Standard.RINGKANAL,
+			Utils.GetSymbolDesignationText(Standard.AD2000A2,
 				CultureInfo.CurrentCulture.LCID,
-				DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFT_CHARAC_GAS,
+				DesignationNumbers.Lift_characteristic_steam_gas,
 				this.cellvalueRow8column2,
 				this.cellLabelFlow,
 				this.cellvalueRow8column1);
 		
-			Utils.GetSymbolDesignationText(Standard.RINGKANAL,
+			Utils.GetSymbolDesignationText(Standard.AD2000A2,
 				CultureInfo.CurrentCulture.LCID,
-				DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFT_CHARAC_LIQUID,
+				DesignationNumbers.Lift_characteristic_liquid,
 				this.cellvalueRow3column2,
 				this.cellvalueRow3Fieldname,
 				this.cellvalueRow3column1);
 			
-			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFTING_DEVICE,
+			Utils.GetSymbolDesignationText(DesignationNumbers.Bonnet_Lifting_device,
 				this.cellvalueRow4column2, this.cellvalueRow4Fieldname,
 				this.cellvalueRow4column1);
 			
-			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_BODY_MAT,
+			Utils.GetSymbolDesignationText(DesignationNumbers.Body_material,
 				this.cellvalueRow1column2, this.cellvalueRow1Fieldname,
 				this.cellvalueRow1column1);
 			
-			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_BONNET,
+			Utils.GetSymbolDesignationText(DesignationNumbers.Bonnet,
 				this.cellvalueRow2column22, this.cellvalueRow2Fieldname2,
 				this.cellvalueRow2column12);
 			
-			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ART_NUM_CUSTOMIZED,
+			Utils.GetSymbolDesignationText(DesignationNumbers.Customized_article_number,
 				this.cellvalueRow3column21, this.cellvalueRow3Fieldname1,
 				this.cellvalueRow3column11);
 			
-			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_VALVE_QUANTITY,
+			Utils.GetSymbolDesignationText(DesignationNumbers.Quantity_of_valves,
 				this.cellvalueRow5column2, this.cellvalueRow5Fieldname,
 				this.cellvalueRow5column1);
 
-			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ART_NUM, this.cellvalueRow6column2);
-			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ADDG, this.cellAlphaDG_LineNo);
-			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ADF, this.cellvalueRow14column2);
-			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFT_CHARAC_GAS, this.cellvalueRow8column2);
-			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFT_CHARAC_LIQUID, this.cellvalueRow3column2);
+			this.commentsController1.Register(DesignationNumbers.Article_number, this.cellvalueRow6column2);
+			this.commentsController1.Register(DesignationNumbers.Certified_ad_for_steam_and_gases, this.cellAlphaDG_LineNo);
+			this.commentsController1.Register(DesignationNumbers.Certified_ad_for_liquid, this.cellvalueRow14column2);
+			this.commentsController1.Register(DesignationNumbers.Lift_characteristic_steam_gas, this.cellvalueRow8column2);
+			this.commentsController1.Register(DesignationNumbers.Lift_characteristic_liquid, this.cellvalueRow3column2);
 			// The API lift rows reuse the gas and liquid lift characteristic designation ids.
 			// Comments entered there are tied to the same entries as the AD 2000 rows.
-			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFT_CHARAC_GAS, this.cellvalueRow5column21);
-			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFT_CHARAC_LIQUID, this.cellvalueRow7column2);
-			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFTING_DEVICE, this.cellvalueRow4column2);
-			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_BODY_MAT, this.cellvalueRow1column2);
-			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_BONNET, this.cellvalueRow2column22);
-			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ART_NUM_CUSTOMIZED, this.cellvalueRow3column21);
-			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_VALVE_QUANTITY, this.cellvalueRow5column2);
+			this.commentsController1.Register(DesignationNumbers.Lift_characteristic_steam_gas, this.cellvalueRow5column21);
+			this.commentsController1.Register(DesignationNumbers.Lift_characteristic_liquid, this.cellvalueRow7column2);
+			this.commentsController1.Register(DesignationNumbers.Bonnet_Lifting_device, this.cellvalueRow4column2);
+			this.commentsController1.Register(DesignationNumbers.Body_material, this.cellvalueRow1column2);
+			this.commentsController1.Register(DesignationNumbers.Bonnet, this.cellvalueRow2column22);
+			this.commentsController1.Register(DesignationNumbers.Customized_article_number, this.cellvalueRow3column21);
+			this.commentsController1.Register(DesignationNumbers.Quantity_of_valves, this.cellvalueRow5column2);
 
 			// Runs after every Register call so the comment cells get content from the current
 			// sizing's basic data valve section.
-			this.commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.SECTION_BASIC_DATA_VALVE);	
+			this.commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.ValveGeneral);	
 		
 			// Each standard reads a different pair of coefficients into the same two value cells.
 			// Under a standard that matches none of these branches, nothing is registered for
 			// those cells here.
-			if (_currentValve.ParentSizing.Standard == (short)Standard.INTERNATIONAL_ISO4126_1_AND_8 || 
-				_currentValve.ParentSizing.Standard == (short)Standard.INTERNATIONAL_ISO4126_10)
+			if (_currentValve.ParentSizing.Standard == Standard.ENISO4126 || 
+				_currentValve.ParentSizing.Standard == Standard.ENISO4126)
 			{
 				unitController1.Register(this.cellAlphaDG_Value, null, _currentValve.Coefficients.K_DG);	
 			
 				unitController1.Register(this.cellValueLiquidAw, null, _currentValve.Coefficients.K_F);
 			}
-			else if (_currentValve.ParentSizing.Standard == (short)Standard.CERTIFIED_FORCE_FLOW)
+			else if (_currentValve.ParentSizing.Standard == Standard.ASMEVIII)
 			{
 				unitController1.Register(this.cellAlphaDG_Value, null, _currentValve.Coefficients.K_DR_DG);	
 			
@@ -1009,7 +1009,7 @@ namespace Pelvirel.Valvestar.UI
 			rowLiftGasAPI.Visible			= false;		
 			rowLiftLiquidAPI.Visible		= false;
 			// Only RINGKANAL shows the AD 2000 lift characteristic rows.
-			if (_currentValve.ParentSizing.Standard == (short)Standard.RINGKANAL)
+			if (_currentValve.ParentSizing.Standard == Standard.AD2000A2)
 			{
 				unitController1.Register(this.cellAlphaDG_Value, null, _currentValve.Coefficients.ALPHA_DG);	
 		
@@ -1020,8 +1020,8 @@ namespace Pelvirel.Valvestar.UI
 			}
 			else
 			{
-				if (_currentValve.ParentSizing.Standard == (short)Standard.API_520 ||
-					_currentValve.ParentSizing.Standard == (short)Standard.API_521)
+				if (_currentValve.ParentSizing.Standard == Standard.API520 ||
+					_currentValve.ParentSizing.Standard == Standard.API520)
 				{
 					unitController1.Register(this.cellAlphaDG_Value, null, _currentValve.Coefficients.ALPHA_DG);	
 			

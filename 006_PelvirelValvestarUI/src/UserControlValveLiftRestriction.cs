@@ -298,12 +298,12 @@ namespace Pelvirel.Valvestar.UI
 			cellSelectLiftType_ValueChanged(null,null);
 
 			//load symbol text 
-			Utils.GetSymbolDesignationText(DesignationNumbers.ValveLiftSizeRestricitionSymbol,cellvalueRow54column1,null,null);  
+			Utils.GetSymbolDesignationText(DesignationNumbers.Lift_restriction,cellvalueRow54column1,null,null);  
 			
-			commentsController1.Register(DesignationNumbers.ValveLiftSizeRestricitionSymbol,cellvalueRow54column1) ; 
+			commentsController1.Register(DesignationNumbers.Lift_restriction,cellvalueRow54column1) ; 
 			// Registers the symbol cell's comments under the lift restriction section of the
 			// sizing report.
-			commentsController1.UpdateSizing(_currentValve.ParentSizing, Pelvirel.Valvestar.Core.DAL.Designations.ReportSectionsEnumeration.LiftRestriction);
+			commentsController1.UpdateSizing(_currentValve.ParentSizing, Pelvirel.Valvestar.Core.DAL.Designations.ReportSectionsEnumeration.Liftrestriction);
 		}
 		#endregion
 		#region cell events
@@ -315,7 +315,7 @@ namespace Pelvirel.Valvestar.UI
 			_currentValve.Lift.LiftSource =Utils.GetSelectedEnumItemFromCellCombo<LiftSource>(cellSelectLiftType) ; 
 			// Only a custom lift may be typed in; every other source leaves the value cell
 			// read-only.
-			if(_currentValve.Lift.LiftSource == LiftSource.Custom)
+			if(_currentValve.Lift.LiftSource == LiftSource.Manual)
 			{
 				cellValueLift.ReadOnly = false;
 			}
