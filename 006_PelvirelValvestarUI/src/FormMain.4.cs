@@ -101,7 +101,7 @@ namespace Pelvirel.Valvestar.UI
 				if (createPipeWd.IsRestartWizardSelected)
 					StartWizard();
 				MenuController.Instance.Update();
-				ProjectController.Instance.SizingForm.Update(Target.SizingForm);
+				((Core.Views.IBaseView)ProjectController.Instance.SizingForm).Update(Target.SizingForm);
 			}
 		}
 		private static void EditInletPipe()
@@ -133,7 +133,7 @@ namespace Pelvirel.Valvestar.UI
 			Sizing oldSizing = Sizing.CurrentSizing;
 			oldSizing.InletLine = null;
 			MenuController.Instance.Update();
-			ProjectController.Instance.SizingForm.Update(Target.SizingForm);
+			((Core.Views.IBaseView)ProjectController.Instance.SizingForm).Update(Target.SizingForm);
 			CollectGarbage();
 		}
 		private static void AddInletPipeIso() {
@@ -156,7 +156,7 @@ namespace Pelvirel.Valvestar.UI
 				if (createPipeWd.IsRestartWizardSelected)
 					StartWizard();
 				MenuController.Instance.Update();
-				ProjectController.Instance.SizingForm.Update(Target.SizingForm);
+				((Core.Views.IBaseView)ProjectController.Instance.SizingForm).Update(Target.SizingForm);
 			}
 		}
 		private static void AddOutletPipeAD2000A2()
@@ -190,7 +190,7 @@ namespace Pelvirel.Valvestar.UI
 			Sizing oldSizing = Sizing.CurrentSizing;
 			oldSizing.OutletLine = null;
 			MenuController.Instance.Update();
-			ProjectController.Instance.SizingForm.Update(Target.SizingForm);
+			((Core.Views.IBaseView)ProjectController.Instance.SizingForm).Update(Target.SizingForm);
 		}
 		private static void ChangesHistory() {
 			using(FormSizingHistory f = new FormSizingHistory())
@@ -198,9 +198,9 @@ namespace Pelvirel.Valvestar.UI
 		}
 		private static void ValveInfo()
 		{
-			ProjectController.Instance.ValveInfoForm.Valve = ProjectController.Instance.SelectedItem as Valve;
-			ProjectController.Instance.ValveInfoForm.Update(Target.ValveInfoForm);
-			ProjectController.Instance.ValveInfoForm.Show(Target.ValveInfoForm);
+			((Core.Views.IValveView)ProjectController.Instance.ValveInfoForm).Valve = ProjectController.Instance.SelectedItem as Valve;
+			((Core.Views.IBaseView)ProjectController.Instance.ValveInfoForm).Update(Target.ValveInfoForm);
+			((Core.Views.IBaseView)ProjectController.Instance.ValveInfoForm).Show(Target.ValveInfoForm);
 		}
 		private static void Inspection()
 		{

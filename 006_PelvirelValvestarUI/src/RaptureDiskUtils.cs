@@ -110,8 +110,8 @@ namespace Pelvirel.Valvestar.UI
 				tempVolume = ((Pelvirel.Valvestar.Core.Sizings.API520.ServiceConditionAPI520)_currentSizing.ServiceCondition).Kc;
 			}
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Rapture_disk_correction_factor, _cellRaptureNumber, _cellRaptureDesignation, _cellRaptureSymbol);
-			commentsController1.Register(DesignationNumbers.Rapture_disk_correction_factor, _cellRaptureNumber);
+			Utils.GetSymbolDesignationText(DesignationNumbers.N21, _cellRaptureNumber, _cellRaptureDesignation, _cellRaptureSymbol);
+			commentsController1.Register(DesignationNumbers.N21, _cellRaptureNumber);
 			commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.SizingServicecondition);
 			Utils.SetupCheckBoxCell(_cellRaptureCheck, RaptureInstalled, new EventHandler(raptureCheck_Changed));
 

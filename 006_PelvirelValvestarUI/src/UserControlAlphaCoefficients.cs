@@ -436,24 +436,24 @@ namespace Pelvirel.Valvestar.UI
 			unitController1.Register(this.valueCellP0Max, null, coef.PA0_P0_MAX, null);
 			// Each call fills the symbol cell and the field-name cell of one row; rows 22 and 23
 			// hold d and c, so row numbers do not follow the letter order.
-			Utils.GetSymbolDesignationText(DesignationNumbers.Pa0_P0_a, cellvalueRow20column1, this.valueCell20, null);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Pa0_P0_b, cellvalueRow21column1, this.valueCell36, null);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Pa0_P0_c, cellvalueRow23column1, this.valueCell46, null);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Pa0_P0_d, cellvalueRow22column1, this.valueCell42, null);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Pa0_P0_e, cellvalueRow24column1, this.valueCell48, null);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Pa0_P0_f, cellvalueRow25column1, this.valueCell50, null);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Pa0_P0, cellvalueRow26column1, this.cellvalueRow26Fieldname, null);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Pa0_P0_max, cellvalueRow27column1, this.cellvalueRow27Fieldname, null);
+			Utils.GetSymbolDesignationText(DesignationNumbers.Sym_Pa0_P0_A, cellvalueRow20column1, this.valueCell20, null);
+			Utils.GetSymbolDesignationText(DesignationNumbers.Sym_Pa0_P0_B, cellvalueRow21column1, this.valueCell36, null);
+			Utils.GetSymbolDesignationText(DesignationNumbers.Sym_Pa0_P0_C, cellvalueRow23column1, this.valueCell46, null);
+			Utils.GetSymbolDesignationText(DesignationNumbers.Sym_Pa0_P0_D, cellvalueRow22column1, this.valueCell42, null);
+			Utils.GetSymbolDesignationText(DesignationNumbers.Sym_Pa0_P0_E, cellvalueRow24column1, this.valueCell48, null);
+			Utils.GetSymbolDesignationText(DesignationNumbers.Sym_Pa0_P0_F, cellvalueRow25column1, this.valueCell50, null);
+			Utils.GetSymbolDesignationText(DesignationNumbers.Sym_Pa0_P0, cellvalueRow26column1, this.cellvalueRow26Fieldname, null);
+			Utils.GetSymbolDesignationText(DesignationNumbers.Sym_Pa0_P0_max, cellvalueRow27column1, this.cellvalueRow27Fieldname, null);
 			// Comments attach to the symbol column cells, the same cells filled with symbols
 			// above.
-			commentsController1.Register(DesignationNumbers.Pa0_P0_a, cellvalueRow20column1);
-			commentsController1.Register(DesignationNumbers.Pa0_P0_b, cellvalueRow21column1);
-			commentsController1.Register(DesignationNumbers.Pa0_P0_c, cellvalueRow23column1);
-			commentsController1.Register(DesignationNumbers.Pa0_P0_d, cellvalueRow22column1);
-			commentsController1.Register(DesignationNumbers.Pa0_P0_e, cellvalueRow24column1);
-			commentsController1.Register(DesignationNumbers.Pa0_P0_f, cellvalueRow25column1);
-			commentsController1.Register(DesignationNumbers.Pa0_P0, cellvalueRow26column1);
-			commentsController1.Register(DesignationNumbers.Pa0_P0_max, cellvalueRow27column1);
+			commentsController1.Register(DesignationNumbers.Sym_Pa0_P0_A, cellvalueRow20column1);
+			commentsController1.Register(DesignationNumbers.Sym_Pa0_P0_B, cellvalueRow21column1);
+			commentsController1.Register(DesignationNumbers.Sym_Pa0_P0_C, cellvalueRow23column1);
+			commentsController1.Register(DesignationNumbers.Sym_Pa0_P0_D, cellvalueRow22column1);
+			commentsController1.Register(DesignationNumbers.Sym_Pa0_P0_E, cellvalueRow24column1);
+			commentsController1.Register(DesignationNumbers.Sym_Pa0_P0_F, cellvalueRow25column1);
+			commentsController1.Register(DesignationNumbers.Sym_Pa0_P0, cellvalueRow26column1);
+			commentsController1.Register(DesignationNumbers.Sym_Pa0_P0_max, cellvalueRow27column1);
 			// Comments are sized for the valve's parent sizing only after every symbol cell is
 			// registered, so this call sees all eight rows of the alpha coefficients report
 			// section.

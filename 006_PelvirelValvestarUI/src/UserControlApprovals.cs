@@ -519,25 +519,25 @@ namespace Pelvirel.Valvestar.UI
             unitController1.Register(cellValueMaxTemperatureTUV, cellUnitMaxTemperatureTUV, _currentValve.Approvals.TMAXTUEV, null);
 
             // Apply names according to the mapping, and align the names when the designation is valid
-            Utils.GetSymbolDesignationText(DesignationNumbers.Minimum_allowed_pressureASME, cellvalueRow11column1, valueCell21, null);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_allowed_pressureASME, cellvalueRow12column1, valueCell26, null);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Minimum_allowed_temperatureASME, cellvalueRow13column1, valueCell29, null);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_allowed_temperatureASME, cellvalueRow14column1, valueCell32, null);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Minimum_allowed_pressureTUV, cellvalueRow1column1, cellvalueRow1Fieldname, null);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_allowed_pressureTUV, cellvalueRow2column1, cellvalueRow2Fieldname, null);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Minimum_allowed_temperatureTUV, cellvalueRow3column1, cellvalueRow3Fieldname, null);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_allowed_temperatureTUV, cellvalueRow4column1, cellvalueRow4Fieldname, null);
+            Utils.GetSymbolDesignationText(DesignationNumbers.PMINASMEDescription, cellvalueRow11column1, valueCell21, null);
+            Utils.GetSymbolDesignationText(DesignationNumbers.PMAXASMEDescription, cellvalueRow12column1, valueCell26, null);
+            Utils.GetSymbolDesignationText(DesignationNumbers.TMINASMEDescription, cellvalueRow13column1, valueCell29, null);
+            Utils.GetSymbolDesignationText(DesignationNumbers.TMAXASMEDescription, cellvalueRow14column1, valueCell32, null);
+            Utils.GetSymbolDesignationText(DesignationNumbers.PMINTUEVDescription, cellvalueRow1column1, cellvalueRow1Fieldname, null);
+            Utils.GetSymbolDesignationText(DesignationNumbers.PMAXTUEVDescription, cellvalueRow2column1, cellvalueRow2Fieldname, null);
+            Utils.GetSymbolDesignationText(DesignationNumbers.TMINTUEVDescription, cellvalueRow3column1, cellvalueRow3Fieldname, null);
+            Utils.GetSymbolDesignationText(DesignationNumbers.TMAXTUEVDescription, cellvalueRow4column1, cellvalueRow4Fieldname, null);
 
 
             // declare the participant in the special comments, do this always after unit registration
-            commentsController1.Register(DesignationNumbers.Minimum_allowed_pressureASME, cellvalueRow11column1);
-            commentsController1.Register(DesignationNumbers.Maximum_allowed_pressureASME, cellvalueRow12column1);
-            commentsController1.Register(DesignationNumbers.Minimum_allowed_temperatureASME, cellvalueRow13column1);
-            commentsController1.Register(DesignationNumbers.Maximum_allowed_temperatureASME, cellvalueRow14column1);
-            commentsController1.Register(DesignationNumbers.Minimum_allowed_pressureTUV, cellvalueRow1column1);
-            commentsController1.Register(DesignationNumbers.Maximum_allowed_pressureTUV, cellvalueRow2column1);
-            commentsController1.Register(DesignationNumbers.Minimum_allowed_temperatureTUV, cellvalueRow3column1);
-            commentsController1.Register(DesignationNumbers.Maximum_allowed_temperatureTUV, cellvalueRow4column1);
+            commentsController1.Register(DesignationNumbers.PMINASMEDescription, cellvalueRow11column1);
+            commentsController1.Register(DesignationNumbers.PMAXASMEDescription, cellvalueRow12column1);
+            commentsController1.Register(DesignationNumbers.TMINASMEDescription, cellvalueRow13column1);
+            commentsController1.Register(DesignationNumbers.TMAXASMEDescription, cellvalueRow14column1);
+            commentsController1.Register(DesignationNumbers.PMINTUEVDescription, cellvalueRow1column1);
+            commentsController1.Register(DesignationNumbers.PMAXTUEVDescription, cellvalueRow2column1);
+            commentsController1.Register(DesignationNumbers.TMINTUEVDescription, cellvalueRow3column1);
+            commentsController1.Register(DesignationNumbers.TMAXTUEVDescription, cellvalueRow4column1);
             // Comments are resolved against the sizing that owns the valve, restricted to the
             // Approvals report section. The participants must be registered before this call so
             // they are included.

@@ -97,20 +97,20 @@ namespace Pelvirel.Valvestar.UI
                 // Each call fills the symbol cell in the leftmost column and the label cell of one
                 // row for this designation; the row and designation pairs must stay aligned with
                 // the Register calls below.
-                Utils.GetSymbolDesignationText(DesignationNumbers.Pipe_standard_Inlet, cellvalueRow43column1, valueCell25);
-                Utils.GetSymbolDesignationText(DesignationNumbers.Flange_Designation_Inlet, cellvalueRow3column1, cellvalueRow3Fieldname);
-                Utils.GetSymbolDesignationText(DesignationNumbers.DN_NPS_Inlet, cellvalueRow44column1, valueCell124);
-                Utils.GetSymbolDesignationText(DesignationNumbers.Code_Inlet, cellvalueRow2column1, cellvalueRow2Fieldname);
-                Utils.GetSymbolDesignationText(DesignationNumbers.PN_PR_Inlet, cellvalueRow45column1, valueCell127);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CleanConnectionInletPipeStandard, cellvalueRow43column1, valueCell25);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CleanConnectionInletDesignation, cellvalueRow3column1, cellvalueRow3Fieldname);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CleanConnectionInletDN, cellvalueRow44column1, valueCell124);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CleanConnectionInletCode, cellvalueRow2column1, cellvalueRow2Fieldname);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CleanConnectionInletPN, cellvalueRow45column1, valueCell127);
                 // Information
-                Utils.GetSymbolDesignationText(DesignationNumbers.Information_Inlet, cellvalueRow1column1, cellvalueRow1Fieldname);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CleanConnectionInletInformation, cellvalueRow1column1, cellvalueRow1Fieldname);
                 
-                commentsController1.Register(DesignationNumbers.Pipe_standard_Inlet, cellvalueRow43column1);
-                commentsController1.Register(DesignationNumbers.Flange_Designation_Inlet, cellvalueRow3column1);
-                commentsController1.Register(DesignationNumbers.DN_NPS_Inlet, cellvalueRow44column1);
-                commentsController1.Register(DesignationNumbers.Code_Inlet, cellvalueRow2column1);
-                commentsController1.Register(DesignationNumbers.PN_PR_Inlet, cellvalueRow45column1);
-                commentsController1.Register(DesignationNumbers.Information_Inlet, cellvalueRow1column1);
+                commentsController1.Register(DesignationNumbers.CleanConnectionInletPipeStandard, cellvalueRow43column1);
+                commentsController1.Register(DesignationNumbers.CleanConnectionInletDesignation, cellvalueRow3column1);
+                commentsController1.Register(DesignationNumbers.CleanConnectionInletDN, cellvalueRow44column1);
+                commentsController1.Register(DesignationNumbers.CleanConnectionInletCode, cellvalueRow2column1);
+                commentsController1.Register(DesignationNumbers.CleanConnectionInletPN, cellvalueRow45column1);
+                commentsController1.Register(DesignationNumbers.CleanConnectionInletInformation, cellvalueRow1column1);
 
                 captionRow.NoGroupText = Pelvirel.Valvestar.Core.Utils.GetResourceString("InletConnection");
                 // The cast yields null when the inlet is not a clean-service connection; the cells
@@ -125,20 +125,20 @@ namespace Pelvirel.Valvestar.UI
             else
             {
                 #region buildcleanconnectionoutlet
-                Utils.GetSymbolDesignationText(DesignationNumbers.Pipe_standard_Outlet, cellvalueRow43column1, valueCell25);
-                Utils.GetSymbolDesignationText(DesignationNumbers.Flange_Designation_Outlet, cellvalueRow3column1, cellvalueRow3Fieldname);
-                Utils.GetSymbolDesignationText(DesignationNumbers.DN_NPS_Outlet, cellvalueRow44column1, valueCell124);
-                Utils.GetSymbolDesignationText(DesignationNumbers.Code_Outlet, cellvalueRow2column1, cellvalueRow2Fieldname);
-                Utils.GetSymbolDesignationText(DesignationNumbers.PN_PR_Outlet, cellvalueRow45column1, valueCell127);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CleanConnectionOutletPipeStandard, cellvalueRow43column1, valueCell25);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CleanConnectionOutletDesignation, cellvalueRow3column1, cellvalueRow3Fieldname);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CleanConnectionOutletDN, cellvalueRow44column1, valueCell124);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CleanConnectionOutletCode, cellvalueRow2column1, cellvalueRow2Fieldname);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CleanConnectionOutletPN, cellvalueRow45column1, valueCell127);
                 // Information
-                Utils.GetSymbolDesignationText(DesignationNumbers.Information_Outlet, cellvalueRow1column1, cellvalueRow1Fieldname);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CleanConnectionOutletInformation, cellvalueRow1column1, cellvalueRow1Fieldname);
 
-                commentsController1.Register(DesignationNumbers.Pipe_standard_Outlet, cellvalueRow43column1);
-                commentsController1.Register(DesignationNumbers.Flange_Designation_Outlet, cellvalueRow3column1);
-                commentsController1.Register(DesignationNumbers.DN_NPS_Outlet, cellvalueRow44column1);
-                commentsController1.Register(DesignationNumbers.Code_Outlet, cellvalueRow2column1);
-                commentsController1.Register(DesignationNumbers.PN_PR_Outlet, cellvalueRow45column1);
-                commentsController1.Register(DesignationNumbers.Information_Outlet, cellvalueRow1column1);
+                commentsController1.Register(DesignationNumbers.CleanConnectionOutletPipeStandard, cellvalueRow43column1);
+                commentsController1.Register(DesignationNumbers.CleanConnectionOutletDesignation, cellvalueRow3column1);
+                commentsController1.Register(DesignationNumbers.CleanConnectionOutletDN, cellvalueRow44column1);
+                commentsController1.Register(DesignationNumbers.CleanConnectionOutletCode, cellvalueRow2column1);
+                commentsController1.Register(DesignationNumbers.CleanConnectionOutletPN, cellvalueRow45column1);
+                commentsController1.Register(DesignationNumbers.CleanConnectionOutletInformation, cellvalueRow1column1);
                 
                 captionRow.NoGroupText = Pelvirel.Valvestar.Core.Utils.GetResourceString("OutletConnection");
                 c = _currentValve.OutletConnection as CleanServiceConnection;

@@ -360,17 +360,17 @@ namespace Pelvirel.Valvestar.UI
 
 			// Fills the symbol, description and standard cells of each row. Arguments go symbol
 			// cell (column2), name cell, then standard cell (column1).
-			Utils.GetSymbolDesignationText(DesignationNumbers.ad_for_steam_and_gases, cellvalueRow15column2, valueCell24, cellvalueRow15column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.ad_for_liquids, cellvalueRow16column2, valueCell34, cellvalueRow16column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.K_for_steam_and_gases, cellvalueRow17column2, valueCell37, cellvalueRow17column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.K_for_liquids, cellvalueRow10column2, valueCell17, cellvalueRow10column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ALPHA_DG, cellvalueRow15column2, valueCell24, cellvalueRow15column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ALPHA_F, cellvalueRow16column2, valueCell34, cellvalueRow16column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.K_DG, cellvalueRow17column2, valueCell37, cellvalueRow17column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.K_F, cellvalueRow10column2, valueCell17, cellvalueRow10column1);
 			
 			// Comments are attached to the symbol cells, the same cells filled above, keyed by the
 			// same designation numbers.
-			commentsController1.Register(DesignationNumbers.ad_for_steam_and_gases, cellvalueRow15column2);
-			commentsController1.Register(DesignationNumbers.ad_for_liquids, cellvalueRow16column2);
-			commentsController1.Register(DesignationNumbers.K_for_steam_and_gases, cellvalueRow17column2);
-			commentsController1.Register(DesignationNumbers.K_for_liquids, cellvalueRow10column2);
+			commentsController1.Register(DesignationNumbers.ALPHA_DG, cellvalueRow15column2);
+			commentsController1.Register(DesignationNumbers.ALPHA_F, cellvalueRow16column2);
+			commentsController1.Register(DesignationNumbers.K_DG, cellvalueRow17column2);
+			commentsController1.Register(DesignationNumbers.K_F, cellvalueRow10column2);
 			// Runs after all four registrations so the comments for the whole discharge
 			// coefficients section are resolved against the current sizing.
 			commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.ValveCalculation);

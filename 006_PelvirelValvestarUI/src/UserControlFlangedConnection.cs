@@ -401,15 +401,15 @@ namespace Pelvirel.Valvestar.UI
 			FlangedConnection fc =null;
 			if (isInlet)
 			{
-				Utils.GetSymbolDesignationText(DesignationNumbers.Flange_Designation_Inlet, cellvalueRow1column1, cellvalueRow1Fieldname, null); // Designation	
-				Utils.GetSymbolDesignationText(DesignationNumbers.DN_NPS_Inlet, cellvalueRow44column1, valueCell124, null); // DN	
-				Utils.GetSymbolDesignationText(DesignationNumbers.PN_PR_Inlet, cellvalueRow45column1, valueCell127, null); // PN	
-				Utils.GetSymbolDesignationText(DesignationNumbers.Flange_facing_Inlet, cellvalueRow46column1, valueCell130, null); // Facing	
+				Utils.GetSymbolDesignationText(DesignationNumbers.INLET_CONNECTION_DESIGNATION, cellvalueRow1column1, cellvalueRow1Fieldname, null); // Designation	
+				Utils.GetSymbolDesignationText(DesignationNumbers.INLET_CONNECTION_DN, cellvalueRow44column1, valueCell124, null); // DN	
+				Utils.GetSymbolDesignationText(DesignationNumbers.INLET_CONNECTION_PN, cellvalueRow45column1, valueCell127, null); // PN	
+				Utils.GetSymbolDesignationText(DesignationNumbers.INLET_CONNECTION_FACING, cellvalueRow46column1, valueCell130, null); // Facing	
 
-				commentsController1.Register(DesignationNumbers.Flange_Designation_Inlet ,cellvalueRow1column1);
-				commentsController1.Register(DesignationNumbers.DN_NPS_Inlet,cellvalueRow44column1);
-				commentsController1.Register(DesignationNumbers.PN_PR_Inlet,cellvalueRow45column1);
-				commentsController1.Register(DesignationNumbers.Flange_facing_Inlet,cellvalueRow46column1);		
+				commentsController1.Register(DesignationNumbers.INLET_CONNECTION_DESIGNATION ,cellvalueRow1column1);
+				commentsController1.Register(DesignationNumbers.INLET_CONNECTION_DN,cellvalueRow44column1);
+				commentsController1.Register(DesignationNumbers.INLET_CONNECTION_PN,cellvalueRow45column1);
+				commentsController1.Register(DesignationNumbers.INLET_CONNECTION_FACING,cellvalueRow46column1);		
 
 				this.captionRow.NoGroupText = Core.Utils.GetResourceString("InletConnection");
 
@@ -423,15 +423,15 @@ namespace Pelvirel.Valvestar.UI
 			}
 			else
 			{
-				Utils.GetSymbolDesignationText(DesignationNumbers.Flange_Designation_Outlet, cellvalueRow1column1, cellvalueRow1Fieldname, null); // Designation	
-				Utils.GetSymbolDesignationText(DesignationNumbers.DN_NPS_Outlet, cellvalueRow44column1, valueCell124, null); // DN	
-				Utils.GetSymbolDesignationText(DesignationNumbers.PN_PR_Outlet, cellvalueRow45column1, valueCell127, null); // PN	
-				Utils.GetSymbolDesignationText(DesignationNumbers.Flange_facing_Outlet, cellvalueRow46column1, valueCell130, null); // Facing	
+				Utils.GetSymbolDesignationText(DesignationNumbers.OUTLET_CONNECTION_DESIGNATION, cellvalueRow1column1, cellvalueRow1Fieldname, null); // Designation	
+				Utils.GetSymbolDesignationText(DesignationNumbers.OUTLET_CONNECTION_DN, cellvalueRow44column1, valueCell124, null); // DN	
+				Utils.GetSymbolDesignationText(DesignationNumbers.OUTLET_CONNECTION_PN, cellvalueRow45column1, valueCell127, null); // PN	
+				Utils.GetSymbolDesignationText(DesignationNumbers.OUTLET_CONNECTION_FACING, cellvalueRow46column1, valueCell130, null); // Facing	
 
-				commentsController1.Register(DesignationNumbers.Flange_Designation_Outlet ,cellvalueRow1column1);
-				commentsController1.Register(DesignationNumbers.DN_NPS_Outlet,cellvalueRow44column1);
-				commentsController1.Register(DesignationNumbers.PN_PR_Outlet,cellvalueRow45column1);
-				commentsController1.Register(DesignationNumbers.Flange_facing_Outlet,cellvalueRow46column1);		
+				commentsController1.Register(DesignationNumbers.OUTLET_CONNECTION_DESIGNATION ,cellvalueRow1column1);
+				commentsController1.Register(DesignationNumbers.OUTLET_CONNECTION_DN,cellvalueRow44column1);
+				commentsController1.Register(DesignationNumbers.OUTLET_CONNECTION_PN,cellvalueRow45column1);
+				commentsController1.Register(DesignationNumbers.OUTLET_CONNECTION_FACING,cellvalueRow46column1);		
 				
 				this.captionRow.NoGroupText = Core.Utils.GetResourceString("OutletConnection");
 				

@@ -630,27 +630,27 @@ namespace Pelvirel.Valvestar.UI
 
       // Each label cell and its narrow marker cell in the first column get text for the same
       // designation number; keep these pairs in step with the Register calls below.
-      Utils.GetSymbolDesignationText(DesignationNumbers.Manufacturer, cellvalueRow5column2, cellvalueRow5Fieldname, null);
-      Utils.GetSymbolDesignationText(DesignationNumbers.Article_number, cellvalueRow6column2, cellLabelP0, null);
-      Utils.GetSymbolDesignationText(DesignationNumbers.National_board_No_gases, cellvalueRow5column21, cellvalueRow5Fieldname1, null);
-      Utils.GetSymbolDesignationText(DesignationNumbers.National_board_No_liquids, cellvalueRow7column2, cellvalueRow7Fieldname, null);
-      Utils.GetSymbolDesignationText(DesignationNumbers.TUV_SV_Nr, cellvalueRow2column2, cellvalueRow2Fieldname, null);
-      Utils.GetSymbolDesignationText(DesignationNumbers.Bonnet_Lifting_device, cellvalueRow4column2, cellvalueRow4Fieldname, null);
-      Utils.GetSymbolDesignationText(DesignationNumbers.Body_material, cellvalueRow1column2, cellvalueRow1Fieldname, null);
-      Utils.GetSymbolDesignationText(DesignationNumbers.Customized_article_number, cellvalueRow3column21, cellvalueRow3Fieldname1, null);
-      Utils.GetSymbolDesignationText(DesignationNumbers.Quantity_of_valves, cellvalueRow5column22, cellvalueRow5Fieldname2, null);
+      Utils.GetSymbolDesignationText(DesignationNumbers.UMW_Manufacturer, cellvalueRow5column2, cellvalueRow5Fieldname, null);
+      Utils.GetSymbolDesignationText(DesignationNumbers.General_ArticleNumberStandard, cellvalueRow6column2, cellLabelP0, null);
+      Utils.GetSymbolDesignationText(DesignationNumbers.UMW_BoardNumberGases, cellvalueRow5column21, cellvalueRow5Fieldname1, null);
+      Utils.GetSymbolDesignationText(DesignationNumbers.UMW_BoardNumberLiquids, cellvalueRow7column2, cellvalueRow7Fieldname, null);
+      Utils.GetSymbolDesignationText(DesignationNumbers.UMW_TuvNumber, cellvalueRow2column2, cellvalueRow2Fieldname, null);
+      Utils.GetSymbolDesignationText(DesignationNumbers.UMW_BonnetLiftingDevice, cellvalueRow4column2, cellvalueRow4Fieldname, null);
+      Utils.GetSymbolDesignationText(DesignationNumbers.UMW_BodyMaterial, cellvalueRow1column2, cellvalueRow1Fieldname, null);
+      Utils.GetSymbolDesignationText(DesignationNumbers.UMW_ArticleNumberCustomized, cellvalueRow3column21, cellvalueRow3Fieldname1, null);
+      Utils.GetSymbolDesignationText(DesignationNumbers.UMW_QuantityOfValves, cellvalueRow5column22, cellvalueRow5Fieldname2, null);
 
       // Registering ties each marker cell to a designation so comments for that field can be shown
       // in it.
-      commentsController1.Register(DesignationNumbers.Manufacturer, cellvalueRow5column2);
-      commentsController1.Register(DesignationNumbers.Article_number, cellvalueRow6column2);
-      commentsController1.Register(DesignationNumbers.National_board_No_gases, cellvalueRow5column21);
-      commentsController1.Register(DesignationNumbers.National_board_No_liquids, cellvalueRow7column2);
-      commentsController1.Register(DesignationNumbers.TUV_SV_Nr, cellvalueRow2column2);
-      commentsController1.Register(DesignationNumbers.Bonnet_Lifting_device, cellvalueRow4column2);
-      commentsController1.Register(DesignationNumbers.Body_material, cellvalueRow1column2);
-      commentsController1.Register(DesignationNumbers.Customized_article_number, cellvalueRow3column21);
-      commentsController1.Register(DesignationNumbers.Quantity_of_valves, cellvalueRow5column22);
+      commentsController1.Register(DesignationNumbers.UMW_Manufacturer, cellvalueRow5column2);
+      commentsController1.Register(DesignationNumbers.General_ArticleNumberStandard, cellvalueRow6column2);
+      commentsController1.Register(DesignationNumbers.UMW_BoardNumberGases, cellvalueRow5column21);
+      commentsController1.Register(DesignationNumbers.UMW_BoardNumberLiquids, cellvalueRow7column2);
+      commentsController1.Register(DesignationNumbers.UMW_TuvNumber, cellvalueRow2column2);
+      commentsController1.Register(DesignationNumbers.UMW_BonnetLiftingDevice, cellvalueRow4column2);
+      commentsController1.Register(DesignationNumbers.UMW_BodyMaterial, cellvalueRow1column2);
+      commentsController1.Register(DesignationNumbers.UMW_ArticleNumberCustomized, cellvalueRow3column21);
+      commentsController1.Register(DesignationNumbers.UMW_QuantityOfValves, cellvalueRow5column22);
 
       // Comments are refreshed from the valve's parent sizing for the valve report section, after
       // all marker cells are registered.

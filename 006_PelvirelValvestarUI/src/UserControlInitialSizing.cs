@@ -367,18 +367,18 @@ namespace Pelvirel.Valvestar.UI
             // Each call fills the symbol cell (column1) and the description cell (column3) of one
             // row. The designation order here follows the header row order, which puts valueRow2
             // before valueRow1.
-            Utils.GetSymbolDesignationText(DesignationNumbers.NPS_inlet_Orifice_NPS_outlet, cellvalueRow2column1, cellvalueRow2column3, null);
-            Utils.GetSymbolDesignationText(DesignationNumbers.PR_inlet_PR_oultet, cellvalueRow1column1, cellvalueRow1column3, null);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Material, cellvalueRow3column1, cellvalueRow3column3, null);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Required_orifice, cellvalueRow4column1, cellvalueRow4column3, null);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Selected_orifice, cellvalueRow5column1, cellvalueRow5column3, null);
+            Utils.GetSymbolDesignationText(DesignationNumbers.ApiPressureRelievingDevicesSizingInitial_NpsInletOrificeNpsOutlet, cellvalueRow2column1, cellvalueRow2column3, null);
+            Utils.GetSymbolDesignationText(DesignationNumbers.ApiPressureRelievingDevicesSizingInitial_PrInletXPrOutlet, cellvalueRow1column1, cellvalueRow1column3, null);
+            Utils.GetSymbolDesignationText(DesignationNumbers.ApiPressureRelievingDevicesSizingInitial_Material, cellvalueRow3column1, cellvalueRow3column3, null);
+            Utils.GetSymbolDesignationText(DesignationNumbers.ApiPressureRelievingDevicesSizingInitial_RequiredOrifice, cellvalueRow4column1, cellvalueRow4column3, null);
+            Utils.GetSymbolDesignationText(DesignationNumbers.ApiPressureRelievingDevicesSizingInitial_SelectedOrifice, cellvalueRow5column1, cellvalueRow5column3, null);
             // The comment registrations use the same designation and symbol cell pairs as the
             // calls above. A row added to one list must be added to the other.
-            commentsController1.Register(DesignationNumbers.NPS_inlet_Orifice_NPS_outlet, cellvalueRow2column1);
-            commentsController1.Register(DesignationNumbers.PR_inlet_PR_oultet, cellvalueRow1column1);
-            commentsController1.Register(DesignationNumbers.Material, cellvalueRow3column1);
-            commentsController1.Register(DesignationNumbers.Required_orifice, cellvalueRow4column1);
-            commentsController1.Register(DesignationNumbers.Selected_orifice, cellvalueRow5column1);
+            commentsController1.Register(DesignationNumbers.ApiPressureRelievingDevicesSizingInitial_NpsInletOrificeNpsOutlet, cellvalueRow2column1);
+            commentsController1.Register(DesignationNumbers.ApiPressureRelievingDevicesSizingInitial_PrInletXPrOutlet, cellvalueRow1column1);
+            commentsController1.Register(DesignationNumbers.ApiPressureRelievingDevicesSizingInitial_Material, cellvalueRow3column1);
+            commentsController1.Register(DesignationNumbers.ApiPressureRelievingDevicesSizingInitial_RequiredOrifice, cellvalueRow4column1);
+            commentsController1.Register(DesignationNumbers.ApiPressureRelievingDevicesSizingInitial_SelectedOrifice, cellvalueRow5column1);
             // Runs after all cells are registered so that the comments for this report section
             // refer to the current sizing.
             commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.Initialsizing);

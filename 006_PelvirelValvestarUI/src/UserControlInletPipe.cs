@@ -1129,7 +1129,7 @@ namespace Pelvirel.Valvestar.UI
 			this.unitController1.Register(this.cellValueMaxLengthWithoutPipe, this.cellUnitMaxLengthWithoutPipe, inletPipe.MaximumLengthOfStraightLineWithoutComponents, null);
 			// Must run before the standard is appended, because it sets the caption text that the
 			// next lines extend.
-			Utils.GetSymbolDesignationText(DesignationNumbers.Inlet_Calculation_according_to, this.cellvalueRow11column21, this.cellTextAccordingTo, this.cellvalueRow11column11);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1195, this.cellvalueRow11column21, this.cellTextAccordingTo, this.cellvalueRow11column11);
 
 			// Appends the calculation standard to the caption; for any other standard the caption
 			// stays as the designation text alone.
@@ -1138,37 +1138,37 @@ namespace Pelvirel.Valvestar.UI
 			else if (inletPipe.Standard == Standard.ENISO4126)
 				this.cellTextAccordingTo.Value += " " + Pelvirel.Valvestar.Core.Utils.CalculationAccordingToISO;
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Length_of_inlet_pipe, this.cellvalueRow9column2, this.cellvalueRow9Fieldname, this.cellvalueRow9column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Inlet_pipe_diameter, this.cellvalueRow6column2, this.cellLabelP0, this.cellvalueRow6column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Equivalent_pipe_roughness, this.cellvalueRow13column2, this.cellvalueRow13Fieldname, this.cellvalueRow13column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Pipe_friction_coefficient, this.cellvalueRow1column2, this.cellvalueRow1Fieldname, this.cellvalueRow1column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Coefficient_of_resistance_of_the_straight_pipe_line, this.cellvalueRow5column2, this.cellvalueRow10Fieldname, this.cellvalueRow5column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Coefficient_of_resistance_of_other_fittings, this.cellvalueRow7column2, this.cellLabelOverpressure, this.cellvalueRow7column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Coefficient_of_resistance_complete_pipe_line, this.cellvalueRow2column2, this.cellvalueRow2Fieldname, this.cellvalueRow2column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Coefficient_of_resistance_permitted, this.cellvalueRow14column2, this.cellvalueRow14Fieldname, this.cellvalueRow14column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Pressure_loss, this.cellvalueRow8column2, this.cellLabelFlow, this.cellvalueRow8column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Pressure_loss_based_on_p_paf, this.cellvalueRow3column2, this.cellvalueRow3Fieldname, this.cellvalueRow3column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Allowed_pressure_loss_based_on_p_paf, this.cellvalueRow4column2, this.cellNameVolumeflowStd, this.cellvalueRow4column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_length_of_inlet_pipe, this.cellvalueRow10column2, this.cellTextVolumeStandard, this.cellvalueRow10column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_length_inlet_pipe_without_pipe_components, this.cellRaptureNumber, this.cellRaptureDesignation, this.cellRaptureSymbol);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1160, this.cellvalueRow9column2, this.cellvalueRow9Fieldname, this.cellvalueRow9column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1161, this.cellvalueRow6column2, this.cellLabelP0, this.cellvalueRow6column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1162, this.cellvalueRow13column2, this.cellvalueRow13Fieldname, this.cellvalueRow13column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1163, this.cellvalueRow1column2, this.cellvalueRow1Fieldname, this.cellvalueRow1column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1164, this.cellvalueRow5column2, this.cellvalueRow10Fieldname, this.cellvalueRow5column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1165, this.cellvalueRow7column2, this.cellLabelOverpressure, this.cellvalueRow7column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1166, this.cellvalueRow2column2, this.cellvalueRow2Fieldname, this.cellvalueRow2column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1167, this.cellvalueRow14column2, this.cellvalueRow14Fieldname, this.cellvalueRow14column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1168, this.cellvalueRow8column2, this.cellLabelFlow, this.cellvalueRow8column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1169, this.cellvalueRow3column2, this.cellvalueRow3Fieldname, this.cellvalueRow3column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1170, this.cellvalueRow4column2, this.cellNameVolumeflowStd, this.cellvalueRow4column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1171, this.cellvalueRow10column2, this.cellTextVolumeStandard, this.cellvalueRow10column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1172, this.cellRaptureNumber, this.cellRaptureDesignation, this.cellRaptureSymbol);
 
 			// Each comment registration uses the same designation number and number-column cell as
 			// the matching GetSymbolDesignationText call above; keep the two lists paired when
 			// adding or removing a row.
-			this.commentsController1.Register(DesignationNumbers.Inlet_Calculation_according_to, this.cellvalueRow11column21);
-			this.commentsController1.Register(DesignationNumbers.Length_of_inlet_pipe, this.cellvalueRow9column2);
-			this.commentsController1.Register(DesignationNumbers.Inlet_pipe_diameter, this.cellvalueRow6column2);
-			this.commentsController1.Register(DesignationNumbers.Equivalent_pipe_roughness, this.cellvalueRow13column2);
-			this.commentsController1.Register(DesignationNumbers.Pipe_friction_coefficient, this.cellvalueRow1column2);
-			this.commentsController1.Register(DesignationNumbers.Coefficient_of_resistance_of_the_straight_pipe_line, this.cellvalueRow5column2);
-			this.commentsController1.Register(DesignationNumbers.Coefficient_of_resistance_of_other_fittings, this.cellvalueRow7column2);
-			this.commentsController1.Register(DesignationNumbers.Coefficient_of_resistance_complete_pipe_line, this.cellvalueRow2column2);
-			this.commentsController1.Register(DesignationNumbers.Coefficient_of_resistance_permitted, this.cellvalueRow14column2);
-			this.commentsController1.Register(DesignationNumbers.Pressure_loss, this.cellvalueRow8column2);
-			this.commentsController1.Register(DesignationNumbers.Pressure_loss_based_on_p_paf, this.cellvalueRow3column2);
-			this.commentsController1.Register(DesignationNumbers.Allowed_pressure_loss_based_on_p_paf, this.cellvalueRow4column2);
-			this.commentsController1.Register(DesignationNumbers.Maximum_length_of_inlet_pipe, this.cellvalueRow10column2);
-			this.commentsController1.Register(DesignationNumbers.Maximum_length_inlet_pipe_without_pipe_components, this.cellRaptureNumber);
+			this.commentsController1.Register(DesignationNumbers.ID_1195, this.cellvalueRow11column21);
+			this.commentsController1.Register(DesignationNumbers.ID_1160, this.cellvalueRow9column2);
+			this.commentsController1.Register(DesignationNumbers.ID_1161, this.cellvalueRow6column2);
+			this.commentsController1.Register(DesignationNumbers.ID_1162, this.cellvalueRow13column2);
+			this.commentsController1.Register(DesignationNumbers.ID_1163, this.cellvalueRow1column2);
+			this.commentsController1.Register(DesignationNumbers.ID_1164, this.cellvalueRow5column2);
+			this.commentsController1.Register(DesignationNumbers.ID_1165, this.cellvalueRow7column2);
+			this.commentsController1.Register(DesignationNumbers.ID_1166, this.cellvalueRow2column2);
+			this.commentsController1.Register(DesignationNumbers.ID_1167, this.cellvalueRow14column2);
+			this.commentsController1.Register(DesignationNumbers.ID_1168, this.cellvalueRow8column2);
+			this.commentsController1.Register(DesignationNumbers.ID_1169, this.cellvalueRow3column2);
+			this.commentsController1.Register(DesignationNumbers.ID_1170, this.cellvalueRow4column2);
+			this.commentsController1.Register(DesignationNumbers.ID_1171, this.cellvalueRow10column2);
+			this.commentsController1.Register(DesignationNumbers.ID_1172, this.cellRaptureNumber);
 			#endregion
 
 			// Counts the header rows to leave out of the height calculation; it stays 1 unless the
@@ -1179,9 +1179,9 @@ namespace Pelvirel.Valvestar.UI
 			if (this._currentSizing.MediumType == MediumType.Liquid)
 			{
 				this.unitController1.Register(this.cellValueH, this.cellUnitH, inletPipe.H, null);
-				Utils.GetSymbolDesignationText(DesignationNumbers.Distance_valve_seat_to_liquid_level_Inlet, this.cellvalueRow11column2, this.cellvalueRow11Fieldname, this.cellvalueRow11column1);
+				Utils.GetSymbolDesignationText(DesignationNumbers.ID_1173, this.cellvalueRow11column2, this.cellvalueRow11Fieldname, this.cellvalueRow11column1);
 
-				this.commentsController1.Register(DesignationNumbers.Distance_valve_seat_to_liquid_level_Inlet, this.cellvalueRow11column2);
+				this.commentsController1.Register(DesignationNumbers.ID_1173, this.cellvalueRow11column2);
 				this.rowH.Visible = true;
 				// The H row is visible for liquids, so no row is excluded from the height.
 				hasHApplicable--; // Subtract one

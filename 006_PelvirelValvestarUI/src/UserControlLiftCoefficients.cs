@@ -608,33 +608,33 @@ namespace Pelvirel.Valvestar.UI
 			unitController1.Register(valueCellMaxf, null, c.HD0L_MAX, null);
 
 			// Designations
-			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.hD0_a_for_gases, cellvalueRow28column1, valueCell52, null);
-			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.hD0_b_for_gases, cellvalueRow29column1, valueCell54, null);
-			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.hD0_c_for_gases, cellvalueRow30column1, valueCell56, null);
-			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.hD0_a_for_liquids, cellvalueRow31column1, valueCell58, null);
-			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.hD0_b_for_liquids, cellvalueRow32column1, valueCell60, null);
-			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.hD0_c_for_liquids, cellvalueRow33column1, valueCell62, null);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.D1806, cellvalueRow28column1, valueCell52, null);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.D1807, cellvalueRow29column1, valueCell54, null);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.D1808, cellvalueRow30column1, valueCell56, null);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.D1809, cellvalueRow31column1, valueCell58, null);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.D1810, cellvalueRow32column1, valueCell60, null);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.D1811, cellvalueRow33column1, valueCell62, null);
 
 			// The min and max rows take their label text from designations D1812 to D1815. This
 			// overwrites the fixed texts set in InitializeComponent, so those texts only show if
 			// no designation text is written.
-			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.hD0_for_gases_min, cellvalueRow1column1, cellvalueRow1Fieldname, null);
-			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.hD0_for_gases_max, cellvalueRow2column1, cellvalueRow2Fieldname, null);
-			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.hD0_for_liquids_min, cellvalueRow3column1, cellvalueRow3Fieldname, null);
-			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.hD0_for_liquids_max, cellvalueRow4column1, cellvalueRow4Fieldname, null);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.D1812, cellvalueRow1column1, cellvalueRow1Fieldname, null);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.D1813, cellvalueRow2column1, cellvalueRow2Fieldname, null);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.D1814, cellvalueRow3column1, cellvalueRow3Fieldname, null);
+			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.D1815, cellvalueRow4column1, cellvalueRow4Fieldname, null);
 
 			// Comments
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.hD0_a_for_gases, cellvalueRow28column1);
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.hD0_b_for_gases, cellvalueRow29column1);
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.hD0_c_for_gases, cellvalueRow30column1);
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.hD0_a_for_liquids, cellvalueRow31column1);
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.hD0_b_for_liquids, cellvalueRow32column1);
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.hD0_c_for_liquids, cellvalueRow33column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.D1806, cellvalueRow28column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.D1807, cellvalueRow29column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.D1808, cellvalueRow30column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.D1809, cellvalueRow31column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.D1810, cellvalueRow32column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.D1811, cellvalueRow33column1);
 
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.hD0_for_gases_min, cellvalueRow1column1);
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.hD0_for_gases_max, cellvalueRow2column1);
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.hD0_for_liquids_min, cellvalueRow3column1);
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.hD0_for_liquids_max, cellvalueRow4column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.D1812, cellvalueRow1column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.D1813, cellvalueRow2column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.D1814, cellvalueRow3column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.D1815, cellvalueRow4column1);
 
 			// Comments are resolved against the sizing that owns this valve, within the
 			// lifting-forces report section.

@@ -308,23 +308,23 @@ namespace Pelvirel.Valvestar.UI
 			// in the current UI culture, written into the symbol column and the field name cell.
 			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Core.Standard.AD2000A2, 
 				System.Globalization.CultureInfo.CurrentCulture.LCID, 
-				Core.DAL.Designations.DesignationNumbers.Lift_characteristic_steam_gas, 
-				cellvalueRow12column1, valueCell26);
+				Core.DAL.Designations.DesignationNumbers.LiftCharacteristicGas, 
+				cellvalueRow12column1, valueCell26, null);
 
 			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Core.Standard.AD2000A2,
 				System.Globalization.CultureInfo.CurrentCulture.LCID,
-				Core.DAL.Designations.DesignationNumbers.Lift_characteristic_liquid,
-				cellvalueRow1column1, cellvalueRow1Fieldname);
+				Core.DAL.Designations.DesignationNumbers.LiftCharacteristicLiquid,
+				cellvalueRow1column1, cellvalueRow1Fieldname, null);
 
-			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Lift_ADA2,
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Lift,
 				cellvalueRow11column1, valueCell21);
 
 
 			// Each symbol cell is registered under the same designation number used for its label,
 			// so comments match their rows.
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Lift_characteristic_steam_gas, cellvalueRow12column1);
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Lift_characteristic_liquid, cellvalueRow1column1);
-			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Lift_ADA2, cellvalueRow11column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.LiftCharacteristicGas, cellvalueRow12column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.LiftCharacteristicLiquid, cellvalueRow1column1);
+			commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Lift, cellvalueRow11column1);
 			commentsController1.UpdateSizing(_currentValve.ParentSizing, Core.DAL.Designations.ReportSectionsEnumeration.ValveCalculation);
 
 

@@ -337,15 +337,15 @@ namespace Pelvirel.Valvestar.UI
 			// The steam/gas and liquid labels are looked up under API6D in the current UI culture;
 			// the symbol goes into the narrow first column and the text replaces the English
 			// designer text in the field-name cell.
-			Utils.GetSymbolDesignationText(Standard.API520, System.Globalization.CultureInfo.CurrentCulture.LCID, DesignationNumbers.Lift_characteristic_steam_gas, cellvalueRow12column1, valueCell26, null);
-			Utils.GetSymbolDesignationText(Standard.API520, System.Globalization.CultureInfo.CurrentCulture.LCID, DesignationNumbers.Lift_characteristic_liquid, cellvalueRow1column1, cellvalueRow1Fieldname, null);
+			Utils.GetSymbolDesignationText(Standard.API520, System.Globalization.CultureInfo.CurrentCulture.LCID, DesignationNumbers.LabelDesigLiftCharacteristicGasAPI, cellvalueRow12column1, valueCell26, null);
+			Utils.GetSymbolDesignationText(Standard.API520, System.Globalization.CultureInfo.CurrentCulture.LCID, DesignationNumbers.LabelDesigLiftCharacteristicLiquidAPI, cellvalueRow1column1, cellvalueRow1Fieldname, null);
 			// This overload takes no standard or culture, unlike the two lines above.
-			Utils.GetSymbolDesignationText(DesignationNumbers.Lift_ASME, cellvalueRow11column1, valueCell21, null);
+			Utils.GetSymbolDesignationText(DesignationNumbers.LiftASME, cellvalueRow11column1, valueCell21, null);
 
 			// Comments are attached to the same first-column cells that hold the symbols.
-			commentsController1.Register(DesignationNumbers.Lift_characteristic_steam_gas, cellvalueRow12column1);
-			commentsController1.Register(DesignationNumbers.Lift_characteristic_liquid, cellvalueRow1column1);
-			commentsController1.Register(DesignationNumbers.Lift_ASME, cellvalueRow11column1);
+			commentsController1.Register(DesignationNumbers.LabelDesigLiftCharacteristicGasAPI, cellvalueRow12column1);
+			commentsController1.Register(DesignationNumbers.LabelDesigLiftCharacteristicLiquidAPI, cellvalueRow1column1);
+			commentsController1.Register(DesignationNumbers.LiftASME, cellvalueRow11column1);
 			// Runs after all three registrations, so each registered cell is included when the
 			// lifts section is refreshed.
 			commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.ValveCalculation);

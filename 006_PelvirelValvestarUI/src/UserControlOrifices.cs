@@ -346,13 +346,13 @@ namespace Pelvirel.Valvestar.UI
 
 			// Fills the symbol in the narrow first column and the label in the field-name cell;
 			// the last argument is passed as null for all three rows.
-			Utils.GetSymbolDesignationText(DesignationNumbers.Orifice_ASME, this.cellvalueRow11column1, this.valueCell21, null);
-			Utils.GetSymbolDesignationText(DesignationNumbers.LEO_steam_gases, this.cellvalueRow12column1, this.valueCell26, null);
-			Utils.GetSymbolDesignationText(DesignationNumbers.LEO_liquid, this.cellvalueRow13column1, this.valueCell29, null);
+			Utils.GetSymbolDesignationText(DesignationNumbers.Orifice_ASMESymbol, this.cellvalueRow11column1, this.valueCell21, null);
+			Utils.GetSymbolDesignationText(DesignationNumbers.Orifice_LEOSymbol_GS, this.cellvalueRow12column1, this.valueCell26, null);
+			Utils.GetSymbolDesignationText(DesignationNumbers.Orifice_LEOSymbol_L, this.cellvalueRow13column1, this.valueCell29, null);
 
-			this.commentsController1.Register(DesignationNumbers.Orifice_ASME, cellvalueRow11column1);
-			this.commentsController1.Register(DesignationNumbers.LEO_steam_gases, this.cellvalueRow12column1);
-			this.commentsController1.Register(DesignationNumbers.LEO_liquid, this.cellvalueRow13column1);
+			this.commentsController1.Register(DesignationNumbers.Orifice_ASMESymbol, cellvalueRow11column1);
+			this.commentsController1.Register(DesignationNumbers.Orifice_LEOSymbol_GS, this.cellvalueRow12column1);
+			this.commentsController1.Register(DesignationNumbers.Orifice_LEOSymbol_L, this.cellvalueRow13column1);
 			// Comments are registered per symbol cell first; the update then fills them for the
 			// parent sizing's orifice section.
 			this.commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.ValveCalculation);

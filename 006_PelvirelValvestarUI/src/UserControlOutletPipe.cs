@@ -725,26 +725,26 @@ namespace Pelvirel.Valvestar.UI
 			this.unitController1.Register(cellValueMaxLength, cellUnitMaxLength, p.MaxLength, null);
 			// Fills the comment, designation and symbol cells of each row from the designation
 			// table, replacing the designer defaults such as "Le" and "Length of outlet pipe".
-			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Length_of_Outlet_pipe, cellvalueRow9column2, cellvalueRow9Fieldname, cellvalueRow9column1);
-			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Outlet_pipe_diameter, cellvalueRow6column2, cellLabelP0, cellvalueRow6column1);
-			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Equivalent_pipe_roughness_Outlet, cellvalueRow13column2, cellvalueRow13Fieldname, cellvalueRow13column1);
-			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Pipe_friction_coefficient_Outlet, cellvalueRow1column2, cellvalueRow1Fieldname, cellvalueRow1column1);
-			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Coefficient_of_resistance_of_the_straight_Outlet, cellvalueRow5column2, cellvalueRow10Fieldname, cellvalueRow5column1);
-			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Coefficient_of_resistance_of_Outlet, cellvalueRow7column2, cellvalueRow7column3, cellvalueRow7column1);
-			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Coefficient_of_resistance_complete_pipe_Outlet, cellvalueRow10column2, cellvalueRow10Fieldname1, cellvalueRow10column1);
-			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Maximum_length_of_Outlet_pipe, cellvalueRow4column2, cellvalueRow4Fieldname, cellvalueRow4column1);
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_LENGTH, cellvalueRow9column2, cellvalueRow9Fieldname, cellvalueRow9column1);
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_DIAMETER, cellvalueRow6column2, cellLabelP0, cellvalueRow6column1);
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_ROUGHNESS, cellvalueRow13column2, cellvalueRow13Fieldname, cellvalueRow13column1);
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_FRICTION_COEFFICIENT, cellvalueRow1column2, cellvalueRow1Fieldname, cellvalueRow1column1);
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_EFFECTIVE_STRAIGHT_PIPE_RESISTANCE, cellvalueRow5column2, cellvalueRow10Fieldname, cellvalueRow5column1);
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_EFFECTIVE_RESISTANCE_PIPE_FITTINGS, cellvalueRow7column2, cellvalueRow7column3, cellvalueRow7column1);
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_EFFECTIVE_RESISTANCE_COMPLETE, cellvalueRow10column2, cellvalueRow10Fieldname1, cellvalueRow10column1);
+			Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_MAX_LENGTH, cellvalueRow4column2, cellvalueRow4Fieldname, cellvalueRow4column1);
 
 			// Rows are keyed by designation number to their comment cell. The straight-pipe
 			// resistance row has no entry here, and the complete-resistance cell is registered
 			// under two designations.
-			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Length_of_Outlet_pipe, cellvalueRow9column2);
-			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Outlet_pipe_diameter, cellvalueRow6column2);
-			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Equivalent_pipe_roughness_Outlet, cellvalueRow13column2);
-			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Pipe_friction_coefficient_Outlet, cellvalueRow1column2);
-			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Coefficient_of_resistance_of_Outlet, cellvalueRow7column2);
-			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Coefficient_of_resistance_complete_pipe_Outlet, cellvalueRow10column2);
+			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_LENGTH, cellvalueRow9column2);
+			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_DIAMETER, cellvalueRow6column2);
+			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_ROUGHNESS, cellvalueRow13column2);
+			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_FRICTION_COEFFICIENT, cellvalueRow1column2);
+			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_EFFECTIVE_RESISTANCE_PIPE_FITTINGS, cellvalueRow7column2);
+			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_EFFECTIVE_RESISTANCE_COMPLETE, cellvalueRow10column2);
 			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_PRESSURE_DROP, cellvalueRow10column2);
-			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Maximum_length_of_Outlet_pipe, cellvalueRow4column2);
+			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_MAX_LENGTH, cellvalueRow4column2);
 			// Comments are loaded only after all cells are registered, scoped to the outlet line
 			// section.
 			commentsController1.UpdateSizing(_currentSizing, Core.DAL.Designations.ReportSectionsEnumeration.Outletpipe);

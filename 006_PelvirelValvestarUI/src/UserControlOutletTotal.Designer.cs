@@ -538,7 +538,7 @@ namespace Pelvirel.Valvestar.UI
 			unitController1.Register(cellValueZeta, cellUnitZeta, outletLine.EffTotalResistance);
 			unitController1.Register(cellValueDeltaP, cellUnitDeltaP, outletLine.SilencerPressureDrop);
 			unitController1.Register(cellValueRatio, cellUnitRatio, outletLine.BuiltupRatio);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Outlet_Calculation_according_to, cellvalueRow3column21, cellTextAccordingTo, cellvalueRow3column11);
+			Utils.GetSymbolDesignationText(DesignationNumbers.OutletPipeCalculationAccordingTo, cellvalueRow3column21, cellTextAccordingTo, cellvalueRow3column11);
 			if ((int)outletLine.Standard == ((int)Standard.AD2000A2))
 			{
 				cellTextAccordingTo.Value = cellTextAccordingTo.Value + " " + Pelvirel.Valvestar.Core.Utils.CalculationAccordingToAD2000;
@@ -551,18 +551,18 @@ namespace Pelvirel.Valvestar.UI
 				}
 			}
 			Utils.GetSymbolDesignationText(DesignationNumbers.SilencerTotalResistanceCoefficient, cellvalueRow8column2, cellvalueRow8Fieldname, cellvalueRow8column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Buitlup_backpressure_ratio, cellvalueRow1column2, cellvalueRow1Fieldname, cellvalueRow1column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.OutletPipeBuiltupBackpressureRatio, cellvalueRow1column2, cellvalueRow1Fieldname, cellvalueRow1column1);
 
-			commentsController1.Register(DesignationNumbers.Outlet_Calculation_according_to, cellvalueRow3column21);
+			commentsController1.Register(DesignationNumbers.OutletPipeCalculationAccordingTo, cellvalueRow3column21);
 			commentsController1.Register(DesignationNumbers.SilencerTotalResistanceCoefficient, cellvalueRow8column2);
-			commentsController1.Register(DesignationNumbers.Buitlup_backpressure_ratio, cellvalueRow1column2);
+			commentsController1.Register(DesignationNumbers.OutletPipeBuiltupBackpressureRatio, cellvalueRow1column2);
 
 			int hide = 1;
 			if (Sizing.MediumType == MediumType.Liquid)
 			{
 				unitController1.Register(cellValueH, cellUnitH, outletLine.HeightOfLiquidColumn);
-				Utils.GetSymbolDesignationText(DesignationNumbers.Distance_valve_seat_to_liquid_level_Outlet, cellvalueRow3column2, cellvalueRow3Fieldname, cellvalueRow3column1);
-				commentsController1.Register(DesignationNumbers.Distance_valve_seat_to_liquid_level_Outlet, cellvalueRow3column2);
+				Utils.GetSymbolDesignationText(DesignationNumbers.OutletPipeHeightOfLiquidColumn, cellvalueRow3column2, cellvalueRow3Fieldname, cellvalueRow3column1);
+				commentsController1.Register(DesignationNumbers.OutletPipeHeightOfLiquidColumn, cellvalueRow3column2);
 
 				rowH.Visible = true;
 				rowSilencer.Visible = false;
@@ -570,8 +570,8 @@ namespace Pelvirel.Valvestar.UI
 
 			else
 			{
-				Utils.GetSymbolDesignationText(DesignationNumbers.Pressure_drop_of_silencer, cellvalueRow2column2, cellvalueRow2Fieldname, cellvalueRow2column1);
-				commentsController1.Register(DesignationNumbers.Pressure_drop_of_silencer, cellvalueRow2column2);
+				Utils.GetSymbolDesignationText(DesignationNumbers.SilencerPressureDrop, cellvalueRow2column2, cellvalueRow2Fieldname, cellvalueRow2column1);
+				commentsController1.Register(DesignationNumbers.SilencerPressureDrop, cellvalueRow2column2);
 				rowH.Visible = false;
 				rowSilencer.Visible = true;
 			}

@@ -1596,147 +1596,147 @@ namespace Pelvirel.Valvestar.UI
 			// designation; rows passed null for the label get no label text. This runs before the
 			// null fire-case check, so it runs for every sizing.
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Calculation_type,
+				DesignationNumbers.CalculationType,
 				this.cellrowCalculationTypecolumn5,
 				this.cellCalculationTypePrompt,
 				null,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Type_of_vessel,
+				DesignationNumbers.TypeOfVessel,
 				this.cellrowTypeOfVesselcolumn5,
 				this.cellTypeOfVessel_Prompt,
 				null,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Vessel_head_design,
+				DesignationNumbers.HeadDesign,
 				this.cellrowHeadDesigncolumn5,
 				this.cellHeadDesign_Prompt,
 				null,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Drainage_presence,
+				DesignationNumbers.DrainagePresence,
 				this.cellrowDrainagePresencecolumn5,
 				this.cellDrainagePresence_Prompt,
 				null,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Vessel_elevation,
+				DesignationNumbers.VesselElevation,
 				this.cellrowVesselElevationcolumn5,
 				this.cellVesselElevation_Prompt,
 				this.cellVesselElevation_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Liquid_depth,
+				DesignationNumbers.LiquidDepth,
 				this.cellrowLiquidDepthcolumn5,
 				this.cellLiquidDepth_Prompt,
 				this.cellLiquidDepth_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Liquid_level,
+				DesignationNumbers.EffectiveLiquidLevelExpression,
 				this.cellrowLiquidLevelcolumn5,
 				this.cellrowLiquidLevel_Prompt,
 				this.cellrowLiquidLevel_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Vessel_diameter,
+				DesignationNumbers.VesselDiameter,
 				this.cellrowVesselDiametercolumn5,
 				this.cellVesselDiameter_Prompt,
 				this.cellVesselDiameter_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Vessel_length,
+				DesignationNumbers.VesselLength,
 				this.cellrowVesselLengthcolumn5,
 				this.cellVesselLength_Prompt,
 				this.cellVesselLength_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Type_of_isolation,
+				DesignationNumbers.TypeOfIsolation,
 				this.cellrowTypeOfIsolationcolumn5,
 				this.cellTypeOfIsolation_Prompt,
 				null,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Environment_factor,
+				DesignationNumbers.EnvironmentFactor,
 				this.cellrowEnvironmentFactorcolumn5,
 				this.cellEnvironmentFactor_Prompt,
 				this.cellEnvironmentFactor_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Heat_of_evaporation,
+				DesignationNumbers.EvaporationHeat,
 				this.cellrowHeatOfEvaporationcolumn5,
 				this.cellHeatOfEvaporation_Prompt,
 				this.cellHeatOfEvaporation_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Wetted_surface_calculated,
+				DesignationNumbers.WettedSurfaceCalculated,
 				this.cellrowWettedSurfaceCalccolumn5,
 				this.cellWettedSurfaceCalc_Prompt,
 				this.cellWettedSurfaceCalc_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Wetted_surface_manual,
+				DesignationNumbers.WettedSurfaceManual,
 				this.cellrowWettedSurfaceManualcolumn5,
 				this.cellWettedSurfaceManual_Prompt,
 				this.cellWettedSurfaceManual_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Vessel_wall_temperature,
+				DesignationNumbers.VesselWallTemperature,
 				this.cellrowVesselWallTemperaturecolumn5,
 				this.cellVesselWallTemperature_Prompt,
 				this.cellVesselWallTemperature_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Normal_operating_gas_pressure,
+				DesignationNumbers.GasNormalPressure,
 				this.cellrowNormalOpGasPressurecolumn5,
 				this.cellNormalOpGasPressure_Prompt,
 				this.cellNormalOpGasPressure_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Normal_operating_gas_temperature,
+				DesignationNumbers.GasNormalTemperature,
 				this.cellrowNormalOpGasTemperaturecolumn5,
 				this.cellNormalOpGasTemperature_Prompt,
 				this.cellNormalOpGasTemperature_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Coefficient_of_discharge,
+				DesignationNumbers.DischargeCoefficient,
 				this.cellrowDischargeCoefficientcolumn5,
 				this.cellDischargeCoefficient_Prompt,
 				this.cellDischargeCoefficient_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Minimum_environment_factor,
+				DesignationNumbers.MinimumFactorValue,
 				this.cellrowMinimumEnvironmentFactorcolumn5,
 				this.cellMinimumEnvironmentFactor_Prompt,
 				this.cellMinimumEnvironmentFactor_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Unwetted_surface_calculated,
+				DesignationNumbers.UnwettedSurfaceCalculated,
 				this.cellrowUnwettedSurfaceCalccolumn5,
 				this.cellUnwettedSurfaceCalc_Prompt,
 				this.cellUnwettedSurfaceCalc_Label,
 				_currentSizing
 				);
 			Utils.GetSymbolDesignationText(
-				DesignationNumbers.Unwetted_surface_manual,
+				DesignationNumbers.UnwettedSurfaceManual,
 				this.cellrowUnwettedSurfaceManualcolumn5,
 				this.cellUnwettedSurfaceManual_Prompt,
 				this.cellUnwettedSurfaceManual_Label,
@@ -1744,7 +1744,7 @@ namespace Pelvirel.Valvestar.UI
 				);
 			Utils.GetSymbolDesignationText
 				(
-				DesignationNumbers.Minimum_required_mass_flow,
+				DesignationNumbers.RequiredMassFlow,
 				this.cellvalueRow2column5,
 				cellvalueRow2column1,
 				this.cellvalueRow2column2,
@@ -1752,7 +1752,7 @@ namespace Pelvirel.Valvestar.UI
 				);
 			Utils.GetSymbolDesignationText
 				(
-				DesignationNumbers.Minimum_required_effective_discharge_area,
+				DesignationNumbers.RequiredFlowArea,
 				this.cellvalueRow1column5,
 				cellvalueRow1column1,
 				this.cellvalueRow1column2,
@@ -1762,28 +1762,28 @@ namespace Pelvirel.Valvestar.UI
 			// Each designation is paired with the fifth-column cell of its row so the comments
 			// controller can show that item's comment there. The required flow area is the only
 			// filled row not registered here.
-			commentsController1.Register(DesignationNumbers.Calculation_type, cellrowCalculationTypecolumn5);
-			commentsController1.Register(DesignationNumbers.Type_of_vessel, cellrowTypeOfVesselcolumn5);
-			commentsController1.Register(DesignationNumbers.Vessel_head_design, cellrowHeadDesigncolumn5);
-			commentsController1.Register(DesignationNumbers.Drainage_presence, cellrowDrainagePresencecolumn5);
-			commentsController1.Register(DesignationNumbers.Vessel_elevation, cellrowVesselElevationcolumn5);
-			commentsController1.Register(DesignationNumbers.Liquid_depth, cellrowLiquidDepthcolumn5);
-			commentsController1.Register(DesignationNumbers.Vessel_diameter, cellrowVesselDiametercolumn5);
-			commentsController1.Register(DesignationNumbers.Vessel_length, cellrowVesselLengthcolumn5);
-			commentsController1.Register(DesignationNumbers.Type_of_isolation, cellrowTypeOfIsolationcolumn5);
-			commentsController1.Register(DesignationNumbers.Environment_factor, cellrowEnvironmentFactorcolumn5);
-			commentsController1.Register(DesignationNumbers.Heat_of_evaporation, cellrowHeatOfEvaporationcolumn5);
-			commentsController1.Register(DesignationNumbers.Wetted_surface_calculated, cellrowWettedSurfaceCalccolumn5);
-			commentsController1.Register(DesignationNumbers.Wetted_surface_manual, cellrowWettedSurfaceManualcolumn5);
-			commentsController1.Register(DesignationNumbers.Vessel_wall_temperature, cellrowVesselWallTemperaturecolumn5);
-			commentsController1.Register(DesignationNumbers.Normal_operating_gas_pressure, cellrowNormalOpGasPressurecolumn5);
-			commentsController1.Register(DesignationNumbers.Normal_operating_gas_temperature, cellrowNormalOpGasTemperaturecolumn5);
-			commentsController1.Register(DesignationNumbers.Liquid_level, cellrowLiquidLevelcolumn5);
-			commentsController1.Register(DesignationNumbers.Coefficient_of_discharge, cellrowDischargeCoefficientcolumn5);
-			commentsController1.Register(DesignationNumbers.Minimum_environment_factor, cellrowMinimumEnvironmentFactorcolumn5);
-			commentsController1.Register(DesignationNumbers.Unwetted_surface_calculated, cellrowUnwettedSurfaceCalccolumn5);
-			commentsController1.Register(DesignationNumbers.Unwetted_surface_manual, cellrowUnwettedSurfaceManualcolumn5);
-			commentsController1.Register(DesignationNumbers.Minimum_required_mass_flow, cellvalueRow2column5);
+			commentsController1.Register(DesignationNumbers.CalculationType, cellrowCalculationTypecolumn5);
+			commentsController1.Register(DesignationNumbers.TypeOfVessel, cellrowTypeOfVesselcolumn5);
+			commentsController1.Register(DesignationNumbers.HeadDesign, cellrowHeadDesigncolumn5);
+			commentsController1.Register(DesignationNumbers.DrainagePresence, cellrowDrainagePresencecolumn5);
+			commentsController1.Register(DesignationNumbers.VesselElevation, cellrowVesselElevationcolumn5);
+			commentsController1.Register(DesignationNumbers.LiquidDepth, cellrowLiquidDepthcolumn5);
+			commentsController1.Register(DesignationNumbers.VesselDiameter, cellrowVesselDiametercolumn5);
+			commentsController1.Register(DesignationNumbers.VesselLength, cellrowVesselLengthcolumn5);
+			commentsController1.Register(DesignationNumbers.TypeOfIsolation, cellrowTypeOfIsolationcolumn5);
+			commentsController1.Register(DesignationNumbers.EnvironmentFactor, cellrowEnvironmentFactorcolumn5);
+			commentsController1.Register(DesignationNumbers.EvaporationHeat, cellrowHeatOfEvaporationcolumn5);
+			commentsController1.Register(DesignationNumbers.WettedSurfaceCalculated, cellrowWettedSurfaceCalccolumn5);
+			commentsController1.Register(DesignationNumbers.WettedSurfaceManual, cellrowWettedSurfaceManualcolumn5);
+			commentsController1.Register(DesignationNumbers.VesselWallTemperature, cellrowVesselWallTemperaturecolumn5);
+			commentsController1.Register(DesignationNumbers.GasNormalPressure, cellrowNormalOpGasPressurecolumn5);
+			commentsController1.Register(DesignationNumbers.GasNormalTemperature, cellrowNormalOpGasTemperaturecolumn5);
+			commentsController1.Register(DesignationNumbers.EffectiveLiquidLevelExpression, cellrowLiquidLevelcolumn5);
+			commentsController1.Register(DesignationNumbers.DischargeCoefficient, cellrowDischargeCoefficientcolumn5);
+			commentsController1.Register(DesignationNumbers.MinimumFactorValue, cellrowMinimumEnvironmentFactorcolumn5);
+			commentsController1.Register(DesignationNumbers.UnwettedSurfaceCalculated, cellrowUnwettedSurfaceCalccolumn5);
+			commentsController1.Register(DesignationNumbers.UnwettedSurfaceManual, cellrowUnwettedSurfaceManualcolumn5);
+			commentsController1.Register(DesignationNumbers.RequiredMassFlow, cellvalueRow2column5);
 			// Registration must finish before this call, since only registered cells are refreshed
 			// from the sizing's fire-case report section.
 			commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.SizingFirecase);

@@ -80,12 +80,12 @@ namespace Pelvirel.Valvestar.UI
             groupByRow1.NoGroupText = Core.Utils.GetResourceString("UserControlSizingGeneral.groupByRow1");
 
             Utils.GetSymbolDesignationText(
-                Core.DAL.Designations.DesignationNumbers.Tag_No,
+                Core.DAL.Designations.DesignationNumbers.TagNoForPump,
                 cellvalueRow10column2,
                 valueCell4,
                 null);
             Utils.GetSymbolDesignationText(
-                Core.DAL.Designations.DesignationNumbers.Case_for_blow_off,
+                Core.DAL.Designations.DesignationNumbers.CaseForBlowOff,
                 cellvalueRow11column2,
                 valueCell7,
                 null);
@@ -102,8 +102,8 @@ namespace Pelvirel.Valvestar.UI
 
             // Attaches comments to the third-column cell of each row, then loads them from the
             // sizing's General section.
-            commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Tag_No, cellvalueRow10column2);
-            commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Case_for_blow_off, cellvalueRow11column2);
+            commentsController1.Register(Core.DAL.Designations.DesignationNumbers.TagNoForPump, cellvalueRow10column2);
+            commentsController1.Register(Core.DAL.Designations.DesignationNumbers.CaseForBlowOff, cellvalueRow11column2);
             commentsController1.UpdateSizing(_currentSizing, Core.DAL.Designations.ReportSectionsEnumeration.SizingGeneral);
         }
 

@@ -611,19 +611,19 @@ namespace Pelvirel.Valvestar.UI
 
       // These calls replace the designer's placeholder labels and symbols ("Designation", "M",
       // "k", "Z") with the texts for each designation number.
-      Utils.GetSymbolDesignationText(DesignationNumbers.Designation, cellvalueRow1column3, cellDesignationText, cellDesignationSymbol);
-      Utils.GetSymbolDesignationText(DesignationNumbers.Formula, cellvalueRow24column3, valueCell37, cellvalueRow24column2);
-      Utils.GetSymbolDesignationText(DesignationNumbers.Molar_mass, cellvalueRow25column3, valueCell44, cellLetterMolecularMass);
-      Utils.GetSymbolDesignationText(DesignationNumbers.Isentropic_exponent, cellvalueRow4column3, cellvalueRow4Fieldname, cellLetterGasConstant);
-      Utils.GetSymbolDesignationText(DesignationNumbers.Compressibility_factor, cellvalueRow3column3, cellvalueRow3Fieldname, cellLetterCompressFactor);
+      Utils.GetSymbolDesignationText(DesignationNumbers.unspecified, cellvalueRow1column3, cellDesignationText, cellDesignationSymbol);
+      Utils.GetSymbolDesignationText(DesignationNumbers.FormulaName, cellvalueRow24column3, valueCell37, cellvalueRow24column2);
+      Utils.GetSymbolDesignationText(DesignationNumbers.MolarMass, cellvalueRow25column3, valueCell44, cellLetterMolecularMass);
+      Utils.GetSymbolDesignationText(DesignationNumbers.KIsentropicexp, cellvalueRow4column3, cellvalueRow4Fieldname, cellLetterGasConstant);
+      Utils.GetSymbolDesignationText(DesignationNumbers.ZCompressionFactor, cellvalueRow3column3, cellvalueRow3Fieldname, cellLetterCompressFactor);
 
       // The designation numbers here must match those used for the same rows above, so that each
       // marker cell belongs to the right row.
-      commentsController1.Register(DesignationNumbers.Designation, cellvalueRow1column3);
-      commentsController1.Register(DesignationNumbers.Formula, cellvalueRow24column3);
-      commentsController1.Register(DesignationNumbers.Molar_mass, cellvalueRow25column3);
-      commentsController1.Register(DesignationNumbers.Isentropic_exponent, cellvalueRow4column3);
-      commentsController1.Register(DesignationNumbers.Compressibility_factor, cellvalueRow3column3);
+      commentsController1.Register(DesignationNumbers.unspecified, cellvalueRow1column3);
+      commentsController1.Register(DesignationNumbers.FormulaName, cellvalueRow24column3);
+      commentsController1.Register(DesignationNumbers.MolarMass, cellvalueRow25column3);
+      commentsController1.Register(DesignationNumbers.KIsentropicexp, cellvalueRow4column3);
+      commentsController1.Register(DesignationNumbers.ZCompressionFactor, cellvalueRow3column3);
 
       // Runs after all marker cells are registered, so that every row receives its comment state
       // for the Medium report section.

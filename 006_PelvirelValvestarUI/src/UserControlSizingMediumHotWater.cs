@@ -772,14 +772,14 @@ namespace Pelvirel.Valvestar.UI
             // The arguments are the comment cell (the column shown first), the field-name cell and
             // the symbol cell of one row. They overwrite the designer's default labels and
             // symbols.
-            Utils.GetSymbolDesignationText(DesignationNumbers.Designation, cellvalueRow1column3, cellDesignationText, cellDesignationSymbol);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Formula, cellvalueRow24column3, valueCell37, cellvalueRow24column2);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Isentropic_exponent, cellvalueRow4column3, cellvalueRow4Fieldname, cellLetterGasConstant);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Pressure_medium_coefficient_Gas, cellvalueRow25column3, valueCell44, cellLetterMolecularMass);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Pressure_medium_coefficient_Liquid, cellvalueRow3column3, cellvalueRow3Fieldname, cellLetterCompressFactor);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Enthropy_of_water_working_condition, cellvalueRow2column3, cellvalueRow2Fieldname, cellvalueRow2column2);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Enthropy_of_water, cellvalueRow5column3, cellEnthropyDesignation, cellvalueRow5column2);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Heat_of_evaporation_at_P0, cellvalueRow6column3, cellvalueRow6Fieldname, cellvalueRow6column2);
+            Utils.GetSymbolDesignationText(DesignationNumbers.e1000, cellvalueRow1column3, cellDesignationText, cellDesignationSymbol);
+            Utils.GetSymbolDesignationText(DesignationNumbers.e1004, cellvalueRow24column3, valueCell37, cellvalueRow24column2);
+            Utils.GetSymbolDesignationText(DesignationNumbers.e1002, cellvalueRow4column3, cellvalueRow4Fieldname, cellLetterGasConstant);
+            Utils.GetSymbolDesignationText(DesignationNumbers.e1010, cellvalueRow25column3, valueCell44, cellLetterMolecularMass);
+            Utils.GetSymbolDesignationText(DesignationNumbers.e1011, cellvalueRow3column3, cellvalueRow3Fieldname, cellLetterCompressFactor);
+            Utils.GetSymbolDesignationText(DesignationNumbers.e1012, cellvalueRow2column3, cellvalueRow2Fieldname, cellvalueRow2column2);
+            Utils.GetSymbolDesignationText(DesignationNumbers.e1013, cellvalueRow5column3, cellEnthropyDesignation, cellvalueRow5column2);
+            Utils.GetSymbolDesignationText(DesignationNumbers.e1014, cellvalueRow6column3, cellvalueRow6Fieldname, cellvalueRow6column2);
 
             // This has to run after the e1013 call above, because it appends the standard
             // condition (1 bar a, 99.6 °C, in the sizing's units) to the text that call writes
@@ -789,14 +789,14 @@ namespace Pelvirel.Valvestar.UI
             // Each designation here must pair with the same third-column cell as in the
             // GetSymbolDesignationText calls above, so a row's comment and its designation stay on
             // one line.
-            commentsController1.Register(DesignationNumbers.Designation, cellvalueRow1column3);
-            commentsController1.Register(DesignationNumbers.Formula, cellvalueRow24column3);
-            commentsController1.Register(DesignationNumbers.Isentropic_exponent, cellvalueRow4column3);
-            commentsController1.Register(DesignationNumbers.Pressure_medium_coefficient_Gas, cellvalueRow25column3);
-            commentsController1.Register(DesignationNumbers.Pressure_medium_coefficient_Liquid, cellvalueRow3column3);
-            commentsController1.Register(DesignationNumbers.Enthropy_of_water_working_condition, cellvalueRow2column3);
-            commentsController1.Register(DesignationNumbers.Enthropy_of_water, cellvalueRow5column3);
-            commentsController1.Register(DesignationNumbers.Heat_of_evaporation_at_P0, cellvalueRow6column3);
+            commentsController1.Register(DesignationNumbers.e1000, cellvalueRow1column3);
+            commentsController1.Register(DesignationNumbers.e1004, cellvalueRow24column3);
+            commentsController1.Register(DesignationNumbers.e1002, cellvalueRow4column3);
+            commentsController1.Register(DesignationNumbers.e1010, cellvalueRow25column3);
+            commentsController1.Register(DesignationNumbers.e1011, cellvalueRow3column3);
+            commentsController1.Register(DesignationNumbers.e1012, cellvalueRow2column3);
+            commentsController1.Register(DesignationNumbers.e1013, cellvalueRow5column3);
+            commentsController1.Register(DesignationNumbers.e1014, cellvalueRow6column3);
 
             // Runs last, once every comment cell is registered, so the Medium report section's
             // comments reach all eight rows.

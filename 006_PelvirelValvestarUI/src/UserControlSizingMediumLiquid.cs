@@ -553,17 +553,17 @@ namespace Pelvirel.Valvestar.UI
 
             // Each call fills one row's comment cell (column3), name cell and symbol cell
             // (column2) from its designation number, so the designation and the row must match.
-            Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Designation, this.cellvalueRow1column3, this.cellvalueRow1Fieldname, this.cellvalueRow1column2);
-            Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Formula, this.cellvalueRow24column3, this.valueCell37, this.cellvalueRow24column2);
-            Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Density, this.cellvalueRow25column3, this.valueCell44, this.cellLetterMolecularMass);
-            Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Viscosity, this.cellvalueRow2column3, this.cellvalueRow2Fieldname, this.cellvalueRow2column2);
+            Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Medium_Name, this.cellvalueRow1column3, this.cellvalueRow1Fieldname, this.cellvalueRow1column2);
+            Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Medium_Formula, this.cellvalueRow24column3, this.valueCell37, this.cellvalueRow24column2);
+            Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Medium_Density, this.cellvalueRow25column3, this.valueCell44, this.cellLetterMolecularMass);
+            Pelvirel.Valvestar.UI.Utils.GetSymbolDesignationText(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.Medium_Viscosity, this.cellvalueRow2column3, this.cellvalueRow2Fieldname, this.cellvalueRow2column2);
 
             // Comment registration uses the same column3 cells that were filled above;
             // UpdateSizing then binds them to the Medium report section of the current sizing.
-            this.commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Designation, this.cellvalueRow1column3);
-            this.commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Formula, this.cellvalueRow24column3);
-            this.commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Density, this.cellvalueRow25column3);
-            this.commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Viscosity, this.cellvalueRow2column3);
+            this.commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Medium_Name, this.cellvalueRow1column3);
+            this.commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Medium_Formula, this.cellvalueRow24column3);
+            this.commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Medium_Density, this.cellvalueRow25column3);
+            this.commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Medium_Viscosity, this.cellvalueRow2column3);
             this.commentsController1.UpdateSizing(_currentSizing, Core.DAL.Designations.ReportSectionsEnumeration.SizingMedium);
 
         }

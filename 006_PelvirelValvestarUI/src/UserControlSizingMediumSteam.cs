@@ -134,16 +134,16 @@ namespace Pelvirel.Valvestar.UI
 
 			#region Designações/Observações
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Designation, this.cellvalueRow1column3, this.cellvalueRow1Fieldname, this.cellvalueRow1column2);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Formula, this.cellvalueRow24column3, this.valueCell37, this.cellvalueRow24column2);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Isentropic_exponent, this.cellvalueRow25column3, this.valueCell44, this.cellLetterMolecularMass);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Specific_volume, this.cellvalueRow2column3, this.cellvalueRow2Fieldname, this.cellvalueRow2column2);
+			Utils.GetSymbolDesignationText(DesignationNumbers.MediumDesignationSteam, this.cellvalueRow1column3, this.cellvalueRow1Fieldname, this.cellvalueRow1column2);
+			Utils.GetSymbolDesignationText(DesignationNumbers.MediumDesignationSteamFormula, this.cellvalueRow24column3, this.valueCell37, this.cellvalueRow24column2);
+			Utils.GetSymbolDesignationText(DesignationNumbers.MediumDesignationSteamK, this.cellvalueRow25column3, this.valueCell44, this.cellLetterMolecularMass);
+			Utils.GetSymbolDesignationText(DesignationNumbers.MediumDesignationSteamV, this.cellvalueRow2column3, this.cellvalueRow2Fieldname, this.cellvalueRow2column2);
 
 			// Registrar os comentários com os DNs correspondentes
-			this.commentsController1.Register(DesignationNumbers.Designation, this.cellvalueRow1column3);
-			this.commentsController1.Register(DesignationNumbers.Formula, this.cellvalueRow24column3);
-			this.commentsController1.Register(DesignationNumbers.Isentropic_exponent, this.cellvalueRow25column3);
-			this.commentsController1.Register(DesignationNumbers.Specific_volume, this.cellvalueRow2column3);
+			this.commentsController1.Register(DesignationNumbers.MediumDesignationSteam, this.cellvalueRow1column3);
+			this.commentsController1.Register(DesignationNumbers.MediumDesignationSteamFormula, this.cellvalueRow24column3);
+			this.commentsController1.Register(DesignationNumbers.MediumDesignationSteamK, this.cellvalueRow25column3);
+			this.commentsController1.Register(DesignationNumbers.MediumDesignationSteamV, this.cellvalueRow2column3);
 
 			// Atualizar os comentários com a instância de dimensionamento corrente
 			this.commentsController1.UpdateSizing(this._currentSizing, ReportSectionsEnumeration.SizingMedium);

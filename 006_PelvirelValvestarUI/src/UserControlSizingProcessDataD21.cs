@@ -912,27 +912,27 @@ namespace Pelvirel.Valvestar.UI
 
 			// Each call fills the comment, designation and letter cells of one row from its
 			// designation number.
-			Utils.GetSymbolDesignationText(DesignationNumbers.Vapor_gas_or_combined_vapor_and_gas_mass_fraction, cellvalueRow9column2, cellvalueRow9Fieldname, cellvalueRow9column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Specific_volume_of_the_vapor, cellvalueRow6column2, cellLabelP0, cellvalueRow6column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Specific_volume_of_the_twophase_system, cellvalueRow13column2, cellvalueRow13Fieldname, cellvalueRow13column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Difference_between_the_vapor_and_liquid_specific, cellvalueRow1column2, cellvalueRow1Fieldname, cellvalueRow1column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Latent_heat_of_vaporization, cellvalueRow5column2, cellvalueRow10Fieldname, cellvalueRow5column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Liquid_specific_heat_constant_pressure, cellvalueRow7column2, cellLabelOverpressure, cellvalueRow7column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Ratio_of_specific_heats_of_the_vapor_, cellvalueRow2column2, cellvalueRow2Fieldname, cellvalueRow2column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Specific_volume_evaluated_at_90, cellvalueRow14column2, cellvalueRow14Fieldname, cellvalueRow14column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Specific_volume_of_the_vapor_gas, cellvalueRow8column2, cellLabelFlow, cellvalueRow8column1);
-			Utils.GetSymbolDesignationText(DesignationNumbers.Critical_pressure_ratio, cellvalueRow3column2, cellvalueRow3Fieldname, cellvalueRow3column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.DATA_x0, cellvalueRow9column2, cellvalueRow9Fieldname, cellvalueRow9column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.DATA_Vv0, cellvalueRow6column2, cellLabelP0, cellvalueRow6column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.DATA_V0, cellvalueRow13column2, cellvalueRow13Fieldname, cellvalueRow13column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.DATA_Vv10, cellvalueRow1column2, cellvalueRow1Fieldname, cellvalueRow1column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.DATA_hlv0, cellvalueRow5column2, cellvalueRow10Fieldname, cellvalueRow5column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.DATA_Cp, cellvalueRow7column2, cellLabelOverpressure, cellvalueRow7column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.DATA_k, cellvalueRow2column2, cellvalueRow2Fieldname, cellvalueRow2column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.DATA_v9, cellvalueRow14column2, cellvalueRow14Fieldname, cellvalueRow14column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.DATA_vvg0, cellvalueRow8column2, cellLabelFlow, cellvalueRow8column1);
+			Utils.GetSymbolDesignationText(DesignationNumbers.DATA_nc, cellvalueRow3column2, cellvalueRow3Fieldname, cellvalueRow3column1);
 
-			commentsController1.Register(DesignationNumbers.Vapor_gas_or_combined_vapor_and_gas_mass_fraction, cellvalueRow9column2);
-			commentsController1.Register(DesignationNumbers.Specific_volume_of_the_vapor, cellvalueRow6column2);
-			commentsController1.Register(DesignationNumbers.Specific_volume_of_the_twophase_system, cellvalueRow13column2);
-			commentsController1.Register(DesignationNumbers.Difference_between_the_vapor_and_liquid_specific, cellvalueRow1column2);
-			commentsController1.Register(DesignationNumbers.Latent_heat_of_vaporization, cellvalueRow5column2);
-			commentsController1.Register(DesignationNumbers.Liquid_specific_heat_constant_pressure, cellvalueRow7column2);
-			commentsController1.Register(DesignationNumbers.Ratio_of_specific_heats_of_the_vapor_, cellvalueRow2column2);
-			commentsController1.Register(DesignationNumbers.Specific_volume_evaluated_at_90, cellvalueRow14column2);
-			commentsController1.Register(DesignationNumbers.Specific_volume_of_the_vapor_gas, cellvalueRow8column2);
-			commentsController1.Register(DesignationNumbers.Critical_pressure_ratio, cellvalueRow3column2);
+			commentsController1.Register(DesignationNumbers.DATA_x0, cellvalueRow9column2);
+			commentsController1.Register(DesignationNumbers.DATA_Vv0, cellvalueRow6column2);
+			commentsController1.Register(DesignationNumbers.DATA_V0, cellvalueRow13column2);
+			commentsController1.Register(DesignationNumbers.DATA_Vv10, cellvalueRow1column2);
+			commentsController1.Register(DesignationNumbers.DATA_hlv0, cellvalueRow5column2);
+			commentsController1.Register(DesignationNumbers.DATA_Cp, cellvalueRow7column2);
+			commentsController1.Register(DesignationNumbers.DATA_k, cellvalueRow2column2);
+			commentsController1.Register(DesignationNumbers.DATA_v9, cellvalueRow14column2);
+			commentsController1.Register(DesignationNumbers.DATA_vvg0, cellvalueRow8column2);
+			commentsController1.Register(DesignationNumbers.DATA_nc, cellvalueRow3column2);
 			// The comments controller is refreshed only after all comment cells are registered, so
 			// every row receives its comment text.
 			commentsController1.UpdateSizing(_currentSizing, Pelvirel.Valvestar.Core.DAL.Designations.ReportSectionsEnumeration.Processdata);

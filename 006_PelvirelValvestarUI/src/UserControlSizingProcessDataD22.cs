@@ -101,23 +101,23 @@ namespace Pelvirel.Valvestar.UI
             // The cell names do not follow the rows they sit in. cellLabelP0 is in rowCp and
             // cellLabelOverpressure is in rowHvls, so these calls fill the Cp and hvls rows. The
             // omega row gets no symbol, designation or comment.
-            Utils.GetSymbolDesignationText(DesignationNumbers.Liquid_density, cellvalueRow9column2, cellvalueRow9Fieldname, cellvalueRow9column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.ProcessExorrhol0, cellvalueRow9column2, cellvalueRow9Fieldname, cellvalueRow9column1);
             Utils.GetSymbolDesignationText(DesignationNumbers.ProcessExorP0, cellvalueRow6column2, cellLabelP0, cellvalueRow6column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Saturation_pressure_coresponding_to_T0, cellvalueRow13column2, cellvalueRow13Fieldname, cellvalueRow13column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Difference_between_the_vapor_and_liquid_at_Ps, cellvalueRow1column2, cellvalueRow1Fieldname, cellvalueRow1column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Latent_heat_of_vaporization_at_Ps, cellvalueRow7column2, cellLabelOverpressure, cellvalueRow7column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Density_evaluated_at_90, cellvalueRow2column2, cellvalueRow2Fieldname, cellvalueRow2column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Critical_pressure_ratio, cellvalueRow3column2, cellvalueRow3Fieldname, cellvalueRow3column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.ProcessExorPs, cellvalueRow13column2, cellvalueRow13Fieldname, cellvalueRow13column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.ProcessExorvvls, cellvalueRow1column2, cellvalueRow1Fieldname, cellvalueRow1column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.ProcessExorhvls, cellvalueRow7column2, cellLabelOverpressure, cellvalueRow7column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.ProcessExorrho9, cellvalueRow2column2, cellvalueRow2Fieldname, cellvalueRow2column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.ProcessExornc, cellvalueRow3column2, cellvalueRow3Fieldname, cellvalueRow3column1);
 
             // Every designation must be registered before UpdateSizing, or its comment cell is not
             // filled.
-            commentsController1.Register(DesignationNumbers.Liquid_density, cellvalueRow9column2);
+            commentsController1.Register(DesignationNumbers.ProcessExorrhol0, cellvalueRow9column2);
             commentsController1.Register(DesignationNumbers.ProcessExorP0, cellvalueRow6column2);
-            commentsController1.Register(DesignationNumbers.Saturation_pressure_coresponding_to_T0, cellvalueRow13column2);
-            commentsController1.Register(DesignationNumbers.Difference_between_the_vapor_and_liquid_at_Ps, cellvalueRow1column2);
-            commentsController1.Register(DesignationNumbers.Latent_heat_of_vaporization_at_Ps, cellvalueRow7column2);
-            commentsController1.Register(DesignationNumbers.Density_evaluated_at_90, cellvalueRow2column2);
-            commentsController1.Register(DesignationNumbers.Critical_pressure_ratio, cellvalueRow3column2);
+            commentsController1.Register(DesignationNumbers.ProcessExorPs, cellvalueRow13column2);
+            commentsController1.Register(DesignationNumbers.ProcessExorvvls, cellvalueRow1column2);
+            commentsController1.Register(DesignationNumbers.ProcessExorhvls, cellvalueRow7column2);
+            commentsController1.Register(DesignationNumbers.ProcessExorrho9, cellvalueRow2column2);
+            commentsController1.Register(DesignationNumbers.ProcessExornc, cellvalueRow3column2);
             commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.Processdata);
 
             // Show all optional rows again first. Otherwise a row hidden for one case would stay

@@ -213,10 +213,10 @@ namespace Pelvirel.Valvestar.UI
             Utils.GetSymbolDesignationText(DesignationNumbers.SierrasElementonTabular,
                 cellvalueRow9column2, cellvalueRow9Fieldname, cellvalueRow9column1);
 
-            Utils.GetSymbolDesignationText(DesignationNumbers.Saturation_pressure_corresponding_T0,
+            Utils.GetSymbolDesignationText(DesignationNumbers.PressurePv,
                 cellvalueRow6column2, cellLabelP0, cellvalueRow6column1);
 
-            Utils.GetSymbolDesignationText(DesignationNumbers.Specific_volume_of_the_twophase_system,
+            Utils.GetSymbolDesignationText(DesignationNumbers.SpecificVolume,
                 cellvalueRow13column2, cellvalueRow13Fieldname, cellvalueRow13column1);
 
             Utils.GetSymbolDesignationText(DesignationNumbers.VolumeVol,
@@ -227,7 +227,7 @@ namespace Pelvirel.Valvestar.UI
             Utils.GetSymbolDesignationText(DesignationNumbers.SpecificLiquidEnthalpy,
                 cellvalueRow5column2, cellvalueRow10Fieldname, cellvalueRow5column1);
 
-            Utils.GetSymbolDesignationText(DesignationNumbers.Liquid_specific_heat_constant_pressure,
+            Utils.GetSymbolDesignationText(DesignationNumbers.SpecificHeatCapacity,
                 cellvalueRow7column2, cellLabelOverpressure, cellvalueRow7column1);
 
             Utils.GetSymbolDesignationText(DesignationNumbers.RateofHeatAvailablewoFouling,
@@ -236,13 +236,13 @@ namespace Pelvirel.Valvestar.UI
             Utils.GetSymbolDesignationText(DesignationNumbers.RelativeVelocity,
                 cellvalueRow14column2, cellvalueRow14Fieldname, cellvalueRow14column1);
 
-             Utils.GetSymbolDesignationText(DesignationNumbers.Vapor_gas_or_combined_vapor_and_gas_mass_fraction,
+             Utils.GetSymbolDesignationText(DesignationNumbers.VapourtoLiquidRatioWeightBasis,
                 cellvalueRow8column2, cellLabelFlow, cellvalueRow8column1);
 
             Utils.GetSymbolDesignationText(DesignationNumbers.NozzleMachNumber,
                 cellvalueRow3column2, cellvalueRow3Fieldname, cellvalueRow3column1);
             
-            Utils.GetSymbolDesignationText(DesignationNumbers.Noncondensable_gas_partial_pressure,
+            Utils.GetSymbolDesignationText(DesignationNumbers.PressurePgo,
                 cellvalueRow4column2, cellvalueRow4Fieldname, cellvalueRow4column1);
             
             Utils.GetSymbolDesignationText(DesignationNumbers.OutletPressureRatio,
@@ -258,16 +258,16 @@ namespace Pelvirel.Valvestar.UI
 			// These designation numbers and column2 cells must stay the same pairs as in the
 			// designation calls above, or a comment lands on the wrong row.
 			commentsController1.Register(DesignationNumbers.SierrasElementonTabular, cellvalueRow9column2);
-			commentsController1.Register(DesignationNumbers.Saturation_pressure_corresponding_T0, cellvalueRow6column2);
-			commentsController1.Register(DesignationNumbers.Specific_volume_of_the_twophase_system, cellvalueRow13column2);
+			commentsController1.Register(DesignationNumbers.PressurePv, cellvalueRow6column2);
+			commentsController1.Register(DesignationNumbers.SpecificVolume, cellvalueRow13column2);
 			commentsController1.Register(DesignationNumbers.VolumeVol, cellvalueRow1column2);
 			commentsController1.Register(DesignationNumbers.SpecificLiquidEnthalpy, cellvalueRow5column2);
-			commentsController1.Register(DesignationNumbers.Liquid_specific_heat_constant_pressure, cellvalueRow7column2);
+			commentsController1.Register(DesignationNumbers.SpecificHeatCapacity, cellvalueRow7column2);
 			commentsController1.Register(DesignationNumbers.RateofHeatAvailablewoFouling, cellvalueRow2column2);
 			commentsController1.Register(DesignationNumbers.RelativeVelocity, cellvalueRow14column2);
-			commentsController1.Register(DesignationNumbers.Vapor_gas_or_combined_vapor_and_gas_mass_fraction, cellvalueRow8column2);
+			commentsController1.Register(DesignationNumbers.VapourtoLiquidRatioWeightBasis, cellvalueRow8column2);
 			commentsController1.Register(DesignationNumbers.NozzleMachNumber, cellvalueRow3column2);
-			commentsController1.Register(DesignationNumbers.Noncondensable_gas_partial_pressure, cellvalueRow4column2);
+			commentsController1.Register(DesignationNumbers.PressurePgo, cellvalueRow4column2);
 			commentsController1.Register(DesignationNumbers.OutletPressureRatio, cellvalueRow10column2);
 			commentsController1.Register(DesignationNumbers.RatioofLiquidMassNozzle, cellvalueRow11column2);
 			commentsController1.Register(DesignationNumbers.RatioofLiquidMassVessel, cellvalueRow12column2);

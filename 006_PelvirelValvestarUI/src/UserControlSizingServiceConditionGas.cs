@@ -907,75 +907,75 @@ namespace Pelvirel.Valvestar.UI
             _uc.Register(cellOperatingTemperature_Value, cellOperatingTemperature_Unit, serviceCondition.OperatingTemperature, new GeneralTemperatureRule());
 
             // see if typelabels contains matching info
-            Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_allowable_working_pressure, cellvalueRow9column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.MAWPGDesignationNumber, cellvalueRow9column2,
                                             cellvalueRow9Fieldname, cellvalueRow9column1);
 
             // Each call gets a designation number and the row's line-number, designation and
             // symbol cells, in that order.
-            Utils.GetSymbolDesignationText(DesignationNumbers.Set_pressure, cellvalueRow6column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.ASSetpressureGDesignationNumber, cellvalueRow6column2,
                                             cellLabelP0, cellvalueRow6column1);
 
-            Utils.GetSymbolDesignationText(DesignationNumbers.Constant_back_pressure,
+            Utils.GetSymbolDesignationText(DesignationNumbers.ConstantbackpressureGDesignationNumber,
                                             cellvalueRow13column2, cellvalueRow13Fieldname, cellvalueRow13column1);
 
-            Utils.GetSymbolDesignationText(DesignationNumbers.Superimposed_variable_backpressure,
+            Utils.GetSymbolDesignationText(DesignationNumbers.VariablesuperimposedbackpressureDesignationNumber,
                                             cellVarSupImpBackPressure_LineNo, cellVarSupImpBackPressure_Prompt,
                                             cellVarSupImpBackPressure_Symbol);
 
-            Utils.GetSymbolDesignationText(DesignationNumbers.Superimposed_back_pressure,
+            Utils.GetSymbolDesignationText(DesignationNumbers.variablebackpressuregDesignationNumber,
                                             cellvalueRow5column2, cellvalueRow10Fieldname, cellvalueRow5column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Built_up_back_pressure,
+            Utils.GetSymbolDesignationText(DesignationNumbers.Variablebackpressure2GDesignationNumber,
                                             cellBuiltUpBackpressure_LineNo, cellBuiltUpBackpressure_Prompt,
                                             cellBuiltUpBackpressure_Symbol);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Overpressure, cellvalueRow7column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.overpressureGDesignationNumber, cellvalueRow7column2,
                                             cellLabelOverpressure, cellvalueRow7column1);
             Utils.GetSymbolDesignationText(
-                DesignationNumbers.Environmental_pressure, cellvalueRow2column2,
+                DesignationNumbers.EnvironmentalpressureupstreamGDesignationNumber, cellvalueRow2column2,
                 cellvalueRow2Fieldname, cellvalueRow2column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.RelievingTemperature, cellvalueRow14column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.UpstreamtemperatureGDesignationNumber, cellvalueRow14column2,
                                             cellvalueRow14Fieldname, cellvalueRow14column1);
 
-            Utils.GetSymbolDesignationText(DesignationNumbers.OperatingTemperature,
+            Utils.GetSymbolDesignationText(DesignationNumbers.OperatingtemperatureDesignationNumber,
                                            cellOperatingTemperature_LineNo, cellOperatingTemperature_Prompt, cellOperatingTemperature_Symbol);
 
-            Utils.GetSymbolDesignationText(DesignationNumbers.Required_massflow, cellvalueRow8column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.RequiredmassflowDesignationNumber, cellvalueRow8column2,
                                             cellLabelFlow, cellvalueRow8column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Volume_flow_to_be_discharged_working_condition,
+            Utils.GetSymbolDesignationText(DesignationNumbers.VolumeflowdischargedGDesignationNumber,
                                             cellvalueRow3column2, cellvalueRow3Fieldname, cellvalueRow3column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Volume_flow_to_be_discharged_std_condition,
+            Utils.GetSymbolDesignationText(DesignationNumbers.VolumeflowdischargedstandardDesignationNumber,
                                             cellvalueRow4column2, cellNameVolumeflowStd, cellvalueRow4column1);
 
 
             // register comments
 
-            _cc.Register(DesignationNumbers.Maximum_allowable_working_pressure, 
+            _cc.Register(DesignationNumbers.MAWPGDesignationNumber, 
                                             cellvalueRow9column2);
             // Comments are attached to the line-number cell of each row, the same cell that was
             // given to GetSymbolDesignationText.
-            _cc.Register(DesignationNumbers.Set_pressure, 
+            _cc.Register(DesignationNumbers.ASSetpressureGDesignationNumber, 
                                             cellvalueRow6column2);
-            _cc.Register(DesignationNumbers.Constant_back_pressure,
+            _cc.Register(DesignationNumbers.ConstantbackpressureGDesignationNumber,
                                             cellvalueRow13column2);
-            _cc.Register(DesignationNumbers.Superimposed_variable_backpressure,
+            _cc.Register(DesignationNumbers.VariablesuperimposedbackpressureDesignationNumber,
                                             cellVarSupImpBackPressure_LineNo);
-            _cc.Register(DesignationNumbers.Built_up_back_pressure,
+            _cc.Register(DesignationNumbers.Variablebackpressure2GDesignationNumber,
                                             cellBuiltUpBackpressure_LineNo);
-            _cc.Register(DesignationNumbers.Superimposed_back_pressure,
+            _cc.Register(DesignationNumbers.variablebackpressuregDesignationNumber,
                                             cellvalueRow5column2);
-            _cc.Register(DesignationNumbers.Overpressure, 
+            _cc.Register(DesignationNumbers.overpressureGDesignationNumber, 
                                             cellvalueRow7column2);
-            _cc.Register(DesignationNumbers.Environmental_pressure, 
+            _cc.Register(DesignationNumbers.EnvironmentalpressureupstreamGDesignationNumber, 
                                             cellvalueRow2column2);
-            _cc.Register(DesignationNumbers.RelievingTemperature, 
+            _cc.Register(DesignationNumbers.UpstreamtemperatureGDesignationNumber, 
                                             cellvalueRow14column2);
 
-            _cc.Register(DesignationNumbers.OperatingTemperature,
+            _cc.Register(DesignationNumbers.OperatingtemperatureDesignationNumber,
                                            cellOperatingTemperature_LineNo);
-            _cc.Register(DesignationNumbers.Required_massflow, 
+            _cc.Register(DesignationNumbers.RequiredmassflowDesignationNumber, 
                                             cellvalueRow8column2);
-            _cc.Register(DesignationNumbers.Volume_flow_to_be_discharged_working_condition,
+            _cc.Register(DesignationNumbers.VolumeflowdischargedGDesignationNumber,
                                             cellvalueRow3column2);
-            _cc.Register(DesignationNumbers.Volume_flow_to_be_discharged_std_condition,
+            _cc.Register(DesignationNumbers.VolumeflowdischargedstandardDesignationNumber,
                                             cellvalueRow4column2);
 
             // Comments are taken from the RationalVolumeFlowCalc report section.

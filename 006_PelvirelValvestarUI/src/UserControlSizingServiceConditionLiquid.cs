@@ -267,79 +267,79 @@ namespace Pelvirel.Valvestar.UI
 
 			//////////////////////////////////////////////////////
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_allowable_working_pressure, this.cellvalueRow4column2, 
+			Utils.GetSymbolDesignationText(DesignationNumbers.GriMaxWorkPressure, this.cellvalueRow4column2, 
 						this.cellvalueRow4Fieldname, this.cellvalueRow4column1);
 
 			//////////////////////////////////////////////////////
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Set_pressure, this.cellvalueRow6column2, 
+			Utils.GetSymbolDesignationText(DesignationNumbers.GriSetPressure, this.cellvalueRow6column2, 
 						this.cellLabelP0, this.cellvalueRow6column1);
 
 			//////////////////////////////////////////////////////
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Constant_back_pressure, this.cellvalueRow13column2, 
+			Utils.GetSymbolDesignationText(DesignationNumbers.GriConstantBackpressure, this.cellvalueRow13column2, 
 						this.cellvalueRow13Fieldname, this.cellvalueRow13column1);
 
 			//////////////////////////////////////////////////////
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Superimposed_variable_backpressure, this.cellVarSupImpBackPressure_LineNo, 
+			Utils.GetSymbolDesignationText(DesignationNumbers.GriVarSupImpBackpressure, this.cellVarSupImpBackPressure_LineNo, 
 									this.cellVarSupImpBackPressure_Prompt, this.cellVarSupImpBackPressure_Symbol);
 
 			//////////////////////////////////////////////////////
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Built_up_back_pressure, this.cellBuiltUpBackpressure_LineNo, 
+			Utils.GetSymbolDesignationText(DesignationNumbers.GriBuiltUpBackpressure, this.cellBuiltUpBackpressure_LineNo, 
 				this.cellBuiltUpBackpressure_Prompt, this.cellBuiltUpBackpressure_Symbol);
 
 			//////////////////////////////////////////////////////
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Superimposed_back_pressure, this.cellvalueRow5column2, 
+			Utils.GetSymbolDesignationText(DesignationNumbers.GriSuperimpBackpressure, this.cellvalueRow5column2, 
 				this.cellvalueRow10Fieldname, this.cellvalueRow5column1);
 
 			//////////////////////////////////////////////////////
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Overpressure, this.cellvalueRow7column2, 
+			Utils.GetSymbolDesignationText(DesignationNumbers.GriOverPressure, this.cellvalueRow7column2, 
 				this.cellLabelOverpressure, this.cellvalueRow7column1);
 
 			//////////////////////////////////////////////////////
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Environmental_pressure, this.cellvalueRow2column2, 
+			Utils.GetSymbolDesignationText(DesignationNumbers.GriEnvironmentalPressure, this.cellvalueRow2column2, 
 						this.cellvalueRow2Fieldname, this.cellvalueRow2column1);
 			
 			//////////////////////////////////////////////////////
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.RelievingTemperature, this.cellvalueRow14column2, 
+			Utils.GetSymbolDesignationText(DesignationNumbers.GriTemperature, this.cellvalueRow14column2, 
 											this.cellvalueRow14Fieldname, this.cellvalueRow14column1);
 														
 			//////////////////////////////////////////////////////
-			Utils.GetSymbolDesignationText(DesignationNumbers.OperatingTemperature, this.cellOperatingTemperature_LineNo, 
+			Utils.GetSymbolDesignationText(DesignationNumbers.GriOperatingTemperature, this.cellOperatingTemperature_LineNo, 
 				this.cellOperatingTemperature_Prompt, this.cellOperatingTemperature_Symbol);
 
 			//////////////////////////////////////////////////////
-			Utils.GetSymbolDesignationText(DesignationNumbers.Required_massflow, this.cellvalueRow8column2, 
+			Utils.GetSymbolDesignationText(DesignationNumbers.GriRequiredMassFlow, this.cellvalueRow8column2, 
 								this.cellLabelFlow, this.cellvalueRow8column1);
 			
 			//////////////////////////////////////////////////////
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Volume_flow_to_be_discharged_working_condition, this.cellvalueRow3column2, 
+			Utils.GetSymbolDesignationText(DesignationNumbers.GriRequiredVolumeFlow, this.cellvalueRow3column2, 
 										this.cellvalueRow3Fieldname, this.cellvalueRow3column1);
 
 			//////////////////////////////////////////////////////
 			// Comments 
 			
-			_cc.Register(DesignationNumbers.Maximum_allowable_working_pressure, this.cellvalueRow4column2);
+			_cc.Register(DesignationNumbers.GriMaxWorkPressure, this.cellvalueRow4column2);
 			// Comments are keyed by the same designation number used for the symbol and prompt
 			// text above. They are attached to the line-number cell in column2.
-			_cc.Register(DesignationNumbers.Set_pressure, this.cellvalueRow6column2);
-			_cc.Register(DesignationNumbers.Constant_back_pressure, this.cellvalueRow13column2);
-			_cc.Register(DesignationNumbers.Superimposed_variable_backpressure, this.cellVarSupImpBackPressure_LineNo);
-			_cc.Register(DesignationNumbers.Built_up_back_pressure, this.cellBuiltUpBackpressure_LineNo);
-			_cc.Register(DesignationNumbers.Superimposed_back_pressure, this.cellvalueRow5column2);
-			_cc.Register(DesignationNumbers.Overpressure, this.cellvalueRow7column2);
-			_cc.Register(DesignationNumbers.Environmental_pressure, this.cellvalueRow2column2);
-			_cc.Register(DesignationNumbers.RelievingTemperature, this.cellvalueRow14column2);
-			_cc.Register(DesignationNumbers.OperatingTemperature, this.cellOperatingTemperature_LineNo);
-			_cc.Register(DesignationNumbers.Required_massflow, this.cellvalueRow8column2);
-			_cc.Register(DesignationNumbers.Volume_flow_to_be_discharged_working_condition, this.cellvalueRow3column2);
+			_cc.Register(DesignationNumbers.GriSetPressure, this.cellvalueRow6column2);
+			_cc.Register(DesignationNumbers.GriConstantBackpressure, this.cellvalueRow13column2);
+			_cc.Register(DesignationNumbers.GriVarSupImpBackpressure, this.cellVarSupImpBackPressure_LineNo);
+			_cc.Register(DesignationNumbers.GriBuiltUpBackpressure, this.cellBuiltUpBackpressure_LineNo);
+			_cc.Register(DesignationNumbers.GriSuperimpBackpressure, this.cellvalueRow5column2);
+			_cc.Register(DesignationNumbers.GriOverPressure, this.cellvalueRow7column2);
+			_cc.Register(DesignationNumbers.GriEnvironmentalPressure, this.cellvalueRow2column2);
+			_cc.Register(DesignationNumbers.GriTemperature, this.cellvalueRow14column2);
+			_cc.Register(DesignationNumbers.GriOperatingTemperature, this.cellOperatingTemperature_LineNo);
+			_cc.Register(DesignationNumbers.GriRequiredMassFlow, this.cellvalueRow8column2);
+			_cc.Register(DesignationNumbers.GriRequiredVolumeFlow, this.cellvalueRow3column2);
 			// Every line-number cell must be registered before UpdateSizing, so that the comments
 			// for this report section can be placed against their rows.
 			_cc.UpdateSizing(_currentSizing, ReportSectionsEnumeration.SizingServicecondition);

@@ -946,7 +946,7 @@ namespace Pelvirel.Valvestar.UI
 
 			// This must run after all rows are registered, so the comment area starts from the
 			// current sizing.
-			_cc.UpdateSizing(_currentSizing, Designations.ReportSectionsEnumeration.SizingServicecondition);			// Set the initial value of the comment area
+			_cc.UpdateSizing(_currentSizing, Core.DAL.Designations.ReportSectionsEnumeration.SizingServicecondition);			// Set the initial value of the comment area
 
 			// Hide the components that are irrelevant
 			
@@ -1000,7 +1000,7 @@ namespace Pelvirel.Valvestar.UI
 					// default.
 					registeredRows--;
 					// The dryness designation is only loaded when its row is shown.
-					Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Dryness_fraction_of_wet_steam, cellvalueRow9column2, cellvalueRow9Fieldname, cellvalueRow9column1);
+					Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers._SIZING_SERVICE_STEAM_DRYNESS, cellvalueRow9column2, cellvalueRow9Fieldname, cellvalueRow9column1);
 				}
 				else
 				{

@@ -723,23 +723,23 @@ namespace Pelvirel.Valvestar.UI
 
             // Arguments are the comment cell (column2), the designation cell and the symbol cell
             // of one row. They overwrite the fixed texts set in InitializeComponent.
-            Utils.GetSymbolDesignationText(DesignationNumbers.Certified_massflow, cellvalueRow10column2, valueCell4, cellvalueRow10column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Certified_volumeflow_working_condition, cellvalueRow11column2, valueCell7, cellvalueRow11column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Certified_volumeflow_standard_condition, cellvalueRow15column2, cellvalueRow15Fieldname, cellvalueRow15column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_mass_flow, cellvalueRow1column2, cellvalueRow1Fieldname, cellvalueRow1column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_volume_flow_working_condition, cellvalueRow2column2, cellvalueRow2Fieldname, cellvalueRow2column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_volume_flow_standard_condition, cellvalueRow3column2, cellvalueRow3Fieldname, cellvalueRow3column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Capacity_exceed, cellvalueRow12column2,cellvalueRow12Fieldname, cellvalueRow12column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.CertifiedMassflow, cellvalueRow10column2, valueCell4, cellvalueRow10column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.CertifiedVolumeflowWork, cellvalueRow11column2, valueCell7, cellvalueRow11column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.CertifiedVolumeflowStd, cellvalueRow15column2, cellvalueRow15Fieldname, cellvalueRow15column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.MaxMassflow, cellvalueRow1column2, cellvalueRow1Fieldname, cellvalueRow1column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.MaxVolumeflowWork, cellvalueRow2column2, cellvalueRow2Fieldname, cellvalueRow2column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.MaxVolumeflowStd, cellvalueRow3column2, cellvalueRow3Fieldname, cellvalueRow3column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.CapacityExceed, cellvalueRow12column2,cellvalueRow12Fieldname, cellvalueRow12column1);
             
             // Comments are keyed by designation number and shown in the row's column2 cell. Each
             // key must match the one used for the same row in GetSymbolDesignationText.
-            commentsController1.Register(DesignationNumbers.Certified_massflow,cellvalueRow10column2);
-            commentsController1.Register(DesignationNumbers.Certified_volumeflow_working_condition,cellvalueRow11column2);
-            commentsController1.Register(DesignationNumbers.Certified_volumeflow_standard_condition,cellvalueRow15column2);
-            commentsController1.Register(DesignationNumbers.Maximum_mass_flow,cellvalueRow1column2);
-            commentsController1.Register(DesignationNumbers.Maximum_volume_flow_working_condition,cellvalueRow2column2);
-            commentsController1.Register(DesignationNumbers.Maximum_volume_flow_standard_condition,cellvalueRow3column2);
-            commentsController1.Register(DesignationNumbers.Capacity_exceed,cellvalueRow12column2);
+            commentsController1.Register(DesignationNumbers.CertifiedMassflow,cellvalueRow10column2);
+            commentsController1.Register(DesignationNumbers.CertifiedVolumeflowWork,cellvalueRow11column2);
+            commentsController1.Register(DesignationNumbers.CertifiedVolumeflowStd,cellvalueRow15column2);
+            commentsController1.Register(DesignationNumbers.MaxMassflow,cellvalueRow1column2);
+            commentsController1.Register(DesignationNumbers.MaxVolumeflowWork,cellvalueRow2column2);
+            commentsController1.Register(DesignationNumbers.MaxVolumeflowStd,cellvalueRow3column2);
+            commentsController1.Register(DesignationNumbers.CapacityExceed,cellvalueRow12column2);
 
             // Counts the header rows hidden from the height calculation. It starts at 1 for the
             // Ksh row and drops to 0 when that row is shown. A new optional row would need its own
@@ -751,8 +751,8 @@ namespace Pelvirel.Valvestar.UI
             {
                 // Ksh has no unit cell, so null is passed in place of a unit selector.
                 unitController1.Register (cellValueKsh,null,calculationResult.Ksh,null);
-                Utils.GetSymbolDesignationText(DesignationNumbers.Superheated_steam_correction_factor,cellvalueRow4column2,cellvalueRow4Fieldname,cellvalueRow4column1);
-                commentsController1.Register(DesignationNumbers.Superheated_steam_correction_factor,cellvalueRow4column2);
+                Utils.GetSymbolDesignationText(DesignationNumbers.Ksh,cellvalueRow4column2,cellvalueRow4Fieldname,cellvalueRow4column1);
+                commentsController1.Register(DesignationNumbers.Ksh,cellvalueRow4column2);
                 rowKsh.Visible = true;
                 rowsCount--;
             }

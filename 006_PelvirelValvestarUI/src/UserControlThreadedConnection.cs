@@ -80,10 +80,10 @@ namespace Pelvirel.Valvestar.UI
 					ThreadedConnection conn = null;
 					if (isInlet)
 					{
-						Utils.GetSymbolDesignationText(DesignationNumbers.Thread_standard_Inlet, cellvalueRow43column1, valueCell25, null);
-						Utils.GetSymbolDesignationText(DesignationNumbers.DN_Inlet, cellvalueRow44column1, valueCell124, null);
-						commentsController1.Register(DesignationNumbers.Thread_standard_Inlet, cellvalueRow43column1);
-						commentsController1.Register(DesignationNumbers.DN_Inlet, cellvalueRow44column1);
+						Utils.GetSymbolDesignationText(DesignationNumbers.InletConnectionTypeThreadStandard, cellvalueRow43column1, valueCell25, null);
+						Utils.GetSymbolDesignationText(DesignationNumbers.InletConnectionTypeThreadDN, cellvalueRow44column1, valueCell124, null);
+						commentsController1.Register(DesignationNumbers.InletConnectionTypeThreadStandard, cellvalueRow43column1);
+						commentsController1.Register(DesignationNumbers.InletConnectionTypeThreadDN, cellvalueRow44column1);
                         captionRow.NoGroupText = Core.Utils.GetResourceString("InletConnection");
 						// The cast yields null when the connection is not threaded, and then the
 						// value cells are left unbound.
@@ -92,10 +92,10 @@ namespace Pelvirel.Valvestar.UI
 					}
 					else
 					{
-						Utils.GetSymbolDesignationText(DesignationNumbers.Thread_standard_Outlet, cellvalueRow43column1, valueCell25, null);
-						Utils.GetSymbolDesignationText(DesignationNumbers.DN_Outlet, cellvalueRow44column1, valueCell124, null);
-						commentsController1.Register(DesignationNumbers.Thread_standard_Outlet, cellvalueRow43column1);
-						commentsController1.Register(DesignationNumbers.DN_Outlet, cellvalueRow44column1);
+						Utils.GetSymbolDesignationText(DesignationNumbers.OutletConnectionTypeThreadStandard, cellvalueRow43column1, valueCell25, null);
+						Utils.GetSymbolDesignationText(DesignationNumbers.OutletConnectionTypeThreadDN, cellvalueRow44column1, valueCell124, null);
+						commentsController1.Register(DesignationNumbers.OutletConnectionTypeThreadStandard, cellvalueRow43column1);
+						commentsController1.Register(DesignationNumbers.OutletConnectionTypeThreadDN, cellvalueRow44column1);
 						captionRow.NoGroupText = Core.Utils.GetResourceString("OutletConnection");
 						conn = _currentValve.OutletConnection as ThreadedConnection;
 						commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.Outletconnection);

@@ -119,31 +119,31 @@ namespace Pelvirel.Valvestar.UI
             this._unitController.Register(cell_E_Value, cell_E_Unit, dimensions.E);
             // Each call fills the symbol, the designation text and the line-number cell of one row
             // from the designation tables. This overwrites the English text set in the designer.
-            Utils.GetSymbolDesignationText(DesignationNumbers.Discharge_area, this.cellvalueRow5column2, this.cellvalueRow10Fieldname, this.cellvalueRow5column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Discharge_diameter, this.cellvalueRow7column2, this.cellLabelOverpressure, this.cellvalueRow7column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Centre_to_Face_dimensions_A, this.cellvalueRow1column2, this.cellvalueRow1Fieldname, this.cellvalueRow1column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Centre_to_Face_dimensions_B, this.cellvalueRow2column2, this.cellvalueRow2Fieldname, this.cellvalueRow2column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Height, this.cellvalueRow3column2, this.cellvalueRow3Fieldname, this.cellvalueRow3column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Weight, this.cellvalueRow4column2, this.cellvalueRow4Fieldname, this.cellvalueRow4column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Centre_to_Face_dimensions_S1, this.cellvalueRow6column2, this.cellvalueRow6Fieldname, this.cellvalueRow6column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Centre_to_Face_dimensions_S2, this.cellvalueRow8column2, this.cellvalueRow8Fieldname, this.cellvalueRow8column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Centre_to_Face_dimensions_C, this.cellvalueRow9column2, this.cellvalueRow9Fieldname, this.cellvalueRow9column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Total_width_D, this.cell_D_LineNumber, this.cell_D_Prompt, this.cell_D_Label);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Total_length_E, this.cell_E_LineNumber, this.cell_E_Prompt, this.cell_E_Label);
+            Utils.GetSymbolDesignationText(DesignationNumbers.DIMENSIONS_A0, this.cellvalueRow5column2, this.cellvalueRow10Fieldname, this.cellvalueRow5column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.DIMENSIONS_D0, this.cellvalueRow7column2, this.cellLabelOverpressure, this.cellvalueRow7column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.DIMENSIONS_A, this.cellvalueRow1column2, this.cellvalueRow1Fieldname, this.cellvalueRow1column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.DIMENSIONS_B, this.cellvalueRow2column2, this.cellvalueRow2Fieldname, this.cellvalueRow2column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.DIMENSIONS_H, this.cellvalueRow3column2, this.cellvalueRow3Fieldname, this.cellvalueRow3column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.DIMENSIONS_M, this.cellvalueRow4column2, this.cellvalueRow4Fieldname, this.cellvalueRow4column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.DIMENSIONS_S1, this.cellvalueRow6column2, this.cellvalueRow6Fieldname, this.cellvalueRow6column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.DIMENSIONS_S2, this.cellvalueRow8column2, this.cellvalueRow8Fieldname, this.cellvalueRow8column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.DIMENSIONS_C, this.cellvalueRow9column2, this.cellvalueRow9Fieldname, this.cellvalueRow9column1);
+            Utils.GetSymbolDesignationText(DesignationNumbers.DIMENSIONS_D, this.cell_D_LineNumber, this.cell_D_Prompt, this.cell_D_Label);
+            Utils.GetSymbolDesignationText(DesignationNumbers.DIMENSIONS_E, this.cell_E_LineNumber, this.cell_E_Prompt, this.cell_E_Label);
 
             // The line-number cell of each row is also the anchor for that row's comment
             // reference, so the two sets of calls must name the same cells.
-            this._commentsController.Register(DesignationNumbers.Discharge_area, this.cellvalueRow5column2);
-            this._commentsController.Register(DesignationNumbers.Discharge_diameter, this.cellvalueRow7column2);
-            this._commentsController.Register(DesignationNumbers.Centre_to_Face_dimensions_A, this.cellvalueRow1column2);
-            this._commentsController.Register(DesignationNumbers.Centre_to_Face_dimensions_B, this.cellvalueRow2column2);
-            this._commentsController.Register(DesignationNumbers.Height, this.cellvalueRow3column2);
-            this._commentsController.Register(DesignationNumbers.Weight, this.cellvalueRow4column2);
-            this._commentsController.Register(DesignationNumbers.Centre_to_Face_dimensions_S1, this.cellvalueRow6column2);
-            this._commentsController.Register(DesignationNumbers.Centre_to_Face_dimensions_S2, this.cellvalueRow8column2);
-            this._commentsController.Register(DesignationNumbers.Centre_to_Face_dimensions_C, this.cellvalueRow9column2);
-            this._commentsController.Register(DesignationNumbers.Total_width_D, this.cell_D_LineNumber);
-            this._commentsController.Register(DesignationNumbers.Total_length_E, this.cell_E_LineNumber);
+            this._commentsController.Register(DesignationNumbers.DIMENSIONS_A0, this.cellvalueRow5column2);
+            this._commentsController.Register(DesignationNumbers.DIMENSIONS_D0, this.cellvalueRow7column2);
+            this._commentsController.Register(DesignationNumbers.DIMENSIONS_A, this.cellvalueRow1column2);
+            this._commentsController.Register(DesignationNumbers.DIMENSIONS_B, this.cellvalueRow2column2);
+            this._commentsController.Register(DesignationNumbers.DIMENSIONS_H, this.cellvalueRow3column2);
+            this._commentsController.Register(DesignationNumbers.DIMENSIONS_M, this.cellvalueRow4column2);
+            this._commentsController.Register(DesignationNumbers.DIMENSIONS_S1, this.cellvalueRow6column2);
+            this._commentsController.Register(DesignationNumbers.DIMENSIONS_S2, this.cellvalueRow8column2);
+            this._commentsController.Register(DesignationNumbers.DIMENSIONS_C, this.cellvalueRow9column2);
+            this._commentsController.Register(DesignationNumbers.DIMENSIONS_D, this.cell_D_LineNumber);
+            this._commentsController.Register(DesignationNumbers.DIMENSIONS_E, this.cell_E_LineNumber);
             // Comment references are refreshed for the whole parent sizing in the dimensions
             // report section, after every row is registered.
             this._commentsController.UpdateSizing(this._currentValve.ParentSizing, ReportSectionsEnumeration.ValveDimensions);

@@ -899,14 +899,14 @@ namespace Pelvirel.Valvestar.UI
 					Components.StringBindingController.Bind(cellvalueOrifice, _currentValve.Orifice, "LEO_GS");
 				}
 
-				Utils.GetSymbolDesignationText(DesignationNumbers.Orifice,  
+				Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ORIFICE,  
 					this.cellvalueRow2column21,
 					this.cellvalueRow2Fieldname1,
 					this.cellvalueRow2column11);
 
 				// The orifice comment cell is registered only when the row is shown. The other
 				// rows are registered unconditionally below.
-				this.commentsController1.Register(DesignationNumbers.Orifice, this.cellvalueRow2column21);
+				this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ORIFICE, this.cellvalueRow2column21);
 
 				this.rowOrifice.Visible = true;
 			}
@@ -919,15 +919,15 @@ namespace Pelvirel.Valvestar.UI
 
 
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Article_number,  
+			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ART_NUM,  
 				this.cellvalueRow6column2, this.cellLabelP0,
 				this.cellvalueRow6column1);
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Certified_ad_for_steam_and_gases,
+			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ADDG,
 				this.cellAlphaDG_LineNo, this.cellAlphaDG_Prompt,
 				this.cellAlphaDG_Symbol);
 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Certified_ad_for_liquid,
+			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ADF,
 				this.cellvalueRow14column2, this.cellvalueRow14Fieldname,
 				this.cellvalueRow14column1);
 
@@ -936,52 +936,52 @@ namespace Pelvirel.Valvestar.UI
 			// that standard.
 			Utils.GetSymbolDesignationText(Standard.AD2000A2,
 				CultureInfo.CurrentCulture.LCID,
-				DesignationNumbers.Lift_characteristic_steam_gas,
+				DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFT_CHARAC_GAS,
 				this.cellvalueRow8column2,
 				this.cellLabelFlow,
 				this.cellvalueRow8column1);
 		
 			Utils.GetSymbolDesignationText(Standard.AD2000A2,
 				CultureInfo.CurrentCulture.LCID,
-				DesignationNumbers.Lift_characteristic_liquid,
+				DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFT_CHARAC_LIQUID,
 				this.cellvalueRow3column2,
 				this.cellvalueRow3Fieldname,
 				this.cellvalueRow3column1);
 			
-			Utils.GetSymbolDesignationText(DesignationNumbers.Bonnet_Lifting_device,
+			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFTING_DEVICE,
 				this.cellvalueRow4column2, this.cellvalueRow4Fieldname,
 				this.cellvalueRow4column1);
 			
-			Utils.GetSymbolDesignationText(DesignationNumbers.Body_material,
+			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_BODY_MAT,
 				this.cellvalueRow1column2, this.cellvalueRow1Fieldname,
 				this.cellvalueRow1column1);
 			
-			Utils.GetSymbolDesignationText(DesignationNumbers.Bonnet,
+			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_BONNET,
 				this.cellvalueRow2column22, this.cellvalueRow2Fieldname2,
 				this.cellvalueRow2column12);
 			
-			Utils.GetSymbolDesignationText(DesignationNumbers.Customized_article_number,
+			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ART_NUM_CUSTOMIZED,
 				this.cellvalueRow3column21, this.cellvalueRow3Fieldname1,
 				this.cellvalueRow3column11);
 			
-			Utils.GetSymbolDesignationText(DesignationNumbers.Quantity_of_valves,
+			Utils.GetSymbolDesignationText(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_VALVE_QUANTITY,
 				this.cellvalueRow5column2, this.cellvalueRow5Fieldname,
 				this.cellvalueRow5column1);
 
-			this.commentsController1.Register(DesignationNumbers.Article_number, this.cellvalueRow6column2);
-			this.commentsController1.Register(DesignationNumbers.Certified_ad_for_steam_and_gases, this.cellAlphaDG_LineNo);
-			this.commentsController1.Register(DesignationNumbers.Certified_ad_for_liquid, this.cellvalueRow14column2);
-			this.commentsController1.Register(DesignationNumbers.Lift_characteristic_steam_gas, this.cellvalueRow8column2);
-			this.commentsController1.Register(DesignationNumbers.Lift_characteristic_liquid, this.cellvalueRow3column2);
+			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ART_NUM, this.cellvalueRow6column2);
+			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ADDG, this.cellAlphaDG_LineNo);
+			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ADF, this.cellvalueRow14column2);
+			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFT_CHARAC_GAS, this.cellvalueRow8column2);
+			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFT_CHARAC_LIQUID, this.cellvalueRow3column2);
 			// The API lift rows reuse the gas and liquid lift characteristic designation ids.
 			// Comments entered there are tied to the same entries as the AD 2000 rows.
-			this.commentsController1.Register(DesignationNumbers.Lift_characteristic_steam_gas, this.cellvalueRow5column21);
-			this.commentsController1.Register(DesignationNumbers.Lift_characteristic_liquid, this.cellvalueRow7column2);
-			this.commentsController1.Register(DesignationNumbers.Bonnet_Lifting_device, this.cellvalueRow4column2);
-			this.commentsController1.Register(DesignationNumbers.Body_material, this.cellvalueRow1column2);
-			this.commentsController1.Register(DesignationNumbers.Bonnet, this.cellvalueRow2column22);
-			this.commentsController1.Register(DesignationNumbers.Customized_article_number, this.cellvalueRow3column21);
-			this.commentsController1.Register(DesignationNumbers.Quantity_of_valves, this.cellvalueRow5column2);
+			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFT_CHARAC_GAS, this.cellvalueRow5column21);
+			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFT_CHARAC_LIQUID, this.cellvalueRow7column2);
+			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFTING_DEVICE, this.cellvalueRow4column2);
+			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_BODY_MAT, this.cellvalueRow1column2);
+			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_BONNET, this.cellvalueRow2column22);
+			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_ART_NUM_CUSTOMIZED, this.cellvalueRow3column21);
+			this.commentsController1.Register(DesignationNumbers.LOGGERID_DVD_SVS_VALVE_VALVE_QUANTITY, this.cellvalueRow5column2);
 
 			// Runs after every Register call so the comment cells get content from the current
 			// sizing's basic data valve section.

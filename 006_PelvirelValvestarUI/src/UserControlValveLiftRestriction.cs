@@ -298,9 +298,9 @@ namespace Pelvirel.Valvestar.UI
 			cellSelectLiftType_ValueChanged(null,null);
 
 			//load symbol text 
-			Utils.GetSymbolDesignationText(DesignationNumbers.Lift_restriction,cellvalueRow54column1,null,null);  
+			Utils.GetSymbolDesignationText(DesignationNumbers.ValveLiftSizeRestricitionSymbol,cellvalueRow54column1,null,null);  
 			
-			commentsController1.Register(DesignationNumbers.Lift_restriction,cellvalueRow54column1) ; 
+			commentsController1.Register(DesignationNumbers.ValveLiftSizeRestricitionSymbol,cellvalueRow54column1) ; 
 			// Registers the symbol cell's comments under the lift restriction section of the
 			// sizing report.
 			commentsController1.UpdateSizing(_currentValve.ParentSizing, Pelvirel.Valvestar.Core.DAL.Designations.ReportSectionsEnumeration.Liftrestriction);

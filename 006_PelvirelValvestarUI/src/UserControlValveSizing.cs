@@ -142,13 +142,13 @@ namespace Pelvirel.Valvestar.UI
 
                 // Fills the symbol, designation and letter cells of the row from the designation
                 // table, replacing the designer default texts.
-                Utils.GetSymbolDesignationText(DesignationNumbers.Cold_differential_test_pressure, cellvalueRow5column23, cellvalueRow5Fieldname3, cellvalueRow5column13);
-                Utils.GetSymbolDesignationText(DesignationNumbers.Cold_differential_test_pressure_manual, cellvalueRow6column23, cellvalueRow6Fieldname3, cellvalueRow6column13);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CDTPCalculatedSymbol, cellvalueRow5column23, cellvalueRow5Fieldname3, cellvalueRow5column13);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CDTPManualSymbol, cellvalueRow6column23, cellvalueRow6Fieldname3, cellvalueRow6column13);
 
                 // The comment is attached to the leftmost cell (column2) of the row, which shows
                 // first because of its VisibleIndex of 0.
-                commentsController1.Register(DesignationNumbers.Cold_differential_test_pressure, this.cellvalueRow5column23);
-                commentsController1.Register(DesignationNumbers.Cold_differential_test_pressure_manual, this.cellvalueRow6column23);
+                commentsController1.Register(DesignationNumbers.CDTPCalculatedSymbol, this.cellvalueRow5column23);
+                commentsController1.Register(DesignationNumbers.CDTPManualSymbol, this.cellvalueRow6column23);
 
                 this.rowCDTPCalculated.Visible = true;
                 this.rowCDTPManual.Visible = true;
@@ -163,14 +163,14 @@ namespace Pelvirel.Valvestar.UI
 
             // SelectedNoiseCalculations is tested bit by bit, so any mix of the three noise rows
             // can show at the same time.
-            if ((_currentValve.ParentSizing.SelectedNoiseCalculations & Pelvirel.Valvestar.Rules.Rule.AD2000A1Rule) != 0)
+            if ((_currentValve.ParentSizing.SelectedNoiseCalculations & Pelvirel.Valvestar.Calculations.NoiseCalculation.AD2000A2) != 0)
             {
                 unitController1.Register(cellValueNoiseADA2, cellUnitNoiseADA2,
                     calculationResult.NoiseAD2000A2, null);
 
-                Utils.GetSymbolDesignationText(DesignationNumbers.Noise_level_ADA2, cellvalueRow16column2, cellvalueRow16Fieldname, cellvalueRow16column1);
+                Utils.GetSymbolDesignationText(DesignationNumbers.PSPLAccToAD2000A2, cellvalueRow16column2, cellvalueRow16Fieldname, cellvalueRow16column1);
 
-                commentsController1.Register(DesignationNumbers.Noise_level_ADA2, cellvalueRow16column2);
+                commentsController1.Register(DesignationNumbers.PSPLAccToAD2000A2, cellvalueRow16column2);
 
                 this.rowNoiseADA2.Visible = true;
                 count--;
@@ -180,14 +180,14 @@ namespace Pelvirel.Valvestar.UI
                 this.rowNoiseADA2.Visible = false;
             }
 
-            if ((_currentValve.ParentSizing.SelectedNoiseCalculations & Pelvirel.Valvestar.Rules.Rule.API520Rule) != 0)
+            if ((_currentValve.ParentSizing.SelectedNoiseCalculations & Pelvirel.Valvestar.Calculations.NoiseCalculation.API520) != 0)
             {
                 unitController1.Register(cellValueNoiseAPI, cellUnitNoiseAPI,
                     calculationResult.NoiseAPI520, null);
 
-                Utils.GetSymbolDesignationText(DesignationNumbers.Noise_level_API, cellvalueRow5column2, cellvalueRow5Fieldname, cellvalueRow5column1);
+                Utils.GetSymbolDesignationText(DesignationNumbers.PSPLAccToAPI520, cellvalueRow5column2, cellvalueRow5Fieldname, cellvalueRow5column1);
 
-                commentsController1.Register(DesignationNumbers.Noise_level_API, cellvalueRow5column2);
+                commentsController1.Register(DesignationNumbers.PSPLAccToAPI520, cellvalueRow5column2);
 
                 this.rowNoiseAPI.Visible = true;
                 count--;
@@ -197,14 +197,14 @@ namespace Pelvirel.Valvestar.UI
                 this.rowNoiseAPI.Visible = false;
             }
 
-            if ((_currentValve.ParentSizing.SelectedNoiseCalculations & Pelvirel.Valvestar.Rules.Rule.ISO4126Rule) != 0)
+            if ((_currentValve.ParentSizing.SelectedNoiseCalculations & Pelvirel.Valvestar.Calculations.NoiseCalculation.ISO4126) != 0)
             {
                 unitController1.Register(cellValueNoiseISO, cellUnitNoiseISO,
                     calculationResult.NoiseISO4126, null);
 
-                Utils.GetSymbolDesignationText(DesignationNumbers.Noise_level_ISO, cellvalueRow6column2, cellvalueRow6Fieldname, cellvalueRow6column1);
+                Utils.GetSymbolDesignationText(DesignationNumbers.PSPLAccToISO4126, cellvalueRow6column2, cellvalueRow6Fieldname, cellvalueRow6column1);
 
-                commentsController1.Register(DesignationNumbers.Noise_level_ISO, cellvalueRow6column2);
+                commentsController1.Register(DesignationNumbers.PSPLAccToISO4126, cellvalueRow6column2);
 
                 this.rowNoiseISO.Visible = true;
                 count--;
@@ -216,14 +216,14 @@ namespace Pelvirel.Valvestar.UI
 
             // The reaction force flags are tested the same way as the noise flags, one row per set
             // bit.
-            if ((_currentValve.ParentSizing.SelectedReactionForceCalculations & Pelvirel.Valvestar.Rules.Rule.AD2000A1Rule) != 0)
+            if ((_currentValve.ParentSizing.SelectedReactionForceCalculations & Pelvirel.Valvestar.Calculations.ReactionForceCalculation.AD2000A2) != 0)
             {
                 unitController1.Register(cellValueReactionForceADA2, cellUnitReactionForceADA2,
                     calculationResult.ReactionForceAD2000A2, null);
 
-                Utils.GetSymbolDesignationText(DesignationNumbers.Reaction_force_ADA2, cellvalueRow17column2, cellvalueRow17Fieldname, cellvalueRow17column1);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CalculatedReactionForceAD2000A2, cellvalueRow17column2, cellvalueRow17Fieldname, cellvalueRow17column1);
 
-                commentsController1.Register(DesignationNumbers.Reaction_force_ADA2, cellvalueRow17column2);
+                commentsController1.Register(DesignationNumbers.CalculatedReactionForceAD2000A2, cellvalueRow17column2);
 
                 this.rowReactionForceADA2.Visible = true;
                 count--;
@@ -233,14 +233,14 @@ namespace Pelvirel.Valvestar.UI
                 this.rowReactionForceADA2.Visible = false;
             }
 
-            if ((_currentValve.ParentSizing.SelectedReactionForceCalculations & Pelvirel.Valvestar.Rules.Rule.API520Rule) != 0)
+            if ((_currentValve.ParentSizing.SelectedReactionForceCalculations & Pelvirel.Valvestar.Calculations.ReactionForceCalculation.API520) != 0)
             {
                 unitController1.Register(cellValueReactionForceAPI, cellUnitReactionForceAPI,
                     calculationResult.ReactionForceAPI520, null);
 
-                Utils.GetSymbolDesignationText(DesignationNumbers.Reaction_force_API, cellvalueRow7column2, cellvalueRow7Fieldname, cellvalueRow7column1);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CalculatedReactionForceAPI520, cellvalueRow7column2, cellvalueRow7Fieldname, cellvalueRow7column1);
 
-                commentsController1.Register(DesignationNumbers.Reaction_force_API, cellvalueRow7column2);
+                commentsController1.Register(DesignationNumbers.CalculatedReactionForceAPI520, cellvalueRow7column2);
 
                 this.rowReactionForceAPI.Visible = true;
                 count--;
@@ -250,14 +250,14 @@ namespace Pelvirel.Valvestar.UI
                 this.rowReactionForceAPI.Visible = false;
             }
 
-            if ((_currentValve.ParentSizing.SelectedReactionForceCalculations & Pelvirel.Valvestar.Rules.Rule.ISO4126Rule) != 0)
+            if ((_currentValve.ParentSizing.SelectedReactionForceCalculations & Pelvirel.Valvestar.Calculations.ReactionForceCalculation.ISO4126) != 0)
             {
                 unitController1.Register(cellValueReactionForceISO, cellUnitReactionForceISO,
                     calculationResult.ReactionForceISO4126, null);
 
-                Utils.GetSymbolDesignationText(DesignationNumbers.Reaction_force_ISO, cellvalueRow8column2, cellvalueRow8Fieldname, cellvalueRow8column1);
+                Utils.GetSymbolDesignationText(DesignationNumbers.CalculatedReactionForceISO4126, cellvalueRow8column2, cellvalueRow8Fieldname, cellvalueRow8column1);
 
-                commentsController1.Register(DesignationNumbers.Reaction_force_ISO, cellvalueRow8column2);
+                commentsController1.Register(DesignationNumbers.CalculatedReactionForceISO4126, cellvalueRow8column2);
 
                 this.rowReactionForceISO.Visible = true;
                 count--;
@@ -275,20 +275,20 @@ namespace Pelvirel.Valvestar.UI
             {
                 unitController1.Register(cellValueRe, cellUnitRe, calculationResult.Re, null);
 
-                Utils.GetSymbolDesignationText(DesignationNumbers.Reynolds_number, cellvalueRow6column21,
+                Utils.GetSymbolDesignationText(DesignationNumbers.ReynoldsNumber, cellvalueRow6column21,
                     cellvalueRow6Fieldname1, cellvalueRow6column11);
 
-                commentsController1.Register(DesignationNumbers.Reynolds_number, cellvalueRow6column21);
+                commentsController1.Register(DesignationNumbers.ReynoldsNumber, cellvalueRow6column21);
 
                 this.rowRe.Visible = true;
                 count--;
 
                 unitController1.Register(cellValueKv, cellUnitKv, calculationResult.Kv, null);
 
-                Utils.GetSymbolDesignationText(DesignationNumbers.Correction_factor_due_to_viscosity,
+                Utils.GetSymbolDesignationText(DesignationNumbers.ViscosityCorrectionFactor,
                     cellvalueRow5column21, cellvalueRow5Fieldname1, cellvalueRow5column11);
 
-                commentsController1.Register(DesignationNumbers.Correction_factor_due_to_viscosity, cellvalueRow5column21);
+                commentsController1.Register(DesignationNumbers.ViscosityCorrectionFactor, cellvalueRow5column21);
 
                 this.rowKv.Visible = true; 
                 count--;
@@ -305,10 +305,10 @@ namespace Pelvirel.Valvestar.UI
             {
                 unitController1.Register(cellValueKb, cellUnitKb, calculationResult.Kb, null);
 
-                Utils.GetSymbolDesignationText(DesignationNumbers.Back_pressure_correction_factor, cellvalueRow5column22,
+                Utils.GetSymbolDesignationText(DesignationNumbers.BackPressureCorrectionFactor, cellvalueRow5column22,
                     cellvalueRow5Fieldname2, cellvalueRow5column12);
 
-                commentsController1.Register(DesignationNumbers.Back_pressure_correction_factor, cellvalueRow5column22);
+                commentsController1.Register(DesignationNumbers.BackPressureCorrectionFactor, cellvalueRow5column22);
 
                 this.rowKb.Visible = true; count--;
             }
@@ -324,10 +324,10 @@ namespace Pelvirel.Valvestar.UI
             {
                 unitController1.Register(cellValueKtpf, cellUnitKtpf, calculationResult.Ktpf, null);
 
-                Utils.GetSymbolDesignationText(DesignationNumbers.Certified_coefficient_of_discharge_two_phase,
+                Utils.GetSymbolDesignationText(DesignationNumbers.TPFCoefficientOfDischarge,
                     cellvalueRow6column22, cellvalueRow6Fieldname2, cellvalueRow6column12);
 
-                commentsController1.Register(DesignationNumbers.Certified_coefficient_of_discharge_two_phase, cellvalueRow6column22);
+                commentsController1.Register(DesignationNumbers.TPFCoefficientOfDischarge, cellvalueRow6column22);
 
                 this.rowKtpf.Visible = true; count--;
             }
@@ -338,37 +338,37 @@ namespace Pelvirel.Valvestar.UI
 
             // These nine rows are always shown. Their symbol and designation cells are filled on
             // every populate, whatever the rules and medium are.
-            Utils.GetSymbolDesignationText(DesignationNumbers.Certified_massflow, cellvalueRow10column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.CertifiedMassFlowSymbol, cellvalueRow10column2,
                 this.valueCell4, cellvalueRow10column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Certified_volumeflow_working_condition,
+            Utils.GetSymbolDesignationText(DesignationNumbers.CertifiedVolumeFlowWorkingConditionSymbol,
                 cellvalueRow11column2, this.valueCell7, cellvalueRow11column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Certified_volumeflow_standard_condition,
+            Utils.GetSymbolDesignationText(DesignationNumbers.CertifiedVolumeFlowStandardConditionSymbol,
                 cellvalueRow15column2, cellvalueRow15Fieldname, cellvalueRow15column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_mass_flow, cellvalueRow1column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.MaximumMassFlowSymbol, cellvalueRow1column2,
                 cellvalueRow1Fieldname, cellvalueRow1column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_volume_flow_working_condition, cellvalueRow2column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.MaximumVolumeFlowWorkingConditionSymbol, cellvalueRow2column2,
                 cellvalueRow2Fieldname, cellvalueRow2column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Maximum_volume_flow_standard_condition, cellvalueRow3column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.MaximumVolumeFlowStandardConditionSymbol, cellvalueRow3column2,
                 cellvalueRow3Fieldname, cellvalueRow3column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Capacity_exceed, cellvalueRow12column2,
+            Utils.GetSymbolDesignationText(DesignationNumbers.CapacityExceed, cellvalueRow12column2,
                 cellvalueRow12Fieldname, cellvalueRow12column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Required_effective_discharge_area,
+            Utils.GetSymbolDesignationText(DesignationNumbers.RequiredEffectiveDischargeAreaSymbol,
                 cellvalueRow9column2, this.valueCell1, cellvalueRow9column1);
-            Utils.GetSymbolDesignationText(DesignationNumbers.Required_discharge_diameter,
+            Utils.GetSymbolDesignationText(DesignationNumbers.RequiredDischargeDiameterSymbol,
                 cellvalueRow4column2, cellvalueRow4Fieldname, cellvalueRow4column1);
 
-            commentsController1.Register(DesignationNumbers.Certified_massflow, cellvalueRow10column2);
-            commentsController1.Register(DesignationNumbers.Certified_volumeflow_working_condition,
+            commentsController1.Register(DesignationNumbers.CertifiedMassFlowSymbol, cellvalueRow10column2);
+            commentsController1.Register(DesignationNumbers.CertifiedVolumeFlowWorkingConditionSymbol,
                 cellvalueRow11column2);
-            commentsController1.Register(DesignationNumbers.Certified_volumeflow_standard_condition,
+            commentsController1.Register(DesignationNumbers.CertifiedVolumeFlowStandardConditionSymbol,
                 cellvalueRow15column2);
-            commentsController1.Register(DesignationNumbers.Maximum_mass_flow, cellvalueRow1column2);
-            commentsController1.Register(DesignationNumbers.Maximum_volume_flow_working_condition, cellvalueRow2column2);
-            commentsController1.Register(DesignationNumbers.Maximum_volume_flow_standard_condition, cellvalueRow3column2);
-            commentsController1.Register(DesignationNumbers.Capacity_exceed, cellvalueRow12column2);
-            commentsController1.Register(DesignationNumbers.Required_effective_discharge_area,
+            commentsController1.Register(DesignationNumbers.MaximumMassFlowSymbol, cellvalueRow1column2);
+            commentsController1.Register(DesignationNumbers.MaximumVolumeFlowWorkingConditionSymbol, cellvalueRow2column2);
+            commentsController1.Register(DesignationNumbers.MaximumVolumeFlowStandardConditionSymbol, cellvalueRow3column2);
+            commentsController1.Register(DesignationNumbers.CapacityExceed, cellvalueRow12column2);
+            commentsController1.Register(DesignationNumbers.RequiredEffectiveDischargeAreaSymbol,
                 cellvalueRow9column2);
-            commentsController1.Register(DesignationNumbers.Required_discharge_diameter,
+            commentsController1.Register(DesignationNumbers.RequiredDischargeDiameterSymbol,
                 cellvalueRow4column2);
 
             // This runs after every comment cell of this pass is registered, so the comments for

@@ -5,6 +5,8 @@ using System.IO;
 using System.Resources;
 using System.Windows.Forms;
 
+using Pelvirel.Valvestar.Core;
+
 namespace Pelvirel.Valvestar.UI.Forms.DialogForms
 {
     /// <summary>
