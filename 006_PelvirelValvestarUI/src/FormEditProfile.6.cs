@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using SysColors = System.Drawing.SystemColors;
 using System.Text.RegularExpressions;
-using Cst = Pelvirel.Valvestar.Core.Constants;
 
 namespace Pelvirel.Valvestar.UI
 {
