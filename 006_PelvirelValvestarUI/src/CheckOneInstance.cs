@@ -2,15 +2,14 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Profiles;
 
 namespace Pelvirel.Valvestar.UI
 {
     /// <summary>
     /// Keeps the program to one instance per user: the first instance holds a lock on a file in
-    /// the user's profile folder until it is disposed. A byte-range lock is used because it holds
-    /// between processes on Windows and under Mono alike.
+    /// the user's application-data folder until it is disposed. A byte-range lock is used because
+    /// it holds between processes on Windows and under Mono alike.
     /// </summary>
     public sealed class CheckOneInstance : IDisposable
     {
@@ -25,7 +24,10 @@ namespace Pelvirel.Valvestar.UI
             if (_lockFile != null)
                 return false;
 
-            FileStream file = new FileStream(Path.Combine(Paths.ProfilesPath, "Valvestar.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            // The profiles folder is made on the way; the lock lies beside it, as every file in
+            // that folder is read as a profile.
+            string folder = Path.GetDirectoryName(Paths.ProfilesPath);
+            FileStream file = new FileStream(Path.Combine(folder, "Valvestar.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
 
             try
             {
@@ -36,7 +38,7 @@ namespace Pelvirel.Valvestar.UI
                 file.Dispose();
 
                 if (notifyUser)
-                    MessageBox.Show(Utils.GetResourceString("CheckOneInstance.AlreadyRunning"), Utils.GetAppTitle(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(Core.Utils.GetResourceString("CheckOneInstance.AlreadyRunning"), Core.Utils.GetAppTitle(), MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 return true;
             }
