@@ -19,7 +19,6 @@ using Xceed.SmartUI.Controls.TreeView;
 
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Controllers;
-using Pelvirel.Valvestar.Core.Design;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Projects;
 using Pelvirel.Valvestar.Core.Utility;
@@ -535,7 +534,7 @@ namespace Pelvirel.Valvestar.UI
             // profile after the handlers are attached. When the cached mode is Superuser, the
             // restore goes through the password check in Options_ModeChanging.
             Mode cachedMode = Profile.CurrentProfile.Options.Mode;
-            Profile.CurrentProfile.Options.Mode = Mode.Engineering;
+            Profile.CurrentProfile.Options.Mode = Mode.Professional;
             Profile.CurrentProfile.Options.Mode = cachedMode;
         }
 
@@ -557,7 +556,7 @@ namespace Pelvirel.Valvestar.UI
             if (IsValidSuperuserPassword())
                 return;
 
-            newProfile.Options.Mode = Mode.Engineering;
+            newProfile.Options.Mode = Mode.Professional;
             string message = String.Format(Utils.GetResourceString("FormInputBox.UnableChangeMode"), Profile.CurrentProfile.Options.Mode);
             MessageBox.Show(message, String.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }

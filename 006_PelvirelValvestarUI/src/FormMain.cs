@@ -6,18 +6,12 @@ using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Controllers;
 using Pelvirel.Valvestar.Core.DAL;
 using Pelvirel.Valvestar.Core.DAL.Designations;
-using Pelvirel.Valvestar.Core.Localization;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Projects;
-using Pelvirel.Valvestar.Core.Services;
-using Pelvirel.Valvestar.Core.Sizing.Classes.Base;
-using Pelvirel.Valvestar.Core.Thumb;
-using Pelvirel.Valvestar.Core.Valves.Base;
 using Pelvirel.Valvestar.UI.Components;
 using Xceed.SmartUI.Controls.ShortcutBar;
 using Microsoft.Win32;
 using System.Globalization;
-using Pelvirel.Valvestar.Core.Controllers.Notes;
 using Pelvirel.Valvestar.Core.Reports;
 using Pelvirel.Valvestar.Core.Valves;
 using TD.SandBar;
@@ -409,9 +403,9 @@ namespace Pelvirel.Valvestar.UI
             // Automatic update check
             if (IsItTimeToAutomaticUpdate())
             {
-                // UpdateKinds.None is passed for the automatic check, unlike the explicit menu
+                // UpdateKinds.Automatic is passed for the automatic check, unlike the explicit menu
                 // command.
-                CheckForUpdates(UpdateKinds.None);
+                CheckForUpdates(UpdateKinds.Automatic);
             }
         }
        

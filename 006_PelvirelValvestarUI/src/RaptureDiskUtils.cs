@@ -112,7 +112,7 @@ namespace Pelvirel.Valvestar.UI
 
 			Utils.GetSymbolDesignationText(DesignationNumbers.N21, _cellRaptureNumber, _cellRaptureDesignation, _cellRaptureSymbol);
 			commentsController1.Register(DesignationNumbers.N21, _cellRaptureNumber);
-			commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.ServiceCondition);
+			commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.SizingServicecondition);
 			Utils.SetupCheckBoxCell(_cellRaptureCheck, RaptureInstalled, new EventHandler(raptureCheck_Changed));
 
 			_unitController.Register(_cellRaptureValue, (Cell)null, tempVolume, new KcRule());

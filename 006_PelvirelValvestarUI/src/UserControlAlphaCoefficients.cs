@@ -457,7 +457,7 @@ namespace Pelvirel.Valvestar.UI
 			// Comments are sized for the valve's parent sizing only after every symbol cell is
 			// registered, so this call sees all eight rows of the alpha coefficients report
 			// section.
-			commentsController1.UpdateSizing(this._currentValve.ParentSizing, ReportSectionsEnumeration.Alpha_coeefcients_report);
+			commentsController1.UpdateSizing(this._currentValve.ParentSizing, ReportSectionsEnumeration.ValveCalculation);
 			// The value column's editability is set on every Update for Mode.Sizing, after all
 			// cells are registered, so edits follow the current application mode rather than the
 			// designer's ReadOnly setting.

@@ -6,14 +6,11 @@ using Xceed.Grid;
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.DAL;
 using Pelvirel.Valvestar.Core.DAL.Designations;
-using Pelvirel.Valvestar.Core.Mapping.Model;
-using Pelvirel.Valvestar.Core.Mapping.Model.Properties;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Views;
 using Pelvirel.Valvestar.Rules;
 using Pelvirel.Valvestar.UI.Components;
-using Pelvirel.Valvestar.UI.Controls;
 
 namespace Pelvirel.Valvestar.UI
 {
@@ -544,7 +541,7 @@ namespace Pelvirel.Valvestar.UI
             // Comments are resolved against the sizing that owns the valve, restricted to the
             // Approvals report section. The participants must be registered before this call so
             // they are included.
-            commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.Approvals);
+            commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.ValveGeneral);
 
             // The value column is made read-only or editable from the application mode. It runs
             // last so the registrations above cannot leave the column's editability in another

@@ -14,7 +14,7 @@ using Xceed.Editors;
 
 namespace Pelvirel.Valvestar.UI
 {
-    public partial class UserControlCleanConnection : UserControl, IConnectionView
+    public partial class UserControlCleanConnection : UserControl, IValveView, IConnectionView
     {
         private Valve _currentValve = null;
 
@@ -119,7 +119,7 @@ namespace Pelvirel.Valvestar.UI
 
                 // Comment markers are refreshed against the sizing's inlet section after the cells
                 // are registered.
-                commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.InletConnection); 
+                commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.Inletconnection); 
                 #endregion
             }
             else
@@ -144,7 +144,7 @@ namespace Pelvirel.Valvestar.UI
                 c = _currentValve.OutletConnection as CleanServiceConnection;
                 
                 // Same as the inlet branch, against the outlet section of the report.
-                commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.OutletConnection); 
+                commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.Outletconnection); 
                 #endregion
             }
 
@@ -157,7 +157,7 @@ namespace Pelvirel.Valvestar.UI
                 StringBindingController.Bind(cellCleanPN, c.PN, "Value");
                 StringBindingController.Bind(cellCleanInformation, c, "Information");
 
-                if (target == Target.BuildMode)
+                if (target == Target.ValveForm)
                 {
                     // In build mode only the DN cell gets an editor, and the read-only state of
                     // the value column follows the application mode, so the other cells stay as

@@ -6,16 +6,12 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Pelvirel.Valvestar.Core;
-using Pelvirel.Valvestar.Core.Evaluation;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Views;
 
-using Pelvirel.Valvestar.Core.DAL.Calculations;
-using Pelvirel.Valvestar.Core.DAL.NamedValuesConstants;
 using Pelvirel.Valvestar.Core.DAL.Designations;
 using Pelvirel.Valvestar.UI.Components;
-using Pelvirel.Valvestar.Core.Charts;
 
 #endregion
 
@@ -377,7 +373,7 @@ namespace Pelvirel.Valvestar.UI
 			commentsController1.Register(DesignationNumbers.K_F, cellvalueRow10column2);
 			// Runs after all four registrations so the comments for the whole discharge
 			// coefficients section are resolved against the current sizing.
-			commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.DischargeCoefficients);
+			commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.ValveCalculation);
 			
 			// Applied last, after the values are registered, so the value column ends up read-only
 			// or editable according to the application mode.

@@ -7,8 +7,6 @@ using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.DAL.Designations;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.Core.Valves.Connections;
-using Pelvirel.Valvestar.Core.Valves.Inserts;
-using Pelvirel.Valvestar.Core.Valves.Modules;
 using Pelvirel.Valvestar.Core.Views;
 using Pelvirel.Valvestar.UI.Components;
 
@@ -421,7 +419,7 @@ namespace Pelvirel.Valvestar.UI
 
 				// Refreshes comments against the parent sizing's report section, so it must follow
 				// the Register calls above.
-				commentsController1.UpdateSizing(this._currentValve.ParentSizing, ReportSectionsEnumeration.INLET_CONNECTION);
+				commentsController1.UpdateSizing(this._currentValve.ParentSizing, ReportSectionsEnumeration.Inletconnection);
 			}
 			else
 			{
@@ -439,7 +437,7 @@ namespace Pelvirel.Valvestar.UI
 				
 				fc = _currentValve.OutletConnection as FlangedConnection;
 
-				commentsController1.UpdateSizing(this._currentValve.ParentSizing, ReportSectionsEnumeration.OUTLET_CONNECTION);
+				commentsController1.UpdateSizing(this._currentValve.ParentSizing, ReportSectionsEnumeration.Outletconnection);
 			}
 
 			if (fc!=null)
@@ -453,7 +451,7 @@ namespace Pelvirel.Valvestar.UI
 				
 				// Only in editor mode does the size cell get a DN editor; the value column's
 				// read-only state is then left to the application mode instead of being forced.
-				if (target == Target.Editor)
+				if (target == Target.ValveForm)
 				{		
 					UserControlDNEditor.BindToCell(cellFlangedDN, fc.DN);
 				

@@ -14,7 +14,6 @@ using Pelvirel.Valvestar.Core.DAL.Designations;
 using Pelvirel.Valvestar.UI.Components;
 using Pelvirel.Valvestar.Core.DAL;
 using Pelvirel.Valvestar.Core.Valves;
-using Pelvirel.Valvestar.Core.Valves.ValveRelatedComponents;
 using Pelvirel.Valvestar.Core.Views;
 
 namespace Pelvirel.Valvestar.UI
@@ -655,7 +654,7 @@ namespace Pelvirel.Valvestar.UI
 
       // Comments are refreshed from the valve's parent sizing for the valve report section, after
       // all marker cells are registered.
-      commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.Valve);
+      commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.ValveGeneral);
 
       Utils.SetColumnReadonlyDependOnAppMode(columnValues, Mode.DATA);
 

@@ -381,7 +381,7 @@ namespace Pelvirel.Valvestar.UI
             commentsController1.Register(DesignationNumbers.ApiPressureRelievingDevicesSizingInitial_SelectedOrifice, cellvalueRow5column1);
             // Runs after all cells are registered so that the comments for this report section
             // refer to the current sizing.
-            commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.InitialSizing);
+            commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.Initialsizing);
         }
 
         private void gridControlGas_Resize_1(object sender, EventArgs e)

@@ -12,11 +12,8 @@ namespace Pelvirel.Valvestar.UI
 	using Pelvirel.Valvestar.Core.DAL.Designations;
 	using Pelvirel.Valvestar.Core.Sizings;
 	using System.ComponentModel;
-	using Pelvirel.Valvestar.Core.Pipes.Standard;
-	using Pelvirel.Valvestar.Core.Pipes.Requirements;
 	using Pelvirel.Valvestar.UI.Wiz000Lib;
 	using Pelvirel.Valvestar.Core.Views;
-	using Pelvirel.Valvestar.Services.Settings;
 
 	/// <summary>
 	/// Panel that lists the inlet pipe results of a sizing as grid rows of value, unit, symbol and
@@ -1136,9 +1133,9 @@ namespace Pelvirel.Valvestar.UI
 
 			// Appends the calculation standard to the caption; for any other standard the caption
 			// stays as the designation text alone.
-			if (inletPipe.Standard == CalculationStandard.AD2000)
+			if (inletPipe.Standard == Standard.AD2000A2)
 				this.cellTextAccordingTo.Value += " " + Pelvirel.Valvestar.Core.Utils.CalculationAccordingToAD2000;
-			else if (inletPipe.Standard == CalculationStandard.ISO)
+			else if (inletPipe.Standard == Standard.ENISO4126)
 				this.cellTextAccordingTo.Value += " " + Pelvirel.Valvestar.Core.Utils.CalculationAccordingToISO;
 
 			Utils.GetSymbolDesignationText(DesignationNumbers.ID_1160, this.cellvalueRow9column2, this.cellvalueRow9Fieldname, this.cellvalueRow9column1);
@@ -1196,7 +1193,7 @@ namespace Pelvirel.Valvestar.UI
 
 			// Runs after all cells are registered, so the comments refer to the full set of
 			// designations for the inlet pipe report section.
-			this.commentsController1.UpdateSizing(this._currentSizing, ReportSectionsEnumeration.reportInletPipe);
+			this.commentsController1.UpdateSizing(this._currentSizing, ReportSectionsEnumeration.Inletpipe);
 			// Sizes the host to exactly the rows shown: 15 header rows minus the hidden H row for
 			// non-liquids gives 14 × 22 + 22 = 330; for liquids 15 × 22 + 22 = 352. The formula
 			// uses rowH.Height for every row, so it only holds while all header rows keep the same

@@ -14,7 +14,6 @@ using Xceed.Editors;
 
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Sizings;
-using Pelvirel.Valvestar.Core.Fittings;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Views;
 using Pelvirel.Valvestar.Core.Pipes;
@@ -585,7 +584,7 @@ namespace Pelvirel.Valvestar.UI
             this.bindingSource1.DataSource = line.PipeComponents;
             // The resistance coefficient has no unit, so it is read with
             // ItemWithoutUnitUnit.Undefined.
-            this.cellValueTotal.Value = line.ResistanceOfPipeComponents[ItemWithoutUnitUnit.Undefined];
+            this.cellValueTotal.Value = line.ResistanceOfPipeComponents[ItemWithoutUnitUnit.free];
         }
 
         private void gridControlServiceCondition_Resize(object sender, EventArgs e)

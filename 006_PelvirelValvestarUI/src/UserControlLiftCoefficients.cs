@@ -638,7 +638,7 @@ namespace Pelvirel.Valvestar.UI
 
 			// Comments are resolved against the sizing that owns this valve, within the
 			// lifting-forces report section.
-			commentsController1.UpdateSizing(_currentValve.ParentSizing, Core.DAL.Designations.ReportSectionsEnumeration.LiftingForces);
+			commentsController1.UpdateSizing(_currentValve.ParentSizing, Core.DAL.Designations.ReportSectionsEnumeration.ValveCalculation);
 
 			// Read-only state of the value column is set last, after all cells are registered, and
 			// depends on the application mode compared with customer mode.

@@ -355,7 +355,7 @@ namespace Pelvirel.Valvestar.UI
 			this.commentsController1.Register(DesignationNumbers.Orifice_LEOSymbol_L, this.cellvalueRow13column1);
 			// Comments are registered per symbol cell first; the update then fills them for the
 			// parent sizing's orifice section.
-			this.commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.ssOrifices);
+			this.commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.ValveCalculation);
 
             // grid cell with square inches
             cellUnitLeoGS.Value = Core.Utils.GetResourceString("AreaUnit.in2");

@@ -747,7 +747,7 @@ namespace Pelvirel.Valvestar.UI
 			commentsController1.Register(Pelvirel.Valvestar.Core.DAL.Designations.DesignationNumbers.OUTLET_PIPE_MAX_LENGTH, cellvalueRow4column2);
 			// Comments are loaded only after all cells are registered, scoped to the outlet line
 			// section.
-			commentsController1.UpdateSizing(_currentSizing, Core.DAL.Designations.ReportSectionsEnumeration.OUTLETLINE);
+			commentsController1.UpdateSizing(_currentSizing, Core.DAL.Designations.ReportSectionsEnumeration.Outletpipe);
 			
 			// Sizes the host to fit every row without scrolling: eight value rows of 22 plus the
 			// 22-pixel group row give 8 * 22 + 22 = 198, matching the designer size. This assumes

@@ -539,13 +539,13 @@ namespace Pelvirel.Valvestar.UI
 			unitController1.Register(cellValueDeltaP, cellUnitDeltaP, outletLine.SilencerPressureDrop);
 			unitController1.Register(cellValueRatio, cellUnitRatio, outletLine.BuiltupRatio);
 			Utils.GetSymbolDesignationText(DesignationNumbers.OutletPipeCalculationAccordingTo, cellvalueRow3column21, cellTextAccordingTo, cellvalueRow3column11);
-			if ((int)outletLine.Standard == ((int)Standards.ErrAD2000))
+			if ((int)outletLine.Standard == ((int)Standard.AD2000A2))
 			{
 				cellTextAccordingTo.Value = cellTextAccordingTo.Value + " " + Pelvirel.Valvestar.Core.Utils.CalculationAccordingToAD2000;
 			}
 			else
 			{
-				if ((int)outletLine.Standard == ((int)Standards.ISO4126))
+				if ((int)outletLine.Standard == ((int)Standard.ENISO4126))
 				{
 					cellTextAccordingTo.Value = cellTextAccordingTo.Value + " " + Pelvirel.Valvestar.Core.Utils.CalculationAccordingToISO;
 				}
@@ -575,7 +575,7 @@ namespace Pelvirel.Valvestar.UI
 				rowH.Visible = false;
 				rowSilencer.Visible = true;
 			}
-			commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.outletPipe); 
+			commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.Outletpipe); 
 			Parent.Height = (gridControlOutletPipe.HeaderRows.Count - hide) * rowH.Height + groupByRow1.Height;
 		}
 		private void gridControlServiceCondition_Resize(object sender, System.EventArgs e)

@@ -11,7 +11,6 @@ using Pelvirel.Valvestar.Core.DAL.Designations;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.UI.Components;
 using Pelvirel.Valvestar.Core.Views;
-using Pelvirel.Valvestar.Core.Exceptions;
 using Pelvirel.Valvestar.Core.Units;
 
 namespace Pelvirel.Valvestar.UI
@@ -1787,7 +1786,7 @@ namespace Pelvirel.Valvestar.UI
 			commentsController1.Register(DesignationNumbers.RequiredMassFlow, cellvalueRow2column5);
 			// Registration must finish before this call, since only registered cells are refreshed
 			// from the sizing's fire-case report section.
-			commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.Firecase);
+			commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.SizingFirecase);
 
 
 			#endregion
@@ -1864,7 +1863,7 @@ namespace Pelvirel.Valvestar.UI
 			// Sphere hides length and head design and counts two hidden rows. The vessel type is
 			// read from the combo, not from the fire case, so this relies on the combo having been
 			// set up before this handler runs.
-			if (selectedVesselType == Core.VesselType.Sphere)
+			if (selectedVesselType == Core.VesselType.Spherical)
 			{
 				/*	Only vessel diameter is required, if the vessel type is sphere
 					so hide not needed input rows */
@@ -1907,7 +1906,7 @@ namespace Pelvirel.Valvestar.UI
 			// adds nothing to the hidden count.
 			switch (fireCase.CalculationType)
 			{
-				case FireCaseCalculationType.Liquid:
+				case FireCaseCalculationType.Wetted:
 					rowDrainagePresence.Visible = true;
 					this.rowVesselElevation.Visible = true;
 					this.rowLiquidDepth.Visible = true;
@@ -1927,7 +1926,7 @@ namespace Pelvirel.Valvestar.UI
 					unitController1.Register(cellWettedSurfaceCalc_Value, cellWettedSurfaceCalc_Unit, fireCase.WettedSurfaceCalculated, null);
 					unitController1.Register(cellWettedSurfaceManual_Value, cellWettedSurfaceManual_Unit, fireCase.WettedSurfaceManual, null);
 					break;
-				case FireCaseCalculationType.Gaseous:
+				case FireCaseCalculationType.Unwetted:
 					
 					rowVesselWallTemperature.Visible = true;
 					this.rowNormalOpGasPressure.Visible = true;

@@ -104,7 +104,7 @@ namespace Pelvirel.Valvestar.UI
             // sizing's General section.
             commentsController1.Register(Core.DAL.Designations.DesignationNumbers.TagNoForPump, cellvalueRow10column2);
             commentsController1.Register(Core.DAL.Designations.DesignationNumbers.CaseForBlowOff, cellvalueRow11column2);
-            commentsController1.UpdateSizing(_currentSizing, Core.DAL.Designations.ReportSectionsEnumeration.GeneralSection);
+            commentsController1.UpdateSizing(_currentSizing, Core.DAL.Designations.ReportSectionsEnumeration.SizingGeneral);
         }
 
         private void gridControlGeneral_Resize(object sender, System.EventArgs e)

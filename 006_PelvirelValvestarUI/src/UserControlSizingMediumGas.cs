@@ -627,7 +627,7 @@ namespace Pelvirel.Valvestar.UI
 
       // Runs after all marker cells are registered, so that every row receives its comment state
       // for the Medium report section.
-      commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.Medium);
+      commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.SizingMedium);
     }
 
     #endregion IBaseView Members

@@ -800,7 +800,7 @@ namespace Pelvirel.Valvestar.UI
 
             // Runs last, once every comment cell is registered, so the Medium report section's
             // comments reach all eight rows.
-            commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.Medium);
+            commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.SizingMedium);
         }
 
         #endregion

@@ -564,7 +564,7 @@ namespace Pelvirel.Valvestar.UI
             this.commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Medium_Formula, this.cellvalueRow24column3);
             this.commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Medium_Density, this.cellvalueRow25column3);
             this.commentsController1.Register(Core.DAL.Designations.DesignationNumbers.Medium_Viscosity, this.cellvalueRow2column3);
-            this.commentsController1.UpdateSizing(_currentSizing, Core.DAL.Designations.ReportSectionsEnumeration.Medium);
+            this.commentsController1.UpdateSizing(_currentSizing, Core.DAL.Designations.ReportSectionsEnumeration.SizingMedium);
 
         }
 

@@ -119,7 +119,7 @@ namespace Pelvirel.Valvestar.UI
 			this.unitController1.Register(this.cellValueV, this.cellUnitV, medium.v, new SpecificVolumeGeneralRule());
 
 			// Só pode editar se a fonte de dados for o professor
-			if (this._currentSizing.Configuration.KTableSource != KTable.Teacher) 
+			if (this._currentSizing.Configuration.KTableSource != KTable.Manual) 
 			{
 				this.cellValueK.ReadOnly = true;
 				this.cellValueV.ReadOnly = true;
@@ -146,7 +146,7 @@ namespace Pelvirel.Valvestar.UI
 			this.commentsController1.Register(DesignationNumbers.MediumDesignationSteamV, this.cellvalueRow2column3);
 
 			// Atualizar os comentários com a instância de dimensionamento corrente
-			this.commentsController1.UpdateSizing(this._currentSizing, ReportSectionsEnumeration.Medium);
+			this.commentsController1.UpdateSizing(this._currentSizing, ReportSectionsEnumeration.SizingMedium);
 
 			#endregion
 		}

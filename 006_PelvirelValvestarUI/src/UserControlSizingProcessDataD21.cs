@@ -935,7 +935,7 @@ namespace Pelvirel.Valvestar.UI
 			commentsController1.Register(DesignationNumbers.DATA_nc, cellvalueRow3column2);
 			// The comments controller is refreshed only after all comment cells are registered, so
 			// every row receives its comment text.
-			commentsController1.UpdateSizing(_currentSizing, Pelvirel.Valvestar.Core.DAL.Designations.ReportSectionsEnumeration.ProcessData);
+			commentsController1.UpdateSizing(_currentSizing, Pelvirel.Valvestar.Core.DAL.Designations.ReportSectionsEnumeration.Processdata);
 
 			// Visibility defaults
 			rowX0.Visible = false;
@@ -953,7 +953,7 @@ namespace Pelvirel.Valvestar.UI
 			// the picture row. D3 uses only V9 and V0, while D1, D2 and D4 share x0 and V0.
 			switch(serviceCondition.Case)
 			{
-				case Case.D1:
+				case Case.CaseD1:
 					rowX0.Visible = true;
 					rowVV0.Visible = true;
 					rowV0.Visible = true;
@@ -962,7 +962,7 @@ namespace Pelvirel.Valvestar.UI
 					rowCp.Visible = true;
 					cellPicture.BackgroundImage = Pelvirel.Valvestar.Core.Utils.GetImageFromResources("Pelvirel.Valvestar.Core.Images.omega_equation_D1.emf");
 				break;
-				case Case.D2:
+				case Case.CaseD2:
 					rowX0.Visible = true;
 					rowVV0.Visible = true;
 					rowV0.Visible = true;
@@ -972,12 +972,12 @@ namespace Pelvirel.Valvestar.UI
 					rowK.Visible = true;
 					cellPicture.BackgroundImage = Pelvirel.Valvestar.Core.Utils.GetImageFromResources("Pelvirel.Valvestar.Core.Images.omega_equation_D2.emf");
                     break;
-				case Case.D3:
+				case Case.CaseD3:
 					rowV9.Visible = true;
 					rowV0.Visible = true;
 					cellPicture.BackgroundImage = Pelvirel.Valvestar.Core.Utils.GetImageFromResources("Pelvirel.Valvestar.Core.Images.omega_equation_D3.emf");
 					break;
-				case Case.D4:
+				case Case.CaseD4:
 					rowX0.Visible = true;
 					rowVVG0.Visible = true;
 					rowV0.Visible = true;

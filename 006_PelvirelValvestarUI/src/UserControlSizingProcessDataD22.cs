@@ -118,7 +118,7 @@ namespace Pelvirel.Valvestar.UI
             commentsController1.Register(DesignationNumbers.ProcessExorhvls, cellvalueRow7column2);
             commentsController1.Register(DesignationNumbers.ProcessExorrho9, cellvalueRow2column2);
             commentsController1.Register(DesignationNumbers.ProcessExornc, cellvalueRow3column2);
-            commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.Sizing);
+            commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.Processdata);
 
             // Show all optional rows again first. Otherwise a row hidden for one case would stay
             // hidden after the sizing switches to another case.
@@ -130,11 +130,11 @@ namespace Pelvirel.Valvestar.UI
             // Cases not listed leave the picture as it was before and keep all rows visible.
             switch(SC2PhaseAPI520.Case)
             {
-                case Case.API3_5EnMetric:
+                case Case.CaseD8:
                     cellPicture.BackgroundImage = Pelvirel.Valvestar.Core.Utils.GetImageFromResources("Pelvirel.Valvestar.Core.Images.omega_equation_D8.emf");
                     rowRho9.Visible = false;
                     break;
-                case Case.API3_6EnMetric:
+                case Case.CaseD9:
                     cellPicture.BackgroundImage = Pelvirel.Valvestar.Core.Utils.GetImageFromResources("Pelvirel.Valvestar.Core.Images.omega_equation_D9.emf");
                     rowVvls.Visible = false;
                     rowHvls.Visible = false;

@@ -274,17 +274,17 @@ namespace Pelvirel.Valvestar.UI
 
 			// Runs after every cell is registered so the comments of the ProcessData section can
 			// be matched to their cells.
-			commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.ProcessData);
+			commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.Processdata);
 
 
             // Only cases D5 and D6 load an equation picture; any other case leaves the picture
             // that the cell already holds.
             switch (serviceCondition.Case)
             {
-                case Core.Sizings.API520.Case.D5:
+                case Core.Sizings.API520.Case.CaseD14:
                     cellPicture.BackgroundImage = Pelvirel.Valvestar.Core.Utils.GetImageFromResources(@"Pelvirel.Valvestar.Core.Images.omega_equation_D14.emf");
                     break;
-                case Core.Sizings.API520.Case.D6:
+                case Core.Sizings.API520.Case.CaseD15:
                     cellPicture.BackgroundImage = Pelvirel.Valvestar.Core.Utils.GetImageFromResources(@"Pelvirel.Valvestar.Core.Images.omega_equation_D15.emf");
                     break;
             }

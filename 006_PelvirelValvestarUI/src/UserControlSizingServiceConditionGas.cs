@@ -10,6 +10,7 @@ using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Views;
 using Pelvirel.Valvestar.Core.DAL.Designations;
 using Pelvirel.Valvestar.UI.Components;
+using HorizontalAlignment = Xceed.Grid.HorizontalAlignment;
 
 namespace Pelvirel.Valvestar.UI
 {
@@ -978,7 +979,7 @@ namespace Pelvirel.Valvestar.UI
                                             cellvalueRow4column2);
 
             // Comments are taken from the RationalVolumeFlowCalc report section.
-            _cc.UpdateSizing(_currentSizing, ReportSectionsEnumeration.RationalVolumeFlowCalc);
+            _cc.UpdateSizing(_currentSizing, ReportSectionsEnumeration.SizingServicecondition);
 
 
             // super user can set environmental pressure too
@@ -1011,7 +1012,7 @@ namespace Pelvirel.Valvestar.UI
             
             // The rupture disk row is shown only for the PEDCategory4 and PEDUndefined standards.
             // Any other standard hides it without clearing its data.
-            if (_currentSizing.Standard == StandardEnumeration.PEDCategory4 || _currentSizing.Standard == StandardEnumeration.PEDUndefined)
+            if (_currentSizing.Standard == Standard.API520 || _currentSizing.Standard == Standard.ASMEVIII)
             {
                 // show rupture disk row and populate
                 rowRaptureDisk.Visible = true;

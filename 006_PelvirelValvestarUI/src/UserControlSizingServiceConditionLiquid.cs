@@ -342,7 +342,7 @@ namespace Pelvirel.Valvestar.UI
 			_cc.Register(DesignationNumbers.GriRequiredVolumeFlow, this.cellvalueRow3column2);
 			// Every line-number cell must be registered before UpdateSizing, so that the comments
 			// for this report section can be placed against their rows.
-			_cc.UpdateSizing(_currentSizing, ReportSectionsEnumeration.sectionServiceCondition);
+			_cc.UpdateSizing(_currentSizing, ReportSectionsEnumeration.SizingServicecondition);
 			// End
 			//////////////////////////////////////////////////////
 
@@ -373,8 +373,8 @@ namespace Pelvirel.Valvestar.UI
 			// standard with CDTP off gives extraRows = 2, so the height is (13 - 2) * 22 + 22 =
 			// 264. That matches the designer size. With every row shown, extraRows = 0 and the
 			// height is 13 * 22 + 22 = 308.
-			if(_currentSizing.Standard == Standards.API520ELEVENTH10 || _currentSizing.Standard == 
-				Standards.API520TENTH08)
+			if(_currentSizing.Standard == Standard.API520 || _currentSizing.Standard == 
+				Standard.API520)
 			{
 				this.rowRaptureDisk.Visible = true;
 				// The rupture-disk row is visible, so the slot reserved for it at the start is
@@ -384,7 +384,7 @@ namespace Pelvirel.Valvestar.UI
 				// cells keep whatever they last held.
 				_raptureDiskUtil.PopulateRaptureData(_currentSizing);
 
-				if(_currentSizing.Standard == Standards.API520ELEVENTH10 && 
+				if(_currentSizing.Standard == Standard.API520 && 
 					_currentSizing.MediumType == MediumType.TwoPhaseFlow)
 				{
 					// For the API520 eleventh-edition two-phase sizing, the service condition is

@@ -747,7 +747,7 @@ namespace Pelvirel.Valvestar.UI
             int rowsCount = 1;
             // The steam correction factor row is shown only for API sizings of steam media. In
             // every other case it stays hidden and is left out of the height.
-            if(_currentSizing.IsAPI == true && _currentSizing.MediumType == MediumType.Steam)
+            if(_currentSizing.IsAPI == true && (Core.Utils.SteamMediumType & _currentSizing.MediumType) != 0)
             {
                 // Ksh has no unit cell, so null is passed in place of a unit selector.
                 unitController1.Register (cellValueKsh,null,calculationResult.Ksh,null);
@@ -760,7 +760,7 @@ namespace Pelvirel.Valvestar.UI
                 rowKsh.Visible = false;
             // Runs after all comment cells are registered, including the Ksh cell when it is
             // visible, so every registered comment gets the current sizing.
-            commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.SizingResult);
+            commentsController1.UpdateSizing(_currentSizing, ReportSectionsEnumeration.SizingCalculation);
             // Eight header rows of 22 px each. With the Ksh row hidden, rowsCount is 1, so 7 × 22
             // + 22 = 176 px. With it shown, rowsCount is 0, so 8 × 22 + 22 = 198 px, which matches
             // the designer size. Parent must be non-null here, so the control has to be hosted

@@ -14,7 +14,7 @@ using Pelvirel.Valvestar.Core.DAL.Connections;
 
 namespace Pelvirel.Valvestar.UI
 {
-        public partial class UserControlThreadedConnection : UserControl, IConnectionView
+        public partial class UserControlThreadedConnection : UserControl, IValveView, IConnectionView
         {
                 /// <summary>
                 /// DefaultItemIndex is not used; IsInlet picks inlet or outlet designations and
@@ -88,7 +88,7 @@ namespace Pelvirel.Valvestar.UI
 						// The cast yields null when the connection is not threaded, and then the
 						// value cells are left unbound.
 						conn = _currentValve.InletConnection as ThreadedConnection;
-						commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.DesignationsInletConnectionThreadDN);
+						commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.Inletconnection);
 					}
 					else
 					{
@@ -98,7 +98,7 @@ namespace Pelvirel.Valvestar.UI
 						commentsController1.Register(DesignationNumbers.OutletConnectionTypeThreadDN, cellvalueRow44column1);
 						captionRow.NoGroupText = Core.Utils.GetResourceString("OutletConnection");
 						conn = _currentValve.OutletConnection as ThreadedConnection;
-						commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.DesignationsOutletConnectionThreadDN);
+						commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.Outletconnection);
 						
 					}
 					if (conn != null)
@@ -108,7 +108,7 @@ namespace Pelvirel.Valvestar.UI
 						// Only project mode binds the DN editor and lets the application mode
 						// decide read-only state; every other target forces both value cells
 						// read-only.
-						if (target == Target.Project)
+						if (target == Target.ValveForm)
 						{
 							UserControlDNEditor.BindToCell(cellThreadedDN, conn.DN);
 							Utils.SetColumnReadonlyDependOnAppMode(columnValues);

@@ -146,12 +146,12 @@ namespace Pelvirel.Valvestar.UI
             this._commentsController.Register(DesignationNumbers.DIMENSIONS_E, this.cell_E_LineNumber);
             // Comment references are refreshed for the whole parent sizing in the dimensions
             // report section, after every row is registered.
-            this._commentsController.UpdateSizing(this._currentValve.ParentSizing, ReportSectionsEnumeration.DIMENSIONS);
+            this._commentsController.UpdateSizing(this._currentValve.ParentSizing, ReportSectionsEnumeration.ValveDimensions);
 
             // In DATA mode the value column's editability follows the application mode. In every
             // other mode the value cells are forced read-only again, in case an earlier DATA pass
             // opened them.
-            if (target == Target.DATA)
+            if (target == Target.ValveForm)
             {
                 Utils.SetColumnReadonlyDependOnAppMode(this.columnValues);
             }
@@ -171,11 +171,11 @@ namespace Pelvirel.Valvestar.UI
             }
             // Only S1, S2, C, D and E can hide; the other rows always show, even at zero. A value
             // of exactly 0 mm hides its row, so a blank optional length never shows as "0".
-            this.row_S1.Visible  =  dimensions.S1[LengthUnit.MILLIMETER] > 0;
-            this.row_S2.Visible  =  dimensions.S2[LengthUnit.MILLIMETER] > 0;
-            this.row_C.Visible  =  dimensions.C[LengthUnit.MILLIMETER] > 0;
-            this.row_D.Visible  =  dimensions.D[LengthUnit.MILLIMETER] > 0;
-            this.row_E.Visible  =  dimensions.E[LengthUnit.MILLIMETER] > 0;
+            this.row_S1.Visible  =  dimensions.S1[LengthUnit.mm] > 0;
+            this.row_S2.Visible  =  dimensions.S2[LengthUnit.mm] > 0;
+            this.row_C.Visible  =  dimensions.C[LengthUnit.mm] > 0;
+            this.row_D.Visible  =  dimensions.D[LengthUnit.mm] > 0;
+            this.row_E.Visible  =  dimensions.E[LengthUnit.mm] > 0;
             
             // Runs after the visibility changes so the measured grid height counts only the rows
             // left visible. It sizes the parent container, so this control must already sit inside

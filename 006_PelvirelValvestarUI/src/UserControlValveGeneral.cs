@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Valves;
-using Pelvirel.Valvestar.Core.MetaData;
 using Pelvirel.Valvestar.Core.DAL.Valves;
 using Pelvirel.Valvestar.Core.DAL.Designations;
 using Pelvirel.Valvestar.Core.Views;
@@ -935,14 +934,14 @@ namespace Pelvirel.Valvestar.UI
 			// The lift characteristic labels are always looked up under RINGKANAL in the current
 			// UI culture, whatever standard the sizing uses. These rows are only visible under
 			// that standard.
-			Utils.GetSymbolDesignationText(Standard.RINGKANAL,
+			Utils.GetSymbolDesignationText(Standard.AD2000A2,
 				CultureInfo.CurrentCulture.LCID,
 				DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFT_CHARAC_GAS,
 				this.cellvalueRow8column2,
 				this.cellLabelFlow,
 				this.cellvalueRow8column1);
 		
-			Utils.GetSymbolDesignationText(Standard.RINGKANAL,
+			Utils.GetSymbolDesignationText(Standard.AD2000A2,
 				CultureInfo.CurrentCulture.LCID,
 				DesignationNumbers.LOGGERID_DVD_SVS_VALVE_LIFT_CHARAC_LIQUID,
 				this.cellvalueRow3column2,
@@ -986,19 +985,19 @@ namespace Pelvirel.Valvestar.UI
 
 			// Runs after every Register call so the comment cells get content from the current
 			// sizing's basic data valve section.
-			this.commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.SECTION_BASIC_DATA_VALVE);	
+			this.commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.ValveGeneral);	
 		
 			// Each standard reads a different pair of coefficients into the same two value cells.
 			// Under a standard that matches none of these branches, nothing is registered for
 			// those cells here.
-			if (_currentValve.ParentSizing.Standard == (short)Standard.INTERNATIONAL_ISO4126_1_AND_8 || 
-				_currentValve.ParentSizing.Standard == (short)Standard.INTERNATIONAL_ISO4126_10)
+			if (_currentValve.ParentSizing.Standard == Standard.ENISO4126 || 
+				_currentValve.ParentSizing.Standard == Standard.ENISO4126)
 			{
 				unitController1.Register(this.cellAlphaDG_Value, null, _currentValve.Coefficients.K_DG);	
 			
 				unitController1.Register(this.cellValueLiquidAw, null, _currentValve.Coefficients.K_F);
 			}
-			else if (_currentValve.ParentSizing.Standard == (short)Standard.CERTIFIED_FORCE_FLOW)
+			else if (_currentValve.ParentSizing.Standard == Standard.ASMEVIII)
 			{
 				unitController1.Register(this.cellAlphaDG_Value, null, _currentValve.Coefficients.K_DR_DG);	
 			
@@ -1010,7 +1009,7 @@ namespace Pelvirel.Valvestar.UI
 			rowLiftGasAPI.Visible			= false;		
 			rowLiftLiquidAPI.Visible		= false;
 			// Only RINGKANAL shows the AD 2000 lift characteristic rows.
-			if (_currentValve.ParentSizing.Standard == (short)Standard.RINGKANAL)
+			if (_currentValve.ParentSizing.Standard == Standard.AD2000A2)
 			{
 				unitController1.Register(this.cellAlphaDG_Value, null, _currentValve.Coefficients.ALPHA_DG);	
 		
@@ -1021,8 +1020,8 @@ namespace Pelvirel.Valvestar.UI
 			}
 			else
 			{
-				if (_currentValve.ParentSizing.Standard == (short)Standard.API_520 ||
-					_currentValve.ParentSizing.Standard == (short)Standard.API_521)
+				if (_currentValve.ParentSizing.Standard == Standard.API520 ||
+					_currentValve.ParentSizing.Standard == Standard.API520)
 				{
 					unitController1.Register(this.cellAlphaDG_Value, null, _currentValve.Coefficients.ALPHA_DG);	
 			

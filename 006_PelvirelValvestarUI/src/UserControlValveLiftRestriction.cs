@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Pelvirel.Valvestar.Core.Valves ; 
 using Pelvirel.Valvestar.Core.DAL ; 
 using Pelvirel.Valvestar.Core.DAL.Designations ; 
-using Pelvirel.Valvestar.Core.DAL.Processes ; 
 using Pelvirel.Valvestar.Core.Sizings ; 
 using Pelvirel.Valvestar.Core.Controllers ; 
 using Pelvirel.Valvestar.Core.Units;
@@ -304,7 +303,7 @@ namespace Pelvirel.Valvestar.UI
 			commentsController1.Register(DesignationNumbers.ValveLiftSizeRestricitionSymbol,cellvalueRow54column1) ; 
 			// Registers the symbol cell's comments under the lift restriction section of the
 			// sizing report.
-			commentsController1.UpdateSizing(_currentValve.ParentSizing, Pelvirel.Valvestar.Core.DAL.Designations.ReportSectionsEnumeration.LiftRestriction);
+			commentsController1.UpdateSizing(_currentValve.ParentSizing, Pelvirel.Valvestar.Core.DAL.Designations.ReportSectionsEnumeration.Liftrestriction);
 		}
 		#endregion
 		#region cell events
@@ -316,7 +315,7 @@ namespace Pelvirel.Valvestar.UI
 			_currentValve.Lift.LiftSource =Utils.GetSelectedEnumItemFromCellCombo<LiftSource>(cellSelectLiftType) ; 
 			// Only a custom lift may be typed in; every other source leaves the value cell
 			// read-only.
-			if(_currentValve.Lift.LiftSource == LiftSource.Custom)
+			if(_currentValve.Lift.LiftSource == LiftSource.Manual)
 			{
 				cellValueLift.ReadOnly = false;
 			}

@@ -163,7 +163,7 @@ namespace Pelvirel.Valvestar.UI
 
             // SelectedNoiseCalculations is tested bit by bit, so any mix of the three noise rows
             // can show at the same time.
-            if ((_currentValve.ParentSizing.SelectedNoiseCalculations & Pelvirel.Valvestar.Rules.Rule.AD2000A1Rule) != 0)
+            if ((_currentValve.ParentSizing.SelectedNoiseCalculations & Pelvirel.Valvestar.Calculations.NoiseCalculation.AD2000A2) != 0)
             {
                 unitController1.Register(cellValueNoiseADA2, cellUnitNoiseADA2,
                     calculationResult.NoiseAD2000A2, null);
@@ -180,7 +180,7 @@ namespace Pelvirel.Valvestar.UI
                 this.rowNoiseADA2.Visible = false;
             }
 
-            if ((_currentValve.ParentSizing.SelectedNoiseCalculations & Pelvirel.Valvestar.Rules.Rule.API520Rule) != 0)
+            if ((_currentValve.ParentSizing.SelectedNoiseCalculations & Pelvirel.Valvestar.Calculations.NoiseCalculation.API520) != 0)
             {
                 unitController1.Register(cellValueNoiseAPI, cellUnitNoiseAPI,
                     calculationResult.NoiseAPI520, null);
@@ -197,7 +197,7 @@ namespace Pelvirel.Valvestar.UI
                 this.rowNoiseAPI.Visible = false;
             }
 
-            if ((_currentValve.ParentSizing.SelectedNoiseCalculations & Pelvirel.Valvestar.Rules.Rule.ISO4126Rule) != 0)
+            if ((_currentValve.ParentSizing.SelectedNoiseCalculations & Pelvirel.Valvestar.Calculations.NoiseCalculation.ISO4126) != 0)
             {
                 unitController1.Register(cellValueNoiseISO, cellUnitNoiseISO,
                     calculationResult.NoiseISO4126, null);
@@ -216,7 +216,7 @@ namespace Pelvirel.Valvestar.UI
 
             // The reaction force flags are tested the same way as the noise flags, one row per set
             // bit.
-            if ((_currentValve.ParentSizing.SelectedReactionForceCalculations & Pelvirel.Valvestar.Rules.Rule.AD2000A1Rule) != 0)
+            if ((_currentValve.ParentSizing.SelectedReactionForceCalculations & Pelvirel.Valvestar.Calculations.ReactionForceCalculation.AD2000A2) != 0)
             {
                 unitController1.Register(cellValueReactionForceADA2, cellUnitReactionForceADA2,
                     calculationResult.ReactionForceAD2000A2, null);
@@ -233,7 +233,7 @@ namespace Pelvirel.Valvestar.UI
                 this.rowReactionForceADA2.Visible = false;
             }
 
-            if ((_currentValve.ParentSizing.SelectedReactionForceCalculations & Pelvirel.Valvestar.Rules.Rule.API520Rule) != 0)
+            if ((_currentValve.ParentSizing.SelectedReactionForceCalculations & Pelvirel.Valvestar.Calculations.ReactionForceCalculation.API520) != 0)
             {
                 unitController1.Register(cellValueReactionForceAPI, cellUnitReactionForceAPI,
                     calculationResult.ReactionForceAPI520, null);
@@ -250,7 +250,7 @@ namespace Pelvirel.Valvestar.UI
                 this.rowReactionForceAPI.Visible = false;
             }
 
-            if ((_currentValve.ParentSizing.SelectedReactionForceCalculations & Pelvirel.Valvestar.Rules.Rule.ISO4126Rule) != 0)
+            if ((_currentValve.ParentSizing.SelectedReactionForceCalculations & Pelvirel.Valvestar.Calculations.ReactionForceCalculation.ISO4126) != 0)
             {
                 unitController1.Register(cellValueReactionForceISO, cellUnitReactionForceISO,
                     calculationResult.ReactionForceISO4126, null);
@@ -373,7 +373,7 @@ namespace Pelvirel.Valvestar.UI
 
             // This runs after every comment cell of this pass is registered, so the comments for
             // the Sizing report section cover the optional rows too.
-            commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.Sizing);
+            commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.ValveCalculation);
 
             // The height covers the group-by row plus every visible header row, all 22 pixels
             // high. There are 21 header rows. For example, with only API noise selected and a
