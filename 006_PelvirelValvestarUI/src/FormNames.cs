@@ -758,7 +758,7 @@ namespace Pelvirel.Valvestar.UI
 			this.bindingSourceNames.ResumeBinding();
 
 			// disable "export/import" buttons in TEMPLATE mode
-			if ( Pelvirel.Valvestar.Core.Profiles.Profile.CurrentProfile.Options.Mode == Core.Mode.TEMPLATE )
+			if ( Pelvirel.Valvestar.Core.Profiles.Profile.CurrentProfile.Options.Mode == Core.Mode.Standard )
 			{
 				this.buttonExport.Visible = false;
 				this.buttonImport.Visible = false;

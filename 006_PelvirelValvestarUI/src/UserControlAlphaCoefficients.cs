@@ -461,7 +461,7 @@ namespace Pelvirel.Valvestar.UI
 			// The value column's editability is set on every Update for Mode.Sizing, after all
 			// cells are registered, so edits follow the current application mode rather than the
 			// designer's ReadOnly setting.
-			Utils.SetColumnReadonlyDependOnAppMode(this.columnValues, Mode.Sizing);
+			Utils.SetColumnReadonlyDependOnAppMode(this.columnValues, Mode.Professional);
 		}
 
 		/// <summary>

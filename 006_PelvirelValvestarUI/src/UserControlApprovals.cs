@@ -546,7 +546,7 @@ namespace Pelvirel.Valvestar.UI
             // The value column is made read-only or editable from the application mode. It runs
             // last so the registrations above cannot leave the column's editability in another
             // state.
-            Utils.SetColumnReadonlyDependOnAppMode(columnValues, Mode.Engineering);
+            Utils.SetColumnReadonlyDependOnAppMode(columnValues, Mode.Professional);
         }
 
         /// <summary>

@@ -656,7 +656,7 @@ namespace Pelvirel.Valvestar.UI
       // all marker cells are registered.
       commentsController1.UpdateSizing(_currentValve.ParentSizing, ReportSectionsEnumeration.ValveGeneral);
 
-      Utils.SetColumnReadonlyDependOnAppMode(columnValues, Mode.DATA);
+      Utils.SetColumnReadonlyDependOnAppMode(columnValues, Mode.Superuser);
 
       // The column-wide read-only rule set just above would also lock these two cells, so they are
       // reopened after it; these two stay editable whatever the application mode.

@@ -642,7 +642,7 @@ namespace Pelvirel.Valvestar.UI
 
 			// Read-only state of the value column is set last, after all cells are registered, and
 			// depends on the application mode compared with customer mode.
-			Utils.SetColumnReadonlyDependOnAppMode(columnValues, Core.Mode.Customer);
+			Utils.SetColumnReadonlyDependOnAppMode(columnValues, Core.Mode.Standard);
 		}
 
 		/// <summary>

@@ -392,15 +392,15 @@ namespace Pelvirel.Valvestar.UI
 					// is shown.
 					Pelvirel.Valvestar.Core.Sizings.API520.ServiceConditionTwoPhaseFlowAPI520 serviceCond = sc as 
 						Pelvirel.Valvestar.Core.Sizings.API520.ServiceConditionTwoPhaseFlowAPI520;
-					if(serviceCond.Section == Section.Nozzle || serviceCond.Section == Section.Orifice || 
-						serviceCond.Section == Section.Omega)
+					if(serviceCond.Section == Section.SectionD211 || serviceCond.Section == Section.SectionD212 || 
+						serviceCond.Section == Section.SectionD23)
 					{
 						// For the nozzle, orifice and omega sections, the mass flow is entered and
 						// the volume-flow row is hidden.
 						this.rowMassflow.Visible = true;
 						this.rowVolumeflow.Visible = false;
 					}
-					else if(serviceCond.Section == Section.Exit)
+					else if(serviceCond.Section == Section.SectionD22)
 					{
 						// For the exit section, only the volume flow is entered.
 						this.rowMassflow.Visible = false;
