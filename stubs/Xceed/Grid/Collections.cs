@@ -98,6 +98,7 @@ namespace Xceed.Grid.Collections
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
 
         internal int IndexOf(Column column) { return items.IndexOf(column); }
+        internal List<Column> AllColumns() { return new List<Column>(items); }
         internal int VisibleIndexOf(Column column) { return visibleOrder.IndexOf(column); }
 
         internal void MoveToVisibleIndex(Column column, int index)

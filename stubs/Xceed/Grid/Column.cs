@@ -10,6 +10,7 @@ namespace Xceed.Grid
     {
         internal Collections.ColumnList owner;
         internal int pendingVisibleIndex = -1;
+        internal bool generatedByBinding;
         SortDirection sortDirection = SortDirection.None;
         int minWidth = 5;
         int maxWidth;

@@ -85,8 +85,22 @@ namespace Xceed.Grid
                 hookedList = currencyManager.List as IBindingList;
                 if (hookedList != null)
                     hookedList.ListChanged += List_ListChanged;
+                RemoveStaleGeneratedColumns(currencyManager.GetItemProperties());
             }
             RebuildDataRows();
+        }
+
+        /// <summary>Columns the grid made for an earlier source go when the new source has no such field.</summary>
+        void RemoveStaleGeneratedColumns(PropertyDescriptorCollection properties)
+        {
+            BeginColumnBatch();
+            try
+            {
+                foreach (Column column in columns.AllColumns())
+                    if (column.generatedByBinding && (properties == null || properties.Find(column.fieldName, true) == null))
+                        columns.Remove(column);
+            }
+            finally { EndColumnBatch(); }
         }
 
         void UnhookSource()
@@ -167,12 +181,18 @@ namespace Xceed.Grid
                 itemProperties = currencyManager.GetItemProperties();
                 if (columns.Count == 0 && itemProperties != null)
                 {
-                    foreach (PropertyDescriptor property in itemProperties)
+                    BeginColumnBatch();
+                    try
                     {
-                        DataBoundColumn column = new DataBoundColumn();
-                        column.Initialize(property.Name, property.PropertyType);
-                        columns.Add(column);
+                        foreach (PropertyDescriptor property in itemProperties)
+                        {
+                            DataBoundColumn column = new DataBoundColumn();
+                            column.Initialize(property.Name, property.PropertyType);
+                            column.generatedByBinding = true;
+                            columns.Add(column);
+                        }
                     }
+                    finally { EndColumnBatch(); }
                 }
                 for (int i = 0; i < list.Count; i++)
                 {
