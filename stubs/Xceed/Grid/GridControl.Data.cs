@@ -215,6 +215,12 @@ namespace Xceed.Grid
                 else if (CurrentRowChanged != null)
                     CurrentRowChanged(this, EventArgs.Empty);
             }
+            else if (currentRow == null && currencyManager != null && currencyManager.Position >= 0
+                && currencyManager.Position < dataRows.items.Count)
+            {
+                // A grid with no current row stands on the source's current item.
+                SetCurrentRow(dataRows.items[currencyManager.Position]);
+            }
             Invalidate();
             if (DataRowsChanged != null)
                 DataRowsChanged(this, EventArgs.Empty);
