@@ -18,6 +18,7 @@ namespace Xceed.Grid
         object value;
         CellEditor cellEditor;
         CellEditorManager cellEditorManager;
+        bool cellEditorManagerSet;
         ICellViewer cellViewer;
 
         public ContentAlignment BackgroundImageAlignment { get; set; }
@@ -137,7 +138,7 @@ namespace Xceed.Grid
                     cellEditorManager = new CellEditorManager(new Xceed.Editors.WinTextBox(), true, true);
                 return cellEditorManager;
             }
-            set { cellEditorManager = value; }
+            set { cellEditorManager = value; cellEditorManagerSet = value != null; }
         }
 
         public ICellViewer CellViewer
@@ -332,6 +333,12 @@ namespace Xceed.Grid
         }
 
         internal virtual Type BoundType { get { return null; } }
+
+        /// <summary>A yes/no cell with neither editor nor editor manager of the code's own: shown and edited as a check box.</summary>
+        internal bool IsPlainBoolean
+        {
+            get { return cellEditor == null && cellViewer == null && !cellEditorManagerSet && !(this is ColumnManagerCell) && ValueType == typeof(bool); }
+        }
 
         /// <summary>A cell given a field name is the caller's own and goes under that column.</summary>
         internal override void OnInitialized()

@@ -241,20 +241,25 @@ namespace Xceed.Grid.Editors
                 GridCheckBox editor = cell.CellEditor as GridCheckBox;
                 isChecked = editor != null ? editor.Checked : Checked;
             }
-            Rectangle r = e.DisplayRectangle;
+            ButtonState state = (isChecked ? ButtonState.Checked : ButtonState.Normal) | (FlatStyle == FlatStyle.Flat ? ButtonState.Flat : 0);
+            if (cell.IsReadOnly && !AutoCheck)
+                state |= ButtonState.Inactive;
+            DrawCheck(e.Graphics, e.DisplayRectangle, cell.HorizontalAlignment, state);
+            return true;
+        }
+
+        /// <summary>Draws a 13-pixel check box in a cell rectangle, placed by the cell's alignment.</summary>
+        internal static void DrawCheck(Graphics g, Rectangle r, HorizontalAlignment alignment, ButtonState state)
+        {
             const int size = 13;
             int x;
-            switch (cell.HorizontalAlignment)
+            switch (alignment)
             {
                 case HorizontalAlignment.Right: x = r.Right - size - 3; break;
                 case HorizontalAlignment.Center: x = r.X + (r.Width - size) / 2; break;
                 default: x = r.X + 3; break;
             }
-            ButtonState state = (isChecked ? ButtonState.Checked : ButtonState.Normal) | (FlatStyle == FlatStyle.Flat ? ButtonState.Flat : 0);
-            if (cell.IsReadOnly && !AutoCheck)
-                state |= ButtonState.Inactive;
-            ControlPaint.DrawCheckBox(e.Graphics, x, r.Y + (r.Height - size) / 2, size, size, state);
-            return true;
+            ControlPaint.DrawCheckBox(g, x, r.Y + (r.Height - size) / 2, size, size, state);
         }
     }
 

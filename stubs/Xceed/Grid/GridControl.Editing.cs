@@ -46,6 +46,13 @@ namespace Xceed.Grid
             if (GetCellBounds(cell).IsEmpty)
                 return false;
 
+            if (cell.IsPlainBoolean)
+            {
+                if (byMouse)
+                    ToggleBoolean(cell);
+                return false;
+            }
+
             CellEditor editor = cell.CellEditor;
             CustomEditor custom = editor as CustomEditor;
             Control control;
@@ -113,6 +120,26 @@ namespace Xceed.Grid
                     BeginInvoke((MethodInvoker)delegate { if (editorControl == combo) combo.DroppedDown = true; });
             }
             return true;
+        }
+
+        /// <summary>A click on a yes/no cell turns it over, through EditEntered, LeavingEdit and EditLeft.</summary>
+        void ToggleBoolean(Cell cell)
+        {
+            bool newValue = !(cell.Value is bool && (bool)cell.Value);
+            using (GridCheckBox check = new GridCheckBox())
+            {
+                check.Checked = newValue;
+                cell.RaiseEditEntered();
+                LeavingEditEventArgs e = new LeavingEditEventArgs(check, newValue);
+                cell.RaiseLeavingEdit(e);
+                if (!e.Cancel)
+                {
+                    cell.Value = e.NewValue;
+                    if (CellCommitted != null)
+                        CellCommitted(cell);
+                }
+                cell.RaiseEditLeft(!e.Cancel);
+            }
         }
 
         /// <summary>Puts the editor control over its cell.</summary>

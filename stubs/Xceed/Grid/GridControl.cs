@@ -896,6 +896,14 @@ namespace Xceed.Grid
                     try { painted = viewer.PaintCellValue(pe, cell); }
                     catch (Exception) { painted = false; }
                 }
+                if (!painted && cell.IsPlainBoolean)
+                {
+                    // Yes/no values show as a check box.
+                    ButtonState checkState = (cell.Value is bool && (bool)cell.Value ? ButtonState.Checked : ButtonState.Normal)
+                        | (cell.IsReadOnly ? ButtonState.Inactive : 0);
+                    Editors.GridCheckBox.DrawCheck(g, local, cell.HorizontalAlignment == HorizontalAlignment.Right ? HorizontalAlignment.Right : HorizontalAlignment.Center, checkState);
+                    painted = true;
+                }
                 if (!painted)
                 {
                     Rectangle textBounds = Rectangle.Inflate(local, -2, -1);
@@ -1149,6 +1157,11 @@ namespace Xceed.Grid
                 case Keys.F2:
                     if (currentCell != null)
                         BeginEdit(currentCell, false);
+                    e.Handled = true;
+                    break;
+                case Keys.Space:
+                    if (currentCell != null && currentCell.IsPlainBoolean)
+                        BeginEdit(currentCell, true);
                     e.Handled = true;
                     break;
             }
