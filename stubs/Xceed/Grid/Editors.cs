@@ -194,7 +194,7 @@ namespace Xceed.Grid.Editors
                 x += size + 3;
             }
             Rectangle textBounds = new Rectangle(x, r.Y, Math.Max(0, r.Right - x - 2), r.Height);
-            GridControl.DrawAlignedText(e.Graphics, text, cell.Font, cell.ForeColor, textBounds,
+            GridControl.DrawAlignedText(e.Graphics, text, cell.Font, e.TextColor.IsEmpty ? cell.ForeColor : e.TextColor, textBounds,
                 image != null ? HorizontalAlignment.Left : cell.HorizontalAlignment, cell.VerticalAlignment, false);
             return true;
         }

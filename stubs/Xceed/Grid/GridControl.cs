@@ -889,6 +889,7 @@ namespace Xceed.Grid
                 Rectangle local = new Rectangle(0, 0, r.Width, r.Height);
                 g.IntersectClip(local);
                 GridPaintEventArgs pe = new GridPaintEventArgs(g, local, local);
+                pe.TextColor = fore;
                 bool painted = false;
                 ICellViewer viewer = cell.CellViewer ?? (cell.CellEditor as Editors.GridComboBox);
                 if (viewer != null)

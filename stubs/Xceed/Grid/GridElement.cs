@@ -70,6 +70,9 @@ namespace Xceed.Grid
         public Graphics Graphics { get; private set; }
         public Rectangle DisplayRectangle { get; private set; }
         public Rectangle ClientRectangle { get; private set; }
+
+        /// <summary>The colour the grid gives the cell's text (the selection colour on a selected row).</summary>
+        internal Color TextColor { get; set; }
     }
 
     public interface ICellViewer
