@@ -348,7 +348,9 @@ namespace Pelvirel.Valvestar.UI
                     return;
                 }
 
-                if (Application.MessageLoop)
+                // Mono clears MessageLoop when any nested modal loop ends (the file dialog's), so this
+                // dialog's own modal loop counts too; without it the completion is never pumped.
+                if (Application.MessageLoop || this.Modal)
                 {
                     Application.DoEvents();
                 }

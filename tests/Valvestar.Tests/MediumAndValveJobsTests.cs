@@ -1,0 +1,232 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Pelvirel.Valvestar.Core;
+using Pelvirel.Valvestar.Core.DAL.Connections;
+using Pelvirel.Valvestar.Core.DAL.Mediums;
+using Pelvirel.Valvestar.Core.DAL.Valves;
+using Pelvirel.Valvestar.Core.Mediums;
+using Pelvirel.Valvestar.Core.Profiles;
+using Pelvirel.Valvestar.Core.Projects;
+using Pelvirel.Valvestar.Core.Sizings;
+using Pelvirel.Valvestar.Core.Sizings.AD2000A2;
+using Pelvirel.Valvestar.Core.Units;
+using Pelvirel.Valvestar.Core.Valves;
+using Pelvirel.Valvestar.UI;
+using Pelvirel.Valvestar.UI.Forms.DialogForms;
+using Xunit;
+
+namespace Valvestar.Tests
+{
+    /// <summary>
+    /// Jobs of the Medium and Valve menus (issue 12) through the program's own forms: user gases,
+    /// water properties, valve finder and its capacity table, flange guide, serial numbers.
+    /// </summary>
+    public class MediumAndValveJobsTests
+    {
+        private static void RunOnUiThread(ThreadStart body)
+        {
+            Exception failure = null;
+            var thread = new Thread(() =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo((int)Language.English);
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo((int)Language.English);
+                try { body(); }
+                catch (Exception e) { failure = e; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (failure != null)
+                throw new Exception("job failed", failure);
+        }
+
+        private static object Field(object form, string name)
+        {
+            return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void Call(object form, string name, params object[] args)
+        {
+            form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        [Fact]
+        public void UserGasIsRefusedWithANegativeMolarMassThenSavedAndOfferedToTheWizard()
+        {
+            RunOnUiThread(() =>
+            {
+                int lcid = CultureInfo.CurrentCulture.LCID;
+                using (var form = new FormEditGases())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Call(form, "buttonAddNew_Click", form, EventArgs.Empty);
+                    var gases = (GasesDataSet)Field(form, "gasesDataSet1");
+                    GasesDataSet.GasesRow row = gases.Gases[gases.Gases.Count - 1];
+                    row.M = -5;
+                    row.TEXT = "J13 test gas";
+                    row.NeutralName = "J13 test gas";
+                    row.FORMULA = "Xy";
+
+                    // The molar mass rule stops Apply: nothing written, the dialog stays open.
+                    Call(form, "btnApply_Click", form, EventArgs.Empty);
+                    Assert.False((bool)Field(form, "canClose"));
+                    Assert.DoesNotContain(Pelvirel.Valvestar.Core.DAL.Mediums.Medium.GetGases(lcid).Gases.Cast<GasesDataSet.GasesRow>(), g => g.TEXT == "J13 test gas");
+
+                    // Apply put the molar mass cell into edit; the user types a valid value there.
+                    var grid = (Xceed.Grid.GridControl)Field(form, "grid");
+                    Xceed.Grid.Cell molarMass = grid.CurrentCell;
+                    molarMass.LeaveEdit(false);
+                    molarMass.Value = 30.5;
+                    Call(form, "btnApply_Click", form, EventArgs.Empty);
+                    Assert.True((bool)Field(form, "canClose"));
+                    form.Close();
+                }
+
+                // The wizard's gas page reads the sizing's mediums: the new gas is among them.
+                Sizing sizing = Sizing.Create(typeof(AD2000A2Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.AD2000A2);
+                GasesDataSet offered = (GasesDataSet)sizing.GetMediums(lcid);
+                GasesDataSet.GasesRow saved = offered.Gases.Cast<GasesDataSet.GasesRow>().Single(g => g.TEXT == "J13 test gas");
+                Assert.Equal(30.5, saved.M, 3);
+                Assert.True(saved.TEXTID >= 100000);
+            });
+        }
+
+        [Fact]
+        public void WaterPropertiesMatchTheIapwsVerificationValues()
+        {
+            RunOnUiThread(() =>
+            {
+                using (var form = new FormThermoProperties())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var pressure = (Pressure)Field(form, "pressure");
+                    var temperature = (Temperature)Field(form, "temperature");
+                    var properties = (Pelvirel.Valvestar.Calculations.ThermodynamicalPropertiesOfWater)Field(form, "properties");
+
+                    // A negative pressure is refused by the pressure rule: no values, no exception.
+                    pressure[PressureUnit.bar_g] = -5;
+                    Call(form, "buttonCalculate_Click", form, EventArgs.Empty);
+                    Assert.True(properties.EnthalpyLiquid.IsNaN);
+
+                    // IAPWS-IF97 table 5, region 1 at T = 300 K, p = 3 MPa.
+                    pressure[PressureUnit.MPa_a] = 3;
+                    temperature[TemperatureUnit.K] = 300;
+                    Call(form, "buttonCalculate_Click", form, EventArgs.Empty);
+                    Assert.Equal(0.100215168e-2, properties.SpecificVolumeLiquid[SpecificVolumeUnit.m3_kg], 9);
+                    Assert.Equal(115.331273, properties.EnthalpyLiquid[SpecificHeatCapacityUnit.kJ_kg_K], 4);
+                    Assert.Equal(0.392294792, properties.EntropyLiquid[SpecificHeatCapacityUnit.kJ_kg_K], 6);
+                    Assert.Equal(4.17301218, properties.CpLiquid[SpecificHeatCapacityUnit.kJ_kg_K], 5);
+                    Assert.Equal(1507.73921, properties.NoiseVelocityLiquid[VelocityUnit.m_s], 3);
+                    form.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void ValveFinderFiltersByArticleNumberAndSurvivesQuotes()
+        {
+            RunOnUiThread(() =>
+            {
+                using (var form = new FormValveFinder())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var article = (Xceed.Grid.ValueCell)Field(form, "cellArticleNo_Value");
+                    var view = (DataView)Field(form, "valveDataView");
+
+                    article.Value = "4503'*";
+                    Call(form, "buttonSearch_Click", form, EventArgs.Empty);
+                    Assert.Equal(0, view.Count);
+
+                    article.Value = " 4503 ";
+                    Call(form, "buttonSearch_Click", form, EventArgs.Empty);
+                    Assert.True(view.Count > 0);
+                    foreach (DataRowView row in view)
+                        Assert.Contains("4503", ((ValveDataSet.ValveRow)row.Row).MATERIAL);
+                    form.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void CapacityTableWritesOneCsvRowPerSetPressure()
+        {
+            RunOnUiThread(() =>
+            {
+                // The worker's completion is then not queued for this thread's (absent) message loop.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                string path = Path.Combine(Path.GetTempPath(), "valvestar-capacity-" + Guid.NewGuid().ToString("N") + ".csv");
+                try
+                {
+                    ValveDataSet.ValveRow valve = Valves.GetValves((int)Language.English).Valve.FindByMATERIAL("4411.4503");
+                    using (var form = new FormValveCapacityTable(valve))
+                    {
+                        form.GetType().GetField("_fileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, path);
+                        Call(form, "Calculation", new SimpleThreadReport(), null);
+                    }
+                    string[] lines = File.ReadAllLines(path);
+                    Assert.Contains(lines, l => l.Contains("4411.4503"));
+                    // Default ranges 0.2-1 (0.1), 1-10 (1), 10-100 (10) bar g; a shared limit is one row: 9 + 9 + 9.
+                    int first = Array.FindIndex(lines, l => l.StartsWith("p;I;II;III"));
+                    Assert.True(first > 0, "no table header");
+                    Assert.Equal(27, lines.Skip(first + 1).Count(l => l.Length > 0));
+                    Assert.StartsWith("0.2;", lines[first + 1]);
+                }
+                finally
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = true;
+                    File.Delete(path);
+                }
+            });
+        }
+
+        [Fact]
+        public void FlangeGuideAcceptsAPressureUpToTheDinRatingOnly()
+        {
+            // PN16, body material 20 at 100 °C: 17.2 - 0.024 x 100 = 14.8 bar.
+            Temperature temperature = new Temperature(100, TemperatureUnit.C);
+            Assert.True(FlangeGuide.IsFlangeValid(new Pressure(14, PressureUnit.bar_g), temperature, "PN16", 20));
+            Assert.False(FlangeGuide.IsFlangeValid(new Pressure(15, PressureUnit.bar_g), temperature, "PN16", 20));
+            // Outside the rated temperature span no pressure is permitted.
+            Assert.False(FlangeGuide.IsFlangeValid(new Pressure(1, PressureUnit.bar_g), new Temperature(450, TemperatureUnit.C), "PN16", 20));
+        }
+
+        [Fact]
+        public void SerialSetupWritesEachUnitsSerialNumberIntoTheNameplateFields()
+        {
+            RunOnUiThread(() =>
+            {
+                Sizing sizing = Sizing.Create(typeof(AD2000A2Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.AD2000A2);
+                sizing.TagNo = "PSV-29";
+                Project project = new Project(true);
+                project.Sizings.Add(sizing);
+                Valve valve = Valve.Create(Valves.GetValves((int)Language.English).Valve[0], sizing);
+                sizing.Valves.Add(valve);
+                valve.QuantityOfValves = 2;
+
+                using (var form = new FormValveSerialSetup(project))
+                {
+                    var grid = (Xceed.Grid.GridControl)Field(form, "gridSerialSetup");
+                    Assert.Equal("2", grid.DataRows[1].Cells["valveNo"].Value);
+                    grid.DataRows[0].Cells["serialNo"].Value = "SN-1";
+                    grid.DataRows[1].Cells["serialNo"].Value = "SN-2";
+                    grid.DataRows[1].Cells["date"].Value = new DateTime(2026, 12, 13);
+                    Call(form, "btnOk_Click", form, EventArgs.Empty);
+                }
+
+                Assert.Equal(2, valve.AdditFieldsForNameplate.Count);
+                Assert.Equal("SN-1", valve.AdditFieldsForNameplate[0].SerialNumberForNameplate);
+                Assert.Equal("SN-2", valve.AdditFieldsForNameplate[1].SerialNumberForNameplate);
+                Assert.Equal(new DateTime(2026, 12, 13), Convert.ToDateTime(valve.AdditFieldsForNameplate[1].DateForNameplate));
+            });
+        }
+    }
+}
