@@ -1045,6 +1045,29 @@ namespace Pelvirel.Valvestar.UI
 			this.flangeGuideDataSet1.Clear();
 			this.flangeGuideDataSet1.Merge(flangeGuideDateSetNew);
 
+			// Mono's combo boxes take no "table.relation.column" member: the standards list is the
+			// CODE table, and the materials and DNs are the chosen standard's child rows.
+			this.comboBoxPipeStandard.DataSource = this.flangeGuideDataSet1.CODE;
+			this.comboBoxPipeStandard.DisplayMember = "TEXT";
+			this.comboBoxPipeStandard.ValueMember = "CODE";
+			this.comboBoxPipeStandard.SelectedIndexChanged += new EventHandler(this.comboBoxPipeStandard_SelectedIndexChanged);
+			this.comboBoxPipeStandard_SelectedIndexChanged(this, EventArgs.Empty);
+
+		}
+
+		private void comboBoxPipeStandard_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			DataRowView code = this.comboBoxPipeStandard.SelectedItem as DataRowView;
+			if (code == null)
+			{
+				return;
+			}
+			this.comboBoxBodyMaterials.DataSource = code.CreateChildView("CODE_MATERIALLIST");
+			this.comboBoxBodyMaterials.DisplayMember = "MATERIAL_FULL_NAME";
+			this.comboBoxBodyMaterials.ValueMember = "BODYMAT";
+			this.comboBoxDN_NPS.DataSource = code.CreateChildView("CODE_DN");
+			this.comboBoxDN_NPS.DisplayMember = "DNOUT";
+			this.comboBoxDN_NPS.ValueMember = "DNOUT";
 		}
 
 		private void gridControlInletChosenComponents_Resize(object sender, System.EventArgs e)
@@ -1102,6 +1125,8 @@ namespace Pelvirel.Valvestar.UI
 			// are therefore worked out again only when Check is pressed, using whatever pressure
 			// and temperature are held at that moment.
 			this.bindingSource1.DataSource = view;
+			// Mono's BindingSource puts its own (empty) filter on the view it is given; this keeps the one above.
+			this.bindingSource1.Filter = filterExpression;
 
       Cursor.Current = Cursors.Default;
     }

@@ -19,6 +19,7 @@ using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.UI;
 using Pelvirel.Valvestar.UI.Forms.DialogForms;
+using ImageViewer = Pelvirel.Valvestar.UI.ImageViewer;
 using Xunit;
 
 namespace Valvestar.Tests
@@ -189,14 +190,41 @@ namespace Valvestar.Tests
         }
 
         [Fact]
-        public void FlangeGuideAcceptsAPressureUpToTheDinRatingOnly()
+        public void FlangeGuideMarksTheFlangesRatedForThePressureAndTemperature()
         {
-            // PN16, body material 20 at 100 °C: 17.2 - 0.024 x 100 = 14.8 bar.
-            Temperature temperature = new Temperature(100, TemperatureUnit.C);
-            Assert.True(FlangeGuide.IsFlangeValid(new Pressure(14, PressureUnit.bar_g), temperature, "PN16", 20));
-            Assert.False(FlangeGuide.IsFlangeValid(new Pressure(15, PressureUnit.bar_g), temperature, "PN16", 20));
-            // Outside the rated temperature span no pressure is permitted.
-            Assert.False(FlangeGuide.IsFlangeValid(new Pressure(1, PressureUnit.bar_g), new Temperature(450, TemperatureUnit.C), "PN16", 20));
+            RunOnUiThread(() =>
+            {
+                using (var form = new FormFlangeGuide())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    ((ComboBox)Field(form, "comboBoxPipeStandard")).SelectedValue = 1;
+                    ((ComboBox)Field(form, "comboBoxBodyMaterials")).SelectedValue = 20;
+                    ((ComboBox)Field(form, "comboBoxDN_NPS")).SelectedValue = "DN 15";
+                    var pressure = (Pressure)Field(form, "serviceConditionPressure");
+                    var temperature = (Temperature)Field(form, "serviceConditionTemperature");
+                    var grid = (Xceed.Grid.GridControl)Field(form, "gridControlServiceConditions");
+                    var valid = (byte[])Field(form, "_validImageBytes");
+                    Func<string, bool> permitted = pn => grid.DataRows.Cast<Xceed.Grid.DataRow>()
+                        .Where(r => (string)r.Cells["PN"].Value == pn)
+                        .Select(r => ((ImageViewer)r.Cells["column17"].CellViewer).ImageBytes == valid).Single();
+
+                    // EN 1092-1, body 1.0619, DN 15 comes as PN16 and PN40. At 100 °C PN16 holds
+                    // 17.2 - 0.024 x 100 = 14.8 bar.
+                    temperature[TemperatureUnit.C] = 100;
+                    pressure[PressureUnit.bar_g] = 14;
+                    Call(form, "button2_Click", form, EventArgs.Empty);
+                    Assert.Equal(2, grid.DataRows.Count);
+                    Assert.True(permitted("PN16"));
+                    Assert.True(permitted("PN40"));
+
+                    pressure[PressureUnit.bar_g] = 15;
+                    Call(form, "button2_Click", form, EventArgs.Empty);
+                    Assert.False(permitted("PN16"));
+                    Assert.True(permitted("PN40"));
+                    form.Close();
+                }
+            });
         }
 
         [Fact]
