@@ -100,6 +100,40 @@ namespace Valvestar.Tests
         }
 
         [Fact]
+        public void UserLiquidWithoutANameOrDensityIsRefusedThenSavedAndOfferedToTheWizard()
+        {
+            RunOnUiThread(() =>
+            {
+                int lcid = CultureInfo.CurrentCulture.LCID;
+                using (var form = new FormEditLiquids())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Call(form, "buttonAddNew_Click", form, EventArgs.Empty);
+
+                    // The new row has no names and no density: Apply reports it and writes nothing.
+                    Call(form, "btnApply_Click", form, EventArgs.Empty);
+                    Assert.False((bool)Field(form, "canClose"));
+
+                    var liquids = (LiquidsDataSet)Field(form, "liquidsDataSet1");
+                    var grid = (Xceed.Grid.GridControl)Field(form, "grid");
+                    grid.CurrentCell.LeaveEdit(false);
+                    LiquidsDataSet.LiquidsRow row = liquids.Liquids[liquids.Liquids.Count - 1];
+                    row.TEXT = "J14 test liquid";
+                    row.NeutralName = "J14 test liquid";
+                    row.RHO = 850;
+                    Call(form, "btnApply_Click", form, EventArgs.Empty);
+                    Assert.True((bool)Field(form, "canClose"));
+                    form.Close();
+                }
+
+                Sizing sizing = Sizing.Create(typeof(AD2000A2Sizing), MediumType.Liquid, Profile.CurrentProfile, UnitsByStandard.AD2000A2);
+                LiquidsDataSet offered = (LiquidsDataSet)sizing.GetMediums(lcid);
+                Assert.Equal(850, offered.Liquids.Cast<LiquidsDataSet.LiquidsRow>().Single(l => l.TEXT == "J14 test liquid").RHO, 3);
+            });
+        }
+
+        [Fact]
         public void WaterPropertiesMatchTheIapwsVerificationValues()
         {
             RunOnUiThread(() =>
