@@ -160,6 +160,8 @@ namespace Valvestar.Tests
                     Assert.Equal(0.392294792, properties.EntropyLiquid[SpecificHeatCapacityUnit.kJ_kg_K], 6);
                     Assert.Equal(4.17301218, properties.CpLiquid[SpecificHeatCapacityUnit.kJ_kg_K], 5);
                     Assert.Equal(1507.73921, properties.NoiseVelocityLiquid[VelocityUnit.m_s], 3);
+                    // No steam 207 K below the saturation temperature (507.0 K at 3 MPa).
+                    Assert.True(properties.DensitySteam.IsNaN);
                     form.Close();
                 }
             });

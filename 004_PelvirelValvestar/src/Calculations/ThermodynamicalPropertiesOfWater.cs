@@ -129,8 +129,13 @@ namespace Pelvirel.Valvestar.Calculations
             double t = temperature[TemperatureUnit.K];
             double p = pressure[PressureUnit.MPa_a];
             ThermodynamicalPropertiesOfWater result = new ThermodynamicalPropertiesOfWater();
-            result.SetLiquid(t, p);
-            result.SetSteam(t, p);
+            // Below the critical pressure water exists up to, and steam from, the saturation
+            // temperature; the other phase stays NaN (region 2 below it gave a negative volume).
+            double tsat = p < 22.064 ? SaturationTemperature(p) : double.NaN;
+            if (!(t > tsat + 1e-6))
+                result.SetLiquid(t, p);
+            if (!(t < tsat - 1e-6))
+                result.SetSteam(t, p);
             return result;
         }
 
