@@ -260,6 +260,15 @@ namespace Xceed.Grid
                     {
                         newValue = editorManager.GetControlValue(control, cell);
                         changed = control.Text != initialEditText;
+                        Type valueType = cell.ValueType;
+                        if (changed && newValue is string && valueType != null && valueType != typeof(string) && valueType != typeof(object))
+                        {
+                            // Text that is not a value of the cell's type is refused, as the grid refuses it.
+                            cell.SetValidationError(string.Format(System.Globalization.CultureInfo.CurrentCulture, "'{0}' is not a valid {1}.", newValue, valueType.Name));
+                            if (byKey)
+                                return false;
+                            changed = false;
+                        }
                     }
 
                     committed = true;
