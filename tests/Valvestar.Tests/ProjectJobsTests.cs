@@ -1,0 +1,220 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Pelvirel.Valvestar.Core;
+using Pelvirel.Valvestar.Core.Common;
+using Pelvirel.Valvestar.Core.Controllers;
+using Pelvirel.Valvestar.Core.Profiles;
+using Pelvirel.Valvestar.Core.Projects;
+using Pelvirel.Valvestar.Core.Sizings;
+using Pelvirel.Valvestar.Core.Sizings.API520;
+using Pelvirel.Valvestar.Core.Sizings.History;
+using Pelvirel.Valvestar.Core.Views;
+using Pelvirel.Valvestar.UI;
+using Xunit;
+using CoreUtils = Pelvirel.Valvestar.Core.Utils;
+
+namespace Valvestar.Tests
+{
+    // Part 006: the File, Edit, View and Sizing menu jobs on projects, run through the main
+    // window's own handlers (as its menu commands call them) on one main window.
+    public class ProjectJobsTests
+    {
+        private static readonly FormMain Main;
+
+        static ProjectJobsTests()
+        {
+            typeof(FormMain).GetMethod("UpdatePresetProfiles", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Main = new FormMain();
+            Main.Show();
+            Application.DoEvents();
+            if (Profile.CurrentProfile == null)
+                ProjectController.Instance.CurrentProfile = (Profile)ProjectController.Instance.Profiles[0];
+        }
+
+        private static object Call(string handler, params object[] args)
+        {
+            MethodInfo method = typeof(FormMain).GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance)
+                .First(m => m.Name == handler && m.GetParameters().Length == args.Length);
+            return method.Invoke(method.IsStatic ? null : Main, args);
+        }
+
+        private static Project ProjectWithSizing(string name, params string[] tags)
+        {
+            var project = new Project(true) { Name = name };
+            ProjectController.Instance.Projects.Add(project);
+            foreach (string tag in tags)
+            {
+                Sizing sizing = Sizing.Create(typeof(API520Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.API520);
+                sizing.TagNo = tag;
+                SizingController.Instance.AddSizing(sizing, project);
+            }
+            return project;
+        }
+
+        private static string TempFile()
+        {
+            return Path.Combine(Path.GetTempPath(), "j10-" + Guid.NewGuid().ToString("N") + ".xvsp");
+        }
+
+        [Fact]
+        public void CreateProjectAddsAnUnsavedProjectWithTheDefaultName()
+        {
+            int before = ProjectController.Instance.Projects.Count;
+            Call("CreateNewProject");
+
+            Assert.Equal(before + 1, ProjectController.Instance.Projects.Count);
+            Project project = ProjectController.Instance.Projects[before];
+            Assert.Equal(CoreUtils.GetResourceString("NewProject.DefaultName"), project.Name);
+            Assert.Null(project.Path);
+            Assert.True(project.IsDirty());
+        }
+
+        [Fact]
+        public void LoadProjectAddsTheSavedFileToTheTree()
+        {
+            Project saved = ProjectWithSizing("Plant load", "PSV-1");
+            string path = TempFile();
+            saved.Save(path);
+            ProjectController.Instance.CloseProject(saved);
+
+            FormMain.LoadProject(path);
+            DateTime end = DateTime.Now.AddSeconds(20);
+            Project loaded = null;
+            while (loaded == null && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                // DoStartup hooks this to Application.Idle: it hands the loaded project to the tree.
+                Call("Application_Idle", null, EventArgs.Empty);
+                loaded = ProjectController.Instance.Projects.Cast<Project>().FirstOrDefault(p => p.ProjectInfo.Id == saved.ProjectInfo.Id);
+            }
+            Assert.NotNull(loaded);
+            Assert.Equal("Plant load", loaded.Name);
+            Assert.Equal("PSV-1", Assert.Single(loaded.Sizings.Cast<Sizing>()).TagNo);
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void SaveWithHistoryStampsChangedSizingsAndTheFileLoadsToTheSameProject()
+        {
+            Project project = ProjectWithSizing("Plant save", "PSV-1", "PSV-2");
+            using (var history = new SaveWithHistory(project.Sizings))
+            {
+                history.Controls.Find("textBoxComment", true)[0].Text = "first issue";
+                typeof(SaveWithHistory).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(history, new object[] { null, EventArgs.Empty });
+            }
+            string path = TempFile();
+            project.Save(path);
+
+            Project loaded = Project.Load(path);
+            Assert.Equal(project.ProjectInfo.Id, loaded.ProjectInfo.Id);
+            Assert.Equal("Plant save", loaded.Name);
+            Assert.Equal(new[] { "PSV-1", "PSV-2" }, loaded.Sizings.Cast<Sizing>().Select(s => s.TagNo));
+            // A new sizing starts with its initial version; the save comment comes next.
+            HistoryItem item = loaded.Sizings[0].History.Cast<HistoryItem>().Last();
+            Assert.Equal(2, item.Version);
+            Assert.Equal("first issue", item.Comment);
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void UnloadRemovesASavedProjectWithoutAsking()
+        {
+            Project project = ProjectWithSizing("Plant unload", "PSV-1");
+            project.Save(TempFile());
+            Assert.False(project.IsDirty());
+
+            Assert.True((bool)Call("UnloadProject", project));
+            Assert.DoesNotContain(project, ProjectController.Instance.Projects.Cast<Project>());
+            File.Delete(project.Path);
+        }
+
+        [Fact]
+        public void CopiedSizingIsOnTheClipboardAsXmlAndDeleteRemovesIt()
+        {
+            Project project = ProjectWithSizing("Plant copy", "PSV-7");
+            Sizing sizing = project.Sizings[0];
+            ProjectController.Instance.SelectedItem = sizing;
+
+            Call("CopyItem");
+            IDataObject data = Clipboard.GetDataObject();
+            Assert.True(data.GetDataPresent(typeof(Sizing).FullName));
+            using (var ms = new MemoryStream((byte[])data.GetData(typeof(Sizing).FullName)))
+                Assert.Equal("PSV-7", ((Sizing)CoreUtils.GetXmlSerializer(typeof(Sizing)).Deserialize(ms)).TagNo);
+
+            Call("DeleteItem", (object)sizing);
+            Assert.Empty(project.Sizings);
+        }
+
+        [Fact]
+        public void MessagesPaneIsHiddenAndShownAgain()
+        {
+            var manager = ((Pelvirel.Valvestar.UI.Components.DockingManagerExtender)typeof(FormMain)
+                .GetField("dockingManagerExtender1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main)).DockingManager;
+            Crownwood.Magic.Docking.Content messages = manager.Contents.Cast<Crownwood.Magic.Docking.Content>()
+                .First(c => c.Control != null && "messages".Equals(c.Control.Tag as string, StringComparison.OrdinalIgnoreCase));
+            bool shown = messages.Visible;
+
+            Call("ShowMessages");
+            Assert.Equal(!shown, messages.Visible);
+            Call("ShowMessages");
+            Assert.Equal(shown, messages.Visible);
+            Call("HideAllWindows");
+            Assert.False(messages.Visible);
+            Call("UnhideAllWindows");
+            Assert.True(messages.Visible);
+        }
+
+        [Fact]
+        public void SortByTagTogglesTheReverseOrder()
+        {
+            Profile.CurrentProfile.Configuration.SortMode = SortMode.StandardAsc;
+            Call("miSortByTag_Activate", null, EventArgs.Empty);
+            Assert.Equal(SortMode.TagAsc, Profile.CurrentProfile.Configuration.SortMode);
+            Call("miSortByTag_Activate", null, EventArgs.Empty);
+            Assert.Equal(SortMode.TagDesc, Profile.CurrentProfile.Configuration.SortMode);
+            Call("miSortByFirstValve_Activate", null, EventArgs.Empty);
+            Assert.Equal(SortMode.FirstValveAsc, Profile.CurrentProfile.Configuration.SortMode);
+        }
+
+        [Fact]
+        public void SelectingASizingOpensItsEditor()
+        {
+            Project project = ProjectWithSizing("Plant select", "PSV-3");
+            Sizing sizing = project.Sizings[0];
+
+            ProjectController.Instance.SelectedItem = project;
+            Assert.Same(project, ((IProjectView)ProjectController.Instance.ProjectForm).Project);
+            ProjectController.Instance.SelectedItem = sizing;
+            Application.DoEvents();
+            Assert.Same(sizing, ((ISizingView)ProjectController.Instance.SizingForm).Sizing);
+            Assert.True(((Form)ProjectController.Instance.SizingForm).Visible);
+        }
+
+        [Fact]
+        public void ChangesHistoryListsTheSizingsHistory()
+        {
+            Project project = ProjectWithSizing("Plant history", "PSV-4");
+            Sizing sizing = project.Sizings[0];
+            foreach (string comment in new[] { "issued", "set pressure raised" })
+            {
+                HistoryItem item = HistoryItem.Create();
+                item.Comment = comment;
+                sizing.History.Add(item);
+            }
+            Sizing.CurrentSizing = sizing;
+
+            using (var form = new FormSizingHistory())
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = (Xceed.Grid.GridControl)form.Controls.Find("gridControlHistory", true)[0];
+                Assert.Equal(sizing.History.Count, grid.DataRows.Count);
+                Assert.Equal(3, grid.DataRows.Count);
+            }
+        }
+    }
+}
