@@ -656,7 +656,8 @@ namespace Pelvirel.Valvestar.UI
             // can report back and empty NotSavedProjects.
             while (NotSavedProjects.Count > 0 || backgroundWorkerSaveProject.IsBusy || backgroundWorkerLoadProject.IsBusy)
             {
-                if (Application.MessageLoop)
+                // Mono clears MessageLoop after any modal dialog (the save dialogs above), though the loop still runs.
+                if (Application.MessageLoop || Type.GetType("Mono.Runtime") != null)
                     Application.DoEvents();
 
                 Thread.Sleep(10);
