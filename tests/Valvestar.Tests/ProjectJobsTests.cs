@@ -217,4 +217,42 @@ namespace Valvestar.Tests
             }
         }
     }
+
+    // Part 006, J04: closing the main window waits for the saves still queued, then stores the
+    // profile and language. A window of its own, as closing it closes the controllers' views.
+    public class ExitJobTests
+    {
+        [Fact]
+        public void ExitWaitsForAQueuedSaveThenStoresTheSettings()
+        {
+            typeof(FormMain).GetMethod("UpdatePresetProfiles", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            using (var main = new FormMain())
+            {
+                main.Show();
+                Application.DoEvents();
+                if (Profile.CurrentProfile == null)
+                    ProjectController.Instance.CurrentProfile = (Profile)ProjectController.Instance.Profiles[0];
+                while (ProjectController.Instance.Projects.Count > 0)
+                    ProjectController.Instance.CloseProject(ProjectController.Instance.Projects[0]);
+                var project = new Project(true) { Name = "Plant exit" };
+                ProjectController.Instance.Projects.Add(project);
+                string path = Path.Combine(Path.GetTempPath(), "j10-" + Guid.NewGuid().ToString("N") + ".xvsp");
+                project.Save(path);
+                File.Delete(path);
+
+                // Save (the project is clean, so no history dialog): queued for the save worker.
+                typeof(FormMain).GetMethod("SaveAsProject", BindingFlags.NonPublic | BindingFlags.Instance, null,
+                    new[] { typeof(Project), typeof(bool) }, null).Invoke(main, new object[] { project, false });
+                var closing = new CancelEventArgs();
+                typeof(FormMain).GetMethod("FormMain_Closing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, closing });
+
+                Assert.False(closing.Cancel);
+                Assert.True(File.Exists(path), "the queued save did not run before the close");
+                var settings = (System.Configuration.ApplicationSettingsBase)typeof(FormMain).Assembly
+                    .GetType("Pelvirel.Valvestar.UI.Properties.Settings").GetProperty("Default").GetValue(null);
+                Assert.Equal(Profile.CurrentProfile.ProfileInfo.Id, settings["CurrentProfileID"]);
+                File.Delete(path);
+            }
+        }
+    }
 }
