@@ -26,7 +26,7 @@ namespace Valvestar.Tests
     /// </summary>
     public class ReportTests
     {
-        private static Sizing CreateGasSizing()
+        internal static Sizing CreateGasSizing()
         {
             Profile profile = Profile.CurrentProfile;
             Sizing sizing = Sizing.Create(typeof(AD2000A2Sizing), MediumType.Gas, profile, UnitsByStandard.AD2000A2);
@@ -113,7 +113,7 @@ namespace Valvestar.Tests
         }
 
         /// <summary>The texts of the PDF's content streams (Flate streams are inflated after their 2-byte zlib header).</summary>
-        private static string PdfText(byte[] pdf)
+        internal static string PdfText(byte[] pdf)
         {
             string raw = Encoding.GetEncoding(1252).GetString(pdf);
             StringBuilder text = new StringBuilder();

@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.IO;
+using System.Text.RegularExpressions;
+using Pelvirel.Valvestar.Core;
+using Pelvirel.Valvestar.Core.Profiles;
+using Pelvirel.Valvestar.Core.Projects;
+using Pelvirel.Valvestar.Core.Sizings;
+using Pelvirel.Valvestar.Core.Units;
+using Pelvirel.Valvestar.Core.Valves;
+using Pelvirel.Valvestar.UI;
+using Xunit;
+
+namespace Valvestar.Tests
+{
+    /// <summary>
+    /// The report jobs of the Documentation menu as their option forms run them: the sizing
+    /// reports of a project merged into one PDF, the one-page report, the product datasheet and
+    /// the spare-parts report, each exported to PDF into the profile's projects folder.
+    /// </summary>
+    public class ReportJobsTests : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "valvestar-reports-" + Guid.NewGuid().ToString("N"));
+
+        public ReportJobsTests()
+        {
+            Directory.CreateDirectory(_folder);
+            Profile.CurrentProfile.Options.Paths.ProjectsPath = _folder;
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_folder, true);
+        }
+
+        private string SinglePdfText()
+        {
+            string[] files = Directory.GetFiles(_folder, "*.pdf");
+            Assert.Single(files);
+            return ReportTests.PdfText(File.ReadAllBytes(files[0]));
+        }
+
+        [Fact]
+        public void SizingReportsOfAProjectAreMergedIntoOnePdf()
+        {
+            Sizing first = ReportTests.CreateGasSizing();
+            Sizing second = ReportTests.CreateGasSizing();
+            second.TagNo = "PSV-0815";
+            first.ParentProject.Sizings.Add(second);
+            string merged = Path.Combine(_folder, "project.pdf");
+
+            // As FormReportOptions does for the AllPDFExport output: one file per checked sizing.
+            ReportsInPDF pdfReport = new ReportsInPDF();
+            pdfReport.PrepareForExportFiles();
+            bool firstReport = true;
+            foreach (Sizing sizing in first.ParentProject.Sizings)
+            {
+                Sizing.CurrentSizing = sizing;
+                ReportParameters rp = new ReportParameters((int)Language.English, sizing, Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2],
+                    ReportOutputTypes.AllPDFExport, new StringCollection(), null, false, false);
+                rp.Filename = pdfReport.CreateNextFilename();
+                rp.FirstPrintedReport = firstReport;
+                ReportController.Initialize(rp);
+                ReportController.PreviewReport();
+                firstReport = false;
+            }
+            pdfReport.MergeFilesToSinglePDF(merged);
+            pdfReport.FinishTempClean();
+
+            byte[] pdf = File.ReadAllBytes(merged);
+            string text = ReportTests.PdfText(pdf);
+            Assert.True(text.IndexOf("PSV-4711") >= 0 && text.IndexOf("PSV-4711") < text.IndexOf("PSV-0815"), text);
+            Assert.Equal(2 * PageCount(ReportTestsSinglePdf(first)), PageCount(pdf));
+        }
+
+        /// <summary>One sizing report of its own, to count the pages one report has.</summary>
+        private byte[] ReportTestsSinglePdf(Sizing sizing)
+        {
+            string path = Path.Combine(_folder, "single.bin");
+            Sizing.CurrentSizing = sizing;
+            ReportParameters rp = new ReportParameters((int)Language.English, sizing, Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2],
+                ReportOutputTypes.AllPDFExport, new StringCollection(), null, false, false);
+            rp.Filename = path;
+            ReportController.Initialize(rp);
+            ReportController.PreviewReport();
+            byte[] pdf = File.ReadAllBytes(path);
+            File.Delete(path);
+            return pdf;
+        }
+
+        private static int PageCount(byte[] pdf)
+        {
+            return Regex.Matches(System.Text.Encoding.GetEncoding(1252).GetString(pdf), @"/Type\s*/Page\b").Count;
+        }
+
+        [Fact]
+        public void OnePageReportPdfHoldsTheValveAndOrderData()
+        {
+            Sizing sizing = ReportTests.CreateGasSizing();
+            Valve valve = sizing.Valves[0];
+
+            OnePageReportController.Initialize(new OnePageReportParameters((int)Language.English, ReportOutputTypes.PDFExport, sizing.ParentProject, valve,
+                Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2], false, false, OnePageReportTypes.Vertical)
+                { OrderNo = "ORD-77", SerialNo = "", CustomizedNo = "", CustomerNo = "", PELVIRELOrderCode = OnePageReportController.GetValve_OrderCode(valve), Remark = "" });
+            OnePageReportController.PreviewReport();
+
+            string text = SinglePdfText();
+            Assert.Contains("PSV-4711", text);
+            Assert.Contains(valve.ArticleNumber, text);
+            Assert.Contains("ORD-77", text);
+        }
+
+        [Fact]
+        public void ProductDatasheetPdfHoldsTheValve()
+        {
+            Sizing sizing = ReportTests.CreateGasSizing();
+            Valve valve = sizing.Valves[0];
+            Sizing.CurrentSizing = sizing;
+
+            ProductDatasheetReportController.Initialize(new ProductDatasheetReportParameters((int)Language.English, ReportOutputTypes.PDFExport,
+                sizing.ParentProject, valve, false, false) { OrderNo = "ORD-78", SerialNo = "", CustomizedNo = "", CustomerNo = "", PELVIRELOrderCode = "", Remark = "", ShowAllFocuses = true });
+            ProductDatasheetReportController.PreviewReport();
+
+            string text = SinglePdfText();
+            Assert.Contains(valve.ArticleNumber, text);
+            Assert.Contains("ORD-78", text);
+        }
+
+        [Fact]
+        public void SparePartsReportPdfCountsTheProjectsValves()
+        {
+            Sizing sizing = ReportTests.CreateGasSizing();
+            Project project = sizing.ParentProject;
+
+            // As FormReportSparePartsOptions does on OK.
+            Valve[] valves;
+            SortedDictionary<string, int> valveStat = Project.GetStatByValveIdCount(project, out valves);
+            SparePartsReportController.Initialize(new SparePartsReportParameters((int)Language.English, project, ReportOutputTypes.PDFExport, null, valveStat, valves));
+            SparePartsReportController.PreviewReport();
+
+            string text = SinglePdfText();
+            Assert.Contains("Report test project", text);
+            Assert.Contains("Part number", text);
+        }
+    }
+}
