@@ -480,7 +480,8 @@ namespace Pelvirel.Valvestar.UI
                                 // process working set.
                                 GC.Collect();
                                 Process p = Process.GetCurrentProcess();
-                                NativeMethods.SetProcessWorkingSetSize(p.Handle, -1, -1);
+                                if (Environment.OSVersion.Platform == PlatformID.Win32NT) // kernel32 exists on Windows only
+                                    NativeMethods.SetProcessWorkingSetSize(p.Handle, -1, -1);
                                 return;
                             }
                         )

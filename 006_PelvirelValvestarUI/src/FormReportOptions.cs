@@ -280,7 +280,8 @@ namespace Pelvirel.Valvestar.UI
                                 // the process working set.
                                 GC.Collect();
                                 Process p = Process.GetCurrentProcess();
-                                NativeMethods.SetProcessWorkingSetSize(p.Handle, -1, -1);
+                                if (Environment.OSVersion.Platform == PlatformID.Win32NT) // kernel32 exists on Windows only
+                                    NativeMethods.SetProcessWorkingSetSize(p.Handle, -1, -1);
 
                                 FirstReport = false;	// pagination “[current page number] of [total pages]”
                             }

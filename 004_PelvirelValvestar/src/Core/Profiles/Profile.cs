@@ -424,6 +424,7 @@ namespace Pelvirel.Valvestar.Core.Profiles
             // Preset resources are deserialized without a signature check, unlike Load(Stream).
             Profile profile = (Profile)serializer.Deserialize(stream);
             profile.Options.Paths.ProjectsPath = pathToProjects;
+            Directory.CreateDirectory(pathToProjects); // made by the installer on Windows; reports and projects are saved there
             // Saved under the Id stored in the preset, so copying the same preset again overwrites
             // the same file.
             profile.Save();
