@@ -188,6 +188,7 @@ namespace Pelvirel.Valvestar.UI
             // while a run is still going.
             buttonOK.Click -= new EventHandler(this.buttonOK_Click);
             buttonOK.Enabled = false;
+            cancelReportGeneration = false; // Mono raises FormClosing (the cancel logic) when this button sets DialogResult, before this handler runs
             // These sections are always added to the hidden list, whatever their check state.
             // Because the handler is detached above, this happens at most once per dialog.
             List<string> addInvVisS = new List<string>(new string[] {"SpareParts", "NameplateASME","NameplateDIN","NameplateWorld"});
