@@ -146,9 +146,19 @@ namespace Pelvirel.Valvestar.Core
 			return component != null && component.Site != null && component.Site.DesignMode;
 		}
 
+		/// <summary>
+		/// Opens the file with the program the system associates with it. Without one (no viewer
+		/// installed, or no opener such as xdg-open under Mono) the file stays written and nothing opens.
+		/// </summary>
 		public static void StartProcess(string fileOrUrl)
 		{
-			Process.Start(new ProcessStartInfo(fileOrUrl) { UseShellExecute = true });
+			try
+			{
+				Process.Start(new ProcessStartInfo(fileOrUrl) { UseShellExecute = true });
+			}
+			catch (Win32Exception)
+			{
+			}
 		}
 
 		public static bool IsThemedEnabled()
