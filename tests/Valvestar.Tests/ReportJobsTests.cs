@@ -4,9 +4,12 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Text.RegularExpressions;
 using Pelvirel.Valvestar.Core;
+using Pelvirel.Valvestar.Core.DAL.Valves;
+using Pelvirel.Valvestar.Core.Mediums;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Projects;
 using Pelvirel.Valvestar.Core.Sizings;
+using Pelvirel.Valvestar.Core.Sizings.AD2000A2;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.UI;
@@ -112,10 +115,13 @@ namespace Valvestar.Tests
         }
 
         [Fact]
-        public void ProductDatasheetPdfHoldsTheValve()
+        public void ProductDatasheetOfACatalogueValveFromTheValveFinder()
         {
-            Sizing sizing = ReportTests.CreateGasSizing();
-            Valve valve = sizing.Valves[0];
+            // As FormValveFinder's Product datasheet button does through FormProductDatasheetReportOptions:
+            // a throw-away sizing without a project and a valve made from the catalogue row.
+            ValveDataSet.ValveRow row = Valves.GetValves((int)Language.English).Valve[0];
+            Sizing sizing = Sizing.Create(typeof(AD2000A2Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.AD2000A2);
+            Valve valve = Valve.Create(row, sizing);
             Sizing.CurrentSizing = sizing;
 
             ProductDatasheetReportController.Initialize(new ProductDatasheetReportParameters((int)Language.English, ReportOutputTypes.PDFExport,

@@ -51,7 +51,7 @@ namespace Pelvirel.Valvestar.Core
             _y = 0;
             this.ReportHeader.Controls.Add(Table(
                 Row(Bound("CompanyName"), Bound("ReportDate")),
-                Row(Bound("ProjectName"), Bound("TagNo")),
+                Row(Bound("TagNo")), // no project name: the valve finder makes the datasheet of a catalogue valve, which has no project
                 Row(Bound("ValveProductGroup"), Bound("ValveType")),
                 Row(Bound("Valve_ArticleNumber"), Bound("SizingStandard"))));
             this.ReportHeader.Height = _y;
