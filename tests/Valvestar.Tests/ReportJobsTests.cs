@@ -98,6 +98,16 @@ namespace Valvestar.Tests
         }
 
         [Fact]
+        public void PresetProfileCopiedOnAFirstLaunchMakesItsProjectsFolder()
+        {
+            // The reports are saved in the profile's projects folder; on a first launch that folder is
+            // only named (Profile.GetPathToProjects), so copying the presets has to make it.
+            string projects = Path.Combine(_folder, "Valvestar", "Projects");
+            Profile.CopyPresetProfile("API520.xml", projects);
+            Assert.True(Directory.Exists(projects));
+        }
+
+        [Fact]
         public void OnePageReportPdfHoldsTheValveAndOrderData()
         {
             Sizing sizing = ReportTests.CreateGasSizing();
