@@ -751,7 +751,6 @@ namespace Pelvirel.Valvestar.UI
 			// 
 			this.comboBoxCaps.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.comboBoxCaps.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.typeInfoDataSet1, "ValveTypes.TypesTypeCap.LIFTDEVID", true));
 			this.comboBoxCaps.DataSource = this.typeInfoDataSet1;
 			this.comboBoxCaps.DisplayMember = "ValveTypes.TypesCaps.TEXT";
 			this.comboBoxCaps.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -769,7 +768,6 @@ namespace Pelvirel.Valvestar.UI
 			// 
 			this.comboBoxBodies.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-			this.comboBoxBodies.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.typeInfoDataSet1, "ValveTypes.TypesTypeBody.BODYMAT", true));
 			this.comboBoxBodies.DataSource = this.typeInfoDataSet1;
 			this.comboBoxBodies.DisplayMember = "ValveTypes.TypesBodies.MATERIAL_FULL_NAME";
 			this.comboBoxBodies.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1061,6 +1059,9 @@ namespace Pelvirel.Valvestar.UI
 		/// </summary>
 		private void UserControlValveTypes_Load(object sender, System.EventArgs e)
 		{
+			// Bound here, once the form has filled the types: Mono cannot bind a related list of an empty parent.
+			this.comboBoxCaps.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.typeInfoDataSet1, "ValveTypes.TypesTypeCap.LIFTDEVID", true));
+			this.comboBoxBodies.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.typeInfoDataSet1, "ValveTypes.TypesTypeBody.BODYMAT", true));
 			label4.Text = Pelvirel.Valvestar.Core.Utils.GetResourceString("UserControlValveTypes.label4");
 			label3.Text = Pelvirel.Valvestar.Core.Utils.GetResourceString("UserControlValveTypes.label3");
 			label2.Text = Pelvirel.Valvestar.Core.Utils.GetResourceString("UserControlValveTypes.label2");

@@ -21,5 +21,11 @@ namespace Pelvirel.Valvestar.Core.DAL.Types
 		/// The bodies a valve finder offers (a table of its own, set by the finder).
 		/// </summary>
 		public BodiesDataTable TheBodies { get; set; }
+
+		/// <summary>
+		/// UserControlValveTypes sets ExcludeSchema, which a typed DataSet accepts (the base DataSet
+		/// refuses any mode but IncludeSchema unless a derived set overrides this).
+		/// </summary>
+		public override System.Data.SchemaSerializationMode SchemaSerializationMode { get; set; }
 	}
 }
