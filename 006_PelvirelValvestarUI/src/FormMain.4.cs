@@ -398,7 +398,8 @@ namespace Pelvirel.Valvestar.UI
 									client.Send(message);
 									Utils.SendInternalExceptionReport(message.ToString());
 								}
-							} catch {
+							} catch(Exception ex) {
+								Utils.SendInternalExceptionReport(Utils.GetExceptionReport(ex)); // e.g. no mail server at the address of the settings
 								Thread.Sleep(7);
 							}
 						});
@@ -446,7 +447,8 @@ namespace Pelvirel.Valvestar.UI
 									}
 									client.Send(message);
 								}
-							} catch {
+							} catch(Exception ex) {
+								Utils.SendInternalExceptionReport(Utils.GetExceptionReport(ex)); // e.g. no mail server at the address of the settings
 								Thread.Sleep(11);
 							}
 						});

@@ -156,7 +156,7 @@ namespace Pelvirel.Valvestar.Core.Controllers
 			// The clipboard is read on every Update, so Paste follows whatever was copied since
 			// the last refresh; the three checks below can only turn Paste off, never back on, so
 			// they must stay after this assignment.
-			IDataObject data = Clipboard.GetDataObject();
+			IDataObject data = Clipboard.GetDataObject() ?? new DataObject(); // Mono gives null for an empty clipboard
 			((MenuButtonItem)((MenuBarItem)MainMenu.Items[1]).Items[2]).Enabled = ((data.GetDataPresent(typeof(DOMAIN.Projects.Project).FullName)||
 				data.GetDataPresent(typeof(DOMAIN.Sizings.Sizing).FullName)||
                 data.GetDataPresent(typeof(DOMAIN.Valves.Valve).FullName)) 

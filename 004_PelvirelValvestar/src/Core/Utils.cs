@@ -146,9 +146,20 @@ namespace Pelvirel.Valvestar.Core
 			return component != null && component.Site != null && component.Site.DesignMode;
 		}
 
+		/// <summary>
+		/// Opens the file or address with the system's opener; where none opens it (e.g. no desktop
+		/// opener installed), the failure goes to the exception report instead of the caller.
+		/// </summary>
 		public static void StartProcess(string fileOrUrl)
 		{
-			Process.Start(new ProcessStartInfo(fileOrUrl) { UseShellExecute = true });
+			try
+			{
+				Process.Start(new ProcessStartInfo(fileOrUrl) { UseShellExecute = true });
+			}
+			catch (Win32Exception ex)
+			{
+				SendInternalExceptionReport(GetExceptionReport(ex));
+			}
 		}
 
 		public static bool IsThemedEnabled()

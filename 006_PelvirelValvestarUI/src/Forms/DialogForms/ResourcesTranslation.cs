@@ -16,7 +16,7 @@ namespace Pelvirel.Valvestar.UI.Forms.DialogForms
     /// </summary>
     public class ResourcesTranslation : System.Windows.Forms.Form
     {
-        private const string StringTableResource = "Pelvirel.Valvestar.Core.Strings.resources";
+        private const string StringTableResource = "Pelvirel.Valvestar.Strings.resources";
 
         private System.Windows.Forms.Label labelLanguage;
         private System.Windows.Forms.ComboBox comboBoxLanguage;
