@@ -1059,9 +1059,13 @@ namespace Pelvirel.Valvestar.UI
 		/// </summary>
 		private void UserControlValveTypes_Load(object sender, System.EventArgs e)
 		{
-			// Bound here, once the form has filled the types: Mono cannot bind a related list of an empty parent.
-			this.comboBoxCaps.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.typeInfoDataSet1, "ValveTypes.TypesTypeCap.LIFTDEVID", true));
-			this.comboBoxBodies.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.typeInfoDataSet1, "ValveTypes.TypesTypeBody.BODYMAT", true));
+			// Mono binds no combo box through a DataSet relation ("ValveTypes.TypesCaps.TEXT", SelectedValue to
+			// "ValveTypes.TypesTypeCap.LIFTDEVID"), so the lists and choices of the grid's current type are kept here.
+			System.Windows.Forms.CurrencyManager types = (System.Windows.Forms.CurrencyManager)this.BindingContext[this.typeInfoDataSet1, "ValveTypes"];
+			types.PositionChanged += delegate { ShowSelections(types); };
+			this.comboBoxCaps.SelectionChangeCommitted += delegate { StoreSelection(types, this.typeInfoDataSet1.TypeCap, this.comboBoxCaps); };
+			this.comboBoxBodies.SelectionChangeCommitted += delegate { StoreSelection(types, this.typeInfoDataSet1.TypeBody, this.comboBoxBodies); };
+			ShowSelections(types);
 			label4.Text = Pelvirel.Valvestar.Core.Utils.GetResourceString("UserControlValveTypes.label4");
 			label3.Text = Pelvirel.Valvestar.Core.Utils.GetResourceString("UserControlValveTypes.label3");
 			label2.Text = Pelvirel.Valvestar.Core.Utils.GetResourceString("UserControlValveTypes.label2");
@@ -1070,6 +1074,40 @@ namespace Pelvirel.Valvestar.UI
 			// Title values set in InitializeComponent stay as field names.
 			cellcolumnManagerRow1DN.Value = Pelvirel.Valvestar.Core.Utils.GetResourceString("UserControlValveTypes.cellcolumnManagerRow1DN");
 			cellcolumnManagerRow1TYPE.Value = Pelvirel.Valvestar.Core.Utils.GetResourceString("UserControlValveTypes.cellcolumnManagerRow1TYPE");
+		}
+
+		private void ShowSelections(System.Windows.Forms.CurrencyManager types)
+		{
+			if (types.Position < 0)
+				return;
+			int typeId = (int)((System.Data.DataRowView)types.Current)["TYPEID"];
+			ShowSelection(this.comboBoxCaps, new System.Data.DataView(this.typeInfoDataSet1.Caps, "TYPEID = " + typeId, null, System.Data.DataViewRowState.CurrentRows), "TEXT", "LIFTDEVID", this.typeInfoDataSet1.TypeCap.Rows.Find(typeId));
+			ShowSelection(this.comboBoxBodies, new System.Data.DataView(this.typeInfoDataSet1.Bodies, "TYPEID = " + typeId, null, System.Data.DataViewRowState.CurrentRows), "MATERIAL_FULL_NAME", "BODYMAT", this.typeInfoDataSet1.TypeBody.Rows.Find(typeId));
+		}
+
+		private static void ShowSelection(System.Windows.Forms.ComboBox combo, System.Data.DataView items, string display, string value, System.Data.DataRow selected)
+		{
+			combo.DataSource = null;
+			combo.DisplayMember = display;
+			combo.ValueMember = value;
+			combo.DataSource = items;
+			if (selected != null && !selected.IsNull(value))
+				combo.SelectedValue = selected[value];
+		}
+
+		/// <summary>
+		/// The choice goes to the type's row of TypeCap or TypeBody (TYPEID, then the chosen id).
+		/// </summary>
+		private static void StoreSelection(System.Windows.Forms.CurrencyManager types, System.Data.DataTable selections, System.Windows.Forms.ComboBox combo)
+		{
+			if (types.Position < 0 || combo.SelectedValue == null)
+				return;
+			int typeId = (int)((System.Data.DataRowView)types.Current)["TYPEID"];
+			System.Data.DataRow row = selections.Rows.Find(typeId);
+			if (row == null)
+				selections.Rows.Add(typeId, combo.SelectedValue);
+			else
+				row[1] = combo.SelectedValue;
 		}
 
 		/// <summary>
