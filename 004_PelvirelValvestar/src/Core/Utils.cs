@@ -147,8 +147,8 @@ namespace Pelvirel.Valvestar.Core
 		}
 
 		/// <summary>
-		/// Opens the file with the program the system associates with it. Without one (no viewer
-		/// installed, or no opener such as xdg-open under Mono) the file stays written and nothing opens.
+		/// Opens the file or address with the system's opener; where none opens it (e.g. no desktop
+		/// opener installed), the failure goes to the exception report instead of the caller.
 		/// </summary>
 		public static void StartProcess(string fileOrUrl)
 		{
@@ -156,8 +156,9 @@ namespace Pelvirel.Valvestar.Core
 			{
 				Process.Start(new ProcessStartInfo(fileOrUrl) { UseShellExecute = true });
 			}
-			catch (Win32Exception)
+			catch (Win32Exception ex)
 			{
+				SendInternalExceptionReport(GetExceptionReport(ex));
 			}
 		}
 
