@@ -607,7 +607,7 @@ namespace DevExpress.XtraReports.UI
             else if (picture != null)
             {
                 if (picture.Image != null)
-                    _page.Items.Add(new PageItem { Bounds = new RectangleF(x, y, width, height), Image = picture.Image });
+                    _page.Items.Add(new PageItem { Bounds = new RectangleF(x, y, width, height), Image = (Image)picture.Image.Clone() });
             }
             else if (!string.IsNullOrEmpty(c.Text))
             {

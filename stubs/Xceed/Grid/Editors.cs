@@ -125,6 +125,25 @@ namespace Xceed.Grid.Editors
             BindingContext = new BindingContext();
         }
 
+        CurrencyManager boundList;
+
+        /// <summary>A reset of the bound list (e.g. AcceptChanges) keeps the selection on the list's position.</summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (boundList != null)
+                boundList.ListChanged -= BoundList_ListChanged;
+            boundList = DataSource != null && BindingContext != null ? BindingContext[DataSource] as CurrencyManager : null;
+            if (boundList != null)
+                boundList.ListChanged += BoundList_ListChanged;
+        }
+
+        void BoundList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset && SelectedIndex < 0 && boundList.Position >= 0 && boundList.Position < Items.Count)
+                SelectedIndex = boundList.Position;
+        }
+
         public Control Control { get { return this; } }
         public Collections.ImageMapList ImageMaps { get { return imageMaps; } }
         public ImageList ImageList { get; set; }
