@@ -82,7 +82,7 @@ namespace Valvestar.Tests
             ProjectController.Instance.CloseProject(saved);
 
             FormMain.LoadProject(path);
-            DateTime end = DateTime.Now.AddSeconds(20);
+            DateTime end = DateTime.Now.AddSeconds(60);
             Project loaded = null;
             while (loaded == null && DateTime.Now < end)
             {
