@@ -37,7 +37,7 @@ namespace Valvestar.Tests
         /// does; enter fills each page in. On the valve selection page the catalogue valve with the
         /// smallest capacity excess that still covers the flow is selected. Returns the pages seen.
         /// </summary>
-        private static List<Type> Walk(Wiz000PagesList pages, Wiz000WizardData data, IWizardPage start, Action<IWizardPage, Sizing> enter)
+        internal static List<Type> Walk(Wiz000PagesList pages, Wiz000WizardData data, IWizardPage start, Action<IWizardPage, Sizing> enter)
         {
             // The catalogue's texts are English (UK).
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
@@ -77,7 +77,7 @@ namespace Valvestar.Tests
         }
 
         /// <summary>A new sizing from the standard page on, as "Add new sizing" starts it.</summary>
-        private static List<Type> NewSizing(out Wiz000WizardData data, MediumType medium, Type standard, Action<IWizardPage, Sizing> enter,
+        internal static List<Type> NewSizing(out Wiz000WizardData data, MediumType medium, Type standard, Action<IWizardPage, Sizing> enter,
             FireCaseCalculationPresence fireCase = FireCaseCalculationPresence.None)
         {
             var pages = new Wiz000PagesList();
@@ -93,7 +93,7 @@ namespace Valvestar.Tests
         }
 
         /// <summary>Set pressure, 10 % overpressure and the required mass flow, entered in place.</summary>
-        private static void EnterServiceCondition(Sizing sizing, double setPressureBarG, double temperatureC, double massFlowKgH)
+        internal static void EnterServiceCondition(Sizing sizing, double setPressureBarG, double temperatureC, double massFlowKgH)
         {
             ServiceCondition sc = sizing.ServiceCondition;
             sc.SetPressure["bar_g"] = setPressureBarG;
@@ -104,7 +104,7 @@ namespace Valvestar.Tests
                 sc.RequiredMassFlow["kg_h"] = massFlowKgH;
         }
 
-        private static void AddGas(Sizing sizing, string name)
+        internal static void AddGas(Sizing sizing, string name)
         {
             var gases = (GasesDataSet)sizing.GetMediums(CultureInfo.CurrentCulture.LCID);
             ((Gas)sizing.Medium).Components.Add(Gas.Create(gases.Gases.Cast<GasesDataSet.GasesRow>()

@@ -1,0 +1,126 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Pelvirel.Valvestar.Core;
+using Pelvirel.Valvestar.Core.Controllers;
+using Pelvirel.Valvestar.Core.Pipes;
+using Pelvirel.Valvestar.Core.Profiles;
+using Pelvirel.Valvestar.Core.Sizings;
+using Pelvirel.Valvestar.Core.Sizings.ISO4126;
+using Pelvirel.Valvestar.Core.Units;
+using Pelvirel.Valvestar.Core.Valves;
+using Pelvirel.Valvestar.UI;
+using Pelvirel.Valvestar.UI.Pipeline;
+using Pelvirel.Valvestar.UI.Wiz000Lib;
+using Xunit;
+
+namespace Valvestar.Tests
+{
+    // Part 006, Sizing and Valve menus: inlet pipe (J18), outlet pipe (J19), inspections and
+    // certificates (J22), on a gas sizing made by the wizard as "Add new sizing" makes it.
+    // Windows, so under Xvfb; the modal dialogs are answered by a timer on the window thread.
+    public class PipeAndValveJobsTests
+    {
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+
+        private static Sizing NewGasSizing()
+        {
+            Wiz000WizardData data;
+            SizingWizardTests.NewSizing(out data, MediumType.Gas, typeof(ISO4126Sizing), (page, sizing) =>
+            {
+                if (page is Wiz000MediumSelectionPage)
+                    SizingWizardTests.AddGas(sizing, "air");
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    SizingWizardTests.EnterServiceCondition(sizing, 10, 20, 5000);
+            });
+            return data.Sizing;
+        }
+
+        // Runs body on an STA thread whose timer answers each modal form with answer(form).
+        private static void RunWithAnswers(Func<Form, DialogResult> answer, ThreadStart body)
+        {
+            Exception failure = null;
+            var thread = new Thread(() =>
+            {
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += delegate
+                    {
+                        foreach (Form form in Application.OpenForms.OfType<Form>().Where(f => f.Modal && f.Visible).ToList())
+                            form.DialogResult = answer(form);
+                    };
+                    timer.Start();
+                    try { body(); }
+                    catch (Exception e) { failure = e; }
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (failure != null)
+                throw new Exception("job failed", failure);
+        }
+
+        [Fact]
+        public void InletPipeAddedPerAd2000A2AndIsoThenEditedShowsItsPressureLoss()
+        {
+            Sizing sizing = NewGasSizing();
+            foreach (Standard standard in new[] { Standard.AD2000A2, Standard.ENISO4126 })
+            {
+                // As "Add inlet pipe": a new line on a copy, the wizard from the inlet components page.
+                Sizing copy = (Sizing)sizing.Copy();
+                copy.InletLine = InletLine.Create(standard, copy.SelectedUnits);
+                var pages = new Wiz000PagesList();
+                var data = (Wiz000WizardData)pages.GetDefaultWizardData(copy);
+                var start = pages.GetPageById(Pelvirel.Valvestar.Core.Utils.GetTypeId(typeof(Wiz000SetInletComponentsPage)));
+                Assert.Equal(typeof(Wiz000SetInletComponentsPage), SizingWizardTests.Walk(pages, data, start, (page, s) =>
+                {
+                    if (page is Wiz000SetInletComponentsPage)
+                    {
+                        s.InletLine.Length[LengthUnit.m] = 1;
+                        s.InletLine.InnerDiameter["mm"] = 25;
+                    }
+                })[0]);
+                Assert.Null(sizing.InletLine);
+                InletLine line = data.Sizing.InletLine;
+                Assert.Equal(standard, line.Standard);
+                double loss = line.PressureLossPercentage[PercentageUnit.percent];
+                Assert.True(loss > 0, standard + ": pressure loss " + loss);
+
+                // "Edit inlet pipe": a longer pipe loses more.
+                Sizing edited = (Sizing)data.Sizing.Copy();
+                data = (Wiz000WizardData)pages.GetDefaultWizardData(edited);
+                SizingWizardTests.Walk(pages, data, start, (page, s) =>
+                {
+                    if (page is Wiz000SetInletComponentsPage)
+                        s.InletLine.Length[LengthUnit.m] = 3;
+                });
+                Assert.True(data.Sizing.InletLine.PressureLossPercentage[PercentageUnit.percent] > loss);
+            }
+        }
+
+        [Fact]
+        public void OutletPipeEditedInItsDialogIsWrittenBackOnOk()
+        {
+            Sizing sizing = NewGasSizing();
+            sizing.OutletLine = OutletLine.Create(Standard.AD2000A2, sizing.SelectedUnits);
+            RunWithAnswers(form =>
+            {
+                // The user switches the first pipe on: DN 50, 2 m long.
+                var pipe = (PipeControl)form.Controls.Find("pipeControl0", true)[0];
+                pipe.PipeEnabled = true;
+                pipe.DnSelected = "DN 50";
+                pipe.Length[LengthUnit.m] = 2.0;
+                return DialogResult.OK;
+            }, () => typeof(FormMain).GetMethod("EditOutletPipe", Private, null, new[] { typeof(Sizing) }, null).Invoke(null, new object[] { sizing }));
+
+            OutletLine.Pipe first = sizing.OutletLine.Pipes[0];
+            Assert.True(first.Enabled);
+            Assert.Equal("DN 50", first.DN);
+            sizing.OutletLine.Recalculate();
+            Assert.True(sizing.OutletLine.BuiltupBackPressure["bar"] > 0);
+        }
+    }
+}
