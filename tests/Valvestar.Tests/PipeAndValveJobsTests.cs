@@ -122,5 +122,40 @@ namespace Valvestar.Tests
             sizing.OutletLine.Recalculate();
             Assert.True(sizing.OutletLine.BuiltupBackPressure["bar"] > 0);
         }
+        [Fact]
+        public void InspectionTickedAndCancelledLeavesTheValvesSelection()
+        {
+            Sizing sizing = NewGasSizing();
+            Valve valve = (Valve)sizing.Valves[0];
+            var inspection = (Components.Inspection)valve.Components.Inspections[0];
+            bool before = inspection.Selected;
+            bool ticked = before;
+            RunWithAnswers(form =>
+            {
+                if (!(form is FormInspection))
+                    return DialogResult.OK;
+                // A tick in the grid writes through to the valve's list; then Cancel.
+                inspection.Selected = !before;
+                ticked = inspection.Selected;
+                ((Button)form.Controls.Find("button2", true)[0]).PerformClick();
+                return DialogResult.Cancel;
+            }, () =>
+            {
+                typeof(FormMain).GetMethod("UpdatePresetProfiles", Private).Invoke(null, null);
+                using (var main = new FormMain())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    var project = new Pelvirel.Valvestar.Core.Projects.Project(true) { Name = "J22" };
+                    ProjectController.Instance.Projects.Add(project);
+                    SizingController.Instance.AddSizing(sizing, project);
+                    ProjectController.Instance.SelectedItem = valve;
+                    typeof(FormMain).GetMethod("Inspection", Private).Invoke(null, null);
+                }
+            });
+
+            Assert.NotEqual(before, ticked);
+            Assert.Equal(before, inspection.Selected);
+        }
     }
 }
