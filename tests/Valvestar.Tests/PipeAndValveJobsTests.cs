@@ -157,5 +157,52 @@ namespace Valvestar.Tests
             Assert.NotEqual(before, ticked);
             Assert.Equal(before, inspection.Selected);
         }
+        [Fact]
+        public void ValveInfoShowsTheSelectedValvesDataSheet()
+        {
+            Sizing sizing = NewGasSizing();
+            Valve valve = (Valve)sizing.Valves[0];
+            RunWithAnswers(form => DialogResult.OK, () =>
+            {
+                typeof(FormMain).GetMethod("UpdatePresetProfiles", Private).Invoke(null, null);
+                using (var main = new FormMain())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    var project = new Pelvirel.Valvestar.Core.Projects.Project(true) { Name = "J21" };
+                    ProjectController.Instance.Projects.Add(project);
+                    SizingController.Instance.AddSizing(sizing, project);
+                    ProjectController.Instance.SelectedItem = valve;
+                    typeof(FormMain).GetMethod("ValveInfo", Private).Invoke(null, null);
+                    Application.DoEvents();
+
+                    var info = (FormValveInfo)ProjectController.Instance.ValveInfoForm;
+                    Assert.True(info.Visible);
+                    Assert.Same(valve, ((Pelvirel.Valvestar.Core.Views.IValveView)info).Valve);
+                    Assert.IsType<UserControlInspections>(info.panelInspections.Controls[0]);
+                    Assert.IsType<UserControlPartList>(info.panelPartList.Controls[0]);
+                }
+            });
+        }
+
+        [Fact]
+        public void ValveConstructionReconfiguresTheValveOnACopy()
+        {
+            Sizing sizing = NewGasSizing();
+            // As "Valve construction": a copy whose valves own their components, the wizard from
+            // the construction page with the selected valve.
+            Sizing copy = (Sizing)sizing.Copy();
+            foreach (Valve valve in copy.Valves)
+                valve.Components.UpdateParentValve(valve);
+            var pages = new Wiz000PagesList();
+            var data = (Wiz000WizardData)pages.GetDefaultWizardData(copy);
+            data.SelectedValve = (Valve)sizing.Valves[0];
+            var seen = SizingWizardTests.Walk(pages, data, pages.GetPageById(Pelvirel.Valvestar.Core.Utils.GetTypeId(typeof(Wiz000ValveConstructionPage))), (page, s) => { });
+
+            Assert.Equal(typeof(Wiz000ValveConstructionPage), seen[0]);
+            Assert.Contains(typeof(Wiz000ValvePartListPage), seen);
+            Assert.NotSame(sizing, data.Sizing);
+            Assert.Equal(1, data.Sizing.Valves.Count);
+        }
     }
 }
