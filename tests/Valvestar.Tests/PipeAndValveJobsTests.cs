@@ -134,8 +134,10 @@ namespace Valvestar.Tests
             {
                 if (!(form is FormInspection))
                     return DialogResult.OK;
-                // A tick in the grid writes through to the valve's list; then Cancel.
-                inspection.Selected = !before;
+                // A tick in the grid's first row writes through to the valve's list; then Cancel.
+                var grid = (Xceed.Grid.GridControl)form.Controls.Find("gridInspections", true)[0];
+                grid.CurrentRow = grid.DataRows[0];
+                ((Xceed.Grid.Editors.GridCheckBox)grid.DataRows[0].Cells["Selected"].CellEditor).Checked = !before;
                 ticked = inspection.Selected;
                 ((Button)form.Controls.Find("button2", true)[0]).PerformClick();
                 return DialogResult.Cancel;
