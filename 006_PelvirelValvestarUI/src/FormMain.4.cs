@@ -381,7 +381,7 @@ namespace Pelvirel.Valvestar.UI
 							try {
 								SmtpClient client = new SmtpClient();
 								client.Host = Utils.SmtpServerAddress;
-								client.Port = 25;
+								client.Port = Utils.SmtpServerPort;
 								client.DeliveryMethod = SmtpDeliveryMethod.Network;
 								using(MailMessage message = new MailMessage()) {
 									message.To.Add(new MailAddress(Utils.FeedbackRobotEmail));
@@ -424,7 +424,7 @@ namespace Pelvirel.Valvestar.UI
 							try {
 								var client = new SmtpClient();
 								client.Host = Utils.SmtpServerAddress;
-								client.Port = 25;
+								client.Port = Utils.SmtpServerPort;
 								client.DeliveryMethod = SmtpDeliveryMethod.Network;
 								using(MailMessage message = new MailMessage()) {
 									message.To.Add(new MailAddress(Utils.InfoletterRobotEmail));

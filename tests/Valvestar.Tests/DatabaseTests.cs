@@ -24,6 +24,8 @@ using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Sizings.AD2000A2;
 using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Web.Core.Profiles;
+using Pelvirel.Valvestar.Web.Core.Projects;
+using Pelvirel.Valvestar.Web.DAL;
 using Xunit;
 
 namespace Valvestar.Tests
@@ -165,14 +167,14 @@ namespace Valvestar.Tests
             Assert.False(FlangeGuide.IsFlangeValid(new Pressure(1, PressureUnit.bar_g), new Temperature(420, TemperatureUnit.C), "PN16", 20));
         }
 
-        [Fact]
-        public void UserGasIsSavedToAndLoadedFromTheWebUserStore()
+        // What the program's app.config holds: the runner (-noappdomain) reads its own config, so the
+        // provider goes into the table that a <DbProviderFactories> entry fills, and the connection
+        // string into the setting that ConfigurationUtil reads. Then a web request with a session.
+        private static void UseWebUserStore()
         {
-            // What the program's app.config holds: the runner (-noappdomain) reads its own config, so the
-            // provider goes into the table that a <DbProviderFactories> entry fills, and the connection
-            // string into the setting that ConfigurationUtil reads.
             DataTable providers = (DataTable)typeof(DbProviderFactories).GetMethod("GetProviderTable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
-            providers.Rows.Add("Jet SQLite", "Jet dialect on SQLite", "Jet.Sqlite", "Jet.Sqlite.JetSqliteFactory, Jet.Sqlite");
+            if (providers.Select("InvariantName = 'Jet.Sqlite'").Length == 0)
+                providers.Rows.Add("Jet SQLite", "Jet dialect on SQLite", "Jet.Sqlite", "Jet.Sqlite.JetSqliteFactory, Jet.Sqlite");
             ConfigurationUtil.WebUserStore.ConnStrSettings = new ConnectionStringSettings(ConfigurationUtil.WebUserStore.ConnectionStringName,
                 "Data Source=ValvestarWebUsers.db", "Jet.Sqlite");
 
@@ -181,6 +183,12 @@ namespace Valvestar.Tests
             HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
             SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("test", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+        }
+
+        [Fact]
+        public void UserGasIsSavedToAndLoadedFromTheWebUserStore()
+        {
+            UseWebUserStore();
             HttpContext.Current.Session[WebUserProfile.CurrentWebUserProfileSessionKey] = new WebUserProfile("tester", "secret");
             try
             {
@@ -198,6 +206,36 @@ namespace Valvestar.Tests
             {
                 HttpContext.Current = null;
             }
+        }
+
+        [Fact]
+        public void UserProfileAndProjectAreSavedToAndLoadedFromTheWebUserStore()
+        {
+            // Saving keeps the login in the web session; the rest needs no web context (Mono's
+            // configuration fails under one that has no hosted site, so the serializer is made first).
+            Pelvirel.Valvestar.Core.Utils.GetXmlSerializer(typeof(Profile));
+            UseWebUserStore();
+            WebUserProfile user = new WebUserProfile("planner", "secret");
+            try
+            {
+                user.DefaultUILanguage = Language.German;
+                user.Save();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+            WebProject project = new WebProject(user.Id);
+            project.ProjectData.Name = "Web project";
+            project.Save();
+
+            // From the store, the profile's signature checked.
+            WebUserProfile loaded = WebUserProfile.Load("planner");
+            Assert.NotSame(user, loaded);
+            Assert.Equal(new object[] { user.Id, user.PasswordHash, Language.German },
+                         new object[] { loaded.ProfileData.ProfileInfo.Id, loaded.PasswordHash, loaded.DefaultUILanguage });
+            Assert.Equal(new[] { project.Id }, WebProjectGateway.FindAllProjectIDsByOwnerProfileID(loaded.Id));
+            Assert.Equal("Web project", WebProject.Load(loaded.Id, project.Id).ProjectData.Name);
         }
     }
 

@@ -4,6 +4,8 @@ using System.Configuration;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -324,6 +326,74 @@ namespace Valvestar.Tests
                     Call(typeof(FormMain), "SendFeedback");
             });
             Assert.Contains("SmtpException", File.ReadAllText(log).Substring((int)before));
+        }
+
+        // Answers one SMTP session on 127.0.0.1 minimally and keeps what came after DATA.
+        private static string ReceiveOneMail(TcpListener listener)
+        {
+            using (TcpClient client = listener.AcceptTcpClient())
+            {
+                client.ReceiveTimeout = 20000;
+                NetworkStream stream = client.GetStream();
+                var reader = new StreamReader(stream);
+                var writer = new StreamWriter(stream) { NewLine = "\r\n", AutoFlush = true };
+                var data = new System.Text.StringBuilder();
+                writer.WriteLine("220 localhost");
+                for (string line = reader.ReadLine(); line != null; line = reader.ReadLine())
+                {
+                    string command = line.ToUpperInvariant();
+                    if (command.StartsWith("DATA"))
+                    {
+                        writer.WriteLine("354 end with .");
+                        for (line = reader.ReadLine(); line != null && line != "."; line = reader.ReadLine())
+                            data.AppendLine(line);
+                        writer.WriteLine("250 queued");
+                    }
+                    else if (command.StartsWith("QUIT"))
+                    {
+                        writer.WriteLine("221 bye");
+                        break;
+                    }
+                    else
+                        writer.WriteLine("250 localhost");
+                }
+                return data.ToString();
+            }
+        }
+
+        [Fact]
+        public void FeedbackIsMailedToTheRobotThroughTheServerOfTheSettings()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(Pelvirel.Valvestar.Core.Utils).Assembly
+                .GetType("Pelvirel.Valvestar.Core.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["SmtpServerPort"] = ((IPEndPoint)listener.LocalEndpoint).Port;
+            try
+            {
+                var received = System.Threading.Tasks.Task.Run(() => ReceiveOneMail(listener));
+                RunOnUiThread(() =>
+                {
+                    using (new DialogAnswerer(form =>
+                    {
+                        FormSendFeedback feedback = (FormSendFeedback)form;
+                        feedback.textBoxSubject.Text = "Test";
+                        feedback.textBoxMessage.Text = "A note to the makers.";
+                        return DialogResult.OK;
+                    }))
+                        Call(typeof(FormMain), "SendFeedback");
+                });
+                Assert.True(received.Wait(30000));
+                Assert.Contains("To: feedback@localhost", received.Result);
+                Assert.Contains("Subject: Test", received.Result);
+                // The body goes as UTF-8, base64-encoded.
+                Assert.Contains(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("A note to the makers.")), received.Result);
+            }
+            finally
+            {
+                settings["SmtpServerPort"] = 25;
+                listener.Stop();
+            }
         }
     }
 }

@@ -259,6 +259,8 @@ namespace Pelvirel.Valvestar.Core
 
 		public static string SmtpServerAddress { get { return Settings.Default.SmtpServerAddress; } }
 
+		public static int SmtpServerPort { get { return Settings.Default.SmtpServerPort; } }
+
 		public static string FeedbackRobotEmail { get { return Settings.Default.FeedbackRobotEmail; } }
 
 		public static string InfoletterRobotEmail { get { return Settings.Default.InfoletterRobotEmail; } }

@@ -2031,6 +2031,7 @@ namespace Pelvirel.Valvestar.UI
         public static string GetAppTrademark() { return Core.Utils.GetAppTrademark(); }
         public static string SuperUserPassword { get { return Core.Utils.SuperUserPassword; } }
         public static string SmtpServerAddress { get { return Core.Utils.SmtpServerAddress; } }
+        public static int SmtpServerPort { get { return Core.Utils.SmtpServerPort; } }
         public static string FeedbackRobotEmail { get { return Core.Utils.FeedbackRobotEmail; } }
         public static string InfoletterRobotEmail { get { return Core.Utils.InfoletterRobotEmail; } }
         public static string UserManualUrl { get { return Core.Utils.UserManualUrl; } }
