@@ -720,6 +720,9 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             // Close after ShowDialog has returned only releases the form. It was already closed
             // from PopulateAsync.
             _waitingDialog.Close();
+            // Mono reads the page's buttons as disabled while the waiting dialog is modal, so the
+            // chart button, which copies the Select button, is set again once it has closed.
+            UpdateButtonSelectionChartEnabled();
 
             UpdateParentChangeSensor();
             Cursor = oldCursor;
@@ -861,6 +864,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             // resume data binding
             BindingContext[dataViewAvailable].ResumeBinding();
             BindingContext[valveDataSet].ResumeBinding();
+            ShowValveTypeSelections();
 
             comboLiftDevice.ResumeLayout();
             comboBodyMaterial.ResumeLayout();
@@ -1169,6 +1173,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
         private void gridValveTypes_CurrentRowChanged(object sender, EventArgs e)
         {
+            ShowValveTypeSelections();
             AcceptFilterChange();
             // A type with no rows for the current material makes the page search the other
             // materials.
@@ -1180,12 +1185,61 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
         private void comboBodyMaterial_SelectionChangeCommitted(object sender, EventArgs e)
         {
+            StoreValveTypeSelection(comboBodyMaterial, "ValveTypes_SelectedBody");
             AcceptFilterChange();
         }
 
         private void comboLiftDevice_SelectionChangeCommitted(object sender, EventArgs e)
         {
+            StoreValveTypeSelection(comboLiftDevice, "ValveTypes_SelectedCap");
             AcceptFilterChange();
+        }
+
+        /// <summary>
+        /// Mono binds no combo box through a DataSet relation path (DisplayMember
+        /// "ValveTypes.ValveTypes_ValveBodies.MATERIAL_FULL_NAME", SelectedValue to
+        /// "ValveTypes.ValveTypes_SelectedBody.BODYMAT"; the binding threw while the types were
+        /// still empty), so the bodies and lifting devices of the current valve type, with the
+        /// type's chosen ones, are set here.
+        /// </summary>
+        private void ShowValveTypeSelections()
+        {
+            BindingManagerBase types = BindingContext[valveDataSet, valveDataSet.ValveTypes.TableName];
+            if (types.Count <= 0)
+            {
+                return;
+            }
+            DataRowView type = (DataRowView)types.Current;
+            ShowValveTypeSelection(comboBodyMaterial, type.CreateChildView("ValveTypes_ValveBodies"), "MATERIAL_FULL_NAME", "BODYMAT", type.Row.GetChildRows("ValveTypes_SelectedBody"));
+            ShowValveTypeSelection(comboLiftDevice, type.CreateChildView("ValveTypes_Caps"), "TEXT", "LIFTDEVID", type.Row.GetChildRows("ValveTypes_SelectedCap"));
+        }
+
+        private static void ShowValveTypeSelection(ComboBox combo, DataView items, string display, string value, System.Data.DataRow[] chosen)
+        {
+            combo.DataSource = null;
+            combo.DisplayMember = display;
+            combo.ValueMember = value;
+            combo.DataSource = items;
+            if (chosen.Length > 0 && !chosen[0].IsNull(value))
+            {
+                combo.SelectedValue = chosen[0][value];
+            }
+        }
+
+        /// <summary>
+        /// The user's choice goes to the current type's row of SelectedBody or SelectedCap.
+        /// </summary>
+        private void StoreValveTypeSelection(ComboBox combo, string relation)
+        {
+            BindingManagerBase types = BindingContext[valveDataSet, valveDataSet.ValveTypes.TableName];
+            if (types.Count <= 0 || combo.SelectedValue == null)
+            {
+                return;
+            }
+            foreach (System.Data.DataRow chosen in ((DataRowView)types.Current).Row.GetChildRows(relation))
+            {
+                chosen[combo.ValueMember] = combo.SelectedValue;
+            }
         }
 
         /// <summary>
@@ -1959,7 +2013,6 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             // 
             // comboLiftDevice
             // 
-            this.comboLiftDevice.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.valveDataSet, "ValveTypes.ValveTypes_SelectedCap.LIFTDEVID", true));
             this.comboLiftDevice.DataSource = this.valveDataSet;
             this.comboLiftDevice.DisplayMember = "ValveTypes.ValveTypes_Caps.TEXT";
             this.comboLiftDevice.Dock = System.Windows.Forms.DockStyle.Top;
@@ -2002,7 +2055,6 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             // 
             // comboBodyMaterial
             // 
-            this.comboBodyMaterial.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.valveDataSet, "ValveTypes.ValveTypes_SelectedBody.BODYMAT", true));
             this.comboBodyMaterial.DataSource = this.valveDataSet;
             this.comboBodyMaterial.DisplayMember = "ValveTypes.ValveTypes_ValveBodies.MATERIAL_FULL_NAME";
             this.comboBodyMaterial.Dock = System.Windows.Forms.DockStyle.Top;

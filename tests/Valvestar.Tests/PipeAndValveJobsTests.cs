@@ -39,7 +39,7 @@ namespace Valvestar.Tests
         }
 
         // Runs body on an STA thread whose timer answers each modal form with answer(form).
-        private static void RunWithAnswers(Func<Form, DialogResult> answer, ThreadStart body)
+        internal static void RunWithAnswers(Func<Form, DialogResult> answer, ThreadStart body)
         {
             Exception failure = null;
             var thread = new Thread(() =>

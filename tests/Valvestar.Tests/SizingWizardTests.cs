@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Drawing;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Pelvirel.Valvestar.Core;
@@ -37,7 +39,8 @@ namespace Valvestar.Tests
         /// does; enter fills each page in. On the valve selection page the catalogue valve with the
         /// smallest capacity excess that still covers the flow is selected. Returns the pages seen.
         /// </summary>
-        internal static List<Type> Walk(Wiz000PagesList pages, Wiz000WizardData data, IWizardPage start, Action<IWizardPage, Sizing> enter)
+        internal static List<Type> Walk(Wiz000PagesList pages, Wiz000WizardData data, IWizardPage start, Action<IWizardPage, Sizing> enter,
+            Type until = null)
         {
             // The catalogue's texts are English (UK).
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
@@ -46,13 +49,19 @@ namespace Valvestar.Tests
             {
                 host.WizardPages = pages;
                 host.WizardData = data;
+                // A walk that stops at a page shows the window, so that its pages fill themselves.
+                if (until != null)
+                    host.Show();
                 host.CurrentPage = start;
                 while (!(host.CurrentPage is Wiz000FinishPage))
                 {
+                    Application.DoEvents();
                     IWizardPage page = host.CurrentPage;
                     seen.Add(page.GetType());
                     Assert.True(seen.Count < 20, "no end after " + string.Join(", ", seen.Select(t => t.Name)));
                     enter(page, data.Sizing);
+                    if (until != null && until.IsInstanceOfType(page))
+                        return seen;
                     if (page is Wiz000ValveSelectionPage)
                     {
                         ValveDataSet valves = Valves.GetValves(CultureInfo.CurrentCulture.LCID, data.Sizing, Profile.CurrentProfile,
@@ -78,7 +87,7 @@ namespace Valvestar.Tests
 
         /// <summary>A new sizing from the standard page on, as "Add new sizing" starts it.</summary>
         internal static List<Type> NewSizing(out Wiz000WizardData data, MediumType medium, Type standard, Action<IWizardPage, Sizing> enter,
-            FireCaseCalculationPresence fireCase = FireCaseCalculationPresence.None)
+            FireCaseCalculationPresence fireCase = FireCaseCalculationPresence.None, Type until = null)
         {
             var pages = new Wiz000PagesList();
             data = (Wiz000WizardData)pages.GetDefaultWizardData(null);
@@ -89,7 +98,7 @@ namespace Valvestar.Tests
             // The standard's own units, as the standard page chooses them.
             data.SelectedUnitsByStandard = Pelvirel.Valvestar.UI.Utils.GetUnitsByStandard(Sizing.GetStandards(medium).Cast<StandardInfo>().First(info => info.Type == standard));
             data.SelectedFirecaseCalculationPresence = fireCase;
-            return Walk(pages, data, pages.GetFirstPage(data), enter);
+            return Walk(pages, data, pages.GetFirstPage(data), enter, until);
         }
 
         /// <summary>Set pressure, 10 % overpressure and the required mass flow, entered in place.</summary>
@@ -290,6 +299,89 @@ namespace Valvestar.Tests
             double w = 34500 * Math.Pow(fireCase.WettedSurfaceCalculated["ft2"], 0.82) / new AvailableEnergy(2000, AvailableEnergyUnit.kJ_kg)["Btu_lb"];
             Assert.Equal(w, data.Sizing.ServiceCondition.RequiredMassFlow["lb_h"], 1);
             AssertCovered(data.Sizing);
+        }
+
+        // The user clicks inside an area of the selection chart and presses OK; returns the article.
+        internal static string ChooseInSelectionChart(Form form)
+        {
+            var chart = (FormValveSelectionChart)form;
+            chart.Refresh();
+            Application.DoEvents();
+            var polygons = (List<Valvestar.UI.Components.SelectionChart.Polygon>)typeof(FormValveSelectionChart)
+                .GetField("_polygons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(chart);
+            Valvestar.UI.Components.SelectionChart.Polygon area = polygons[0];
+            Rectangle box = new Rectangle(area.points.Min(p => p.X), area.points.Min(p => p.Y), 0, 0);
+            box.Width = area.points.Max(p => p.X) - box.X;
+            box.Height = area.points.Max(p => p.Y) - box.Y;
+            var inside = new System.Drawing.Point(box.X + box.Width / 2, box.Y + box.Height / 2);
+            Assert.True(Valvestar.UI.Components.SelectionChart.Polygon.PointInPolygon(inside, area.points));
+            typeof(FormValveSelectionChart).GetMethod("panelChart_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(chart, new object[] { chart.Controls.Find("panelChart", true)[0], new MouseEventArgs(MouseButtons.Left, 1, inside.X, inside.Y, 0) });
+            ((Button)chart.Controls.Find("buttonOk", true)[0]).PerformClick();
+            return chart.ArticleNumber;
+        }
+
+        [Fact]
+        public void SelectionChartOnTheInitialSizingAndValveSelectionPagesSelectsTheValveClickedOn()
+        {
+            Wiz000WizardData data = null;
+            var articles = new List<string>();
+            PipeAndValveJobsTests.RunWithAnswers(form =>
+            {
+                if (form is FormValveSelectionChart)
+                    articles.Add(ChooseInSelectionChart(form));
+                return form is WaitingDialog ? DialogResult.None : DialogResult.OK;
+            }, () => NewSizing(out data, MediumType.Gas, typeof(API520Sizing), (page, sizing) =>
+            {
+                if (page is Wiz000MediumSelectionPage)
+                    AddGas(sizing, "air");
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    EnterServiceCondition(sizing, 10, 20, 5000);
+                if (page is Wiz000InitialSizingSelectionPage)
+                    typeof(Wiz000InitialSizingSelectionPage).GetMethod("buttonSelectionChart_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(page, new object[] { null, EventArgs.Empty });
+                if (page is Wiz000ValveSelectionPage)
+                {
+                    var control = typeof(Wiz000ValveSelectionPage).GetField("ctlValveSelection", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                    typeof(CtlValveSelection).GetMethod("buttonSelectionChart_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(control, new object[] { null, EventArgs.Empty });
+                }
+            }, until: typeof(Wiz000ValveSelectionPage)));
+
+            Assert.Equal(2, articles.Count);
+            API520Valve initial = Assert.Single(((API520Sizing)data.Sizing).API520Valves.Cast<API520Valve>());
+            Assert.Equal(articles[0], initial.ArticleNumber);
+            Assert.Equal(articles[1], Assert.Single(data.Sizing.Valves.Cast<Valve>()).ArticleNumber);
+        }
+
+        // Messages of the warning list dialog.
+        private static IEnumerable<string> Messages(Control owner)
+        {
+            return owner.Controls.Find("listStateItems", true).Cast<ListView>().SelectMany(list => list.Items.Cast<ListViewItem>()).Select(item => item.SubItems[1].Text);
+        }
+
+        [Fact]
+        public void EmptyMediumIsShownAsTheWizardsWarning()
+        {
+            Wiz000WizardData data = null;
+            var warned = new List<string>();
+            PipeAndValveJobsTests.RunWithAnswers(form =>
+            {
+                warned.AddRange(Messages(form));
+                return DialogResult.OK;
+            }, () => NewSizing(out data, MediumType.Gas, typeof(ISO4126Sizing), (page, sizing) =>
+            {
+                if (page is Wiz000MediumSelectionPage)
+                {
+                    // Next with no medium component: the warning list, and the page stays.
+                    ((BaseWizardHost)page.WizardHoster).DoCommand(BaseWizardPagesList.CommandText_Next);
+                    Assert.Same(page, page.WizardHoster.CurrentPage);
+                    AddGas(sizing, "air");
+                }
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    EnterServiceCondition(sizing, 10, 20, 5000);
+            }));
+            Assert.Contains(Pelvirel.Valvestar.Core.Utils.GetResourceString("IncorrectMediumComponentsPercentageStateItem.Message"), warned);
         }
 
         [Fact]

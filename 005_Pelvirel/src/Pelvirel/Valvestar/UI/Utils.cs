@@ -1189,8 +1189,12 @@ namespace Pelvirel.Valvestar.UI
             }
 
             // Sets the height on the grid and also returns it, so callers can lay out the controls
-            // around the grid.
-            grid.Height = height;
+            // around the grid. A grid docked to fill takes its height from the layout: setting it
+            // there made Mono lay the parent out and resize the grid again without end.
+            if (grid.Dock != System.Windows.Forms.DockStyle.Fill)
+            {
+                grid.Height = height;
+            }
             return height;
         }
        
