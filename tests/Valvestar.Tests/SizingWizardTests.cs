@@ -354,21 +354,21 @@ namespace Valvestar.Tests
             Assert.Equal(articles[1], Assert.Single(data.Sizing.Valves.Cast<Valve>()).ArticleNumber);
         }
 
-        // Messages of the warning list dialog.
+        // Messages of a state list (the warning list dialog, the finish page).
         private static IEnumerable<string> Messages(Control owner)
         {
             return owner.Controls.Find("listStateItems", true).Cast<ListView>().SelectMany(list => list.Items.Cast<ListViewItem>()).Select(item => item.SubItems[1].Text);
         }
 
         [Fact]
-        public void EmptyMediumIsShownAsTheWizardsWarning()
+        public void MistakesAreShownAsTheWizardsWarnings()
         {
             Wiz000WizardData data = null;
             var warned = new List<string>();
             PipeAndValveJobsTests.RunWithAnswers(form =>
             {
                 warned.AddRange(Messages(form));
-                return DialogResult.OK;
+                return form is WaitingDialog ? DialogResult.None : DialogResult.OK;
             }, () => NewSizing(out data, MediumType.Gas, typeof(ISO4126Sizing), (page, sizing) =>
             {
                 if (page is Wiz000MediumSelectionPage)
@@ -379,9 +379,20 @@ namespace Valvestar.Tests
                     AddGas(sizing, "air");
                 }
                 if (page is Wiz000ServiceConditionSelectionPage)
+                {
+                    // A back pressure above the set pressure.
                     EnterServiceCondition(sizing, 10, 20, 5000);
-            }));
+                    sizing.ServiceCondition.BackPressureConstant["bar_g"] = 12;
+                }
+            }, until: typeof(Wiz000ValveSelectionPage)));
             Assert.Contains(Pelvirel.Valvestar.Core.Utils.GetResourceString("IncorrectMediumComponentsPercentageStateItem.Message"), warned);
+
+            // The finish page lists the back pressure among the sizing's errors.
+            using (var finish = new Wiz000FinishPage())
+            {
+                finish.PopulateData(data);
+                Assert.Contains(Messages(finish), message => message.StartsWith("The constant back pressure"));
+            }
         }
 
         [Fact]
