@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Drawing;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -302,7 +301,7 @@ namespace Valvestar.Tests
         }
 
         // The user clicks inside an area of the selection chart and presses OK; returns the article.
-        internal static string ChooseInSelectionChart(Form form)
+        private static string ChooseInSelectionChart(Form form)
         {
             var chart = (FormValveSelectionChart)form;
             chart.Refresh();
@@ -310,10 +309,8 @@ namespace Valvestar.Tests
             var polygons = (List<Valvestar.UI.Components.SelectionChart.Polygon>)typeof(FormValveSelectionChart)
                 .GetField("_polygons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(chart);
             Valvestar.UI.Components.SelectionChart.Polygon area = polygons[0];
-            Rectangle box = new Rectangle(area.points.Min(p => p.X), area.points.Min(p => p.Y), 0, 0);
-            box.Width = area.points.Max(p => p.X) - box.X;
-            box.Height = area.points.Max(p => p.Y) - box.Y;
-            var inside = new System.Drawing.Point(box.X + box.Width / 2, box.Y + box.Height / 2);
+            var inside = new System.Drawing.Point((area.points.Min(p => p.X) + area.points.Max(p => p.X)) / 2,
+                (area.points.Min(p => p.Y) + area.points.Max(p => p.Y)) / 2);
             Assert.True(Valvestar.UI.Components.SelectionChart.Polygon.PointInPolygon(inside, area.points));
             typeof(FormValveSelectionChart).GetMethod("panelChart_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(chart, new object[] { chart.Controls.Find("panelChart", true)[0], new MouseEventArgs(MouseButtons.Left, 1, inside.X, inside.Y, 0) });
