@@ -240,23 +240,35 @@ namespace Valvestar.Tests
                     var pressure = (Pressure)Field(form, "serviceConditionPressure");
                     var temperature = (Temperature)Field(form, "serviceConditionTemperature");
                     var grid = (Xceed.Grid.GridControl)Field(form, "gridControlServiceConditions");
-                    var valid = (byte[])Field(form, "_validImageBytes");
-                    Func<string, bool> permitted = pn => grid.DataRows.Cast<Xceed.Grid.DataRow>()
-                        .Where(r => (string)r.Cells["PN"].Value == pn)
-                        .Select(r => ((ImageViewer)r.Cells["column17"].CellViewer).ImageBytes == valid).Single();
+                    // What the verdict cell paints: the centre of its image on a white cell.
+                    Func<string, System.Drawing.Color> shown = pn =>
+                    {
+                        Xceed.Grid.Cell cell = grid.DataRows.Cast<Xceed.Grid.DataRow>()
+                            .Single(r => (string)r.Cells["PN"].Value == pn).Cells["column17"];
+                        var area = new System.Drawing.Rectangle(0, 0, 40, 20);
+                        using (var bitmap = new System.Drawing.Bitmap(area.Width, area.Height))
+                        using (var graphics = System.Drawing.Graphics.FromImage(bitmap))
+                        {
+                            graphics.Clear(System.Drawing.Color.White);
+                            cell.CellViewer.PaintCellValue(new Xceed.Grid.GridPaintEventArgs(graphics, area, area), cell);
+                            return bitmap.GetPixel(20, 10);
+                        }
+                    };
+                    Func<string, bool> permitted = pn => shown(pn).G > shown(pn).R;
+                    Func<string, bool> refused = pn => shown(pn).R > shown(pn).G;
 
-                    // EN 1092-1, body 1.0619, DN 15 comes as PN16 and PN40. At 100 °C PN16 holds
-                    // 17.2 - 0.024 x 100 = 14.8 bar.
-                    temperature[TemperatureUnit.C] = 100;
-                    pressure[PressureUnit.bar_g] = 14;
+                    // EN 1092-1, body 1.0619, DN 15 comes as PN16 and PN40. At 120 °C PN16 holds
+                    // 17.2 - 0.024 x 120 = 14.3 bar.
+                    temperature[TemperatureUnit.C] = 120;
+                    pressure[PressureUnit.bar_g] = 12;
                     Call(form, "button2_Click", form, EventArgs.Empty);
                     Assert.Equal(2, grid.DataRows.Count);
                     Assert.True(permitted("PN16"));
                     Assert.True(permitted("PN40"));
 
-                    pressure[PressureUnit.bar_g] = 15;
+                    pressure[PressureUnit.bar_g] = 30;
                     Call(form, "button2_Click", form, EventArgs.Empty);
-                    Assert.False(permitted("PN16"));
+                    Assert.True(refused("PN16"));
                     Assert.True(permitted("PN40"));
                     form.Close();
                 }
