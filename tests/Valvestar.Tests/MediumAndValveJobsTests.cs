@@ -19,7 +19,6 @@ using Pelvirel.Valvestar.Core.Units;
 using Pelvirel.Valvestar.Core.Valves;
 using Pelvirel.Valvestar.UI;
 using Pelvirel.Valvestar.UI.Forms.DialogForms;
-using ImageViewer = Pelvirel.Valvestar.UI.ImageViewer;
 using Xunit;
 
 namespace Valvestar.Tests
