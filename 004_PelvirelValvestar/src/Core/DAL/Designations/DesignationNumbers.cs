@@ -643,7 +643,7 @@ namespace Pelvirel.Valvestar.Core.DAL.Designations
 		UID_QC_LENGTH_LMAX = Maximum_length_of_inlet_pipe,
 		UID_QC_PIPEDIAMETER = Inlet_pipe_diameter,
 		UID_QC_PIPEPRESSUREDROP = Pressure_loss,
-		UID_QC_TANKDIAMETER = Vessel_diameter,
+		UID_QC_TANKDIAMETER = Inlet_pipe_diameter,
 		UID_QC_VS_TEXT = Designation,
 		UMW_ArticleNumberCustomized = Customized_article_number,
 		UMW_BoardNumberGases = National_board_No_gases,
