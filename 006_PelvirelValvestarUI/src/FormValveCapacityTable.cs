@@ -139,6 +139,8 @@ namespace Pelvirel.Valvestar.UI
             this.cellcolumnManagerRow1column1.Value = Pelvirel.Valvestar.Core.Utils.GetResourceString("FormValveCapacityTable.cellcolumnManagerRow1column1");
             this.cellcolumnManagerRow1column2.Value = Pelvirel.Valvestar.Core.Utils.GetResourceString("FormValveCapacityTable.cellcolumnManagerRow1column2");
             this.cellcolumnManagerRow1column3.Value = Pelvirel.Valvestar.Core.Utils.GetResourceString("FormValveCapacityTable.cellcolumnManagerRow1column3");
+            this.cellrowUnitsColumnManagercolumn1.Value = Pelvirel.Valvestar.Core.Utils.GetResourceString("FormValveCapacityTable.cellrowUnitsColumnManagercolumn1");
+            this.cellrowUnitsColumnManagercolumn2.Value = Pelvirel.Valvestar.Core.Utils.GetResourceString("FormValveCapacityTable.cellrowUnitsColumnManagercolumn2");
 
             //
             // Destination file
