@@ -514,9 +514,9 @@ namespace Xceed.Grid
                 vNeeded = bodyContentHeight > outer.Height - hScrollBar.Height;
             bool showV = vAllowed && (vForced || vNeeded);
             bool showH = hAllowed && (hForced || hNeeded);
+            layoutValid = true;
             vScrollBar.Visible = showV;
             hScrollBar.Visible = showH;
-            layoutValid = true;
             int b = BorderWidth;
             Rectangle inner = InnerBounds();
             if (showV)
@@ -785,6 +785,17 @@ namespace Xceed.Grid
         #endregion
 
         #region Painting
+
+        /// <summary>
+        /// The scroll bars are shown or hidden before the paint begins: Mono paints the grid at once
+        /// when a child hides, and a paint begun inside another paint of the grid draws nothing.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x000F) // WM_PAINT
+                EnsureLayout();
+            base.WndProc(ref m);
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
