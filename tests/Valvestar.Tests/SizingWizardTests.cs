@@ -414,5 +414,26 @@ namespace Valvestar.Tests
             Assert.Equal(1, current.Valves.Count);
             Assert.Same(data.Sizing.Valves[1], data.SelectedValve);
         }
-    }
+    
+        [Fact]
+        public void MediumChosenWithTheKeyboardInTheFirstPagesListIsTaken()
+        {
+            Wiz000WizardData data = null;
+            NewSizing(out data, MediumType.Gas, typeof(ISO4126Sizing), (page, sizing) =>
+            {
+                if (!(page is Wiz000SelectSizingStandardPage))
+                    return;
+                object grid = typeof(Wiz000SelectSizingStandardPage).GetField("ctlSizingStandardSelectionGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                var cell = (Xceed.Grid.Cell)typeof(CtlSizingStandardSelectionGrid).GetField("cellMediumValue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+                // The Medium cell's list: Down to "Liquid", Enter.
+                cell.EnterEdit();
+                var combo = (Xceed.Grid.Editors.GridComboBox)cell.CellEditor;
+                combo.SelectedIndex = combo.Items.Cast<EnumInfo>().ToList().FindIndex(item => "Liquid".Equals(item.Value));
+                cell.LeaveEdit(true);
+            }, until: typeof(Wiz000MediumSelectionPage));
+
+            Assert.Equal(MediumType.Liquid, data.SelectedMediumType);
+            Assert.IsType<Liquid>(data.Sizing.Medium);
+        }
+}
 }

@@ -145,6 +145,7 @@ namespace Xceed.Grid.Editors
         }
 
         public Control Control { get { return this; } }
+        internal void RaiseSelectionChangeCommitted() { OnSelectionChangeCommitted(EventArgs.Empty); }
         public Collections.ImageMapList ImageMaps { get { return imageMaps; } }
         public ImageList ImageList { get; set; }
 

@@ -250,6 +250,9 @@ namespace Xceed.Grid
                     {
                         newValue = ((GridComboBox)control).CellValue;
                         changed = !Equals(newValue, cell.Value);
+                        // A pick made with the keyboard is committed here, as a pick with the mouse is when made.
+                        if (changed)
+                            ((GridComboBox)control).RaiseSelectionChangeCommitted();
                     }
                     else if (control is GridCheckBox)
                     {
