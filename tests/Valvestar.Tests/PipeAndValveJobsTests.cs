@@ -102,6 +102,27 @@ namespace Valvestar.Tests
         }
 
         [Fact]
+        public void InletPipeWithAComponentOpensForEditingWithItsRow()
+        {
+            Sizing sizing = NewGasSizing();
+            sizing.InletLine = InletLine.Create(Standard.AD2000A2, sizing.SelectedUnits);
+            var catalogue = Pelvirel.Valvestar.Core.DAL.Pipes.Pipes.GetPipeComponents(System.Globalization.CultureInfo.CurrentUICulture.LCID);
+            PipeComponentOld component = ComponentWithZeta.Create(catalogue.ComponentsWithZeta.Cast<Pelvirel.Valvestar.Core.DAL.Pipes.PipesDataSet.ComponentsWithZetaRow>().First());
+            sizing.InletLine.PipeComponents.Add(component);
+
+            // "Edit inlet pipe": a copy, the wizard from the inlet components page.
+            var pages = new Wiz000PagesList();
+            var data = (Wiz000WizardData)pages.GetDefaultWizardData((Sizing)sizing.Copy());
+            Xceed.Grid.DataRow shown = null;
+            SizingWizardTests.Walk(pages, data, pages.GetPageById(Pelvirel.Valvestar.Core.Utils.GetTypeId(typeof(Wiz000SetInletComponentsPage))), (page, s) =>
+            {
+                if (page is Wiz000SetInletComponentsPage)
+                    shown = Assert.Single(((Xceed.Grid.GridControl)((Control)page).Controls.Find("gridSelectedPipeComponents", true)[0]).DataRows.Cast<Xceed.Grid.DataRow>());
+            }, until: typeof(Wiz000SetInletComponentsPage));
+            Assert.Equal(component.Name, shown.Cells["Name"].Value);
+        }
+
+        [Fact]
         public void OutletPipeEditedInItsDialogIsWrittenBackOnOk()
         {
             Sizing sizing = NewGasSizing();

@@ -179,13 +179,15 @@ namespace Xceed.Grid
             if (list != null)
             {
                 itemProperties = currencyManager.GetItemProperties();
-                if (columns.Count == 0 && itemProperties != null)
+                if (itemProperties != null)
                 {
                     BeginColumnBatch();
                     try
                     {
                         foreach (PropertyDescriptor property in itemProperties)
                         {
+                            if (columns[property.Name] != null)
+                                continue;
                             DataBoundColumn column = new DataBoundColumn();
                             column.Initialize(property.Name, property.PropertyType);
                             column.generatedByBinding = true;
