@@ -254,8 +254,12 @@ namespace Crownwood.Magic.Docking
         {
             List<Content> shown = new List<Content>();
             foreach (Content c in _contents)
+            {
+                if (c.Control != null)
+                    c.Control.Visible = c.Visible;
                 if (c.Visible && c.Control != null)
                     shown.Add(c);
+            }
 
             _body.SuspendLayout();
             foreach (Control old in new ArrayList(_body.Controls))
