@@ -181,6 +181,45 @@ namespace Valvestar.Tests
             Assert.Equal(before, inspection.Selected);
         }
         [Fact]
+        public void InspectionTickedAndConfirmedShowsInValveInfosInspections()
+        {
+            Sizing sizing = NewGasSizing();
+            Valve valve = (Valve)sizing.Valves[0];
+            bool ticked = !((Components.Inspection)valve.Components.Inspections[0]).Selected;
+            object shown = null;
+            RunWithAnswers(form =>
+            {
+                if (!(form is FormInspection))
+                    return DialogResult.OK;
+                // A tick in the first row, then OK.
+                var grid = (Xceed.Grid.GridControl)form.Controls.Find("gridInspections", true)[0];
+                grid.CurrentRow = grid.DataRows[0];
+                ((Xceed.Grid.Editors.GridCheckBox)grid.DataRows[0].Cells["Selected"].CellEditor).Checked = ticked;
+                ((Button)form.Controls.Find("button1", true)[0]).PerformClick();
+                return DialogResult.OK;
+            }, () =>
+            {
+                typeof(FormMain).GetMethod("UpdatePresetProfiles", Private).Invoke(null, null);
+                using (var main = new FormMain())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    var project = new Pelvirel.Valvestar.Core.Projects.Project(true) { Name = "J22" };
+                    ProjectController.Instance.Projects.Add(project);
+                    SizingController.Instance.AddSizing(sizing, project);
+                    ProjectController.Instance.SelectedItem = valve;
+                    typeof(FormMain).GetMethod("ValveInfo", Private).Invoke(null, null);
+                    Application.DoEvents();
+                    typeof(FormMain).GetMethod("Inspection", Private).Invoke(null, null);
+                    var panel = (UserControlInspections)((FormValveInfo)ProjectController.Instance.ValveInfoForm).panelInspections.Controls[0];
+                    shown = panel.gridInspections.DataRows[0].Cells["Selected"].Value;
+                }
+            });
+
+            Assert.Equal(ticked, shown);
+        }
+
+        [Fact]
         public void ValveInfoShowsTheSelectedValvesDataSheet()
         {
             Sizing sizing = NewGasSizing();

@@ -243,6 +243,19 @@ namespace Xceed.Grid
                 AddingDataRow(this, new AddingDataRowEventArgs(row));
         }
 
+        /// <summary>
+        /// Shows the bound items' current values, as the real grid does; the current row is read
+        /// first, since the handlers of an editor whose value changes read the current row.
+        /// </summary>
+        public override void Refresh()
+        {
+            if (currentRow is DataRow)
+                FillRow((DataRow)currentRow);
+            foreach (DataRow row in dataRows.items)
+                FillRow(row);
+            base.Refresh();
+        }
+
         /// <summary>Copies the item's field values into the row's cells.</summary>
         void FillRow(DataRow row)
         {
