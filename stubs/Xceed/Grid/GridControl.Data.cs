@@ -179,7 +179,7 @@ namespace Xceed.Grid
             if (list != null)
             {
                 itemProperties = currencyManager.GetItemProperties();
-                if (itemProperties != null)
+                if (itemProperties != null && !columns.AllColumns().Exists(delegate (Column c) { return c is DataBoundColumn; }))
                 {
                     BeginColumnBatch();
                     try
