@@ -102,6 +102,27 @@ namespace Valvestar.Tests
         }
 
         [Fact]
+        public void InletPipeWithAComponentOpensForEditingWithItsRow()
+        {
+            Sizing sizing = NewGasSizing();
+            sizing.InletLine = InletLine.Create(Standard.AD2000A2, sizing.SelectedUnits);
+            var catalogue = Pelvirel.Valvestar.Core.DAL.Pipes.Pipes.GetPipeComponents(System.Globalization.CultureInfo.CurrentUICulture.LCID);
+            PipeComponentOld component = ComponentWithZeta.Create(catalogue.ComponentsWithZeta.Cast<Pelvirel.Valvestar.Core.DAL.Pipes.PipesDataSet.ComponentsWithZetaRow>().First());
+            sizing.InletLine.PipeComponents.Add(component);
+
+            // "Edit inlet pipe": a copy, the wizard from the inlet components page.
+            var pages = new Wiz000PagesList();
+            var data = (Wiz000WizardData)pages.GetDefaultWizardData((Sizing)sizing.Copy());
+            Xceed.Grid.DataRow shown = null;
+            SizingWizardTests.Walk(pages, data, pages.GetPageById(Pelvirel.Valvestar.Core.Utils.GetTypeId(typeof(Wiz000SetInletComponentsPage))), (page, s) =>
+            {
+                if (page is Wiz000SetInletComponentsPage)
+                    shown = Assert.Single(((Xceed.Grid.GridControl)((Control)page).Controls.Find("gridSelectedPipeComponents", true)[0]).DataRows.Cast<Xceed.Grid.DataRow>());
+            }, until: typeof(Wiz000SetInletComponentsPage));
+            Assert.Equal(component.Name, shown.Cells["Name"].Value);
+        }
+
+        [Fact]
         public void OutletPipeEditedInItsDialogIsWrittenBackOnOk()
         {
             Sizing sizing = NewGasSizing();
@@ -159,6 +180,45 @@ namespace Valvestar.Tests
             Assert.NotEqual(before, ticked);
             Assert.Equal(before, inspection.Selected);
         }
+        [Fact]
+        public void InspectionTickedAndConfirmedShowsInValveInfosInspections()
+        {
+            Sizing sizing = NewGasSizing();
+            Valve valve = (Valve)sizing.Valves[0];
+            bool ticked = !((Components.Inspection)valve.Components.Inspections[0]).Selected;
+            object shown = null;
+            RunWithAnswers(form =>
+            {
+                if (!(form is FormInspection))
+                    return DialogResult.OK;
+                // A tick in the first row, then OK.
+                var grid = (Xceed.Grid.GridControl)form.Controls.Find("gridInspections", true)[0];
+                grid.CurrentRow = grid.DataRows[0];
+                ((Xceed.Grid.Editors.GridCheckBox)grid.DataRows[0].Cells["Selected"].CellEditor).Checked = ticked;
+                ((Button)form.Controls.Find("button1", true)[0]).PerformClick();
+                return DialogResult.OK;
+            }, () =>
+            {
+                typeof(FormMain).GetMethod("UpdatePresetProfiles", Private).Invoke(null, null);
+                using (var main = new FormMain())
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    var project = new Pelvirel.Valvestar.Core.Projects.Project(true) { Name = "J22" };
+                    ProjectController.Instance.Projects.Add(project);
+                    SizingController.Instance.AddSizing(sizing, project);
+                    ProjectController.Instance.SelectedItem = valve;
+                    typeof(FormMain).GetMethod("ValveInfo", Private).Invoke(null, null);
+                    Application.DoEvents();
+                    typeof(FormMain).GetMethod("Inspection", Private).Invoke(null, null);
+                    var panel = (UserControlInspections)((FormValveInfo)ProjectController.Instance.ValveInfoForm).panelInspections.Controls[0];
+                    shown = panel.gridInspections.DataRows[0].Cells["Selected"].Value;
+                }
+            });
+
+            Assert.Equal(ticked, shown);
+        }
+
         [Fact]
         public void ValveInfoShowsTheSelectedValvesDataSheet()
         {

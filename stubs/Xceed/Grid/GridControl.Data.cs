@@ -179,13 +179,15 @@ namespace Xceed.Grid
             if (list != null)
             {
                 itemProperties = currencyManager.GetItemProperties();
-                if (columns.Count == 0 && itemProperties != null)
+                if (itemProperties != null && !columns.AllColumns().Exists(delegate (Column c) { return c is DataBoundColumn; }))
                 {
                     BeginColumnBatch();
                     try
                     {
                         foreach (PropertyDescriptor property in itemProperties)
                         {
+                            if (columns[property.Name] != null)
+                                continue;
                             DataBoundColumn column = new DataBoundColumn();
                             column.Initialize(property.Name, property.PropertyType);
                             column.generatedByBinding = true;
@@ -239,6 +241,19 @@ namespace Xceed.Grid
         {
             if (AddingDataRow != null)
                 AddingDataRow(this, new AddingDataRowEventArgs(row));
+        }
+
+        /// <summary>
+        /// Shows the bound items' current values, as the real grid does; the current row is read
+        /// first, since the handlers of an editor whose value changes read the current row.
+        /// </summary>
+        public override void Refresh()
+        {
+            if (currentRow is DataRow)
+                FillRow((DataRow)currentRow);
+            foreach (DataRow row in dataRows.items)
+                FillRow(row);
+            base.Refresh();
         }
 
         /// <summary>Copies the item's field values into the row's cells.</summary>
