@@ -834,7 +834,6 @@ namespace Pelvirel.Valvestar.UI.Pipeline
             this.comboDn.Dock = System.Windows.Forms.DockStyle.Top;
             this.comboDn.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.comboDn.FormattingEnabled = true;
-            this.comboDn.ItemHeight = 13;
             this.comboDn.Location = new System.Drawing.Point(9, 21);
             this.comboDn.Margin = new System.Windows.Forms.Padding(0, 0, 0, 1);
             this.comboDn.MaxDropDownItems = 10;
