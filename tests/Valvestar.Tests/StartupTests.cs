@@ -64,5 +64,22 @@ namespace Valvestar.Tests
                 }
             });
         }
+
+        [Fact]
+        public void UpdaterRecordsTheCheckSoTheNextStartDoesNotRunItAgain()
+        {
+            // Started as CheckForUpdates starts it: beside the program, "<version> <kind> <lcid>".
+            System.IO.File.Delete(Pelvirel.Valvestar.Core.Profiles.Paths.UpdatesFileName);
+            using (var process = new System.Diagnostics.Process())
+            {
+                process.StartInfo.FileName = System.IO.Path.GetDirectoryName(typeof(FormMain).Assembly.Location) + @"\Upgrade.exe";
+                process.StartInfo.Arguments = Pelvirel.Valvestar.Core.Utils.GetAppVersion() + " " + Pelvirel.Valvestar.Core.UpdateKinds.Automatic + " 1033";
+                process.Start();
+                process.WaitForExit();
+            }
+
+            MethodInfo isItTime = typeof(FormMain).GetMethod("IsItTimeToAutomaticUpdate", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.False((bool)isItTime.Invoke(null, null));
+        }
     }
 }
