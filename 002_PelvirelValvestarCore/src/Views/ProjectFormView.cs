@@ -18,6 +18,8 @@ namespace Pelvirel.Valvestar.Core.Views
 
         protected override void SelectionChanged(Projects.Project project)
         {
+            // One editor is visible at a time.
+            ProjectController.Instance.HideSizingForms();
             _projectView.Project = project;
             _projectView.Update(Target.ProjectForm);
             _projectView.Show(Target.ProjectForm);

@@ -57,6 +57,9 @@ namespace Pelvirel.Valvestar.Core.Views
                 // Show moves it to the form.
                 ProjectController.Instance.ProjectsTree.Focus();
 
+                // One editor is visible at a time.
+                ProjectController.Instance.HideProjectForms();
+                ProjectController.Instance.EditValveForm.Hide();
                 _sizingView.Sizing = sender as Sizing;
                 _sizingView.Update(Target.SizingForm);
                 _sizingView.Show(Target.SizingForm);
@@ -67,6 +70,8 @@ namespace Pelvirel.Valvestar.Core.Views
             {
                 ProjectController.Instance.ProjectsTree.Focus();
 
+                ProjectController.Instance.HideProjectForms();
+                ProjectController.Instance.SizingForm.Hide();
                 _valveView.Valve = sender as Valve;
                 _valveView.Update(Target.ValveForm);
                 _valveView.Show(Target.ValveForm);
