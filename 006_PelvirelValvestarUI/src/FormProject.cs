@@ -197,7 +197,9 @@ namespace Pelvirel.Valvestar.UI
             textBoxName.Text = _currentProject.Name;
             textBoxDescription.Text = _currentProject.Description;
 
-            tableLayoutPanelFields.Controls.Clear();
+            // Disposing a control also removes it from the panel.
+            while (tableLayoutPanelFields.Controls.Count > 0)
+                tableLayoutPanelFields.Controls[0].Dispose();
             tableLayoutPanelFields.RowStyles.Clear();
             tableLayoutPanelFields.RowCount = 0;
 
@@ -220,6 +222,10 @@ namespace Pelvirel.Valvestar.UI
                 tableLayoutPanelFields.Controls.Add(textBox, 1, tableLayoutPanelFields.RowCount);
                 tableLayoutPanelFields.RowCount++;
             }
+
+            // An empty last row takes the space left below the fields.
+            tableLayoutPanelFields.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            tableLayoutPanelFields.RowCount++;
 
             this.ResumeLayout();
             _populating = false;
