@@ -942,8 +942,10 @@ namespace Pelvirel.Valvestar.UI
                                             cellLabelFlow, cellvalueRow8column1);
             Utils.GetSymbolDesignationText(DesignationNumbers.VolumeflowdischargedGDesignationNumber,
                                             cellvalueRow3column2, cellvalueRow3Fieldname, cellvalueRow3column1);
+            // Read for this sizing even when none is selected, as the standard condition is appended
+            // to this label below.
             Utils.GetSymbolDesignationText(DesignationNumbers.VolumeflowdischargedstandardDesignationNumber,
-                                            cellvalueRow4column2, cellNameVolumeflowStd, cellvalueRow4column1);
+                                            cellvalueRow4column2, cellNameVolumeflowStd, cellvalueRow4column1, _currentSizing);
 
 
             // register comments
