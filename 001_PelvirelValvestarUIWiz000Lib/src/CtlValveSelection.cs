@@ -1700,7 +1700,11 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
             // "-" means no orifice letter was found, and the chart then starts at D. Any other
             // text must be an Orifice name, or Enum.Parse throws.
-            string reqOr = Calculations.API520.GetRequiredOrifice(_wizardData.Sizing.CalculationResult.RequiredDischargeArea);
+            // An API 520 sizing charts the orifice of its initial sizing: its own required area
+            // is NaN until a valve is chosen.
+            var api520Result = _wizardData.Sizing.CalculationResult as API520CalculationResult;
+            string reqOr = (null != api520Result) ? api520Result.InitialSizingCalculationResult.RequiredOrifice
+                : Calculations.API520.GetRequiredOrifice(_wizardData.Sizing.CalculationResult.RequiredDischargeArea);
             Core.Sizings.API520.Orifice baseOrifice = (reqOr == "-") ? Core.Sizings.API520.Orifice.D : (Core.Sizings.API520.Orifice)Enum.Parse(typeof(Core.Sizings.API520.Orifice), reqOr);
             using (FormValveSelectionChart dialog = new FormValveSelectionChart(_wizardData.Sizing, (API520Material)curBodyMat,
                                                                                 curLiftDev, baseOrifice))

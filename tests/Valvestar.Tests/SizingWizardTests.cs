@@ -414,5 +414,68 @@ namespace Valvestar.Tests
             Assert.Equal(1, current.Valves.Count);
             Assert.Same(data.Sizing.Valves[1], data.SelectedValve);
         }
+
+        // API 520 gas: air 10000 lb/h at 100 psig, 559.67 °R (A = 1.016 in2 by hand, orifice J); the walk stops on the given page.
+        private static Wiz000WizardData AirAt100Psig(Type until, Action<IWizardPage> onPage)
+        {
+            Wiz000WizardData data;
+            NewSizing(out data, MediumType.Gas, typeof(API520Sizing), (page, sizing) =>
+            {
+                if (page is Wiz000MediumSelectionPage)
+                    AddGas(sizing, "air");
+                if (page is Wiz000ServiceConditionSelectionPage)
+                {
+                    sizing.ServiceCondition.SetPressure["psi_g"] = 100;
+                    sizing.ServiceCondition.Overpressure["percent"] = 10;
+                    sizing.ServiceCondition.Temperature["R"] = 559.67;
+                    sizing.ServiceCondition.RequiredMassFlow["lb_h"] = 10000;
+                }
+                onPage(page);
+            }, until: until);
+            return data;
+        }
+
+        [Fact]
+        public void InitialSizingPagePreselectsTheRequiredOrifice()
+        {
+            object shown = null;
+            Wiz000WizardData data = AirAt100Psig(typeof(Wiz000InitialSizingSelectionPage), page =>
+            {
+                if (page is Wiz000InitialSizingSelectionPage)
+                    shown = ((Xceed.Grid.ValueCell)typeof(Wiz000InitialSizingSelectionPage).GetField("cellSelOrifice_Value", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).Value;
+            });
+
+            InitialSizingCalculationResult initial = ((API520CalculationResult)data.Sizing.CalculationResult).InitialSizingCalculationResult;
+            Assert.Equal(1.016, initial.RequiredDischargeArea[AreaUnit.in2], 3);
+            Assert.Equal("J", initial.RequiredOrifice);
+            Assert.Equal("J", shown);
+        }
+
+        [Fact]
+        public void SelectionChartOnTheValveSelectionPageChartsTheRequiredOrifice()
+        {
+            string charted = null;
+            PipeAndValveJobsTests.RunWithAnswers(form =>
+            {
+                if (form is FormValveSelectionChart)
+                    charted = ((Pelvirel.Valvestar.Core.Chart.Chart)typeof(FormValveSelectionChart).GetField("_chart", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Orifice.ToString();
+                return form is WaitingDialog ? DialogResult.None : DialogResult.Cancel;
+            }, () => AirAt100Psig(typeof(Wiz000ValveSelectionPage), page =>
+            {
+                // An API 526 valve chosen first: the valve selection page opens on its type.
+                if (page is Wiz000InitialSizingSelectionPage)
+                    typeof(Wiz000InitialSizingSelectionPage).GetMethod("buttonSelect_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(page, new object[] { null, EventArgs.Empty });
+                if (page is Wiz000ValveSelectionPage)
+                {
+                    var control = typeof(Wiz000ValveSelectionPage).GetField("ctlValveSelection", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                    typeof(CtlValveSelection).GetMethod("buttonSelectionChart_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(control, new object[] { null, EventArgs.Empty });
+                }
+            }));
+
+            Assert.Equal("J", charted);
+        }
+
     }
 }
