@@ -93,7 +93,15 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
             cellTagNoValue.Value = _wizardData.SelectedTagNo;
 
-            Utils.SetupGridCellCombo(cellMediumValue, typeof(MediumType), _wizardData.SelectedMediumType.ToString(), MediumTypeCombo_SelectionChangeCommitted);
+            Utils.SetupGridCellCombo(cellMediumValue, typeof(MediumType));
+            // Only the mediums that a sizing standard takes are offered; the first stays chosen
+            // when the profile's default medium is none of them.
+            ComboBox mediumCombo = (GridComboBox)cellMediumValue.CellEditor;
+            for (int i = mediumCombo.Items.Count - 1; i >= 0; i--)
+                if (0 == Sizing.GetStandards((MediumType)Enum.Parse(typeof(MediumType), (string)((EnumInfo)mediumCombo.Items[i]).Value)).Count)
+                    mediumCombo.Items.RemoveAt(i);
+            Utils.SelectComboboxItemByUnitName(cellMediumValue, _wizardData.SelectedMediumType.ToString());
+            mediumCombo.SelectionChangeCommitted += MediumTypeCombo_SelectionChangeCommitted;
             // Called directly so the stored medium rebuilds the standards combo, which in turn
             // resets the units combo. The null sender and args are not read by the handler.
             MediumTypeCombo_SelectionChangeCommitted(null, null);

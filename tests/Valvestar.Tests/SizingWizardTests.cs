@@ -477,5 +477,22 @@ namespace Valvestar.Tests
             Assert.Equal("J", charted);
         }
 
+        [Fact]
+        public void MediumListOffersTheMediumsThatTheSizingsTake()
+        {
+            var offered = new List<string>();
+            Wiz000WizardData data;
+            NewSizing(out data, MediumType.Gas, typeof(API520Sizing), (page, sizing) =>
+            {
+                if (page is Wiz000SelectSizingStandardPage)
+                {
+                    object grid = typeof(Wiz000SelectSizingStandardPage).GetField("ctlSizingStandardSelectionGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                    var cell = (Xceed.Grid.ValueCell)typeof(CtlSizingStandardSelectionGrid).GetField("cellMediumValue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+                    offered.AddRange(((ComboBox)cell.CellEditor).Items.Cast<object>().Select(item => item.ToString()));
+                }
+            }, until: typeof(Wiz000SelectSizingStandardPage));
+
+            Assert.Equal(new[] { "Gas", "Liquid", "Saturated steam", "Superheated steam", "Wet steam", "Two-phase flow" }, offered);
+        }
     }
 }
