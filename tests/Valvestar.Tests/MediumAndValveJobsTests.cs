@@ -292,5 +292,25 @@ namespace Valvestar.Tests
                 Assert.Equal(new DateTime(2026, 12, 13), Convert.ToDateTime(valve.AdditFieldsForNameplate[1].DateForNameplate));
             });
         }
+
+        [Fact]
+        public void SerialSetupReadsBackADateWithADayUpToTwelveAsTheSameDate()
+        {
+            RunOnUiThread(() =>
+            {
+                Sizing sizing = Sizing.Create(typeof(AD2000A2Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.AD2000A2);
+                Project project = new Project(true);
+                project.Sizings.Add(sizing);
+                sizing.Valves.Add(Valve.Create(Valves.GetValves((int)Language.English).Valve[0], sizing));
+
+                using (var form = new FormValveSerialSetup(project))
+                {
+                    ((Xceed.Grid.GridControl)Field(form, "gridSerialSetup")).DataRows[0].Cells["date"].Value = new DateTime(2026, 12, 1);
+                    Call(form, "btnOk_Click", form, EventArgs.Empty);
+                }
+                using (var form = new FormValveSerialSetup(project))
+                    Assert.Equal(new DateTime(2026, 12, 1), ((Xceed.Grid.GridControl)Field(form, "gridSerialSetup")).DataRows[0].Cells["date"].Value);
+            });
+        }
     }
 }

@@ -109,8 +109,8 @@ namespace Pelvirel.Valvestar.Core
 		{
 			if (String.IsNullOrEmpty(any)) return any;
 			DateTime date;
-			if (DateTime.TryParseExact(any, KnownDateFormats, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out date)
-				|| DateTime.TryParse(any, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out date)
+			if (DateTime.TryParse(any, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out date)
+				|| DateTime.TryParseExact(any, KnownDateFormats, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out date)
 				|| DateTime.TryParse(any, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out date))
 				return date.ToString(format, CultureInfo.InvariantCulture);
 			return any;
