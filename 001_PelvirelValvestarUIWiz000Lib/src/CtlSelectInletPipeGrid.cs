@@ -591,15 +591,14 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 				Pelvirel.Valvestar.Core.DAL.Pipes.InletPipeDataSet.InletPipesRow inletPipesRow = (Pelvirel.Valvestar.Core.DAL.Pipes.InletPipeDataSet.InletPipesRow)((DataRowView)base.BindingContext[this.gridAvail.DataSource, this.gridAvail.DataMember].Current).Row;
 				if (!this._wizardData.Sizing.InletLine.Length.PreventChanging)
 				{
-					// Lmax is read in millimetres and converted to the line's selected unit. For
-					// example 1500 mm gives 1.5 when the unit is metres. The value is set without
+					// Lmax is read in metres and converted to the line's selected unit. The value is set without
 					// raising an event, so the length cell does not reload the list before the
 					// diameter is written.
-					this._wizardData.Sizing.InletLine.Length.SetValueWithoutEvent(new Length(inletPipesRow.Lmax, LengthUnit.mm)[this._wizardData.Sizing.InletLine.Length.SelectedUnit], this._wizardData.Sizing.InletLine.Length.SelectedUnit);
+					this._wizardData.Sizing.InletLine.Length.SetValueWithoutEvent(new Length(inletPipesRow.Lmax, LengthUnit.m)[this._wizardData.Sizing.InletLine.Length.SelectedUnit], this._wizardData.Sizing.InletLine.Length.SelectedUnit);
 				}
-				// DIAMETER is stored in metres and is converted into the inner diameter's selected
+				// DIAMETER is stored in millimetres and is converted into the inner diameter's selected
 				// unit.
-				this._wizardData.Sizing.InletLine.InnerDiameter[this._wizardData.Sizing.InletLine.InnerDiameter.SelectedUnit] = new Diameter(inletPipesRow.DIAMETER, LengthUnit.m)[this._wizardData.Sizing.InletLine.InnerDiameter.SelectedUnit];
+				this._wizardData.Sizing.InletLine.InnerDiameter[this._wizardData.Sizing.InletLine.InnerDiameter.SelectedUnit] = new Diameter(inletPipesRow.DIAMETER, LengthUnit.mm)[this._wizardData.Sizing.InletLine.InnerDiameter.SelectedUnit];
 				// The length update is fired only after both values are set, so anything listening
 				// sees the new length and diameter together.
 				if (!this._wizardData.Sizing.InletLine.Length.PreventChanging)

@@ -206,5 +206,29 @@ namespace Valvestar.Tests
             Assert.NotSame(sizing, data.Sizing);
             Assert.Equal(1, data.Sizing.Valves.Count);
         }
+
+        [Fact]
+        public void InletPipeSelectedFromTheListTakesItsBoreInMillimetresAndItsMaximumLengthInMetres()
+        {
+            Sizing copy = (Sizing)NewGasSizing().Copy();
+            copy.InletLine = InletLine.Create(Standard.AD2000A2, copy.SelectedUnits);
+            var pages = new Wiz000PagesList();
+            var data = (Wiz000WizardData)pages.GetDefaultWizardData(copy);
+            Pelvirel.Valvestar.Core.DAL.Pipes.InletPipeDataSet.InletPipesRow row = null;
+            SizingWizardTests.Walk(pages, data, pages.GetPageById(Pelvirel.Valvestar.Core.Utils.GetTypeId(typeof(Wiz000SetInletComponentsPage))), (page, s) =>
+            {
+                if (page is Wiz000SetInletComponentsPage)
+                    s.InletLine.Length[LengthUnit.m] = 1;
+                if (page is Wiz000SelectInletPipePage)
+                {
+                    // Select on the list's first (current) row.
+                    object grid = typeof(Wiz000SelectInletPipePage).GetField("ctlSelectInletPipeGrid", Private).GetValue(page);
+                    row = ((Pelvirel.Valvestar.Core.DAL.Pipes.InletPipeDataSet)typeof(CtlSelectInletPipeGrid).GetField("_inletPipeDataSet", Private).GetValue(grid)).InletPipes[0];
+                    typeof(CtlSelectInletPipeGrid).GetMethod("buttonSelect_Click", Private).Invoke(grid, new object[] { null, EventArgs.Empty });
+                }
+            }, typeof(Wiz000SelectInletPipePage));
+            Assert.Equal(row.DIAMETER, data.Sizing.InletLine.InnerDiameter[LengthUnit.mm], 6);
+            Assert.Equal(row.Lmax, data.Sizing.InletLine.Length[LengthUnit.m], 6);
+        }
     }
 }
