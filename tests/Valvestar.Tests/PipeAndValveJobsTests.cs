@@ -230,5 +230,38 @@ namespace Valvestar.Tests
             Assert.Equal(row.DIAMETER, data.Sizing.InletLine.InnerDiameter[LengthUnit.mm], 6);
             Assert.Equal(row.Lmax, data.Sizing.InletLine.Length[LengthUnit.m], 6);
         }
+
+        [Fact]
+        public void EveryCatalogueComponentOnTheInletComponentsPageCanBeSelectedAndABendHasItsZeta()
+        {
+            Sizing copy = (Sizing)NewGasSizing().Copy();
+            copy.InletLine = InletLine.Create(Standard.AD2000A2, copy.SelectedUnits);
+            var pages = new Wiz000PagesList();
+            var data = (Wiz000WizardData)pages.GetDefaultWizardData(copy);
+            var refused = new System.Collections.Generic.List<string>();
+            int bends = 0;
+            SizingWizardTests.Walk(pages, data, pages.GetPageById(Pelvirel.Valvestar.Core.Utils.GetTypeId(typeof(Wiz000SetInletComponentsPage))), (page, s) =>
+            {
+                var control = (CtlSelectExistingPipeComponent)page.GetType().GetField("ctlSelectExistingPipeComponent", Private).GetValue(page);
+                var combo = (ComboBox)typeof(CtlSelectExistingPipeComponent).GetField("comboPipeComponents", Private).GetValue(control);
+                var select = (Button)control.Controls.Find("buttonSelect", true)[0];
+                var parameters = (CtlPipeComponentParameters)typeof(CtlSelectExistingPipeComponent).GetField("ctlPipeComponentParameters", Private).GetValue(control);
+                for (int i = 0; i < combo.Items.Count; i++)
+                {
+                    combo.SelectedIndex = i;
+                    typeof(CtlSelectExistingPipeComponent).GetMethod("comboPipeComponents_SelectionChangeCommitted", Private).Invoke(control, new object[] { combo, EventArgs.Empty });
+                    if (!select.Enabled)
+                        refused.Add(combo.Text);
+                    else if (parameters.PipeComponent is BendOld)
+                    {
+                        bends++;
+                        Assert.False(double.IsNaN(parameters.PipeComponent.Zeta[ItemWithoutUnitUnit.free]), combo.Text);
+                    }
+                }
+                Assert.Equal(28, combo.Items.Count);
+            }, typeof(Wiz000SetInletComponentsPage));
+            Assert.Empty(refused);
+            Assert.Equal(6, bends);
+        }
     }
 }
