@@ -263,5 +263,41 @@ namespace Valvestar.Tests
             Assert.Empty(refused);
             Assert.Equal(6, bends);
         }
+
+        [Fact]
+        public void InletPipeEditedShowsItsOwnPressureDropAndDeletedLeavesNone()
+        {
+            Wiz000WizardData data;
+            SizingWizardTests.NewSizing(out data, MediumType.Gas, typeof(Pelvirel.Valvestar.Core.Sizings.AD2000A2.AD2000A2Sizing), (page, s) =>
+            {
+                if (page is Wiz000MediumSelectionPage)
+                    SizingWizardTests.AddGas(s, "air");
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    SizingWizardTests.EnterServiceCondition(s, 10, 20, 2000);
+            });
+            Sizing sizing = data.Sizing;
+            double withoutLine = sizing.ServiceCondition.RequiredVolumeFlow["m3_h"];
+            sizing.InletLine = InletLine.Create(Standard.AD2000A2, sizing.SelectedUnits);
+            sizing.InletLine.InnerDiameter["mm"] = 50;
+            sizing.InletLine.Length[LengthUnit.m] = 1;
+
+            // "Edit inlet pipe": a longer pipe on a copy, OK.
+            var pages = new Wiz000PagesList();
+            data = (Wiz000WizardData)pages.GetDefaultWizardData((Sizing)sizing.Copy());
+            SizingWizardTests.Walk(pages, data, pages.GetPageById(Pelvirel.Valvestar.Core.Utils.GetTypeId(typeof(Wiz000SetInletComponentsPage))), (page, s) =>
+            {
+                if (page is Wiz000SetInletComponentsPage)
+                    s.InletLine.Length[LengthUnit.m] = 3;
+            });
+            sizing = data.Sizing;
+            ServiceCondition sc = sizing.ServiceCondition;
+            Assert.Equal(sizing.InletLine.PressureLoss["bar"], sc.PressureDrop["bar"]);
+            Assert.Equal(Pelvirel.Valvestar.Calculations.AD2000A2.CalculateVolumeFlow(sizing, sc.RequiredMassFlow)["m3_h"], sc.RequiredVolumeFlow["m3_h"], 6);
+
+            // "Delete inlet pipe".
+            sizing.InletLine = null;
+            Assert.True(sc.PressureDrop.IsNaN);
+            Assert.Equal(withoutLine, sc.RequiredVolumeFlow["m3_h"], 6);
+        }
     }
 }

@@ -1455,13 +1455,17 @@ namespace Pelvirel.Valvestar.Core.Sizings
                     _inletLine.Calculate();
                 }
 
-                // change inlet pressure in service contition
                 changeKind |= SizingChangeKind.PressureDrop; // помимо перерасчет меняется перепад.
-                if (ServiceCondition != null)
-                {
-                    ((IPEControl)ServiceCondition.PressureDrop).SetValueNotNotify(_inletLine.PressureLoss["bar"], "bar");
-                    ServiceCondition.PressureDrop.Update();
-                }
+            }
+
+            // change inlet pressure in service contition: without an inlet line there is none. The
+            // service condition's values that depend on it (working volume flow) follow Changed.
+            double pressureDrop = _inletLine != null ? _inletLine.PressureLoss["bar"] : double.NaN;
+            if (ServiceCondition != null && !pressureDrop.Equals(ServiceCondition.PressureDrop["bar"]))
+            {
+                ((IPEControl)ServiceCondition.PressureDrop).SetValueNotNotify(pressureDrop, "bar");
+                ServiceCondition.PressureDrop.Update();
+                Utils.SafeCall(_changed, this, EventArgs.Empty);
             }
 
             if (_outletLine != null)
