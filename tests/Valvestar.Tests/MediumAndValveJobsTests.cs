@@ -312,5 +312,16 @@ namespace Valvestar.Tests
                     Assert.Equal(new DateTime(2026, 12, 1), ((Xceed.Grid.GridControl)Field(form, "gridSerialSetup")).DataRows[0].Cells["date"].Value);
             });
         }
+
+        [Fact]
+        public void FlangedValvesDimensionsAreTheCataloguesWithItsFlanges()
+        {
+            RunOnUiThread(() =>
+            {
+                Sizing sizing = Sizing.Create(typeof(AD2000A2Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.AD2000A2);
+                Valve valve = Valve.Create(Valves.GetValves((int)Language.English).Valve.Cast<ValveDataSet.ValveRow>().Single(row => row.MATERIAL == "4411.4501"), sizing);
+                Assert.Equal(new[] { 98.0, 111.0, 388.0 }, new[] { valve.Dimensions.A["mm"], valve.Dimensions.B["mm"], valve.Dimensions.H["mm"] });
+            });
+        }
     }
 }
