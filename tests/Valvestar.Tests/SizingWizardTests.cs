@@ -414,5 +414,36 @@ namespace Valvestar.Tests
             Assert.Equal(1, current.Valves.Count);
             Assert.Same(data.Sizing.Valves[1], data.SelectedValve);
         }
+
+        [Fact]
+        public void InitialSizingListsTheApi526ValvesWithTheirNpsAndClasses()
+        {
+            Wiz000WizardData data;
+            Pelvirel.Valvestar.Core.DAL.API520.API520DataSet list = null;
+            NewSizing(out data, MediumType.Gas, typeof(API520Sizing), (page, sizing) =>
+            {
+                if (page is Wiz000MediumSelectionPage)
+                    AddGas(sizing, "air");
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    EnterServiceCondition(sizing, 10, 20, 5000);
+                if (page is Wiz000InitialSizingSelectionPage)
+                {
+                    list = (Pelvirel.Valvestar.Core.DAL.API520.API520DataSet)typeof(Wiz000InitialSizingSelectionPage).GetField("apI520DataSet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                    typeof(Wiz000InitialSizingSelectionPage).GetMethod("buttonSelect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+                }
+            }, until: typeof(Wiz000InitialSizingSelectionPage));
+
+            // API 526 valves (type 28) only, one per orifice, body and lifting device.
+            ValveDataSet.ValveDataTable catalogue = Valves.GetValves(CultureInfo.CurrentCulture.LCID).Valve;
+            var rows = list.API520.Cast<Pelvirel.Valvestar.Core.DAL.API520.API520DataSet.API520Row>().ToList();
+            Assert.All(rows, row => Assert.Equal(28, catalogue.FindByMATERIAL(row.ARTICLE).TYPEID));
+            Assert.Equal(rows.Count, rows.Select(row => row.ORIFICE + row.BODYMAT + "/" + row.LIFTDEVID).Distinct().Count());
+            var j = rows.First(row => row.ORIFICE == "J");
+            Assert.Equal(new[] { "3\" J 4\"", "300#", "150#" }, new[] { j.Connection, j.PRINLET, j.PROUTLET });
+            API520Valve selected = Assert.Single(((API520Sizing)data.Sizing).API520Valves.Cast<API520Valve>());
+            Assert.Equal(28, catalogue.FindByMATERIAL(selected.ArticleNumber).TYPEID);
+            // The valve selection's "DN inlet / DN outlet" column.
+            Assert.Equal("DN 80 / DN 100", catalogue.FindByMATERIAL(j.ARTICLE).Connection);
+        }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Data.Common;
 using Pelvirel.Valvestar.Core.DAL.Valves;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Sizings;
@@ -8,24 +10,41 @@ using Pelvirel.Valvestar.Core.Units;
 namespace Pelvirel.Valvestar.Core.DAL.API520
 {
 	/// <summary>
-	/// Valves for the initial API 520 sizing: the catalogue valves with a standard API orifice
-	/// letter, rated with that letter's effective area.
+	/// Valves for the initial API 520 sizing: the catalogue's API 526 valves, rated with their
+	/// orifice letter's effective area.
 	/// </summary>
 	public static class API520Valves
 	{
+		private const int API526ValveTypeId = 28;
+
 		public static API520DataSet GetValves(int lcid, Sizing sizing, Profile profile)
 		{
 			ValveDataSet valves = Valves.Valves.GetValves(lcid);
+			// NPS and class of each API 526 valve's default inlet and outlet flange.
+			DataTable flanges = new DataTable();
+			using (DbDataAdapter adapter = Utils.CreateApplicationDataAdapter(
+				@"SELECT v.MATERIAL, fi.DNOUT AS NPSINLET, fio.PN AS PRINLET, fo.DNOUT AS NPSOUTLET, foo.PN AS PROUTLET
+					FROM (((VALVELIST AS v INNER JOIN FLANGEINLET AS fio ON (fio.MATERIAL = v.MATERIAL))
+					INNER JOIN FLANGES AS fi ON ((fi.DN = fio.DN) AND (fi.PN = fio.PN)))
+					INNER JOIN FLANGEOUTLET AS foo ON (foo.MATERIAL = v.MATERIAL))
+					INNER JOIN FLANGES AS fo ON ((fo.DN = foo.DN) AND (fo.PN = foo.PN))
+					WHERE (v.TYPEID = @TYPEID) AND (fio.ISDEFAULT = True) AND (foo.ISDEFAULT = True)"))
+			{
+				adapter.SelectCommand.Parameters.Add(Utils.CreateApplicationParameter("@TYPEID", API526ValveTypeId));
+				adapter.Fill(flanges);
+			}
+			flanges.PrimaryKey = new[] { flanges.Columns["MATERIAL"] };
 			API520DataSet result = new API520DataSet();
 			result.EnforceConstraints = false;
 			foreach (ValveDataSet.ValveRow row in valves.Valve)
 			{
-				if (row.IsORIFICENull() || !Calculations.API520.Orifices.ContainsKey(row.ORIFICE) || row.IsBODYMATNull() || row.IsLIFTDEVIDNull())
+				DataRow flange = flanges.Rows.Find(row.MATERIAL);
+				if (flange == null || row.IsORIFICENull() || !Calculations.API520.Orifices.ContainsKey(row.ORIFICE) || row.IsBODYMATNull() || row.IsLIFTDEVIDNull())
 					continue;
 				if (!Enum.IsDefined(typeof(API520Material), row.BODYMAT))
 					continue;
-				result.API520.AddAPI520Row(row.MATERIAL, row.ORIFICE, String.Empty, String.Empty, row.BODYMAT, row.LIFTDEVID,
-					row.IsConnectionNull() ? String.Empty : row.Connection, Calculations.API520.Orifices[row.ORIFICE][AreaUnit.in2], Double.NaN, Double.NaN);
+				result.API520.AddAPI520Row(row.MATERIAL, row.ORIFICE, (string)flange["PRINLET"], (string)flange["PROUTLET"], row.BODYMAT, row.LIFTDEVID,
+					String.Format("{0} {1} {2}", flange["NPSINLET"], row.ORIFICE, flange["NPSOUTLET"]), Calculations.API520.Orifices[row.ORIFICE][AreaUnit.in2], Double.NaN, Double.NaN);
 				if (result.ValveBodies.FindByBODYMAT(row.BODYMAT) == null)
 					result.ValveBodies.AddValveBodiesRow(Enum.GetName(typeof(API520Material), row.BODYMAT), row.BODYMAT);
 				if (result.ValveCaps.FindByLIFTDEVID(row.LIFTDEVID) == null)
