@@ -266,5 +266,98 @@ namespace Valvestar.Tests
             Assert.NotSame(sizing, data.Sizing);
             Assert.Equal(1, data.Sizing.Valves.Count);
         }
+
+        [Fact]
+        public void InletPipeSelectedFromTheListTakesItsBoreInMillimetresAndItsMaximumLengthInMetres()
+        {
+            Sizing copy = (Sizing)NewGasSizing().Copy();
+            copy.InletLine = InletLine.Create(Standard.AD2000A2, copy.SelectedUnits);
+            var pages = new Wiz000PagesList();
+            var data = (Wiz000WizardData)pages.GetDefaultWizardData(copy);
+            Pelvirel.Valvestar.Core.DAL.Pipes.InletPipeDataSet.InletPipesRow row = null;
+            SizingWizardTests.Walk(pages, data, pages.GetPageById(Pelvirel.Valvestar.Core.Utils.GetTypeId(typeof(Wiz000SetInletComponentsPage))), (page, s) =>
+            {
+                if (page is Wiz000SetInletComponentsPage)
+                    s.InletLine.Length[LengthUnit.m] = 1;
+                if (page is Wiz000SelectInletPipePage)
+                {
+                    // Select on the list's first (current) row.
+                    object grid = typeof(Wiz000SelectInletPipePage).GetField("ctlSelectInletPipeGrid", Private).GetValue(page);
+                    row = ((Pelvirel.Valvestar.Core.DAL.Pipes.InletPipeDataSet)typeof(CtlSelectInletPipeGrid).GetField("_inletPipeDataSet", Private).GetValue(grid)).InletPipes[0];
+                    typeof(CtlSelectInletPipeGrid).GetMethod("buttonSelect_Click", Private).Invoke(grid, new object[] { null, EventArgs.Empty });
+                }
+            }, typeof(Wiz000SelectInletPipePage));
+            Assert.Equal(row.DIAMETER, data.Sizing.InletLine.InnerDiameter[LengthUnit.mm], 6);
+            Assert.Equal(row.Lmax, data.Sizing.InletLine.Length[LengthUnit.m], 6);
+        }
+
+        [Fact]
+        public void EveryCatalogueComponentOnTheInletComponentsPageCanBeSelectedAndABendHasItsZeta()
+        {
+            Sizing copy = (Sizing)NewGasSizing().Copy();
+            copy.InletLine = InletLine.Create(Standard.AD2000A2, copy.SelectedUnits);
+            var pages = new Wiz000PagesList();
+            var data = (Wiz000WizardData)pages.GetDefaultWizardData(copy);
+            var refused = new System.Collections.Generic.List<string>();
+            int bends = 0;
+            SizingWizardTests.Walk(pages, data, pages.GetPageById(Pelvirel.Valvestar.Core.Utils.GetTypeId(typeof(Wiz000SetInletComponentsPage))), (page, s) =>
+            {
+                var control = (CtlSelectExistingPipeComponent)page.GetType().GetField("ctlSelectExistingPipeComponent", Private).GetValue(page);
+                var combo = (ComboBox)typeof(CtlSelectExistingPipeComponent).GetField("comboPipeComponents", Private).GetValue(control);
+                var select = (Button)control.Controls.Find("buttonSelect", true)[0];
+                var parameters = (CtlPipeComponentParameters)typeof(CtlSelectExistingPipeComponent).GetField("ctlPipeComponentParameters", Private).GetValue(control);
+                for (int i = 0; i < combo.Items.Count; i++)
+                {
+                    combo.SelectedIndex = i;
+                    typeof(CtlSelectExistingPipeComponent).GetMethod("comboPipeComponents_SelectionChangeCommitted", Private).Invoke(control, new object[] { combo, EventArgs.Empty });
+                    if (!select.Enabled)
+                        refused.Add(combo.Text);
+                    else if (parameters.PipeComponent is BendOld)
+                    {
+                        bends++;
+                        Assert.False(double.IsNaN(parameters.PipeComponent.Zeta[ItemWithoutUnitUnit.free]), combo.Text);
+                    }
+                }
+                Assert.Equal(28, combo.Items.Count);
+            }, typeof(Wiz000SetInletComponentsPage));
+            Assert.Empty(refused);
+            Assert.Equal(6, bends);
+        }
+
+        [Fact]
+        public void InletPipeEditedShowsItsOwnPressureDropAndDeletedLeavesNone()
+        {
+            Wiz000WizardData data;
+            SizingWizardTests.NewSizing(out data, MediumType.Gas, typeof(Pelvirel.Valvestar.Core.Sizings.AD2000A2.AD2000A2Sizing), (page, s) =>
+            {
+                if (page is Wiz000MediumSelectionPage)
+                    SizingWizardTests.AddGas(s, "air");
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    SizingWizardTests.EnterServiceCondition(s, 10, 20, 2000);
+            });
+            Sizing sizing = data.Sizing;
+            double withoutLine = sizing.ServiceCondition.RequiredVolumeFlow["m3_h"];
+            sizing.InletLine = InletLine.Create(Standard.AD2000A2, sizing.SelectedUnits);
+            sizing.InletLine.InnerDiameter["mm"] = 50;
+            sizing.InletLine.Length[LengthUnit.m] = 1;
+
+            // "Edit inlet pipe": a longer pipe on a copy, OK.
+            var pages = new Wiz000PagesList();
+            data = (Wiz000WizardData)pages.GetDefaultWizardData((Sizing)sizing.Copy());
+            SizingWizardTests.Walk(pages, data, pages.GetPageById(Pelvirel.Valvestar.Core.Utils.GetTypeId(typeof(Wiz000SetInletComponentsPage))), (page, s) =>
+            {
+                if (page is Wiz000SetInletComponentsPage)
+                    s.InletLine.Length[LengthUnit.m] = 3;
+            });
+            sizing = data.Sizing;
+            ServiceCondition sc = sizing.ServiceCondition;
+            Assert.Equal(sizing.InletLine.PressureLoss["bar"], sc.PressureDrop["bar"]);
+            Assert.Equal(Pelvirel.Valvestar.Calculations.AD2000A2.CalculateVolumeFlow(sizing, sc.RequiredMassFlow)["m3_h"], sc.RequiredVolumeFlow["m3_h"], 6);
+
+            // "Delete inlet pipe".
+            sizing.InletLine = null;
+            Assert.True(sc.PressureDrop.IsNaN);
+            Assert.Equal(withoutLine, sc.RequiredVolumeFlow["m3_h"], 6);
+        }
     }
 }
