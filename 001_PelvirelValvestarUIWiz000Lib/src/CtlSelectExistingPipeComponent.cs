@@ -833,7 +833,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 			this.panelButtonSelect.Location = new System.Drawing.Point(0, 75);
 			this.panelButtonSelect.Margin = new System.Windows.Forms.Padding(0);
 			this.panelButtonSelect.Name = "panelButtonSelect";
-			this.panelButtonSelect.Size = new System.Drawing.Size(640, 21);
+			this.panelButtonSelect.Size = new System.Drawing.Size(640, 23);
 			this.panelButtonSelect.TabIndex = 14;
 			// 
 			// labelCount
@@ -891,7 +891,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 			this.panelButtonRemove.Margin = new System.Windows.Forms.Padding(0);
 			this.panelButtonRemove.Name = "panelButtonRemove";
 			this.panelButtonRemove.Padding = new System.Windows.Forms.Padding(0, 4, 0, 4);
-			this.panelButtonRemove.Size = new System.Drawing.Size(640, 29);
+			this.panelButtonRemove.Size = new System.Drawing.Size(640, 31);
 			this.panelButtonRemove.TabIndex = 15;
 			// 
 			// labelTotal
