@@ -436,9 +436,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 			{
 				cell = this.rowAvailColumnManager.Cells[c.Index];
 				Utils.GetSymbolDesignationText(DesignationNumbers.UID_QC_PIPEDIAMETER, null, cell, null, this._wizardData.Sizing);
-				// The unit shown here is the selected unit of a one-metre Length, so the header
-				// follows the user's unit choice and not the unit the data is stored in.
-				cell.Value = string.Format("{0} [{1}]", cell.Value, new Length(1.0, LengthUnit.m).LocalizedSelectedUnit);
+				// The header names the unit the list holds: diameters in mm, maximum lengths in m.
+				cell.Value = string.Format("{0} [{1}]", cell.Value, new Length(1.0, LengthUnit.mm).LocalizedSelectedUnit);
 				cell.VerticalAlignment = VerticalAlignment.Center;
 				cell.HorizontalAlignment = HorizontalAlignment.Center;
 			}
@@ -472,7 +471,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 			{
 				cell = this.rowAvailColumnManager.Cells[c.Index];
 				Utils.GetSymbolDesignationText(DesignationNumbers.UID_QC_LENGTH_LMAX, null, null, cell, this._wizardData.Sizing);
-				cell.Value = string.Format("{0} [{1}]", cell.Value, new Length(1.0, LengthUnit.mm).LocalizedSelectedUnit);
+				cell.Value = string.Format("{0} [{1}]", cell.Value, new Length(1.0, LengthUnit.m).LocalizedSelectedUnit);
 				cell.VerticalAlignment = VerticalAlignment.Center;
 				cell.HorizontalAlignment = HorizontalAlignment.Center;
 			}

@@ -2677,8 +2677,8 @@ INSERT INTO DesignationTexts (ID, LanguageID, Symbol, Designation) VALUES
 (1169, 1031, '', 'Druckverlust bezogen auf p - paf'),
 (1170, 2057, '', 'Allowed pressure loss based on p paf'),
 (1170, 1031, '', 'Zulässiger Druckverlust bezogen auf p - paf'),
-(1171, 2057, '', 'Maximum length of inlet pipe'),
-(1171, 1031, '', 'Maximale Länge der Zuleitung');
+(1171, 2057, 'Lmax', 'Maximum length of inlet pipe'),
+(1171, 1031, 'Lmax', 'Maximale Länge der Zuleitung');
 INSERT INTO DesignationTexts (ID, LanguageID, Symbol, Designation) VALUES
 (1172, 2057, '', 'Maximum length inlet pipe without pipe components'),
 (1172, 1031, '', 'Maximale Länge der Zuleitung ohne Einbauteile'),
