@@ -23,10 +23,29 @@ namespace Pelvirel.Valvestar.UI
             btnApply.Text = Core.Utils.GetResourceString("ButtonApply");
         }
 
+        /// <summary>
+        /// Mono closes a dialog as soon as a button with a DialogResult is clicked, before the
+        /// button's Click handlers run; this one runs the form's Click handlers first, then gives
+        /// the form its DialogResult, so the form's Closing handler decides whether it closes.
+        /// </summary>
+        private class DialogButton : System.Windows.Forms.Button
+        {
+            protected override void OnClick(EventArgs e)
+            {
+                DialogResult result = this.DialogResult;
+                this.DialogResult = DialogResult.None;
+                base.OnClick(e);
+                this.DialogResult = result;
+                Form form = this.FindForm();
+                if (form != null)
+                    form.DialogResult = result;
+            }
+        }
+
         private void InitializeComponent()
         {
-            this.btnOk = new System.Windows.Forms.Button();
-            this.btnCancel = new System.Windows.Forms.Button();
+            this.btnOk = new DialogButton();
+            this.btnCancel = new DialogButton();
             this.btnApply = new System.Windows.Forms.Button();
             this.SuspendLayout();
             //

@@ -292,5 +292,56 @@ namespace Valvestar.Tests
                 Assert.Equal(new DateTime(2026, 12, 13), Convert.ToDateTime(valve.AdditFieldsForNameplate[1].DateForNameplate));
             });
         }
+
+        [Fact]
+        public void OkOnARefusedGasKeepsEditGasesOpenThenOkOnTheMendedRowSavesAndCloses()
+        {
+            RunOnUiThread(() =>
+            {
+                int lcid = CultureInfo.CurrentCulture.LCID;
+                Func<bool> saved = () => Pelvirel.Valvestar.Core.DAL.Mediums.Medium.GetGases(lcid).Gases.Cast<GasesDataSet.GasesRow>().Any(g => g.TEXT == "J13 ok gas");
+                int presses = 0;
+                bool savedWhenRefused = true;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += delegate
+                    {
+                        FormEditGases form = Application.OpenForms.OfType<FormEditGases>().FirstOrDefault(f => f.Visible);
+                        if (form == null)
+                            return;
+                        Button ok = ((OkCancelApplyPanel)Field(form, "okCancelApplyPanel1")).btnOk;
+                        if (presses == 0)
+                        {
+                            Call(form, "buttonAddNew_Click", form, EventArgs.Empty);
+                            var gases = (GasesDataSet)Field(form, "gasesDataSet1");
+                            GasesDataSet.GasesRow row = gases.Gases[gases.Gases.Count - 1];
+                            row.TEXT = row.NeutralName = "J13 ok gas";
+                            row.FORMULA = "Xz";
+                            row.M = 28;
+                            row.K = 0;
+                        }
+                        else if (presses == 1)
+                        {
+                            // Still open after OK: nothing written; OK put the isentropic exponent's
+                            // cell into edit, and the user types a valid one there.
+                            savedWhenRefused = saved();
+                            Xceed.Grid.Cell k = ((Xceed.Grid.GridControl)Field(form, "grid")).CurrentCell;
+                            k.LeaveEdit(false);
+                            k.Value = 1.3;
+                        }
+                        else
+                            form.Dispose();
+                        presses++;
+                        ok.PerformClick();
+                    };
+                    timer.Start();
+                    // As Medium > Edit gases opens it.
+                    typeof(FormMain).GetMethod("EditGases", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                }
+                Assert.Equal(2, presses);
+                Assert.False(savedWhenRefused);
+                Assert.True(saved());
+            });
+        }
     }
 }
