@@ -609,6 +609,8 @@ namespace Pelvirel.Valvestar.UI
 
         private void FormMain_Closed(object sender, System.EventArgs e)
         {
+            // Mono's Application.Exit raises Closing on this form again; its question was answered.
+            Closing -= FormMain_Closing;
             Application.Exit();
         }
 

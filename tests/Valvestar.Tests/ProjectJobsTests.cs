@@ -254,5 +254,36 @@ namespace Valvestar.Tests
                 File.Delete(path);
             }
         }
+
+        [Fact]
+        public void ExitWithAnUnsavedProjectAnsweredNoAsksOnce()
+        {
+            typeof(FormMain).GetMethod("UpdatePresetProfiles", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            int asked = 0;
+            var project = new Project(true) { Name = "Plant exit no" };
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            using (var main = new FormMain())
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.OfType<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        asked++;
+                        form.DialogResult = DialogResult.No;
+                    }
+                };
+                timer.Start();
+                // As DoStartup opens the main window.
+                main.Closing += (CancelEventHandler)Delegate.CreateDelegate(typeof(CancelEventHandler), main, "FormMain_Closing");
+                main.Show();
+                Application.DoEvents();
+                ProjectController.Instance.Projects.Add(project);
+
+                // File > Exit.
+                typeof(FormMain).GetMethod("CloseApplication", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+            }
+            ProjectController.Instance.CloseProject(project);
+            Assert.Equal(1, asked);
+        }
     }
 }
