@@ -43,6 +43,9 @@ namespace Pelvirel.Valvestar.UI
         private static void LoadCurrentLanguage()
         {
             ProjectController.Instance.SetCurrentLanguage(Properties.Settings.Default.CurrentLCID);
+            // Mono writes a setting that was only read from its default as an empty value, which the
+            // next start cannot read as a number; once set, it is written as the LCID.
+            Properties.Settings.Default.CurrentLCID = System.Globalization.CultureInfo.CurrentCulture.LCID;
         }
 
         private void LoadLanguageItems()
