@@ -155,11 +155,14 @@ namespace Pelvirel.Valvestar.UI
         public static void LoadProject(string path)
         {
             var mainForm = (FormMain)ProjectController.Instance.MainForm;
-            // Only one load can run at a time. When several files are picked in the open dialog,
-            // any file chosen while the worker is busy is skipped without a message, though it is
-            // still recorded as LastOpenedProject.
-            if (mainForm.backgroundWorkerLoadProject.IsBusy)
-                return;
+            // Only one load can run at a time, and _project hands over one project: a file picked
+            // with others waits for the load before it and for its hand-over to the tree.
+            while (mainForm.backgroundWorkerLoadProject.IsBusy || _project != null)
+            {
+                Application.DoEvents();
+                Application_Idle(null, EventArgs.Empty);
+                Thread.Sleep(10);
+            }
 
             // ovdje počne asinkroni dio...
             mainForm.statusPanel.Text = CoreUtils.GetResourceString("Project.Loading");
@@ -479,9 +482,14 @@ namespace Pelvirel.Valvestar.UI
                 {
                     SaveProject(project);
 
-                    // SaveProject only queues a background save, so the project may still be dirty
-                    // when this check runs. In that case closing is abandoned and the caller
-                    // receives false.
+                    // SaveProject only queues a background save; it is waited for as the closing
+                    // handler does. A save cancelled or failed leaves the project dirty: closing is
+                    // then abandoned and the caller receives false.
+                    while (NotSavedProjects.Contains(project))
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
                     if (project.IsDirty())
                     {
                         return false;

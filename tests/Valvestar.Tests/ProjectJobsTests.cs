@@ -216,6 +216,57 @@ namespace Valvestar.Tests
                 Assert.Equal(3, grid.DataRows.Count);
             }
         }
+
+        [Fact]
+        public void LoadProjectWithTwoFilesPickedLoadsBothInOrder()
+        {
+            var paths = new[] { TempFile(), TempFile() };
+            var names = new[] { "Plant load one", "Plant load two" };
+            for (int i = 0; i < 2; i++)
+            {
+                Project saved = ProjectWithSizing(names[i], "PSV-1");
+                saved.Save(paths[i]);
+                ProjectController.Instance.CloseProject(saved);
+            }
+            int before = ProjectController.Instance.Projects.Count;
+
+            // As File > Load project does for the files picked in its dialog, one after the other.
+            foreach (string path in paths)
+                FormMain.LoadProject(path);
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (ProjectController.Instance.Projects.Count < before + 2 && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Call("Application_Idle", null, EventArgs.Empty);
+            }
+            Assert.Equal(names, ProjectController.Instance.Projects.Cast<Project>().Skip(before).Select(p => p.Name));
+            foreach (string path in paths)
+                File.Delete(path);
+        }
+
+        [Fact]
+        public void UnloadOfAnUnsavedProjectAnsweredYesSavesItAndTakesItFromTheTree()
+        {
+            Project project = ProjectWithSizing("Plant unload yes", "PSV-1");
+            project.Save(TempFile());
+            project.Name = "Plant unload yes, renamed";
+            bool unloaded;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                // The question is answered Yes, the save's history dialog OK.
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.OfType<Form>().Where(f => f.Modal && f.Visible).ToList())
+                        form.DialogResult = form is SaveWithHistory ? DialogResult.OK : DialogResult.Yes;
+                };
+                timer.Start();
+                unloaded = (bool)Call("UnloadProject", project);
+            }
+            Assert.True(unloaded);
+            Assert.DoesNotContain(project, ProjectController.Instance.Projects.Cast<Project>());
+            Assert.Equal("Plant unload yes, renamed", Project.Load(project.Path).Name);
+            File.Delete(project.Path);
+        }
     }
 
     // Part 006, J04: closing the main window waits for the saves still queued, then stores the
