@@ -265,7 +265,9 @@ namespace Pelvirel.Valvestar.UI
                                 {
                                     if (backgroundWorkerReport.CancellationPending)
                                         break;
-                                    if (Application.MessageLoop)
+                                    // Mono clears MessageLoop when the file dialog's modal loop ends;
+                                    // this dialog's own modal loop counts too.
+                                    if (Application.MessageLoop || this.Modal)
                                     {
                                         Application.DoEvents();
                                         Thread.Sleep(300);

@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.DAL.Valves;
@@ -158,6 +162,60 @@ namespace Valvestar.Tests
             string text = SinglePdfText();
             Assert.Contains("Report test project", text);
             Assert.Contains("Part number", text);
+        }
+
+        [Fact]
+        public void AllSizingsInOnePdfOverTheProjectsExistingPdfIsWritten()
+        {
+            Exception failure = null;
+            string path = null;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    typeof(FormMain).GetMethod("UpdatePresetProfiles", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                    using (var main = new FormMain())
+                    using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        main.Show();
+                        Profile.CurrentProfile.Options.Paths.ProjectsPath = _folder;
+                        Project.CurrentProject = ReportTests.CreateGasSizing().ParentProject;
+                        path = ReportController.CreateProjectPDFReportPath(Project.CurrentProject);
+                        File.WriteAllText(path, "an earlier report");
+                        var clicked = new HashSet<Form>();
+                        timer.Tick += delegate
+                        {
+                            foreach (Form form in Application.OpenForms.OfType<Form>().Where(f => f.Modal && f.Visible).ToList())
+                            {
+                                // OK on the options, Save on the save dialog's offered name, Yes to overwrite it.
+                                Button button = form is FormReportOptions ? (Button)form.Controls.Find("buttonOK", true)[0]
+                                    : form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+                                if (button == null)
+                                    form.DialogResult = DialogResult.Yes;
+                                else if (clicked.Add(form))
+                                {
+                                    if (form is FormReportOptions)
+                                    {
+                                        var output = (ComboBox)((Xceed.Grid.Cell)typeof(FormReportOptions).GetField("cellOutput", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).CellEditor;
+                                        output.SelectedIndex = output.Items.Cast<EnumInfo>().ToList().FindIndex(item => item.Equals(ReportOutputTypes.AllPDFExport.ToString()));
+                                    }
+                                    // Clicked after this tick: Mono ticks no timer again while its Tick runs.
+                                    form.BeginInvoke(new MethodInvoker(button.PerformClick));
+                                }
+                            }
+                        };
+                        timer.Start();
+                        // As Documentation > Report opens it.
+                        typeof(FormMain).GetMethod("GenerateReport", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                    }
+                }
+                catch (Exception e) { failure = e; }
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(120000), "the report is still waiting for its worker");
+            Assert.Null(failure);
+            Assert.Contains("PSV-4711", ReportTests.PdfText(File.ReadAllBytes(path)));
         }
     }
 }
