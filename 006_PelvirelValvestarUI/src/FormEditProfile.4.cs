@@ -37,19 +37,21 @@ namespace Pelvirel.Valvestar.UI
                 //Validate data
                 if (_unitController.Validate() &&
                     validationProvider1.Validate(gridUnitSettings, true, false) &&
-                    Directory.Exists(cellProjectsPath.Value.ToString()) &&
+                    Directory.Exists(Convert.ToString(cellProjectsPath.Value)) &&
                     cellDecimalSeparator.Value.ToString() != cellGroupSeparator.Value.ToString())
                 {
                     // The profile is written only when every check passes: unit values, grid
                     // validation, an existing project folder and distinct separators.
                     UpdateProfile();
                     _canClose = true;
+                    // Save closes the dialog only here, after its checks passed.
+                    DialogResult = DialogResult.OK;
                 }
                 else
                 {
                     // The folder is checked again only to choose the message. A missing folder
                     // takes precedence over other invalid values.
-                    if(!Directory.Exists(cellProjectsPath.Value.ToString()))
+                    if(!Directory.Exists(Convert.ToString(cellProjectsPath.Value)))
                         MessageBox.Show(Core.Utils.GetResourceString("InvalidProjectFolder"), this.Text, 
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                     else
@@ -67,7 +69,7 @@ namespace Pelvirel.Valvestar.UI
             // When focus leaves the grid, the path edit is kept only if the folder exists;
             // otherwise it is left without accepting the typed text.
             if (cellProjectsPath.IsBeingEdited)
-                cellProjectsPath.LeaveEdit(Directory.Exists(cellProjectsPath.Value.ToString()));
+                cellProjectsPath.LeaveEdit(Directory.Exists(Convert.ToString(cellProjectsPath.Value)));
         }
 
         private void FormEditProfile_FormClosing(object sender, FormClosingEventArgs e)

@@ -395,5 +395,67 @@ namespace Valvestar.Tests
                 listener.Stop();
             }
         }
+
+        // Tools > Profile > Create as the user runs it: types an alias and the projects folder and
+        // presses Save; when the folder is refused (its message answered), picks an existing one and
+        // presses Save again. Returns the messages shown, the refusal's text and the profile added.
+        private static Profile CreateProfileWithProjectsFolder(string folder, string alias, out List<string> messages, out string refusal)
+        {
+            Profile created = null;
+            List<string> shown = null;
+            string folderMessage = null;
+            RunOnUiThread(() =>
+            {
+                folderMessage = Pelvirel.Valvestar.Core.Utils.GetResourceString("InvalidProjectFolder");
+                string existing = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "valvestar-projects-" + Guid.NewGuid().ToString("N"))).FullName;
+                int saves = 0;
+                using (var answers = new DialogAnswerer(form =>
+                {
+                    var editor = form as FormEditProfile;
+                    if (editor == null)
+                        return DialogResult.OK;
+                    if (Application.OpenForms.OfType<Form>().Count(f => f.Modal && f.Visible) > 1 || saves > 1)
+                        return DialogResult.None;
+                    if (saves++ == 0)
+                        ((Xceed.Grid.Cell)Field(editor, "cellUserShortName")).Value = alias;
+                    ((Xceed.Grid.Cell)Field(editor, "cellProjectsPath")).Value = saves == 1 ? folder : existing;
+                    // Pressed after the answerer's tick, so the answerer answers the editor's message.
+                    editor.BeginInvoke(new MethodInvoker(((Button)Field(editor, "btnSave")).PerformClick));
+                    return DialogResult.None;
+                }))
+                using (FormMain main = StartMainWindow())
+                {
+                    Call(main, "NewProfile_Activate", null, EventArgs.Empty);
+                    shown = answers.Messages;
+                    created = ProjectController.Instance.Profiles.Cast<Profile>().LastOrDefault(p => p.User.Alias == alias);
+                    main.Close();
+                }
+            });
+            messages = shown;
+            refusal = folderMessage;
+            return created;
+        }
+
+        [Fact]
+        public void ProfileCreatedWithTheProjectsFolderLeftEmptyGetsTheFolderMessage()
+        {
+            List<string> messages;
+            string refusal;
+            Profile created = CreateProfileWithProjectsFolder(null, "Tester empty folder", out messages, out refusal);
+            Assert.Equal(new[] { refusal }, messages);
+            Assert.NotNull(created);
+        }
+
+        [Fact]
+        public void ProfileCreatedWithAMissingProjectsFolderStaysInTheEditorAndKeepsTheTypedValues()
+        {
+            List<string> messages;
+            string refusal;
+            string missing = Path.Combine(Path.GetTempPath(), "valvestar-missing-" + Guid.NewGuid().ToString("N"));
+            Profile created = CreateProfileWithProjectsFolder(missing, "Tester missing folder", out messages, out refusal);
+            Assert.Equal(new[] { refusal }, messages);
+            Assert.NotNull(created);
+            Assert.True(Directory.Exists(created.Options.Paths.ProjectsPath));
+        }
     }
 }
