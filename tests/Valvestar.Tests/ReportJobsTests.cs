@@ -167,54 +167,65 @@ namespace Valvestar.Tests
         [Fact]
         public void AllSizingsInOnePdfOverTheProjectsExistingPdfIsWritten()
         {
-            Exception failure = null;
-            string path = null;
-            var thread = new Thread(() =>
+            typeof(FormMain).GetMethod("UpdatePresetProfiles", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            System.ComponentModel.BackgroundWorker worker = null;
+            bool stuck = false;
+            string path;
+            // The workers report back through WinForms' context, as on the program's window thread.
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            using (var main = new FormMain())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            // A wait that pumps nothing never ends: after two minutes the report is cancelled, as its Cancel button does.
+            using (new System.Threading.Timer(state => { stuck = true; if (worker != null) worker.CancelAsync(); }, null, 120000, Timeout.Infinite))
             {
+                main.Show();
+                Profile.CurrentProfile.Options.Paths.ProjectsPath = _folder;
+                // The sizing is selected in the tree, so the report options check it.
+                Sizing.CurrentSizing = ReportTests.CreateGasSizing();
+                Project.CurrentProject = Sizing.CurrentSizing.ParentProject;
+                path = ReportController.CreateProjectPDFReportPath(Project.CurrentProject);
+                File.WriteAllText(path, "an earlier report");
+                var clicked = new HashSet<Form>();
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.OfType<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        // OK on the options, Save on the save dialog's offered name, Yes to overwrite it.
+                        Button button = form is FormReportOptions ? (Button)form.Controls.Find("buttonOK", true)[0]
+                            : form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+                        if (button == null)
+                            form.DialogResult = DialogResult.Yes;
+                        else if (clicked.Add(form))
+                        {
+                            if (form is FormReportOptions)
+                            {
+                                var output = (ComboBox)((Xceed.Grid.Cell)typeof(FormReportOptions).GetField("cellOutput", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).CellEditor;
+                                output.SelectedIndex = output.Items.Cast<EnumInfo>().ToList().FindIndex(item => item.Equals(ReportOutputTypes.AllPDFExport.ToString()));
+                                worker = (System.ComponentModel.BackgroundWorker)typeof(FormReportOptions).GetField("backgroundWorkerReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                            }
+                            // Clicked after this tick: Mono ticks no timer again while its Tick runs.
+                            form.BeginInvoke(new MethodInvoker(button.PerformClick));
+                        }
+                    }
+                };
+                timer.Start();
+                // The save dialog opens over the form named FormMain: other tests' main windows are
+                // kept out of that lookup meanwhile.
+                List<Form> others = Application.OpenForms.OfType<FormMain>().Where(f => f != main).Cast<Form>().ToList();
+                others.ForEach(f => f.Name = "");
                 try
                 {
-                    typeof(FormMain).GetMethod("UpdatePresetProfiles", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                    using (var main = new FormMain())
-                    using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-                    {
-                        main.Show();
-                        Profile.CurrentProfile.Options.Paths.ProjectsPath = _folder;
-                        Project.CurrentProject = ReportTests.CreateGasSizing().ParentProject;
-                        path = ReportController.CreateProjectPDFReportPath(Project.CurrentProject);
-                        File.WriteAllText(path, "an earlier report");
-                        var clicked = new HashSet<Form>();
-                        timer.Tick += delegate
-                        {
-                            foreach (Form form in Application.OpenForms.OfType<Form>().Where(f => f.Modal && f.Visible).ToList())
-                            {
-                                // OK on the options, Save on the save dialog's offered name, Yes to overwrite it.
-                                Button button = form is FormReportOptions ? (Button)form.Controls.Find("buttonOK", true)[0]
-                                    : form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save");
-                                if (button == null)
-                                    form.DialogResult = DialogResult.Yes;
-                                else if (clicked.Add(form))
-                                {
-                                    if (form is FormReportOptions)
-                                    {
-                                        var output = (ComboBox)((Xceed.Grid.Cell)typeof(FormReportOptions).GetField("cellOutput", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).CellEditor;
-                                        output.SelectedIndex = output.Items.Cast<EnumInfo>().ToList().FindIndex(item => item.Equals(ReportOutputTypes.AllPDFExport.ToString()));
-                                    }
-                                    // Clicked after this tick: Mono ticks no timer again while its Tick runs.
-                                    form.BeginInvoke(new MethodInvoker(button.PerformClick));
-                                }
-                            }
-                        };
-                        timer.Start();
-                        // As Documentation > Report opens it.
-                        typeof(FormMain).GetMethod("GenerateReport", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                    }
+                    // As Documentation > Report opens it.
+                    typeof(FormMain).GetMethod("GenerateReport", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
                 }
-                catch (Exception e) { failure = e; }
-            }) { IsBackground = true };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(120000), "the report is still waiting for its worker");
-            Assert.Null(failure);
+                finally
+                {
+                    others.ForEach(f => f.Name = "FormMain");
+                }
+            }
+            SynchronizationContext.SetSynchronizationContext(context);
+            Assert.False(stuck, "the report waited for its worker without end");
             Assert.Contains("PSV-4711", ReportTests.PdfText(File.ReadAllBytes(path)));
         }
     }
