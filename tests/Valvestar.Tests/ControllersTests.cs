@@ -16,9 +16,21 @@ using CoreAction = Pelvirel.Valvestar.Core.Action;
 // Windows made on two test threads at once crash Mono's font lookup (fontconfig is not
 // thread-safe), so the test classes run one after another.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestFramework("Valvestar.Tests.WorkerCompletionTestFramework", "Valvestar.Tests")]
 
 namespace Valvestar.Tests
 {
+    // Mono posts every WinForms context callback (a BackgroundWorker's completion) to the thread
+    // that made the first control: the program's window thread, but in the tests any thread, often
+    // one already gone. The tests install no WinForms context, so the workers complete on the pool.
+    public class WorkerCompletionTestFramework : Xunit.Sdk.XunitTestFramework
+    {
+        public WorkerCompletionTestFramework(Xunit.Abstractions.IMessageSink sink) : base(sink)
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+        }
+    }
+
     // Part 002: the controllers keep the projects and sizings, raise their events, and the
     // projects tree view shows a node per project and sizing (windows, so under Xvfb).
     public class ControllersTests

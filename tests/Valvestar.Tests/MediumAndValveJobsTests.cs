@@ -197,8 +197,6 @@ namespace Valvestar.Tests
         {
             RunOnUiThread(() =>
             {
-                // The worker's completion is then not queued for this thread's (absent) message loop.
-                WindowsFormsSynchronizationContext.AutoInstall = false;
                 string path = Path.Combine(Path.GetTempPath(), "valvestar-capacity-" + Guid.NewGuid().ToString("N") + ".csv");
                 try
                 {
@@ -218,7 +216,6 @@ namespace Valvestar.Tests
                 }
                 finally
                 {
-                    WindowsFormsSynchronizationContext.AutoInstall = true;
                     File.Delete(path);
                 }
             });

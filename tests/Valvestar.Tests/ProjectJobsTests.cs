@@ -312,6 +312,9 @@ namespace Valvestar.Tests
             typeof(FormMain).GetMethod("UpdatePresetProfiles", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             int asked = 0;
             var project = new Project(true) { Name = "Plant exit no" };
+            // Application.Exit ends the message loop of the thread that calls it: a thread of its own.
+            var thread = new System.Threading.Thread(() =>
+            {
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             using (var main = new FormMain())
             {
@@ -333,6 +336,10 @@ namespace Valvestar.Tests
                 // File > Exit.
                 typeof(FormMain).GetMethod("CloseApplication", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
             }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
             ProjectController.Instance.CloseProject(project);
             Assert.Equal(1, asked);
         }

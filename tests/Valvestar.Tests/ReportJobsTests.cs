@@ -171,9 +171,6 @@ namespace Valvestar.Tests
             System.ComponentModel.BackgroundWorker worker = null;
             bool stuck = false;
             string path;
-            // The workers report back through WinForms' context, as on the program's window thread.
-            SynchronizationContext context = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             using (var main = new FormMain())
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             // A wait that pumps nothing never ends: after two minutes the report is cancelled, as its Cancel button does.
@@ -224,7 +221,6 @@ namespace Valvestar.Tests
                     others.ForEach(f => f.Name = "FormMain");
                 }
             }
-            SynchronizationContext.SetSynchronizationContext(context);
             Assert.False(stuck, "the report waited for its worker without end");
             Assert.Contains("PSV-4711", ReportTests.PdfText(File.ReadAllBytes(path)));
         }
