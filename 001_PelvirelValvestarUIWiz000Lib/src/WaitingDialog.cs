@@ -50,6 +50,18 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             return ShowDialog();
         }
 
+        protected override void WndProc(ref Message m)
+        {
+            // Close sends WM_CLOSE, which Mono's Form refuses while another form is the active
+            // one, as the wizard is until this box is mapped. The page's close, whenever it
+            // comes, ends the modal wait through DialogResult instead.
+            const int WM_CLOSE = 0x0010;
+            if (m.Msg == WM_CLOSE && Modal)
+                DialogResult = DialogResult.Cancel;
+            else
+                base.WndProc(ref m);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -38,10 +38,12 @@ namespace Valvestar.Tests
             return data.Sizing;
         }
 
-        // Runs body on an STA thread whose timer answers each modal form with answer(form).
-        internal static void RunWithAnswers(Func<Form, DialogResult> answer, ThreadStart body)
+        // Runs body on an STA thread whose timer answers each modal form with answer(form). Past
+        // the limit every modal form is answered Cancel, so that the body ends, and the run fails.
+        internal static void RunWithAnswers(Func<Form, DialogResult> answer, ThreadStart body, int limitMilliseconds = Timeout.Infinite)
         {
             Exception failure = null;
+            bool late = false;
             var thread = new Thread(() =>
             {
                 using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
@@ -49,7 +51,7 @@ namespace Valvestar.Tests
                     timer.Tick += delegate
                     {
                         foreach (Form form in Application.OpenForms.OfType<Form>().Where(f => f.Modal && f.Visible).ToList())
-                            form.DialogResult = answer(form);
+                            form.DialogResult = late ? DialogResult.Cancel : answer(form);
                     };
                     timer.Start();
                     try { body(); }
@@ -58,7 +60,9 @@ namespace Valvestar.Tests
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
+            late = !thread.Join(limitMilliseconds);
             thread.Join();
+            Assert.False(late, "no end within " + limitMilliseconds + " ms");
             if (failure != null)
                 throw new Exception("job failed", failure);
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Pelvirel.Valvestar.Core;
@@ -434,6 +435,61 @@ namespace Valvestar.Tests
 
             Assert.Equal(MediumType.Liquid, data.SelectedMediumType);
             Assert.IsType<Liquid>(data.Sizing.Medium);
+        }
+
+        [DllImport("libX11")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")] private static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11")] private static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport("libX11")] private static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, ref IntPtr data, int elements);
+        [DllImport("libX11")] private static extern int XCloseDisplay(IntPtr display);
+
+        // What a window manager announces on the root window: the given window is the active one
+        // (Zero: none), which Form.ActiveForm reads.
+        private static void AnnounceActiveWindow(IntPtr window)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XChangeProperty(display, XDefaultRootWindow(display), XInternAtom(display, "_NET_ACTIVE_WINDOW", false), (IntPtr)33 /* WINDOW */, 32, 0, ref window, 1);
+            XCloseDisplay(display);
+        }
+
+        [Fact]
+        public void MediumPageEndsItsWaitWhenTheFillEndsBeforeTheWaitingBoxIsActive()
+        {
+            bool announced = false;
+            int gases = -1;
+            try
+            {
+                // "Add new sizing". The wizard is announced as the active window, as a window
+                // manager does when it is mapped (its Activated fills the first page), then Next.
+                // The waiting box is never made active, as when the medium page's fill ends
+                // before the box is mapped.
+                PipeAndValveJobsTests.RunWithAnswers(form =>
+                {
+                    var host = form as BaseWizardHost;
+                    if (host == null || Application.OpenForms.OfType<WaitingDialog>().Any(box => box.Visible))
+                        return DialogResult.None;
+                    if (!announced)
+                        AnnounceActiveWindow(host.Handle);
+                    else if (host.CurrentPage is Wiz000SelectSizingStandardPage)
+                        host.BeginInvoke((MethodInvoker)((Button)host.Controls.Find("buttonNext", true).Single()).PerformClick);
+                    else
+                    {
+                        gases = ((ComboBox)((Control)host.CurrentPage).Controls.Find("cmbMediums", true).Single()).Items.Count;
+                        return DialogResult.Cancel;
+                    }
+                    announced = true;
+                    return DialogResult.None;
+                }, () =>
+                {
+                    Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
+                    Pelvirel.Valvestar.UI.FormMain.StartWizard();
+                }, 15000);
+            }
+            finally
+            {
+                AnnounceActiveWindow(IntPtr.Zero);
+            }
+            Assert.True(gases > 0);
         }
 
         // API 520 gas: air 10000 lb/h at 100 psig, 559.67 °R (A = 1.016 in2 by hand, orifice J); the walk stops on the given page.
