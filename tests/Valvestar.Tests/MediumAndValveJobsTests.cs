@@ -257,7 +257,13 @@ namespace Valvestar.Tests
                     // 17.2 - 0.024 x 120 = 14.3 bar.
                     temperature[TemperatureUnit.C] = 120;
                     pressure[PressureUnit.bar_g] = 12;
+                    // The first Check binds all the flanges before its filter leaves two; the grid,
+                    // repainted only after the Check, shows no scroll bar for them meanwhile.
+                    int barsShown = 0;
+                    foreach (ScrollBar bar in grid.Controls.OfType<ScrollBar>())
+                        bar.VisibleChanged += delegate { if (bar.Visible) barsShown++; };
                     Call(form, "button2_Click", form, EventArgs.Empty);
+                    Assert.Equal(0, barsShown);
                     Assert.Equal(2, grid.DataRows.Count);
                     Assert.True(permitted("PN16"));
                     Assert.True(permitted("PN40"));

@@ -22,6 +22,7 @@ namespace Xceed.Grid
         PropertyDescriptorCollection itemProperties;
         bool syncingPosition;
         bool writingToSource;
+        bool rebuilding;
 
         public object DataSource
         {
@@ -208,6 +209,11 @@ namespace Xceed.Grid
 
             orderValid = false;
             layoutValid = false;
+            // The current row is set again without a layout, which the next paint makes: a layout here
+            // shows the scroll bars for a list the caller may change again before it returns, and Mono
+            // paints them at once over the grid, which is repainted only then (the flange guide's first
+            // Check rebinds to all 104 flanges six times before its filter leaves two).
+            rebuilding = true;
             if (hadCurrentDataRow)
             {
                 currentRow = null;
@@ -223,6 +229,7 @@ namespace Xceed.Grid
                 // A grid with no current row stands on the source's current item.
                 SetCurrentRow(dataRows.items[currencyManager.Position]);
             }
+            rebuilding = false;
             Invalidate();
             if (DataRowsChanged != null)
                 DataRowsChanged(this, EventArgs.Empty);

@@ -333,7 +333,8 @@ namespace Xceed.Grid
             DataRow dataRow = row as DataRow;
             if (dataRow != null)
                 SyncCurrencyPosition(dataRow);
-            EnsureVisible(row);
+            if (!rebuilding)
+                EnsureVisible(row);
             Invalidate();
             if (CurrentRowChanged != null)
                 CurrentRowChanged(this, EventArgs.Empty);
