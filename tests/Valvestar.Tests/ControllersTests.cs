@@ -57,6 +57,10 @@ namespace Valvestar.Tests
             ProjectController pc = ProjectController.Instance;
             pc.ProjectsTree = Tree;
             pc.MessagesListBox = new ListView();
+            // As FormMain.InitializeForms, the forms replaced are disposed: left open, a main
+            // window's children stay in Application.OpenForms, which Application.Exit closes.
+            foreach (Form replaced in new[] { pc.ProjectForm, pc.SizingForm, pc.EditValveForm, pc.ValveInfoForm })
+                replaced?.Dispose();
             pc.ProjectForm = View;
             pc.SizingForm = View;
             pc.EditValveForm = View;

@@ -60,6 +60,15 @@ namespace Valvestar.Tests
             return Path.Combine(Path.GetTempPath(), "j10-" + Guid.NewGuid().ToString("N") + ".xvsp");
         }
 
+        // As on the program's window thread: a worker started here completes here, in the message
+        // loop that is pumped (on the pool, a completion races the next LoadProject and the idle pass).
+        private sealed class ThisThreadContext : System.Threading.SynchronizationContext
+        {
+            private readonly Control invoker = new Control();
+            public ThisThreadContext() { invoker.CreateControl(); }
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { invoker.BeginInvoke(d, state); }
+        }
+
         [Fact]
         public void CreateProjectAddsAnUnsavedProjectWithTheDefaultName()
         {
@@ -229,6 +238,8 @@ namespace Valvestar.Tests
                 ProjectController.Instance.CloseProject(saved);
             }
             int before = ProjectController.Instance.Projects.Count;
+            System.Threading.SynchronizationContext previous = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
 
             // As File > Load project does for the files picked in its dialog, one after the other.
             foreach (string path in paths)
@@ -239,6 +250,7 @@ namespace Valvestar.Tests
                 Application.DoEvents();
                 Call("Application_Idle", null, EventArgs.Empty);
             }
+            System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
             Assert.Equal(names, ProjectController.Instance.Projects.Cast<Project>().Skip(before).Select(p => p.Name));
             foreach (string path in paths)
                 File.Delete(path);
