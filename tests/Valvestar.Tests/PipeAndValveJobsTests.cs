@@ -25,6 +25,20 @@ namespace Valvestar.Tests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
 
+        // As the main window stands when a valve is picked in the tree: a project holding the sizing.
+        private static FormMain MainWindowWithTheValveSelected(Sizing sizing, Valve valve, string projectName)
+        {
+            typeof(FormMain).GetMethod("UpdatePresetProfiles", Private).Invoke(null, null);
+            var main = new FormMain();
+            main.Show();
+            Application.DoEvents();
+            var project = new Pelvirel.Valvestar.Core.Projects.Project(true) { Name = projectName };
+            ProjectController.Instance.Projects.Add(project);
+            SizingController.Instance.AddSizing(sizing, project);
+            ProjectController.Instance.SelectedItem = valve;
+            return main;
+        }
+
         private static Sizing NewGasSizing()
         {
             Wiz000WizardData data;
@@ -168,15 +182,8 @@ namespace Valvestar.Tests
                 return DialogResult.Cancel;
             }, () =>
             {
-                typeof(FormMain).GetMethod("UpdatePresetProfiles", Private).Invoke(null, null);
-                using (var main = new FormMain())
+                using (MainWindowWithTheValveSelected(sizing, valve, "J22"))
                 {
-                    main.Show();
-                    Application.DoEvents();
-                    var project = new Pelvirel.Valvestar.Core.Projects.Project(true) { Name = "J22" };
-                    ProjectController.Instance.Projects.Add(project);
-                    SizingController.Instance.AddSizing(sizing, project);
-                    ProjectController.Instance.SelectedItem = valve;
                     typeof(FormMain).GetMethod("Inspection", Private).Invoke(null, null);
                 }
             });
@@ -203,15 +210,8 @@ namespace Valvestar.Tests
                 return DialogResult.OK;
             }, () =>
             {
-                typeof(FormMain).GetMethod("UpdatePresetProfiles", Private).Invoke(null, null);
-                using (var main = new FormMain())
+                using (MainWindowWithTheValveSelected(sizing, valve, "J22"))
                 {
-                    main.Show();
-                    Application.DoEvents();
-                    var project = new Pelvirel.Valvestar.Core.Projects.Project(true) { Name = "J22" };
-                    ProjectController.Instance.Projects.Add(project);
-                    SizingController.Instance.AddSizing(sizing, project);
-                    ProjectController.Instance.SelectedItem = valve;
                     typeof(FormMain).GetMethod("ValveInfo", Private).Invoke(null, null);
                     Application.DoEvents();
                     typeof(FormMain).GetMethod("Inspection", Private).Invoke(null, null);
@@ -230,15 +230,8 @@ namespace Valvestar.Tests
             Valve valve = (Valve)sizing.Valves[0];
             RunWithAnswers(form => DialogResult.OK, () =>
             {
-                typeof(FormMain).GetMethod("UpdatePresetProfiles", Private).Invoke(null, null);
-                using (var main = new FormMain())
+                using (MainWindowWithTheValveSelected(sizing, valve, "J21"))
                 {
-                    main.Show();
-                    Application.DoEvents();
-                    var project = new Pelvirel.Valvestar.Core.Projects.Project(true) { Name = "J21" };
-                    ProjectController.Instance.Projects.Add(project);
-                    SizingController.Instance.AddSizing(sizing, project);
-                    ProjectController.Instance.SelectedItem = valve;
                     typeof(FormMain).GetMethod("ValveInfo", Private).Invoke(null, null);
                     Application.DoEvents();
 

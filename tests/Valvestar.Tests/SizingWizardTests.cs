@@ -301,6 +301,14 @@ namespace Valvestar.Tests
             AssertCovered(data.Sizing);
         }
 
+        // The Selection chart button of the valve selection page.
+        private static void ClickValveSelectionChart(IWizardPage page)
+        {
+            var control = typeof(Wiz000ValveSelectionPage).GetField("ctlValveSelection", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+            typeof(CtlValveSelection).GetMethod("buttonSelectionChart_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { null, EventArgs.Empty });
+        }
+
         // The user clicks inside an area of the selection chart and presses OK; returns the article.
         private static string ChooseInSelectionChart(Form form)
         {
@@ -339,11 +347,7 @@ namespace Valvestar.Tests
                     typeof(Wiz000InitialSizingSelectionPage).GetMethod("buttonSelectionChart_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(page, new object[] { null, EventArgs.Empty });
                 if (page is Wiz000ValveSelectionPage)
-                {
-                    var control = typeof(Wiz000ValveSelectionPage).GetField("ctlValveSelection", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-                    typeof(CtlValveSelection).GetMethod("buttonSelectionChart_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(control, new object[] { null, EventArgs.Empty });
-                }
+                    ClickValveSelectionChart(page);
             }, until: typeof(Wiz000ValveSelectionPage)));
 
             Assert.Equal(2, articles.Count);
@@ -544,11 +548,7 @@ namespace Valvestar.Tests
                     typeof(Wiz000InitialSizingSelectionPage).GetMethod("buttonSelect_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(page, new object[] { null, EventArgs.Empty });
                 if (page is Wiz000ValveSelectionPage)
-                {
-                    var control = typeof(Wiz000ValveSelectionPage).GetField("ctlValveSelection", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-                    typeof(CtlValveSelection).GetMethod("buttonSelectionChart_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(control, new object[] { null, EventArgs.Empty });
-                }
+                    ClickValveSelectionChart(page);
             }));
 
             Assert.Equal("J", charted);
