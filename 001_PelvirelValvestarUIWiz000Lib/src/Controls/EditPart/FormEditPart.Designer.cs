@@ -228,8 +228,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib.Controls.EditPart {
 			this.rowText.Cells.Add(this.cellText_Value);
 			this.rowText.MinHeight = 21;
 			this.cellText_Prompt.CanBeCurrent = false;
-			this.validationProvider.SetValidationExpression(this.cellText_Prompt, this.dataTypeCriterion1);
 			this.cellText_Prompt.Initialize("column1");
+			this.validationProvider.SetValidationExpression(this.cellText_Value, this.dataTypeCriterion1);
 			this.cellText_Value.Initialize("column2");
 			// 
 			// rowQuantity
