@@ -77,7 +77,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 				Utils.GetSymbolDesignationText(DesignationNumbers.CodeKey, cellCode_LineNumber, cellCode_Prompt, null, _wizardData.Sizing);
 
 				// Bind cells to data
-				if (_wizardData.SelectedValve.InletConnection != null) {
+				if (_wizardData.SelectedValve != null && _wizardData.SelectedValve.InletConnection != null) {
 					// The cast throws InvalidCastException if the inlet connection is not a
 					// CleanServiceConnection; a null connection leaves the cells unbound.
 					CleanServiceConnection csConn = (CleanServiceConnection)_wizardData.SelectedValve.InletConnection;
