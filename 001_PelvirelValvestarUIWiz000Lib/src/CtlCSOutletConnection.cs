@@ -363,7 +363,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 using (var dataSetConnections = new DataSetConnections())
                 {
                     Connections.GetCleanOutletCalculationFields(dataSetConnections, _wizardData.SelectedValve.ArticleNumber, dnWrapper.DN, standardOutletWrapper.PIPESTANDARD, designationOutletWrapper.CONTYPEID, codeOutletWrapper.CODE_TEXT);
-                    var pnInformation = Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.PNsForCleanOutletRow>(cellUpperPnPr_Value).Information;
+                    var pnRow = Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.PNsForCleanOutletRow>(cellUpperPnPr_Value);
+                    var pnInformation = pnRow != null ? pnRow.Information : String.Empty;
                     // A DBNull PN cell becomes an empty string before it is passed to
                     // CleanServiceConnection.Create.
                     var pnStr = Convert.IsDBNull(cellUpperPnPr_Value.Value) ? String.Empty : (String)cellUpperPnPr_Value.Value;
