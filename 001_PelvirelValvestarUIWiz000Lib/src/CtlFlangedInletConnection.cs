@@ -58,9 +58,9 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
                 if (_wizardData.SelectedValve != null)
                 {
-                    // The type list is built from the valve's outlet connections, and Flanged is
+                    // The type list is built from the valve's inlet connections, and Flanged is
                     // then forced as the selection because this page edits the flanged inlet only.
-                    Utils.SetupGridCellComboDataBound(cellUpperType_Value, Connections.GetLocalizedConnectionList(_wizardData.SelectedValve.PossibleOutletConnections),
+                    Utils.SetupGridCellComboDataBound(cellUpperType_Value, Connections.GetLocalizedConnectionList(_wizardData.SelectedValve.PossibleInletConnections),
                         "Value", "Key", upperFlangeType_Changed);
                     Utils.SetupGridCellCombo<ValveConnection>(cellUpperType_Value, ValveConnection.Flanged);
 
