@@ -72,6 +72,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 this.rowMassFlow.Visible = true;
                 this.rowVolumeFlowStd.Visible = true;
                 this.rowVolumeFlowServ.Visible = true;
+                cellTemperatureValue.ReadOnly = false;
 
                 // Rules
                 Rule ruleMAWP = null;
