@@ -147,6 +147,9 @@ using Xceed.Grid;
       if (_wizardData == null)
         return;
 
+      if (_uc == null)
+        _uc = new XceedGridUnitController();
+
       // This control is reused across media, and an earlier call may have made the temperature
       // read-only or hidden flow rows. Resetting here lets the switch below start from a full,
       // editable grid.
@@ -331,8 +334,8 @@ using Xceed.Grid;
         _uc.UnRegisterByValueCell(cellMassFlowValue);
         _uc.UnRegisterByValueCell(cellVolumeFlowServValue);
         _uc.UnRegisterByValueCell(cellVolumeFlowStdValue);
-        // UnBindData clears the controller, so PopulateData needs a newly built control
-        // afterwards.
+        // UnBindData clears the controller, and PopulateData creates a new one when it binds
+        // again.
         _uc = null;
       }
     }
