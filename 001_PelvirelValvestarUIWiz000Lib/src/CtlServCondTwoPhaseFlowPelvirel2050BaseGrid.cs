@@ -131,7 +131,6 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 			// Controller general
 			_uc.Register(cellOverpressureValue, cellOverpressureUnit, sc.Overpressure, new OverpressureRule());
 			_uc.Register(cellTemperatureValue, cellTemperatureUnit, sc.Temperature, new HotWaterTemperatureRule(sc));
-            _uc.Register(cellOperatingTemperatureValue, cellOperatingTemperatureUnit, sc.OperatingTemperature, new HotWaterTemperatureRule(sc));
 
 			// Controller Pelvirel CDTP
 			if (rowOperatingTemperature.Visible) // Visible?
