@@ -87,7 +87,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
             // Selection is written back even when unchanged, so SelectedValve always points to a
             // valve in the list; with an empty list Current would throw.
-            _wizardData.SelectedValve = (Valve)cm.Current;
+            if (cm.Position >= 0)
+            {
+                _wizardData.SelectedValve = (Valve)cm.Current;
+            }
             Row surr = gridSelectedValves.CurrentRow;
             // Makes the grid's highlighted row match the currency position.
             gridSelectedValves.SelectedRows.ResetTo(surr);
