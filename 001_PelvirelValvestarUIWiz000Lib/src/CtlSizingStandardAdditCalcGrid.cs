@@ -99,8 +99,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 
                 // When the grid is hidden, every selection is cleared before it is written back,
                 // so a hidden grid never leaves calculations selected in the wizard data. These
-                // calls pass no handler, so the flags for noise, reaction force and firecase are
-                // not rewritten here; only the inlet and outlet lines below act on it.
+                // calls pass no handler, so the handlers for noise, reaction force and firecase are
+                // called by hand afterwards; the inlet and outlet lines below act on it too.
                 if (!this.Visible) {
                     // force unselect checkboxes on invisible grid                    
                     Utils.SetupCheckBoxCell(this.cellInlet_ADA2, false);
@@ -114,6 +114,13 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
                     Utils.SetupCheckBoxCell(this.cellRF_ADA2, false);
                     Utils.SetupCheckBoxCell(this.cellRF_API, false);
                     Utils.SetupCheckBoxCell(this.cellRF_ISO, false);
+                    cellFirecase_API_CheckedChanged(this, EventArgs.Empty);
+                    cellNoise_ADA2_CheckedChanged(this, EventArgs.Empty);
+                    cellNoise_API520_CheckedChanged(this, EventArgs.Empty);
+                    cellNoise_ISO_CheckedChanged(this, EventArgs.Empty);
+                    cellRF_ADA2_CheckedChanged(this, EventArgs.Empty);
+                    cellRF_API520_CheckedChanged(this, EventArgs.Empty);
+                    cellRF_ISO_CheckedChanged(this, EventArgs.Empty);
                 }
 
                 // Availability is checked again here because the sizing or its valves may have
