@@ -138,6 +138,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             if (_actualConnection != null)
             {
                 _actualConnection.UnBindData();
+                panelActualConnection.Controls.Remove(_actualConnection);
+                _actualConnection.Dispose();
                 _actualConnection = null;
             }
 
