@@ -215,6 +215,9 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 
 
                 // Last initializations
+                medium.Changed -= new EventHandler(Medium_Changed);
+                medium.NameChanged -= new EventHandler(Medium_NameChanged);
+                medium.PercentageChanged -= new EventHandler(Medium_PercentageChanged);
                 medium.Changed += new EventHandler(Medium_Changed);
                 medium.NameChanged += new EventHandler(Medium_NameChanged);
                 medium.PercentageChanged += new EventHandler(Medium_PercentageChanged);
@@ -234,6 +237,13 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
                 // The validation and the grid becoming visible therefore happen only after the gas
                 // combo has been filled.
                 waitingDialog.ShowDialog();
+
+                if (_fillException != null)
+                {
+                    Exception fillException = _fillException;
+                    _fillException = null;
+                    throw fillException;
+                }
 
                 validationProvider.Validate(cellMixNameValue, true, true);
                 this.gridMix.Visible = true;
@@ -265,8 +275,6 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 		    // The designer dataset behind the gas combo is disposed here, after the combo has been
 		    // unbound.
 		    this.dsMediums.Dispose();
-
-		    validationProvider.Dispose();
 		}
 		#endregion
 
@@ -276,6 +284,11 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
         /// Instances of the <see cref="WaitingDialog"/>
         /// </summary>
         private WaitingDialog waitingDialog = new WaitingDialog();
+
+        /// <summary>
+        /// Exception raised while loading the gases, passed back to PopulateData.
+        /// </summary>
+        private Exception _fillException;
 
         #endregion
 
@@ -292,14 +305,21 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 
         /// <summary>
         /// EndInvoke must be called once for each BeginInvoke. It also rethrows here any exception
-        /// raised inside FillDataSet.
+        /// raised inside FillDataSet, which is kept for PopulateData.
         /// </summary>
         private void EndFillDataset(IAsyncResult result)
         {
             //Cast the state to a FillInvoker instance. 
             FillInvoker worker = (FillInvoker)result.AsyncState;
             //Call the worker's EndInvoke method to receive the results. 
-            worker.EndInvoke(result);
+            try
+            {
+                worker.EndInvoke(result);
+            }
+            catch (Exception ex)
+            {
+                _fillException = ex;
+            }
             // Access UI components by the form thread
             if ( 
                 base.IsHandleCreated
@@ -317,6 +337,11 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
         #region Populate Controls
         private void PopulateAsync()
         {
+            if (_fillException != null)
+            {
+                waitingDialog.Close();
+                return;
+            }
             // The combo is unbound first so that clearing and merging the rows does not fire
             // selection changes against a half-filled table.
             this.cmbMediums.DataSource = null;
@@ -613,6 +638,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
             {
                 if (components != null) 
                 components.Dispose();
+                validationProvider.Dispose();
             }
             base.Dispose( disposing );
         }
