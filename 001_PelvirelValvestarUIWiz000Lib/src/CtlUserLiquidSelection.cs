@@ -350,8 +350,6 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
                 this.cmbMediums.DataSource = null;
                 this.dsMediums.Dispose();
-
-                this.validationProvider.Dispose();
             }
         }
 
@@ -373,7 +371,20 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
 			// EndInvoke rethrows any exception raised in FillDataSet, so a failed load stops here
 			// before the combo is filled.
-			fillInvoker.EndInvoke( result );
+			try
+			{
+				fillInvoker.EndInvoke( result );
+			}
+			catch ( Exception ex )
+			{
+				// Close the waiting dialog and report the failed load on the main thread.
+				this.Invoke( new MethodInvoker( delegate
+				{
+					this.waitingDialog.Close();
+					MessageBox.Show( this, ex.Message );
+				} ) );
+				return;
+			}
 
 			// Move code over to populate data set, which is
 			// on the main thread.
@@ -711,6 +722,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 			if ( disposing && components != null )
 			{
 				components.Dispose();
+			}
+			if ( disposing && this.validationProvider != null )
+			{
+				this.validationProvider.Dispose();
 			}
 			base.Dispose( disposing );
 		}
