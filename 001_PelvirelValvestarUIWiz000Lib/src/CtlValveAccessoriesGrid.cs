@@ -49,6 +49,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                     Valve v= _wizardData.SelectedValve;
                     
                     bsAccessories.SuspendBinding();
+                    bsAccessories.DataSource = null;
                     bsAccessories.Clear();
                     bsAccessories.DataSource = v.Components.Accessories;
                     bsAccessories.ResumeBinding();
