@@ -770,7 +770,22 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         private void EndFillDataset(IAsyncResult result)
         {
             FillInvoker invoker = result.AsyncState as FillInvoker;
-            invoker.EndInvoke(result);
+            try
+            {
+                invoker.EndInvoke(result);
+            }
+            catch (Exception ex)
+            {
+                Invoke(new MethodInvoker(delegate
+                {
+                    _waitingDialog.Close();
+                    using (FormErrorHandler dialog = new FormErrorHandler())
+                    {
+                        dialog.ShowDialog(ex, ex.Message);
+                    }
+                }));
+                return;
+            }
             Invoke(new MethodInvoker(PopulateAsync));
         }
 
