@@ -116,6 +116,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 			// checked against.
 			_setPressureRule = new MviPressureRule(pq1101);
 			_unitController.Register(cellSetPressureValue, cellSetPressureUnit, _setPressure, _setPressureRule);
+			cellSetPressureValue.ValueChanged -= new EventHandler(setPressure_Changed);
+			cellSetPressureValue.ValueChanged += new EventHandler(setPressure_Changed);
 			// Run once so OK is enabled only if the starting value already validates.
 			setPressure_Changed(this, EventArgs.Empty);
 		}
