@@ -169,8 +169,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 		/// <summary>
 		/// Enables Add only when the code clashes with none of the valve's Accessories, matches one
 		/// letter plus two digits (e.g. "A01" passes, "A1" and "AB1" fail), and the valve accepts
-		/// it. A null or empty code skips the pattern test but still reaches the applicability
-		/// check.
+		/// it. A null or empty code fails the pattern test and leaves Add disabled.
 		/// </summary>
 		protected void AcceptOrdIdChanges()
 		{
@@ -184,13 +183,13 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 				isValid = string.IsNullOrEmpty(validationError);
 			}
 
-			if (isValid && !string.IsNullOrEmpty(ordId))
+			if (isValid)
 			{
 				Regex ordPattern = new Regex("^[A-Z][0-9][0-9]$",
 					RegexOptions.IgnoreCase| RegexOptions.Compiled| RegexOptions.Singleline|RegexOptions.CultureInvariant);
 
 				// IgnoreCase lets "a01" pass here even without the upper-casing editor.
-				isValid = ordPattern.IsMatch(ordId);
+				isValid = ordPattern.IsMatch(ordId ?? string.Empty);
 
 			}
 			if (isValid)
