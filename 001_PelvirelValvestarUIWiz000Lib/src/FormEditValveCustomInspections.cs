@@ -170,7 +170,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             }
 
             // Can insert?
-            this.buttonAdd.Enabled = string.IsNullOrEmpty(error);
+            this.buttonAdd.Enabled = string.IsNullOrEmpty(error) && !string.IsNullOrEmpty(ordId);
         }
 
         protected void UpdateRemoveButton()
