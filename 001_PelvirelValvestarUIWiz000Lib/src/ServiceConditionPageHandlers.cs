@@ -21,9 +21,9 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
             wizardData.Sizing.UpdateState();
             wizardData.Sizing.ServiceCondition.UpdateState();
-            // Only the Warning flag blocks here; an item that is Critical alone does not stop
-            // Next, unlike the medium page.
-            if (wizardData.Sizing.ServiceCondition.MostCriticalStateItem != null && ((int)wizardData.Sizing.ServiceCondition.MostCriticalStateItem.Criticality & ((int)StateCriticality.Warning)) != 0)
+            // Only the Error flag blocks here; an item that is a Warning alone does not stop
+            // Next.
+            if (wizardData.Sizing.ServiceCondition.MostCriticalStateItem != null && ((int)wizardData.Sizing.ServiceCondition.MostCriticalStateItem.Criticality & ((int)StateCriticality.Error)) != 0)
             {
                 FormWarningListPreview form = new FormWarningListPreview(wizardData.Sizing.ServiceCondition);
                 form.ShowDialog();

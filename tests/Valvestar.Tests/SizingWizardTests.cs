@@ -382,19 +382,16 @@ namespace Valvestar.Tests
                 }
                 if (page is Wiz000ServiceConditionSelectionPage)
                 {
-                    // A back pressure above the set pressure.
+                    // Next with a back pressure above the set pressure: the error list, and the page stays.
                     EnterServiceCondition(sizing, 10, 20, 5000);
                     sizing.ServiceCondition.BackPressureConstant["bar_g"] = 12;
+                    ((BaseWizardHost)page.WizardHoster).DoCommand(BaseWizardPagesList.CommandText_Next);
+                    Assert.Same(page, page.WizardHoster.CurrentPage);
+                    sizing.ServiceCondition.BackPressureConstant["bar_g"] = 2;
                 }
             }, until: typeof(Wiz000ValveSelectionPage)));
             Assert.Contains(Pelvirel.Valvestar.Core.Utils.GetResourceString("IncorrectMediumComponentsPercentageStateItem.Message"), warned);
-
-            // The finish page lists the back pressure among the sizing's errors.
-            using (var finish = new Wiz000FinishPage())
-            {
-                finish.PopulateData(data);
-                Assert.Contains(Messages(finish), message => message.StartsWith("The constant back pressure"));
-            }
+            Assert.Contains(warned, message => message.StartsWith("The constant back pressure"));
         }
 
         [Fact]
