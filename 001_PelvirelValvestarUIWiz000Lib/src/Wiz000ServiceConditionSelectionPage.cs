@@ -28,6 +28,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         CtlWithProcessWizardData    _propertiesGrid   = null;
         CtlWithProcessWizardData    _propertiesAddGrid= null;
         CtlRaptureDisk              _rapture          = null;
+        Label                       _remark           = null;
         private System.ComponentModel.IContainer components = null;
 
         #region cnstr, handlers
@@ -161,6 +162,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 					// The VdTUV100 remark label fills the space left under the docked grids, with
 					// its text aligned to the bottom.
 					Label l = new Label();
+					_remark = l;
 					l.Text      = Pelvirel.Valvestar.Core.Utils.GetResourceString("VdTUV100Remark");
 					l.ForeColor = Color.Red;
 					l.AutoSize  = false;
@@ -179,7 +181,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
         /// <summary>
         /// Releases handlers and child bindings in the reverse roles of PopulateData; the child
-        /// controls themselves stay on the panel.
+        /// controls are removed from the panel and disposed.
         /// </summary>
         override public void UnBindData()
             {
@@ -199,14 +201,29 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             if (_propertiesGrid != null)
                 {
                 _propertiesGrid.UnBindData();
+                ControlsPanel.Controls.Remove(_propertiesGrid);
+                _propertiesGrid.Dispose();
+                _propertiesGrid = null;
                 }
             if (_propertiesAddGrid != null)
                 {
                 _propertiesAddGrid.UnBindData();
+                ControlsPanel.Controls.Remove(_propertiesAddGrid);
+                _propertiesAddGrid.Dispose();
+                _propertiesAddGrid = null;
                 }
             if (_rapture != null)
                 {
                 _rapture.UnBindData();
+                ControlsPanel.Controls.Remove(_rapture);
+                _rapture.Dispose();
+                _rapture = null;
+                }
+            if (_remark != null)
+                {
+                ControlsPanel.Controls.Remove(_remark);
+                _remark.Dispose();
+                _remark = null;
                 }
             }
 
