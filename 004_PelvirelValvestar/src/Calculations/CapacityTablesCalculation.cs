@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Globalization;
 using System.IO;
@@ -90,11 +91,14 @@ namespace Pelvirel.Valvestar.Calculations
             {
                 PressureRange range = _calculationData.PressureRanges[j];
                 // When a range's high limit equals the next range's low limit (as compared by ==),
-                // its top is lowered one step so the shared pressure appears once, e.g. 1..5 step
-                // 1 followed by 5..10 gives 1..4.
+                // its top is lowered half a step when the shared pressure falls on its steps, so
+                // that pressure appears once, e.g. 1..5 step 1 followed by 5..10 gives rows 1..4.
                 if (j + 1 < _calculationData.PressureRanges.Count && range.HighLimit == _calculationData.PressureRanges[j + 1].LowLimit)
                 {
-                    range.HighLimit[_pressureUnit] = range.HighLimit[_pressureUnit] - range.Step[_pressureUnit];
+                    double span = range.HighLimit[_pressureUnit] - range.LowLimit[_pressureUnit];
+                    double step = range.Step[_pressureUnit];
+                    if (Utils.IsEquals(Math.Round(span / step) * step, span))
+                        range.HighLimit[_pressureUnit] = range.HighLimit[_pressureUnit] - step / 2;
                 }
             }
 
