@@ -244,9 +244,10 @@ namespace Pelvirel.Valvestar.Calculations
         public static double GetPermitedZetaLiquid(Pressure p0, Pressure pb, double pdropPerm_bar, double alpha,
             double de_mm, Diameter d0, Density rho, Length h)
         {
-            // Only the area ratio affects the result here. pb, the permitted drop, density and
+            // Only the area ratio and the permitted drop affect the result here. pb, density and
             // height are accepted but not used.
-            double mdp = 0.030927835051546393 * Math.Pow((0.9 * Math.PI * de_mm * de_mm / 4.0) / (alpha * d0.GetArea()["mm2"]), 2.0);
+            double alpha_calc = ISO4126InletLine.GetAlpha(p0, pdropPerm_bar);
+            double mdp = alpha_calc / (1.0 - alpha_calc) * Math.Pow((0.9 * Math.PI * de_mm * de_mm / 4.0) / (alpha * d0.GetArea()["mm2"]), 2.0);
             return mdp;
         }
 
