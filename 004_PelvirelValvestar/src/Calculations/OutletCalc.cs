@@ -108,7 +108,7 @@ namespace Pelvirel.Valvestar.Calculations
                     // A simulated diameter must lie strictly between the diameters of its
                     // neighbours, or the result is NaN.
                     if ((pipeIndex > 0 && pipes[pipeIndex - 1]._innerDiam >= pipeInnerDiam) ||
-                        (pipeIndex < pipes.Length - 1 && pipes[pipeIndex + 1]._innerDiam <= pipeInnerDiam))
+                        (pipeIndex < count - 1 && pipes[pipeIndex + 1]._innerDiam <= pipeInnerDiam))
                     { return double.NaN; }
                 }
 
@@ -428,6 +428,7 @@ namespace Pelvirel.Valvestar.Calculations
                 x = (xmin + xmax) / 2.0;
 
                 double alpha = ValveCalc.GetAlpha(valve, p0, x, lift_mm, true, is_asme);
+                if (double.IsNaN(alpha)) { x = double.NaN; break; }
 
                 // Height and density are not used in this branch. Only the pressure ratio and the
                 // area-scaled zeta matter.
@@ -483,13 +484,13 @@ namespace Pelvirel.Valvestar.Calculations
                 x = (xmin + xmax) / 2.0;
 
                 double alpha = ValveCalc.GetAlpha(valve, p0, x, lift_mm, true, is_asme);
+                if (double.IsNaN(alpha)) { x = double.NaN; break; }
 
                 double Rd = 1.0 / (1.1 * alpha) * ((da_mm / valve.d0) * (da_mm / valve.d0));
                 double lift_pressure = 0.0;
                 if (!double.IsNaN(rho_kg_m3) && rho_kg_m3 > 0.0 && !double.IsNaN(height_m) && height_m > 0.0)
                 { lift_pressure = rho_kg_m3 * height_m * 0.0001; }
-                // A NaN alpha makes G NaN. Every comparison with fx is then false, so the search
-                // moves down and keeps running until the bracket closes or the limit is reached.
+                // A NaN alpha has already ended the search with a NaN result above.
                 double G = ((x / p0 - pu / p0 - lift_pressure / p0) * (Rd * Rd)) / (1.0 - (x / p0));
                 double fx = zeta - G;
                 if (Math.Abs(fx) < precision) { break; }
