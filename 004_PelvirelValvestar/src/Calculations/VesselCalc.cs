@@ -31,7 +31,7 @@ namespace Pelvirel.Valvestar.Calculations
             // Half-angle of the wetted arc. E must lie between 0 and D, otherwise Acos gets an
             // argument outside ±1 and returns NaN.
             Double theta = Math.Acos(1.0 - 2.0 * E / D);
-            Double flatArea = D * theta * (L + D / 2.0) - (D / 2.0 - E) * Math.Sin(theta);
+            Double flatArea = D * theta * (L + D / 2.0) - D * (D / 2.0 - E) * Math.Sin(theta);
             return flatArea;
         }
 
