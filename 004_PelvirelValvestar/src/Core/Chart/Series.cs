@@ -86,7 +86,7 @@ namespace Pelvirel.Valvestar.Core.Chart
             {
                 cmd.Parameters.Add(Utils.CreateApplicationParameter("@ID", polygonId));
                 cmd.Connection.Open();
-                using (DbDataReader reader = cmd.ExecuteReader())
+                using (DbDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection))
                 {
                     while (reader.Read())
                     {
