@@ -234,7 +234,8 @@ namespace Pelvirel.Valvestar.Core.DAL.Connections {
 				// default and is stamped onto every row.
 				if ((defaultDN == -1) && (dataSetConnections.DNsForFlangeInlet.Count > 0)) {
 					defaultDN = dataSetConnections.DNsForFlangeInlet[0].DN;
-					defaultPN = dataSetConnections.DNsForFlangeInlet[0].PN_DEFAULT;
+					GetPNsForFlangeInlet(dataSetConnections, defaultDN, material, flangeCode);
+					defaultPN = dataSetConnections.PNsForFlangeInlet[0].PN;
 					defaultDNOut = dataSetConnections.DNsForFlangeInlet[0].DNOUT;
 					// BeginLoadData suspends notifications and constraints while the rows are
 					// rewritten.
@@ -1371,6 +1372,7 @@ namespace Pelvirel.Valvestar.Core.DAL.Connections {
 				command.Parameters.Add(Utils.CreateApplicationParameter("@CONSTANDARD", connectionStandard));
 				command.Connection.Open();
 				using (DbDataReader reader = command.ExecuteReader(CommandBehavior.SingleRow|CommandBehavior.CloseConnection)) {
+					dataSetConnections.DNsForCleanInlet.Clear();
 					if (reader.HasRows && reader.Read()) {
 						// Di must be a double and DN must be text in CSCONNECTIONS. The casts fail
 						// otherwise.
@@ -1389,9 +1391,8 @@ namespace Pelvirel.Valvestar.Core.DAL.Connections {
 							dataAdapter.SelectCommand.Parameters.Add(Utils.CreateApplicationParameter("@MATERIAL", material));
 							dataAdapter.SelectCommand.Parameters.Add(Utils.CreateApplicationParameter("@PIPESTANDARD", pipeStandard));
 							dataAdapter.SelectCommand.Parameters.Add(Utils.CreateApplicationParameter("@CONSTANDARD", connectionStandard));
-							// The table is cleared only when a default row was found. Otherwise
-							// any earlier rows remain, and the fallback is added only if the table
-							// is already empty.
+							// The table is cleared before the default row is read, so no earlier
+							// rows remain, and the fallback is added if the fill returns nothing.
 							dataSetConnections.DNsForCleanInlet.Clear();
 							dataAdapter.Fill(dataSetConnections.DNsForCleanInlet);
 						}
