@@ -145,7 +145,7 @@ namespace Pelvirel.Valvestar.Core.DAL.Designations
             using (DbDataAdapter adapter = Utils.CreateApplicationDataAdapter())
             {
                 adapter.UpdateCommand.CommandText = "UPDATE Designations SET Designation = @Designation, Symbol = @Symbol " +
-                                                    "WHERE (ID = @Original_ID) AND (LanguageID = @Original_LanguageID)";
+                                                    "WHERE (ID = @Original_ID) AND (LanguageID = @Original_LanguageID) AND (StandardID = @Original_StandardID)";
                 try
                 {
                     // Only modified rows are saved; with no modified rows no parameters are added
@@ -163,6 +163,8 @@ namespace Pelvirel.Valvestar.Core.DAL.Designations
                             Utils.CreateApplicationParameter("@Original_ID"));
                         adapter.UpdateCommand.Parameters.Add(
                             Utils.CreateApplicationParameter("@Original_LanguageID", "LanguageIDInto"));
+                        adapter.UpdateCommand.Parameters.Add(
+                            Utils.CreateApplicationParameter("@Original_StandardID", "StandardID"));
                         adapter.Update(designationsDataSetForUpdate, "Designations");
                         // The save changed rows that may sit in any cached language table, so
                         // every entry is dropped and the next Fill reloads from the database.
@@ -301,7 +303,7 @@ namespace Pelvirel.Valvestar.Core.DAL.Designations
                             "VALUES (@StandardID, @ID, @LanguageID, @Symbol, @Designation)";
                         adapter.UpdateCommand.CommandText =
                             "UPDATE Designations SET Designation = @Designation, Symbol = @Symbol " +
-                            "WHERE (ID = @Original_ID) AND (LanguageID = @Original_LanguageID)";
+                            "WHERE (ID = @Original_ID) AND (LanguageID = @Original_LanguageID) AND (StandardID = @Original_StandardID)";
                         try
                         {
                             adapter.InsertCommand.Parameters.Add(
@@ -322,9 +324,13 @@ namespace Pelvirel.Valvestar.Core.DAL.Designations
                                 Utils.CreateApplicationParameter("@Original_ID"));
                             adapter.UpdateCommand.Parameters.Add(
                                 Utils.CreateApplicationParameter("@Original_LanguageID"));
+                            adapter.UpdateCommand.Parameters.Add(
+                                Utils.CreateApplicationParameter("@Original_StandardID", "StandardID"));
                             // Runs the INSERT for added rows and the UPDATE for modified rows in
                             // one pass over the merged table.
                             adapter.Update(dsOld.Symbol_Designation);
+                            if (_designations != null)
+                                _designations.Clear();
                         }
                         finally
                         {
