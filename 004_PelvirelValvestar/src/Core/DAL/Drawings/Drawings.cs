@@ -93,8 +93,8 @@ public static class Drawings
 		if (valve.InletConnection != null && !string.IsNullOrEmpty(valve.InletConnection.CodeInlet))
 		    accessoriesList.AddRange(ParseAccessories(valve.InletConnection.CodeInlet));
 
-		if (valve.OutletConnection != null && !string.IsNullOrEmpty(valve.OutletConnection.CodeInlet))
-		    accessoriesList.AddRange(ParseAccessories(valve.OutletConnection.CodeInlet));
+		if (valve.OutletConnection != null && !string.IsNullOrEmpty(valve.OutletConnection.CodeOutlet))
+		    accessoriesList.AddRange(ParseAccessories(valve.OutletConnection.CodeOutlet));
 		return accessoriesList.ToArray();
 	    }
 
