@@ -881,9 +881,9 @@ namespace Pelvirel.Valvestar.Core.FireCase
 				}
 
 				maxLiquidLevel = new Length();
-				// Horizontal vessels pass their length as the third argument and the others pass
-				// the diameter.
-				if (VesselType == VesselType.Horizontal)
+				// Vertical vessels pass their length as the third argument and the others pass the
+				// diameter, as in the clamping above; a missing length caps nothing.
+				if (VesselType == VesselType.Vertical)
 				{
 					maxLiquidLevel["ft"] = VesselCalc.CalculateEffectiveLiquidLevelInFeet(VesselElevation["ft"], liquidDepth["ft"], _vesselLength["ft"]);
 				}
