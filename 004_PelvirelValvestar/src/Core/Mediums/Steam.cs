@@ -76,6 +76,7 @@ namespace Pelvirel.Valvestar.Core.Mediums
             _temperature.Changed += Temperature_Changed;
             _k.Changed += ItemChanged;
             _v.Changed += ItemChanged;
+            _pressure.Changed += Pressure_Changed;
         }
         public sealed override string Name
         {
