@@ -38,6 +38,8 @@ namespace Pelvirel.Valvestar.Core.Mediums
         {
             _temperature = new Temperature();
             _temperature.Changed += Temperature_Changed;
+            _pressure.Changed += Pressure_Changed;
+            _backPressure.Changed += Pressure_Changed;
         }
 
         #endregion Constructor
