@@ -313,8 +313,8 @@ namespace Pelvirel.Valvestar.Core
 
             try
             {
-                // This flag is static and shared by all threads. It is cleared after the try, so
-                // it goes back to false even when creation fails.
+                // This flag is static and shared by all threads. It is cleared after the try, or in
+                // the catch before the error is rethrown, so it goes back to false even when creation fails.
                 IsWebReportInProcess = true;
 
                 Projects.Project proj = valve.ParentSizing.ParentProject;
@@ -346,7 +346,11 @@ namespace Pelvirel.Valvestar.Core
                     ProxyReport.CurrentReport.ExportToPdf(stream);
                 }
             }
-            catch { }
+            catch
+            {
+                IsWebReportInProcess = false;
+                throw;
+            }
 
             IsWebReportInProcess = false;
             
