@@ -147,6 +147,11 @@ namespace Pelvirel.Valvestar.Core.Pipes
 
                 dest.Clear();
                 dest.AddRange(this._comps);
+
+                foreach (PipeComponent c in dest)
+                {
+                    c.Recalculate();
+                }
             }
             
             /// <summary>
