@@ -234,9 +234,12 @@ namespace Pelvirel.Valvestar.Core
             }
             catch (Exception)
             {
+                IsWebReportInProcess = false;
+                datasheetStream.Dispose();
+                throw;
             }
-            // Reset after the try block, so it is cleared on both the success and the exception
-            // path.
+            // Reset after the try block on the success path; the catch block clears it before
+            // rethrowing.
             IsWebReportInProcess = false;
             // If the sizing has no parent project, the stream is returned without any report data
             // written to it.
