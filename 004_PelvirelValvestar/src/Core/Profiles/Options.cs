@@ -227,14 +227,27 @@ namespace Pelvirel.Valvestar.Core.Profiles
                             Encoding.ASCII.GetBytes(
                                 CultureInfo.InstalledUICulture.NumberFormat.NumberDecimalSeparator)[0],
                         GroupSeparator =
-                            (GroupSeparator)
-                            Encoding.ASCII.GetBytes(CultureInfo.InstalledUICulture.NumberFormat.NumberGroupSeparator)[0],
+                            ToGroupSeparator(CultureInfo.InstalledUICulture.NumberFormat.NumberGroupSeparator),
                         SizingInfo = Utils.GetTypeId(typeof(Sizings.AD2000A2.AD2000A2Sizing)),
                         ValvesInfo = ValvesInfo.DefaultValvesInfo,
                         UnitsInfo = Profiles.UnitsInfo.DefaultUnits,
                         DefaultCdtpSelected = true
                     };
             }
+        }
+
+        /// <summary>
+        /// Maps a culture group separator to its ASCII code; an empty or non-ASCII separator maps
+        /// to 0, meaning no grouping.
+        /// </summary>
+        private static GroupSeparator ToGroupSeparator(string separator)
+        {
+            if (string.IsNullOrEmpty(separator) || separator[0] > 127)
+            {
+                return GroupSeparator.Empty;
+            }
+
+            return (GroupSeparator)(byte)separator[0];
         }
     }
 }
