@@ -209,8 +209,8 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
             int historyIndex = (context.Token.Elements[1].IndexValue ?? -1) - 1;
             string toHistoryValueName = context.Token.Elements[2].Text;
 
-            // A number beyond the recorded history leaves the token for the cleanup.
-            if(historyIndex >= _proxyData.CurrentSizing.History.Count)
+            // A missing number, or one outside the recorded history, leaves the token for the cleanup.
+            if(historyIndex < 0 || historyIndex >= _proxyData.CurrentSizing.History.Count)
             {
                 return;
             }
@@ -1210,7 +1210,7 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
                 // placeholder picture anchored at that cell. This covers slots without a valve and
                 // values that were not found.
                 CleanWorksheetForUnusedTokens(newWorksheet, tokenCells);
-                valveNo += valveTokenIndexes.Count;
+                valveNo += valveTokenIndexes.Count > 0 ? valveTokenIndexes.Count : _parameters.Valves.Length;
             }
         }
 
