@@ -59,6 +59,11 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
         PipeComponent _pipeComponent = null;
 
         Valve _valve = null;
+
+        Valve _drawingValve = null;
+        Valve _drawingWithNumberValve = null;
+        Valve _focusesValve = null;
+        Valve _sectionalDrawingWithNumberValve = null;
         #endregion
 
         /// <summary>
@@ -3966,6 +3971,11 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
             get
             {
                 // Only cases D1 to D4 have a D21 equation image. Any other case returns null.
+                if (ServiceConditionTwoPhaseFlow == null)
+                {
+                    return null;
+                }
+
                 switch (ServiceConditionTwoPhaseFlow.Case)
                 {
                     case Case.CaseD1:
@@ -4353,11 +4363,12 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
             {                
 
                 // The drawing lives in a static cache in the data layer. Once it is loaded, this
-                // getter returns it for any later valve without reloading. The same applies to the
+                // getter returns it until another valve becomes current. The same applies to the
                 // three other drawing getters below.
-                if (DAL.Drawings.Drawings.Drawing == null)
+                if (DAL.Drawings.Drawings.Drawing == null || _drawingValve != CurrentValve)
                 {
                     DAL.Drawings.Drawings.LoadDrawings(CurrentValve, DAL.Drawings.DrawingType.Drawing);
+                    _drawingValve = CurrentValve;
                 }                
 
                 return DAL.Drawings.Drawings.Drawing;
@@ -4369,9 +4380,10 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
             get
             {                
 
-                if (DAL.Drawings.Drawings.DrawingWithNumber == null)
+                if (DAL.Drawings.Drawings.DrawingWithNumber == null || _drawingWithNumberValve != CurrentValve)
                 {
                     DAL.Drawings.Drawings.LoadDrawings(CurrentValve, DAL.Drawings.DrawingType.DrawingWithNumbers);
+                    _drawingWithNumberValve = CurrentValve;
                 }                
 
                 return DAL.Drawings.Drawings.DrawingWithNumber;
@@ -4382,9 +4394,10 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
         {
             get
             {
-                if (DAL.Drawings.Drawings.SectionalFocuses == null)
+                if (DAL.Drawings.Drawings.SectionalFocuses == null || _focusesValve != CurrentValve)
                 {
                     DAL.Drawings.Drawings.LoadDrawings(CurrentValve, DAL.Drawings.DrawingType.SectionalFocuses);
+                    _focusesValve = CurrentValve;
                 }
                 return DAL.Drawings.Drawings.SectionalFocuses;
             }
@@ -4394,9 +4407,10 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
         {
             get
             {              
-                if (DAL.Drawings.Drawings.SectionalDrawingWithNumber == null)
+                if (DAL.Drawings.Drawings.SectionalDrawingWithNumber == null || _sectionalDrawingWithNumberValve != CurrentValve)
                 {
                     DAL.Drawings.Drawings.LoadDrawings(CurrentValve, DAL.Drawings.DrawingType.SectionalDrawingWithNumbers);
+                    _sectionalDrawingWithNumberValve = CurrentValve;
                 }
 
                 return DAL.Drawings.Drawings.SectionalDrawingWithNumber;
