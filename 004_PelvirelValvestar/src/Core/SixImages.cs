@@ -69,7 +69,7 @@ namespace Pelvirel.Valvestar.Core
                 // whatever it holds. A caller must not keep using an image after it has been
                 // replaced here. Assigning null disposes the current image and leaves the slot
                 // empty.
-                if (_image1 != null)
+                if (_image1 != null && !ReferenceEquals(_image1, value))
                 {
                     _image1.Dispose();
                 }
@@ -88,7 +88,7 @@ namespace Pelvirel.Valvestar.Core
             }
             set
             {
-                if (_image2 != null)
+                if (_image2 != null && !ReferenceEquals(_image2, value))
                 {
                     _image2.Dispose();
                 }
@@ -107,7 +107,7 @@ namespace Pelvirel.Valvestar.Core
             }
             set
             {
-                if (_image3 != null)
+                if (_image3 != null && !ReferenceEquals(_image3, value))
                 {
                     _image3.Dispose();
                 }
@@ -126,7 +126,7 @@ namespace Pelvirel.Valvestar.Core
             }
             set
             {
-                if (_image4 != null)
+                if (_image4 != null && !ReferenceEquals(_image4, value))
                 {
                     _image4.Dispose();
                 }
@@ -145,7 +145,7 @@ namespace Pelvirel.Valvestar.Core
             }
             set
             {
-                if (_image5 != null)
+                if (_image5 != null && !ReferenceEquals(_image5, value))
                 {
                     _image5.Dispose();
                 }
@@ -164,7 +164,7 @@ namespace Pelvirel.Valvestar.Core
             }
             set
             {
-                if (_image6 != null)
+                if (_image6 != null && !ReferenceEquals(_image6, value))
                 {
                     _image6.Dispose();
                 }
