@@ -147,6 +147,7 @@ namespace Pelvirel.Valvestar.Core.Sizings
             this._operatingTemperature.Changed += this.OperatingTemperature_Changed;
             this._backPressureConstant.Changed += this.BackPressureConstant_Changed;
             this._backPressureSupImpVariable.Changed += this.BackPressureSupImpVariable_Changed;
+            this._pressureDrop.Changed += this.PressureDrop_Changed;
         }
 
         // The setter keeps the existing instance and copies the value into it, so outside holders
