@@ -967,13 +967,30 @@ namespace Pelvirel.Valvestar.Core
                 return false;
             }
             StringBuilder sb = new StringBuilder();
-            // The selected codes are upper-cased, concatenated and sorted. A part matches if any
-            // of its sorted AND groups appears as a substring of that string. For example,
+            // The selected codes are upper-cased, concatenated and sorted. A part matches if every
+            // code of any of its sorted AND groups is among those codes. For example,
             // selected "l44","j24" give "J24L44", which matches the group "L44J24" after sorting.
             Array.ForEach(selectedComponents, item => sb.Append(item.ToUpper()));
 
             string components = SortCodes(sb.ToString());
-            return !string.IsNullOrEmpty(ParseSparePartOptionCode(spareOptionCodes).Find((item) => components.Contains(item)));
+            return !string.IsNullOrEmpty(ParseSparePartOptionCode(spareOptionCodes).Find((item) => HasAllCodes(components, item)));
+        }
+
+        private static bool HasAllCodes(string components, string group)
+        {
+            List<string> selected = new List<string>();
+            foreach (Match code in SparePartRegex.Matches(components))
+            {
+                selected.Add(code.Value);
+            }
+            foreach (Match code in SparePartRegex.Matches(group))
+            {
+                if (!selected.Contains(code.Value))
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         /// <summary>
@@ -1019,7 +1036,7 @@ namespace Pelvirel.Valvestar.Core
 
             string lastGroup = groups[groups.Count - 1];
             Match match = LastAndRegex.Match(lastGroup);
-            if (!match.Success)
+            if (!match.Success || match.Index == 0)
             {
                 return;
             }
