@@ -88,7 +88,7 @@ namespace Pelvirel.Valvestar.Core
       /// </summary>
       public static void PreviewReport()
       {
-        ((System.Windows.Forms.Form)ProxyReport.CurrentReport.PrintingSystem.PreviewFormEx).Shown += new EventHandler(PreviewForm_Shown);
+        ((System.Windows.Forms.Form)ProxyReport.CurrentReport.PrintingSystem.PreviewFormEx).FormClosed += new System.Windows.Forms.FormClosedEventHandler(PreviewForm_Shown);
                 ((DevExpress.XtraBars.BarManager)ProxyReport.CurrentReport.PrintingSystem.PreviewFormEx.PrintBarManager).AllowCustomization = false;
                 // Paper sizes other than A4 and Letter leave the report's own paper kind as it is.
                 switch (Profiles.Profile.CurrentProfile.Configuration.PaperSize)
@@ -207,8 +207,10 @@ namespace Pelvirel.Valvestar.Core
                 new SparePartsReportParameters((int)language, project, ReportOutputTypes.PDFExport, report, ValveStat, valves);
            
             Initialize(reportParameters);
+            report.Dispose();
             ProxyReport.CurrentReport.ExportOptions.Pdf.ImageQuality = PdfJpegImageQuality.Highest;
             ProxyReport.CurrentReport.ExportToPdf(memoryStream);
+            ProxyReport.CurrentReport.Dispose();
           }
         }
         catch(Exception)
@@ -507,7 +509,7 @@ namespace Pelvirel.Valvestar.Core
             get
             {
                 // These project properties assume a current project; PreviewForm_Shown sets it to
-                // null, so reading them after the preview is shown throws.
+                // null when the preview closes, so reading them afterwards throws.
                 return CurrentProject.Name;
             }
         }
