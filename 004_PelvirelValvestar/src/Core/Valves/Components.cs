@@ -2815,9 +2815,9 @@ OR
 						for (int j = 0; j < _parts.Count; j++) {
 							// All entries at the position of the matching part switch together.
 							// Selecting shows only this accessory's variant, and deselecting falls
-							// back to the variants with no order code. PoprvID is not compared
-							// here, unlike UpdatePartsSelection.
-							if (_parts[j]._pos == partEntry._pos) {
+							// back to the variants with no order code. Only entries with the same
+							// PoprvID are switched, as in UpdatePartsSelection.
+							if (_parts[j]._pos == partEntry._pos && _parts[j]._poprvID == partEntry._poprvID) {
 								if (select) {
 									if (null != _parts[j]._ordID && string.Equals(_parts[j]._ordID, entry._acc.Code)) {
 										_parts[j]._selected = true;
@@ -3465,6 +3465,7 @@ order by
 
 			// init retains
 			this.CustomAccessories.InitContent();
+			this.CustomInspections.InitContent();
 		}
 
 		private void ClearContent() {
