@@ -464,7 +464,7 @@ namespace Pelvirel.Valvestar.Core.Valves
             }
             else if (outletConnection == null)
             {
-                dim = Create(D0, A, B, D, E, H, weight, display, inletA, inletH, 0, 0, inletS1, Double.NaN);
+                dim = Create(D0, A, B, D, E, H, weight, display, inletA, inletH, 0, inletConnection.C, inletS1, Double.NaN);
             }
 
             return dim;
