@@ -37,13 +37,14 @@ namespace Pelvirel.Valvestar.Core.Valves
     public Valve ParentValve
     {
       get { return _parentValve; }
-      // The subscription is made only when the valve already has a parent sizing, so a valve
-      // attached to a sizing later never triggers recalculation here. Each assignment adds a
-      // further handler.
+      // The handler moves from the previous valve to the new one, whether or not the new valve
+      // already has a parent sizing.
       set
       {
+        if( _parentValve != null )
+          _parentValve.ParentSizingChanged -= new EventHandler( ParentSizing_Changed );
         _parentValve = value;
-        if( _parentValve.ParentSizing != null )
+        if( _parentValve != null )
         {
           _parentValve.ParentSizingChanged += new EventHandler( ParentSizing_Changed );
         }
@@ -364,9 +365,8 @@ namespace Pelvirel.Valvestar.Core.Valves
     }
 
     /// <summary>
-    /// Deep copy that takes values only, not event subscriptions or the parent. With a null root
-    /// nothing is assigned before LiftSource is set, so CalculateLift then fails on the null
-    /// Default.
+    /// Deep copy that takes values only, not event subscriptions or the parent. A null root gives
+    /// NaN values for Default and ASME.
     /// </summary>
     public static Lift Create( Lift rootLift )
     {
@@ -385,6 +385,11 @@ namespace Pelvirel.Valvestar.Core.Valves
           lift.ASME = new Diameter( double.NaN, LengthUnit.mm );
 
         lift.LiftValue = new Diameter( lift.Default["mm"], LengthUnit.mm );
+      }
+      else
+      {
+        lift.Default = new Diameter( double.NaN, LengthUnit.mm );
+        lift.ASME = new Diameter( double.NaN, LengthUnit.mm );
       }
       lift.LiftSource = LiftSource.Standard;
 
