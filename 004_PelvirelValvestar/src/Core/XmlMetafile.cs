@@ -37,10 +37,19 @@ namespace Pelvirel.Valvestar.Core
             {
                 // Uses Length, so the stream must support seeking; reading starts at its current
                 // position, not at zero.
-                _rawMetafile = new byte[stream.Length];
-                // A single Read call may return fewer bytes than requested; the return value is
-                // not checked, so the tail of the array can stay zero.
-                stream.Read(_rawMetafile, 0, (int) stream.Length);
+                _rawMetafile = new byte[stream.Length - stream.Position];
+                // A single Read call may return fewer bytes than requested, so read until the
+                // array is filled or the stream ends.
+                int offset = 0;
+                while (offset < _rawMetafile.Length)
+                {
+                    int read = stream.Read(_rawMetafile, offset, _rawMetafile.Length - offset);
+                    if (read <= 0)
+                    {
+                        break;
+                    }
+                    offset += read;
+                }
             }
         }
 
