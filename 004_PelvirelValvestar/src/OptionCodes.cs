@@ -578,6 +578,10 @@ IXmlSerializable
 			 _inspections.Sort(oc);
 		if (_certificates != null && _certificates.Count > 0)
 			 _certificates.Sort(oc);
+
+		// refresh the editable custom option lists from the entries
+		_custominspList.InitContent();
+		_customcertList.InitContent();
 	}
 
 	/// <summary>
@@ -905,8 +909,8 @@ order by
 			if (!cont) break;
 		}
 
-		// now update all structures
-		InitContent();
+		// now merge the database defaults and update all structures
+		LoadDefaultsFromDatabase();
 	}
 
 	/// <summary>
@@ -1660,12 +1664,12 @@ order by
 					// then all existing options
 					if (!exists)
 					{
-						// Only inspection codes are checked for collisions. That holds even when
-						// this list edits certificates.
-						for (int i = 0; i < _comps._inspections.Count; i ++)
+						// Codes are checked for collisions against every entry of the list
+						// being edited.
+						for (int i = 0; i < _entries.Count; i ++)
 						{
 							if (0 == String.Compare(
-								_comps._inspections[i]._opt.Code, code, true))
+								_entries[i]._opt.Code, code, true))
 							{
 								exists = true; break;
 							}
