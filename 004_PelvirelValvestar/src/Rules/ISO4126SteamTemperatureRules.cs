@@ -103,7 +103,7 @@ namespace Pelvirel.Valvestar.Rules
 
             // This check is reached only when saturation is below the maximum. Its message quotes
             // the fixed minimum when saturation falls under the minimum.
-            if ((validatedValue <= saturatedTemperature) || (validatedValue > Range.HighLimit) || (saturatedTemperature < Range.LowLimit))
+            if ((validatedValue <= saturatedTemperature) || (validatedValue > Range.HighLimit) || ((saturatedTemperature < Range.LowLimit) && (validatedValue <= Range.LowLimit)))
             {
                 errMessage = string.Format(Utils.GetResourceString("IncorrectSteamTemperature"), Range.LowLimit.ToString(validatedValue.SelectedUnit), Range.HighLimit.ToString(validatedValue.SelectedUnit));
                 return (false);
