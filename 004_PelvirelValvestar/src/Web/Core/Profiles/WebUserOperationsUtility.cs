@@ -20,7 +20,12 @@ namespace Pelvirel.Valvestar.Web.Core.Profiles {
 		/// <param name="password">User password.</param>
 		/// <returns>True if the user with such login and password is authenticated.</returns>
 		public static bool AuthenticateUser(string login, string password) {
-			WebUserProfile profile = WebUserProfile.Load(login);
+			WebUserProfile profile;
+			try {
+				profile = WebUserProfile.Load(login);
+			} catch (Exception) {
+				return false;
+			}
 			if (profile.PasswordHash == FormsAuthentication.HashPasswordForStoringInConfigFile(password, "MD5")) {
 				return true;
 			} else {
