@@ -104,7 +104,7 @@ namespace Pelvirel.Valvestar.Web.DAL {
 				selectProfileCommand.Connection.Open();
 
 				// execute SQL Select command and read the data
-				using (DbDataReader reader = selectProfileCommand.ExecuteReader(CommandBehavior.SequentialAccess)) {
+				using (DbDataReader reader = selectProfileCommand.ExecuteReader(CommandBehavior.SequentialAccess | CommandBehavior.CloseConnection)) {
 					//read the data
 					if (!reader.Read()) {
 						throw new ApplicationException("");
@@ -167,7 +167,7 @@ namespace Pelvirel.Valvestar.Web.DAL {
 				selectProfileCommand.Connection.Open();
 
 				// execute SQL Select command and read the data
-				using (DbDataReader reader = selectProfileCommand.ExecuteReader(CommandBehavior.SequentialAccess)) {
+				using (DbDataReader reader = selectProfileCommand.ExecuteReader(CommandBehavior.SequentialAccess | CommandBehavior.CloseConnection)) {
 					//read the data
 					if (!reader.Read()) {
 						throw new ApplicationException("");
