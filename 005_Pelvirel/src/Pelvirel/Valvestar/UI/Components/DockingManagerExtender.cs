@@ -321,7 +321,7 @@ namespace Pelvirel.Valvestar.UI.Components
 		{
 			// This forwards to the current manager, as do OuterControl and PlainTabBorder. A value
 			// set before ContainerControl is lost when that setter replaces the manager.
-			get { return _dockingManager.InnerControl; }
+			get { return _dockingManager != null ? _dockingManager.InnerControl : null; }
 			set { _dockingManager.InnerControl = value; }
 		}
 
@@ -630,17 +630,17 @@ namespace Pelvirel.Valvestar.UI.Components
 
 		public void SaveToIsolatedStorage()
 		{
+			// Monitor is reentrant, so a nested call on this thread during DoEvents below
+			// still gets the lock. The _resetIsolatedStoreage flag, still true at that point,
+			// is what turns that call away. Calls from another thread return at once instead
+			// of waiting.
+			if (!Monitor.TryEnter(this))
+			{
+				return;
+			}
+
 			try
 			{
-				// Monitor is reentrant, so a nested call on this thread during DoEvents below
-				// still gets the lock. The _resetIsolatedStoreage flag, still true at that point,
-				// is what turns that call away. Calls from another thread return at once instead
-				// of waiting.
-				if (!Monitor.TryEnter(this))
-				{
-					return;
-				}
-
 				if (!_autoPersistent)
 				{
 					return;
