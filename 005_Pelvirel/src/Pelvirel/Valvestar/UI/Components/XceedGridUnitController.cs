@@ -148,6 +148,8 @@ namespace Pelvirel.Valvestar.UI.Components
 		private void RegisterToolTip(XceedCell valueCell)
 		{
 			valueCell.BackColor = Color.Red;
+			valueCell.MouseEnter -= valueCell_MouseEnter;
+			valueCell.MouseLeave -= valueCell_MouseLeave;
 			valueCell.MouseEnter += valueCell_MouseEnter;
 			valueCell.MouseLeave += valueCell_MouseLeave;
 			ToolTipRegistered = true;
