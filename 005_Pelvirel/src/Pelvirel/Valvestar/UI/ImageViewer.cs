@@ -108,7 +108,7 @@ namespace Pelvirel.Valvestar.UI
 
 			}			  
 
-			e.Graphics.DrawImage( _imageValue, tx, ty, imagewidth, imageheight );
+			e.Graphics.DrawImage( _imageValue, e.DisplayRectangle.X + tx, e.DisplayRectangle.Y + ty, imagewidth, imageheight );
 			return true;
 		}
 
