@@ -113,11 +113,12 @@ namespace Pelvirel.Valvestar.UI
                         {
                             // The old background image is disposed before being replaced because
                             // Image.FromFile keeps the file open.
+                            Image newImage = Image.FromFile(fileDialog.FileName);
                             if(cell.BackgroundImage != null)
                             {
                                 cell.BackgroundImage.Dispose();
                             }
-                            cell.BackgroundImage = Image.FromFile(fileDialog.FileName);
+                            cell.BackgroundImage = newImage;
                         }
                     }
                 }
