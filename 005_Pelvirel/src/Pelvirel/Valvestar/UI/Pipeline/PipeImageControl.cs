@@ -162,6 +162,7 @@ namespace Pelvirel.Valvestar.UI.Pipeline
               centerSrc.Height -= centerSrc.Y;
               // DrawImage scales the source rectangle to fit the destination, so a strip one third
               // of the image wide is stretched across the whole gap between the edge pieces.
+              centerSrc.X = centerDest.X - centerSrc.X;
               centerSrc.Width = centerImage.Width / 3;
               cacheGraphics.DrawImage(centerImage,
                 centerDest, centerSrc, GraphicsUnit.Pixel);
