@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using Pelvirel.Valvestar.UI.PipeComponents;
 using Pelvirel.Valvestar.Core.Pipes;
 using Pelvirel.Valvestar.Core.Units;
@@ -14,6 +15,10 @@ namespace Pelvirel.Valvestar.UI.Pipeline
         private OutletLine.Pipe _pipeModel;
         private OutletLine _pipelineModel;
 
+        // The presenter currently bound to each view.
+        private static readonly ConditionalWeakTable<IPipeView, PipePresenter> _boundPresenters
+            = new ConditionalWeakTable<IPipeView, PipePresenter>();
+
         private PipePresenter() { }
 
         public PipePresenter( IPipeView pipeView, OutletLine.Pipe pipeModel, OutletLine pipelineModel, string designation) : this()
@@ -24,6 +29,8 @@ namespace Pelvirel.Valvestar.UI.Pipeline
             // Detaches earlier handlers so the view writes made below do not echo back into a
             // model this view was bound to before.
             _pipeView.DropSubscribers();
+            _boundPresenters.Remove(_pipeView);
+            _boundPresenters.Add(_pipeView, this);
 
             _pipeView.PipeDesignation = designation;
             _pipeView.PipeEnabled = _pipeModel.Enabled;
@@ -96,6 +103,11 @@ namespace Pelvirel.Valvestar.UI.Pipeline
         /// combine several changes.
         /// </summary>
         void PipelineModel_Changed(object sender, OutletLine.OutletChange changeType, int pipeId) {
+            PipePresenter current;
+            if (!_boundPresenters.TryGetValue(_pipeView, out current) || current != this) {
+                _pipelineModel.Changed -= PipelineModel_Changed;
+                return;
+            }
 
             if (pipeId == _pipeModel.Id) {
                 if ((changeType & OutletLine.OutletChange.PipeInnerDiam) != 0) {
