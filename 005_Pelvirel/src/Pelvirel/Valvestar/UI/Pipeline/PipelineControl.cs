@@ -307,6 +307,7 @@ namespace Pelvirel.Valvestar.UI.Pipeline
 			if (lineModel != null)
 			{
 				lineModel.StatefulObjectStateChanged -= new StatefulObject.StatefulObjectStateChangedEventHandler(lineModel_StatefulObjectStateChanged);
+				lineModel.Changed -= new OutletLine.OutletLineEventHandler(OutletlineModel_Changed);
 			}
 		}
 		/// <summary>
