@@ -56,9 +56,12 @@ namespace Valvestar.UI.Components.SelectionChart {
             _cells = new Cell[_chart.Legend.Items.Count + 1][];
 
             Dictionary<Pelvirel.Valvestar.Core.Sizings.API520.API520Material, List<LegendItem>>.Enumerator i = _chart.Legend.Items.GetEnumerator();
-            // Requires the legend to hold at least one material. The first one supplies both the
-            // header row and its own article row.
-            i.MoveNext();
+            // An empty legend leaves a single empty header cell. Otherwise the first material
+            // supplies both the header row and its own article row.
+            if (!i.MoveNext()) {
+                _cells[0] = new Cell[1];
+                return;
+            }
             {
                 int count = i.Current.Value.Count;
                 // Every row is sized to the first material's item count, and the headers come from
