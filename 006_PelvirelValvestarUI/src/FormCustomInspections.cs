@@ -108,6 +108,7 @@ namespace Pelvirel.Valvestar.UI
             }
             else
             {
+                bsCertificates.DataSource = null;
                 bsCertificates.DataSource = components.CustomCertificates;
                 grid.DataSource = bsCertificates;
             }
