@@ -167,6 +167,11 @@ namespace Pelvirel.Valvestar.UI
                     cellLanguageInto.Value = cmbLanguages.Items[index];
                 }
             }
+            if (cmbLanguages.SelectedIndex < 0 && cmbLanguages.Items.Count > 0)
+            {
+                cmbLanguages.SelectedIndex = 0;
+                cellLanguageInto.Value = cmbLanguages.Items[0];
+            }
 
             // cargar los datos del grid
             cellLanguageFrom_EditLeft(null, null);
@@ -245,11 +250,11 @@ namespace Pelvirel.Valvestar.UI
 
         private void ApplyChanges(object sender)
         {
+            // Commits the row still being edited, so HasChanges sees it, Yes saves it and No
+            // rejects it with the rest.
+            bindingSourceDesignations.EndEdit();
             if (dataSetDesignations1.HasChanges())
             {
-                // This is reached only when the dataset already has changes. It commits the row
-                // still being edited, so Yes saves it and No rejects it with the rest.
-                bindingSourceDesignations.EndEdit();
                 DialogResult mb = MessageBox.Show(Utils.GetResourceString("DataChanged"),
                     this.Text, MessageBoxButtons.YesNo);
                 if (DialogResult.Yes == mb) {
@@ -328,9 +333,11 @@ namespace Pelvirel.Valvestar.UI
                 (StandardInfo)((GridComboBox)cellStandard.CellEditor).SelectedItem));
             if (DialogResult.OK == openFileDialogImport.ShowDialog())
             {
+                // Unsaved grid edits are offered for saving before the import runs.
+                ApplyChanges(sender);
+                dataSetDesignations1.AcceptChanges();
                 Designations.ImportXMLFile(openFileDialogImport.FileName);
-                // The reload shows the imported values. Unsaved grid edits are offered for saving
-                // here, inside the reload, after the import has run.
+                // The reload shows the imported values.
                 cellLanguageFrom_EditLeft(sender, null);
             }
 		}
