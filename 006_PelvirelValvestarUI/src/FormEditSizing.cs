@@ -769,6 +769,7 @@ namespace Pelvirel.Valvestar.UI
                     else
                     {
                         control.Dock = System.Windows.Forms.DockStyle.None;
+                        panel.Height = control.Height;
                     }
 
                     control.Dock = System.Windows.Forms.DockStyle.Fill;
