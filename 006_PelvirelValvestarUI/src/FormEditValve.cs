@@ -295,6 +295,7 @@ namespace Pelvirel.Valvestar.UI
             {
                 userControl = (UserControl)panelInletConnection.Controls[0];
                 userControl.Parent = null;
+                userControl.Dispose();
             }
 
             if (valveConnection == ValveConnection.Flanged)
@@ -342,6 +343,7 @@ namespace Pelvirel.Valvestar.UI
             {
                 userControl = (UserControl)panelOutletConnection.Controls[0];
                 userControl.Parent = null;
+                userControl.Dispose();
             }
 
             if (valveConnection == ValveConnection.Flanged)
