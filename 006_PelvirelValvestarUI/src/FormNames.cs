@@ -734,9 +734,10 @@ namespace Pelvirel.Valvestar.UI
 				Int32 langid_2 = tmplangid_2;
 				if (2070 == tmplangid_2) langid_2 = 1046; // 2070 port. & brazilian not exists...
 				int nItem = gridComboBox.Items.Add(new System.Globalization.CultureInfo(langid_2).DisplayName);
-				// The target defaults to the current culture only when its LCID is in the language
-				// list. Otherwise no item is selected here.
-				if (tmplangid_2 == System.Globalization.CultureInfo.CurrentCulture.LCID)
+				// The target defaults to the current culture when its LCID is in the language
+				// list. Otherwise English is selected.
+				if (tmplangid_2 == System.Globalization.CultureInfo.CurrentCulture.LCID
+					|| (gridComboBox.SelectedIndex < 0 && tmplangid_2 == System.Convert.ToInt32(Language.English)))
 				{
 					// set current culture as default target language
 					gridComboBox.SelectedIndex = nItem;
