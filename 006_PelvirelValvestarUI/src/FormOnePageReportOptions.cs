@@ -201,6 +201,13 @@ namespace Pelvirel.Valvestar.UI
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
+            // Without a selected language the dialog stays open so one can be picked.
+            if (((GridComboBox)cellLanguage.CellEditor).SelectedIndex < 0)
+            {
+                this.DialogResult = System.Windows.Forms.DialogResult.None;
+                return;
+            }
+
             // The handler unhooks itself and disables OK before any work, so a second click cannot
             // start a second report.
             buttonOK.Click -= buttonOK_Click;
