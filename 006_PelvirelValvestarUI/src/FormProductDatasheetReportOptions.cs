@@ -152,7 +152,8 @@ namespace Pelvirel.Valvestar.UI
                 // The combo was filled in the same order as Utils.GetLanguages(), so its selected
                 // index is also the index into langIds. Any change to the filling order in
                 // populateForm must be matched here.
-                int selectedLCID = Convert.ToInt32(langIds.GetValue(((GridComboBox)cellLanguage.CellEditor).SelectedIndex));
+                int selectedLanguageIndex = ((GridComboBox)cellLanguage.CellEditor).SelectedIndex;
+                int selectedLCID = Convert.ToInt32(langIds.GetValue(selectedLanguageIndex < 0 ? 0 : selectedLanguageIndex));
 
                 // set current sizing for the report
                 Sizing.CurrentSizing = _currentSizing;
