@@ -264,7 +264,7 @@ namespace Pelvirel.Valvestar.UI
                                 while (backgroundWorkerReport.IsBusy)
                                 {
                                     if (backgroundWorkerReport.CancellationPending)
-                                        break;
+                                        cancelReportGeneration = true;
                                     // Mono clears MessageLoop when the file dialog's modal loop ends;
                                     // this dialog's own modal loop counts too.
                                     if (Application.MessageLoop || this.Modal)
@@ -287,6 +287,9 @@ namespace Pelvirel.Valvestar.UI
                                     NativeMethods.SetProcessWorkingSetSize(p.Handle, -1, -1);
 
                                 FirstReport = false;	// pagination “[current page number] of [total pages]”
+
+                                if (cancelReportGeneration)
+                                    break;
                             }
                         }
                         #endregion
@@ -461,7 +464,15 @@ namespace Pelvirel.Valvestar.UI
                     ReportController.PreviewReport();
                 }
             }
-            catch (Exception) { }
+            catch (Exception exc)
+            {
+                MethodInvoker method = delegate()
+                {
+                    MessageBox.Show(this, string.Format("Report generation error. \n {0} ", exc.Message),
+                        Utils.GetAppTitle(), MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
+                };
+                Invoke(method);
+            }
 
         }
 
