@@ -90,12 +90,17 @@ namespace Pelvirel.Valvestar.UI
                     lcid = 0x416;
                 }
                 int index = cellEditor.Items.Add(new CultureInfo(lcid).DisplayName);
-                // If no language matches the current culture, nothing is preselected here.
+                // If no language matches the current culture, the first one is preselected below.
                 if (language == CultureInfo.CurrentCulture.LCID)
                 {
                     cellEditor.SelectedIndex = index;
                     this.cellLanguage.Value = cellEditor.Items[index];
                 }
+            }
+            if ((cellEditor.SelectedIndex < 0) && (cellEditor.Items.Count > 0))
+            {
+                cellEditor.SelectedIndex = 0;
+                this.cellLanguage.Value = cellEditor.Items[0];
             }
             Utils.SetupGridCellCombo(this.cellOutput, typeof(ReportProjectOutputTypes));
             Utils.SelectComboboxItemById(this.cellOutput, 0);
