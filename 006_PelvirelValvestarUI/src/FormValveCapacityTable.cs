@@ -34,6 +34,10 @@ namespace Pelvirel.Valvestar.UI
         /// Handed to the calculation data together with both codes' ranges and units.
         /// </summary>
         private ValveDataSet.ValveRow _valveRow;
+        /// <summary>
+        /// Set by the worker when calculating or writing the table fails.
+        /// </summary>
+        private volatile Exception _calculationError;
 
         #region "Generated code"
 
@@ -281,11 +285,19 @@ namespace Pelvirel.Valvestar.UI
             // pumps messages.
             buttonCalculate.Enabled = false;
             SimpleThreadReport report = new SimpleThreadReport();
+            _calculationError = null;
             // Calculation blocks until the worker is no longer busy, so the file is opened only
             // after the write step has run.
             Calculation(report, null);
 
-            Pelvirel.Valvestar.Core.Utils.StartProcess(_fileName);
+            if (_calculationError == null)
+            {
+                Pelvirel.Valvestar.Core.Utils.StartProcess(_fileName);
+            }
+            else
+            {
+                MessageBox.Show(this, _calculationError.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             // The worker is no longer busy here, so the button is enabled again if a range and a
             // file are still present.
             UpdateOkButton();
@@ -421,8 +433,9 @@ namespace Pelvirel.Valvestar.UI
                     calculator.WriteResultToCVSFile(this._fileName);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _calculationError = ex;
             }
         }
 
