@@ -190,6 +190,13 @@ namespace Pelvirel.Valvestar.UI
                 return;
             }
 
+            if (((GridComboBox)this.cellLanguage.CellEditor).SelectedIndex < 0)
+            {
+                this.cellLanguage.EnterEdit();
+                this.DialogResult = DialogResult.None;
+                return;
+            }
+
             DialogResult result = Utils.SafeFileDialog_ShowDialog(
                 saveFileDialog
                 , ProjectController.Instance.CurrentProfile.Options.Paths.ProjectsPath
@@ -212,8 +219,8 @@ namespace Pelvirel.Valvestar.UI
                 Array languages = Utils.GetLanguages();
                 // The combo was filled in the same order as Utils.GetLanguages(), so SelectedIndex
                 // is also the position in that array. The LCID read here is the original entry, so
-                // the substituted 1046 never reaches the report. With no selection the index is -1
-                // and GetValue throws.
+                // the substituted 1046 never reaches the report. A language is always selected by
+                // the time this runs.
                 int LCID = Convert.ToInt32(languages.GetValue(((GridComboBox)this.cellLanguage.CellEditor).SelectedIndex));
 
                 //forming valves to report
