@@ -536,10 +536,9 @@ namespace Pelvirel.Valvestar.UI
 		/// <param name="e">The event data.</param>
 		private void gridInternal_AddingDataRow(object sender, AddingDataRowEventArgs e)
 		{
-			// The grid row index is used straight into the Parts list, so this relies on the grid
-			// rows keeping the same order as _currentValve.Components.Parts, the list bound in
-			// Update.
-			Part part = _currentValve.Components.Parts[e.DataRow.Index];
+			// The part is taken from the row's bound source object, so it matches the row
+			// whatever the grid's sort or grouping order.
+			Part part = (Part)e.DataRow.SourceObject;
 
 			PoprvInfo poprv = part.PoprvIDForViewsInFormsAndReports;
 			// Pilot accessories and pilot spares count as pilot parts, so the Pilot section lists
