@@ -1802,6 +1802,7 @@ namespace Pelvirel.Valvestar.UI
 			}
 			else
 			{
+				this.Parent.Visible = true;
 				fireCase = _currentSizing.FireCase;
 			}
 
@@ -1957,16 +1958,17 @@ namespace Pelvirel.Valvestar.UI
 
 		protected void IsolationType_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
-			// Each of these handlers writes just one field of the fire case; it does not recompute
+			// This handler writes just one field of the fire case; it does not recompute
 			// which rows are visible or the panel height.
 			_currentSizing.FireCase.IsolationType = Utils.GetSelectedEnumItemFromCellCombo<VesselIsolationType>(cellTypeOfIsolationValue);
 		}
 		
 		protected void VesselTypeCombo_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
-			// Changing the vessel type here does not hide or show the length and head rows; that
-			// only happens when the calculation-type handler runs again.
+			// Changing the vessel type reruns the calculation-type handler so the length and head
+			// rows and the panel height follow the new type.
 			_currentSizing.FireCase.VesselType = Utils.GetSelectedEnumItemFromCellCombo<VesselType>(cellTypeOfVesselValue);
+			CalculationTypeCombo_SelectionChangeCommitted(sender, e);
 		} 
 
 		protected void HeadDesign_SelectionChangeCommitted(object sender, System.EventArgs e)
