@@ -993,7 +993,8 @@ namespace Pelvirel.Valvestar.UI
 			// The row is kept 2 pixels taller than the equation image so the picture is not
 			// clipped; a 45-pixel-high image gives a 47-pixel row, the same as the designer
 			// default.
-			rowPicture.Height = cellPicture.BackgroundImage.Height + 2;
+			if(cellPicture.BackgroundImage != null)
+				rowPicture.Height = cellPicture.BackgroundImage.Height + 2;
 			// Ajuster la hauteur du UserControl à la hauteur du GridControl
 			this.Parent.Height = Utils.SetActualGridHeight(gridControlProcessData);
 
