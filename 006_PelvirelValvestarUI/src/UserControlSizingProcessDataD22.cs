@@ -142,10 +142,13 @@ namespace Pelvirel.Valvestar.UI
                     break;
             }
             
-            // Line 126 needs a picture to be set at this point. The row grows to fit the picture
+            // Without a picture the row keeps its height. The row grows to fit the picture
             // plus a 2 px margin. For example, a 43 px image gives a 45 px row, the designer
             // default.
-            rowPicture.Height = cellPicture.BackgroundImage.Height + 2;
+            if (cellPicture.BackgroundImage != null)
+            {
+                rowPicture.Height = cellPicture.BackgroundImage.Height + 2;
+            }
 
             // This must run after the visibility changes so the computed grid height counts only
             // visible rows. The panel needs a parent at this point.
