@@ -956,6 +956,7 @@ namespace Pelvirel.Valvestar.UI
 			
 			// Show all relevant rows
 			rowMAWP.Visible = true;
+			rowVarSupImpBackPressure.Visible = true;
 			rowBuiltUpBackPressure.Visible = true;
 			rowSuperBackPressure.Visible = true;
 			rowVolumeFlow.Visible = true;
