@@ -330,7 +330,7 @@ namespace Pelvirel.Valvestar.UI.Components
 		[Category("Docking Manager")]
 		public Control OuterControl
 		{
-			get { return _dockingManager.OuterControl; }
+			get { return _dockingManager != null ? _dockingManager.OuterControl : null; }
 			set { _dockingManager.OuterControl = value; }
 		}
 
@@ -351,7 +351,7 @@ namespace Pelvirel.Valvestar.UI.Components
 		[Category("Docking Manager")]
 		public bool PlainTabBorder
 		{
-			get { return _dockingManager.PlainTabBorder; }
+			get { return _dockingManager != null && _dockingManager.PlainTabBorder; }
 			set { _dockingManager.PlainTabBorder = value; }
 		}
 
