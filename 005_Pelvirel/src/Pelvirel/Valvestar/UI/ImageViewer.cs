@@ -35,6 +35,7 @@ namespace Pelvirel.Valvestar.UI
 			}
 			set
 			{
+				Image imageValue = ImageUtil.ConvertToImage(value);
 				_imageBytes = value;
 				// The previous image is disposed before it is replaced so that reassigning does
 				// not hold the old bitmap.
@@ -42,7 +43,7 @@ namespace Pelvirel.Valvestar.UI
 				{
 					_imageValue.Dispose();
 				}
-				_imageValue = ImageUtil.ConvertToImage(_imageBytes);
+				_imageValue = imageValue;
 			}
 		}
 		#region ICellViewer Members
