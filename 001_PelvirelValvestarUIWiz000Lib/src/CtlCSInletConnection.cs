@@ -458,8 +458,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
         /// <summary>
         /// Builds a clean-service connection from the stored dimensions of the current selection
-        /// and makes it the valve's inlet connection. Every combo, including PN, must have a
-        /// selected row.
+        /// and makes it the valve's inlet connection. Every combo but PN must have a selected
+        /// row; without a PN row the information is empty.
         /// </summary>
         private void buttonCustom_Click(object sender, EventArgs e)
         {
@@ -482,7 +482,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                                                                                 cleanDesignationInletRow.CONTYPEID,
                                                                                 codeForCleanInletRow.CODE_TEXT);
 
-                string information = Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.PNsForCleanInletRow>(cellUpperPnPr_Value).Information;
+                var pnRow = Utils.GetSelectedDataRowFromCellCombo<DataSetConnections.PNsForCleanInletRow>(cellUpperPnPr_Value);
+                string information = pnRow != null ? pnRow.Information : string.Empty;
                 // An unset PN cell holds DBNull, which is stored as an empty string.
                 string selectedPN = Convert.IsDBNull(cellUpperPnPr_Value.Value) ? string.Empty : (string)cellUpperPnPr_Value.Value;
 
