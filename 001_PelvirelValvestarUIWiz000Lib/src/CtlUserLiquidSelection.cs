@@ -285,6 +285,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 					// changes are handled.
 					this.comboTypeOfMix_SelectionChangeCommitted( this, null );
 					GridComboBox comboMixType = (GridComboBox)editor;
+					comboMixType.SelectionChangeCommitted -= new EventHandler( comboTypeOfMix_SelectionChangeCommitted );
 					comboMixType.SelectionChangeCommitted += new EventHandler( comboTypeOfMix_SelectionChangeCommitted );
 				}
 				
@@ -300,8 +301,11 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 				unitController.Register(cellViscosityValue, cellViscosityUnit, medium.Viscosity,
 					new ViscosityRule(medium.Density1));
 
-				// These handlers are removed again in UnBindData; adding them on each PopulateData
-				// call without unbinding first would register them twice.
+				// Removed first, so a PopulateData again without UnBindData (the New button) keeps
+				// one subscription; UnBindData removes them again.
+				medium.Changed -= new EventHandler( Medium_Changed );
+				medium.NameChanged -= new EventHandler( Medium_NameChanged );
+				((CompositeMedium<Liquid>)medium).PercentageChanged -= new EventHandler(Medium_PercentageChanged);
 				medium.Changed += new EventHandler( Medium_Changed );
 				medium.NameChanged += new EventHandler( Medium_NameChanged );
 				((CompositeMedium<Liquid>)medium).PercentageChanged += new EventHandler(Medium_PercentageChanged);
