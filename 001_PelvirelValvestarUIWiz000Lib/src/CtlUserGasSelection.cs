@@ -194,6 +194,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib {
 
                     GridComboBox cmb = (GridComboBox) editor;
                     // UnBindData removes this handler through ReleaseCellEditViewComboBox.
+                    cmb.SelectionChangeCommitted -= new EventHandler(comboTypeOfMix_SelectionChangeCommitted);
                     cmb.SelectionChangeCommitted += new EventHandler(comboTypeOfMix_SelectionChangeCommitted);
                 }
 
