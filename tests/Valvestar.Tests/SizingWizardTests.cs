@@ -600,5 +600,33 @@ namespace Valvestar.Tests
             // The valve selection's "DN inlet / DN outlet" column.
             Assert.Equal("DN 80 / DN 100", catalogue.FindByMATERIAL(j.ARTICLE).Connection);
         }
+
+        [Fact]
+        public void CustomAccessoryCannotBeAddedBeforeItsCodeIsTyped()
+        {
+            Wiz000WizardData data;
+            NewSizing(out data, MediumType.Gas, typeof(ISO4126Sizing), (page, sizing) =>
+            {
+                if (page is Wiz000MediumSelectionPage)
+                    AddGas(sizing, "air");
+                if (page is Wiz000ServiceConditionSelectionPage)
+                    EnterServiceCondition(sizing, 10, 20, 5000);
+            });
+
+            // The accessories page's "Edit custom accessories", with the code cell still empty.
+            Wiz000WizardData wizardData = data;
+            bool? addEnabled = null;
+            PipeAndValveJobsTests.RunWithAnswers(form =>
+            {
+                if (form is FormEditValveCustomAccessories)
+                    addEnabled = ((Button)form.Controls.Find("buttonAdd", true)[0]).Enabled;
+                return DialogResult.Cancel;
+            }, () =>
+            {
+                using (var dialog = new FormEditValveCustomAccessories())
+                    dialog.ShowDialog(wizardData);
+            });
+            Assert.False(addEnabled);
+        }
     }
 }
