@@ -333,7 +333,8 @@ namespace Pelvirel.Valvestar.Core.DAL.Connections {
 				// every row.
 				if ((defaultDN == -1) && (dataSetConnections.DNsForFlangeOutlet.Count > 0)) {
 					defaultDN = dataSetConnections.DNsForFlangeOutlet[0].DN;
-					defaultPN = dataSetConnections.DNsForFlangeOutlet[0].PN_DEFAULT;
+					GetPNsForFlangeOutlet(dataSetConnections, defaultDN, material, flangeCode);
+					defaultPN = dataSetConnections.PNsForFlangeOutlet[0].PN;
 					defaultDNOut = dataSetConnections.DNsForFlangeOutlet[0].DNOUT;
 					dataSetConnections.DNsForFlangeOutlet.BeginLoadData();
 					foreach(DataSetConnections.DNsForFlangeOutletRow row in dataSetConnections.DNsForFlangeOutlet.Rows) {
