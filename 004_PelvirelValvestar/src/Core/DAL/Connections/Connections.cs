@@ -1449,6 +1449,7 @@ namespace Pelvirel.Valvestar.Core.DAL.Connections {
 				command.Parameters.Add(Utils.CreateApplicationParameter("@CONSTANDARD", connectionStandard));
 				command.Connection.Open();
 				using (DbDataReader reader = command.ExecuteReader(CommandBehavior.SingleRow | CommandBehavior.CloseConnection)) {
+					dataSetConnections.DNsForCleanOutlet.Clear();
 					if (reader.HasRows && reader.Read()) {
 						// These casts require Di to be stored as a double and DN as text.
 						double Di = (double)reader[0];
@@ -1464,8 +1465,8 @@ namespace Pelvirel.Valvestar.Core.DAL.Connections {
 							dataAdapter.SelectCommand.Parameters.Add(Utils.CreateApplicationParameter("@MATERIAL", material));
 							dataAdapter.SelectCommand.Parameters.Add(Utils.CreateApplicationParameter("@PIPESTANDARD", pipeStandard));
 							dataAdapter.SelectCommand.Parameters.Add(Utils.CreateApplicationParameter("@CONSTANDARD", connectionStandard));
-							// The table is cleared only on this path. Without a matching row,
-							// previous rows are kept.
+							// The table is cleared before the default row is read, so no earlier
+							// rows remain, and the fallback is added if the fill returns nothing.
 							dataSetConnections.DNsForCleanOutlet.Clear();
 							dataAdapter.Fill(dataSetConnections.DNsForCleanOutlet);
 						}
