@@ -1,5 +1,6 @@
 using Pelvirel.Valvestar.Calculations;
 using Pelvirel.Valvestar.Core;
+using Pelvirel.Valvestar.Core.FireCase;
 using Gas = Pelvirel.Valvestar.Core.Mediums.Gas;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Sizings;
@@ -115,6 +116,25 @@ namespace Valvestar.Tests
             Temperature saturation = ThermodynamicalPropertiesOfWater.Tsatt(new Pressure(1, PressureUnit.MPa_a));
 
             Assert.Equal(453.035632, saturation[TemperatureUnit.K], 5);
+        }
+
+        [Fact]
+        public void FireCaseWettedSurfaceOfAHorizontalFlatHeadedVessel()
+        {
+            // Horizontal cylinder with flat heads, D 2 m, L 5 m, 0.5 m of liquid at grade:
+            // theta = acos(1 - 2 E / D) = pi / 3; shell D theta L plus two segments D^2 theta / 2 - D (D / 2 - E) sin theta
+            // A = 2 x pi / 3 x (5 + 1) - 2 x 0.5 x sin(pi / 3) = 12.566371 - 0.866025 = 11.700346 m2
+            FireCaseAPI520 fire = FireCaseAPI520.Create(UnitsByStandard.API520);
+            fire.CalculationType = FireCaseCalculationType.Wetted;
+            fire.VesselType = VesselType.Horizontal;
+            fire.VesselHead = VesselHeadType.Flat;
+            fire.VesselDiameter["m"] = 2;
+            fire.VesselLength["m"] = 5;
+            fire.VesselElevation["m"] = 0;
+            fire.LiquidDepth["m"] = 0.5;
+            fire.Recalculate();
+
+            Assert.Equal(11.700346, fire.WettedSurfaceCalculated["m2"], 5);
         }
     }
 }
