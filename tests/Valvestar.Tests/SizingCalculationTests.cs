@@ -136,5 +136,23 @@ namespace Valvestar.Tests
 
             Assert.Equal(11.700346, fire.WettedSurfaceCalculated["m2"], 5);
         }
+
+        [Fact]
+        public void FireCaseLiquidInAVerticalVesselIsCappedByItsLengthNotItsDiameter()
+        {
+            // Vertical cylinder with flat heads, D 1 m, L 5 m, 3 m of liquid at grade (below 25 ft):
+            // A = pi D (D / 4 + E) = pi x 1 x (0.25 + 3) = 10.21018 m2
+            FireCaseAPI520 fire = FireCaseAPI520.Create(UnitsByStandard.API520);
+            fire.CalculationType = FireCaseCalculationType.Wetted;
+            fire.VesselType = VesselType.Vertical;
+            fire.VesselHead = VesselHeadType.Flat;
+            fire.VesselDiameter["m"] = 1;
+            fire.VesselLength["m"] = 5;
+            fire.VesselElevation["m"] = 0;
+            fire.LiquidDepth["m"] = 3;
+            fire.Recalculate();
+
+            Assert.Equal(10.21018, fire.WettedSurfaceCalculated["m2"], 4);
+        }
     }
 }
