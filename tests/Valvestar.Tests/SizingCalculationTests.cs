@@ -154,5 +154,19 @@ namespace Valvestar.Tests
 
             Assert.Equal(10.21018, fire.WettedSurfaceCalculated["m2"], 4);
         }
+
+        [Fact]
+        public void Iso4126LiquidPermittedInletZetaFollowsThePermittedDrop()
+        {
+            // Inverse of the drop fraction Y = K / (1 + K) that GetPyLiquid takes from zeta:
+            // zeta = a / (1 - a) x (0.9 pi de^2 / 4 / (Kdr A0))^2 with a = dp / p0.
+            // de = d0 = 20 mm and Kdr 0.9 make the area ratio 1; 0.5 bar of 10 bar a gives a = 0.05:
+            // zeta = 0.05 / 0.95 = 0.052632
+            double zeta = ISO4126InletLine.GetPermitedZetaLiquid(new Pressure(10, PressureUnit.bar_a), new Pressure(1, PressureUnit.bar_a),
+                                                                 0.5, 0.9, 20, new Diameter(20, LengthUnit.mm),
+                                                                 new Density(1000, DensityUnit.kg_m3), new Length(0, LengthUnit.mm));
+
+            Assert.Equal(0.052632, zeta, 6);
+        }
     }
 }
