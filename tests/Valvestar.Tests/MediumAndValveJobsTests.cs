@@ -388,5 +388,35 @@ namespace Valvestar.Tests
                 Assert.True(saved());
             });
         }
+
+        [Fact]
+        public void CapacityTableKeepsTheLastPointOfARangeWhoseStepMissesTheSharedLimit()
+        {
+            RunOnUiThread(() =>
+            {
+                string path = Path.Combine(Path.GetTempPath(), "valvestar-capacity-" + Guid.NewGuid().ToString("N") + ".csv");
+                try
+                {
+                    ValveDataSet.ValveRow valve = Valves.GetValves((int)Language.English).Valve.FindByMATERIAL("4411.4503");
+                    using (var form = new FormValveCapacityTable(valve))
+                    {
+                        form.GetType().GetField("_fileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, path);
+                        // The first default range 0.2-1 bar g with step 0.3: 0.2, 0.5, 0.8, then 1-10 goes on.
+                        var ranges = (Xceed.Grid.GridControl)Field(form, "gridRanges");
+                        ranges.DataRows[0].Cells[((Xceed.Grid.Column)Field(form, "columnStep")).Index].Value = 0.3;
+                        Call(form, "Calculation", new SimpleThreadReport(), null);
+                    }
+                    string[] lines = File.ReadAllLines(path);
+                    int first = Array.FindIndex(lines, l => l.StartsWith("p;I;II;III"));
+                    Assert.True(first > 0, "no table header");
+                    Assert.Equal(new[] { "0.2", "0.5", "0.8" }, lines.Skip(first + 1).Take(3).Select(l => l.Split(';')[0]));
+                    Assert.Equal(3 + 9 + 10, lines.Skip(first + 1).Count(l => l.Length > 0));
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            });
+        }
     }
 }
