@@ -237,6 +237,29 @@ namespace Valvestar.Tests
             Assert.Equal(new[] { project.Id }, WebProjectGateway.FindAllProjectIDsByOwnerProfileID(loaded.Id));
             Assert.Equal("Web project", WebProject.Load(loaded.Id, project.Id).ProjectData.Name);
         }
+
+        [Fact]
+        public void EditedTranslationIsSavedForItsOwnStandardOnly()
+        {
+            // Item 2011 stands under every standard; its Italian text is edited under EN ISO 4126 only.
+            DataSetDesignations items = Designations.GetDesignationsItems((int)Language.English, (int)Language.Italian);
+            DataSetDesignations.DesignationsRow row = items.Designations.FindByStandardIDIDLanguageID((int)Standard.ENISO4126, 2011, (int)Language.English);
+            string text = row.DesignationInto;
+            row.DesignationInto = "Riferimento progetto";
+            try
+            {
+                Designations.UpdateDesignations(items);
+
+                Assert.Equal("Riferimento progetto", Designations.GetDesignationText(Standard.ENISO4126, (int)Language.Italian, (DesignationNumbers)2011));
+                Assert.Equal(text, Designations.GetDesignationText(Standard.AD2000A2, (int)Language.Italian, (DesignationNumbers)2011));
+            }
+            finally
+            {
+                items.AcceptChanges();
+                row.DesignationInto = text;
+                Designations.UpdateDesignations(items);
+            }
+        }
     }
 
     /// <summary>
