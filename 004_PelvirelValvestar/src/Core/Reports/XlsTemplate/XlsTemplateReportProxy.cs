@@ -4109,6 +4109,11 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
             get
             {
                 // Only cases D8 and D9 have a D22 equation image. Any other case returns null.
+                if (ServiceConditionTwoPhaseFlow == null)
+                {
+                    return null;
+                }
+
                 switch (ServiceConditionTwoPhaseFlow.Case)
                 {
                     case Case.CaseD8:
@@ -4329,6 +4334,11 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
             get
             {
                 // Only cases D14 and D15 have a D23 equation image. Any other case returns null.
+                if (ServiceConditionTwoPhaseFlow == null)
+                {
+                    return null;
+                }
+
                 switch (ServiceConditionTwoPhaseFlow.Case)
                 {
                     case Case.CaseD14:
