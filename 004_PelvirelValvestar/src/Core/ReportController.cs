@@ -618,13 +618,13 @@ namespace Pelvirel.Valvestar.Core
             ReportCreationSemaphore.WaitForReportsFinish();
 
             // The stream is returned even when nothing was written: it is empty when the sizing
-            // has no parent project or when building the report fails.
+            // has no parent project. A failure while building the report is rethrown.
             MemoryStream ms = new MemoryStream();
 
             try
             {
                 // Marks a web report as running for other code to check. It is reset to false
-                // after the try, on every path.
+                // after the try, or in the catch before the error is rethrown.
                 IsWebReportInProcess = true;
                 Project project = sizing.ParentProject;
 
@@ -653,7 +653,8 @@ namespace Pelvirel.Valvestar.Core
             }
             catch
             {
-
+                IsWebReportInProcess = false;
+                throw;
             }
 
             IsWebReportInProcess = false;

@@ -229,9 +229,8 @@ namespace Pelvirel.Valvestar.Core
 
             MemoryStream memoryStream = new MemoryStream();
 
-            // Any failure during initialization or export is swallowed, so the caller gets an
-            // empty or partly written stream instead of an exception; a null project also yields
-            // an empty stream.
+            // Any failure during initialization or export is rethrown to the caller; a null
+            // project yields an empty stream.
             try
             {
                 if (project != null)
@@ -246,10 +245,14 @@ namespace Pelvirel.Valvestar.Core
                     ReportProjectController.ProxyReport.CurrentReport.ExportToXls(memoryStream);
                 }
             }
-            catch { }
+            catch
+            {
+                ReportProjectController.IsWebReportInProcess = false;
+                throw;
+            }
 
-            // Cleared on every path, including a null project or a failed export, so the flag
-            // never stays set after this call.
+            // Cleared here or in the catch, including a null project or a failed export, so the
+            // flag never stays set after this call.
             ReportProjectController.IsWebReportInProcess = false;
 
             return memoryStream;

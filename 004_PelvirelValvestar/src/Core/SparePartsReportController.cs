@@ -182,9 +182,9 @@ namespace Pelvirel.Valvestar.Core
 
       /// <summary>
       /// Waits for running report jobs and then sets the web flag while it builds the report. Any
-      /// exception is swallowed, and a project-less valve also skips the work; in both cases the
-      /// caller gets an empty or partly written stream. The stream is not rewound, so its position
-      /// is at the end after a successful export.
+      /// exception is rethrown after the flag is cleared; a project-less valve skips the work and
+      /// the caller gets an empty stream. The stream is not rewound, so its position is at the end
+      /// after a successful export.
       /// </summary>
       public static System.IO.MemoryStream CreateWebReport(Valves.Valve valve, Language language)
       {
@@ -214,8 +214,11 @@ namespace Pelvirel.Valvestar.Core
           }
         }
         catch(Exception)
-        {}
-        // Cleared after the catch, so the flag is reset whether or not the export threw.
+        {
+          IsWebReportInProcess = false;
+          throw;
+        }
+        // Cleared here on success; the catch clears it before rethrowing.
         IsWebReportInProcess = false;
         return memoryStream;
       }
