@@ -367,7 +367,7 @@ namespace Pelvirel.Valvestar.Core
 
         public static void PreviewReport()
         {
-            ((Form) ProxyReport.CurrentReport.PrintingSystem.PreviewFormEx).Shown += new EventHandler(PreviewForm_Shown);
+            ((Form) ProxyReport.CurrentReport.PrintingSystem.PreviewFormEx).FormClosed += new FormClosedEventHandler(PreviewForm_Shown);
 
             // Paper sizes other than A4 and Letter leave the report's own paper kind unchanged.
             switch (Profile.CurrentProfile.Configuration.PaperSize)
@@ -482,7 +482,7 @@ namespace Pelvirel.Valvestar.Core
         }
 
         /// <summary>
-        /// Runs after the preview form appears, when the report has already been generated from the
+        /// Runs when the preview form closes, so a regeneration in the open preview still finds the
         /// current sizing and drawings.
         /// </summary>
         static void PreviewForm_Shown(object sender, EventArgs e)
