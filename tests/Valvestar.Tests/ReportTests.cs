@@ -137,5 +137,35 @@ namespace Valvestar.Tests
             }
             return text.ToString();
         }
+
+        [Fact]
+        public void ExcelTemplateWithOnlyProjectTokensMakesOneSheet()
+        {
+            Sizing sizing = CreateGasSizing();
+            string template = Path.Combine(Path.GetTempPath(), "valvestar-globals-" + Guid.NewGuid().ToString("N") + ".xls");
+            string result = Path.Combine(Path.GetTempPath(), "valvestar-template-" + Guid.NewGuid().ToString("N") + ".xls");
+            HSSFWorkbook master = new HSSFWorkbook();
+            master.CreateSheet("Sheet1").CreateRow(0).CreateCell(0).SetCellValue("$ProjectName");
+            using (FileStream fs = File.Create(template))
+                master.Write(fs);
+            XlsTemplateReportParameters parameters = new XlsTemplateReportParameters(new[] { sizing.Valves[0] }, sizing.ParentProject, (int)Language.English,
+                template, result, Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2], "AD2000A2", false);
+            try
+            {
+                new XlsTemplateController().GenerateXlsFileReport(parameters);
+
+                using (FileStream fs = File.OpenRead(parameters.XlsResultFilePath))
+                {
+                    HSSFWorkbook book = new HSSFWorkbook(fs);
+                    Assert.Equal(1, book.NumberOfSheets);
+                    Assert.Equal("Report test project", book.GetSheetAt(0).GetRow(0).GetCell(0).ToString());
+                }
+            }
+            finally
+            {
+                File.Delete(template);
+                File.Delete(parameters.XlsResultFilePath ?? result);
+            }
+        }
     }
 }
