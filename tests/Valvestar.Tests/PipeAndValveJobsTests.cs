@@ -356,5 +356,28 @@ namespace Valvestar.Tests
             Assert.True(sc.PressureDrop.IsNaN);
             Assert.Equal(withoutLine, sc.RequiredVolumeFlow["m3_h"], 6);
         }
+
+        [Fact]
+        public void CustomInspectionsOfALoadedSizingAreKeptWhenAnotherIsAdded()
+        {
+            Sizing sizing = ReportTests.CreateGasSizing();
+            sizing.Valves[0].Components.CustomInspections.Add("Z01", "Own inspection");
+            sizing.Valves[0].Components.CustomInspections.Commit();
+            Sizing loaded;
+            using (var ms = new System.IO.MemoryStream())
+            {
+                Pelvirel.Valvestar.Core.Utils.GetXmlSerializer(typeof(Sizing)).Serialize(ms, sizing);
+                ms.Position = 0;
+                loaded = (Sizing)Pelvirel.Valvestar.Core.Utils.GetXmlSerializer(typeof(Sizing)).Deserialize(ms);
+            }
+
+            Components components = loaded.Valves[0].Components;
+            components.CustomInspections.Add("Z02", "Another own inspection");
+            components.CustomInspections.Commit();
+
+            var codes = Enumerable.Range(0, components.Inspections.Count).Select(i => components.Inspections[i].Code).ToList();
+            Assert.Contains("Z01", codes);
+            Assert.Contains("Z02", codes);
+        }
     }
 }
