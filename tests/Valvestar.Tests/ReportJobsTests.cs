@@ -224,5 +224,13 @@ namespace Valvestar.Tests
             Assert.False(stuck, "the report waited for its worker without end");
             Assert.Contains("PSV-4711", ReportTests.PdfText(File.ReadAllBytes(path)));
         }
+
+        [Fact]
+        public void SparePartForTwoOptionCodesOrForEitherOfTwoFitsAValveWithThem()
+        {
+            // The valve's codes sort as J24 K10 L44: K10 lies between the two the part needs.
+            Assert.True(SpareParts.IsSparePartCorrect(new[] { "J24", "K10", "L44" }, "J24 L44"));
+            Assert.True(SpareParts.IsSparePartCorrect(new[] { "J24" }, "J24/J25"));
+        }
     }
 }
