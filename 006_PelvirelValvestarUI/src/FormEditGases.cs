@@ -711,11 +711,11 @@ namespace Pelvirel.Valvestar.UI
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
 			this.canClose=true;
+			if (this.BindingContext.Contains(this.gasesDataSet1.Gases)) {this.BindingContext[this.gasesDataSet1.Gases].EndCurrentEdit();}
 			// Cancel only asks the user when the table holds changes. With no changes it closes
 			// without saving.
 			if (this.gasesDataSet1.HasChanges())
 			{
-				if (this.BindingContext.Contains(this.gasesDataSet1.Gases)) {this.BindingContext[this.gasesDataSet1.Gases].EndCurrentEdit();}
 				DialogResult res=MessageBox.Show(Core.Utils.GetResourceString("DataChanged"),this.Text,MessageBoxButtons.YesNo);
 				if (res==DialogResult.Yes)
 				{

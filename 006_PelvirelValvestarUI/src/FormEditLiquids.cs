@@ -617,11 +617,10 @@ namespace Pelvirel.Valvestar.UI
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
 			this.canClose = true;
+			if (BindingContext.Contains(this.liquidsDataSet1.Liquids)) 
+				BindingContext[this.liquidsDataSet1.Liquids].EndCurrentEdit();
 			if (this.liquidsDataSet1.HasChanges())
 			{
-				if (BindingContext.Contains(this.liquidsDataSet1.Liquids)) 
-					BindingContext[this.liquidsDataSet1.Liquids].EndCurrentEdit();
-
 				// Yes saves, and a failed validation keeps the dialog open. No reverts every
 				// pending change.
 				DialogResult dr = MessageBox.Show(Utils.GetResourceString("DataChanged"), this.Text, MessageBoxButtons.YesNo);

@@ -828,12 +828,12 @@ namespace Pelvirel.Valvestar.UI
 
 		private void ApplyChanges(object sender)
 		{
+			// Commits the current row so HasChanges sees it and it is included in the save or
+			// the reject.
+			this.bindingSourceNames.EndEdit();
 			// if anything changed - propose to save it
 			if (dataSetNames1.HasChanges())
 			{
-				// Commits the current row so it is included in the save or the reject.
-				this.bindingSourceNames.EndEdit();
-
 				DialogResult dlgres = MessageBox.Show(Core.Utils.GetResourceString("DataChanged"),
 					this.Text, MessageBoxButtons.YesNo);
 
