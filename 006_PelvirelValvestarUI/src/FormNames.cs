@@ -921,6 +921,9 @@ namespace Pelvirel.Valvestar.UI
 				) );
 			if (this.openFileDialogImport.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
+				// Unsaved grid edits are offered for saving before the import runs, so they cannot
+				// be written over the imported texts afterwards.
+				this.ApplyChanges(sender);
 				try
 				{
 					System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
