@@ -111,6 +111,11 @@ namespace Pelvirel.Valvestar.UI
                     cellLanguage.Value = comboLanguages.Items[index];
                 }
             }
+            if (comboLanguages.SelectedIndex < 0 && comboLanguages.Items.Count > 0)
+            {
+                comboLanguages.SelectedIndex = 0;
+                cellLanguage.Value = comboLanguages.Items[0];
+            }
 
             // select units by standard combobox
             Utils.SetupGridCellCombo(cellUnitsSystem, typeof(UnitsByStandard));
