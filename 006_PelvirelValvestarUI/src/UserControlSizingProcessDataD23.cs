@@ -292,7 +292,8 @@ namespace Pelvirel.Valvestar.UI
 
 			// The row is two pixels taller than the picture; a 43 pixel picture gives 45, the
 			// designer's starting height.
-			rowPicture.Height = cellPicture.BackgroundImage.Height + 2;
+			if(cellPicture.BackgroundImage != null)
+				rowPicture.Height = cellPicture.BackgroundImage.Height + 2;
 
 			// Has to follow the row height change so that the computed grid height includes the
 			// picture row; the control must already sit in a parent.
