@@ -457,5 +457,22 @@ namespace Valvestar.Tests
             Assert.NotNull(created);
             Assert.True(Directory.Exists(created.Options.Paths.ProjectsPath));
         }
+
+        [Fact]
+        public void FormNamesOpensForACultureOutsideItsLanguagesWithEnglishAsTheTarget()
+        {
+            RunOnUiThread(() =>
+            {
+                // en-US is not among the program's languages (English is en-GB).
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                using (var names = new FormNames())
+                {
+                    names.Show();
+                    Application.DoEvents();
+                    var into = (Xceed.Grid.Editors.GridComboBox)((Xceed.Grid.Cell)Field(names, "cellLanguageInto")).CellEditor;
+                    Assert.Equal(new CultureInfo((int)Language.English).DisplayName, into.SelectedItem);
+                }
+            });
+        }
     }
 }
