@@ -474,5 +474,22 @@ namespace Valvestar.Tests
                 }
             });
         }
+
+        [Fact]
+        public void FormDesignationsOpensForACultureOutsideItsLanguages()
+        {
+            RunOnUiThread(() =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                using (var designations = new FormDesignations())
+                {
+                    designations.Show();
+                    Application.DoEvents();
+                    var into = (Xceed.Grid.Editors.GridComboBox)((Xceed.Grid.Cell)Field(designations, "cellLanguageInto")).CellEditor;
+                    Assert.Equal(0, into.SelectedIndex);
+                    Assert.NotEmpty(((Pelvirel.Valvestar.Core.DAL.Designations.DataSetDesignations)Field(designations, "dataSetDesignations1")).Designations);
+                }
+            });
+        }
     }
 }
