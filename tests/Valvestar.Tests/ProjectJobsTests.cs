@@ -279,6 +279,21 @@ namespace Valvestar.Tests
             Assert.Equal("Plant unload yes, renamed", Project.Load(project.Path).Name);
             File.Delete(project.Path);
         }
+
+        [Fact]
+        public void SelectingATwoPhaseSizingWithoutAnOmegaCaseOpensItsEditor()
+        {
+            Project project = ProjectWithSizing("Plant two-phase");
+            // An API 520 two-phase sizing with section D.2.1.1 chosen and no case chosen yet.
+            Sizing sizing = Sizing.Create(typeof(API520Sizing), MediumType.TwoPhaseFlow, Profile.CurrentProfile, UnitsByStandard.API520);
+            ((ServiceConditionTwoPhaseFlowAPI520)sizing.ServiceCondition).Section = Section.SectionD211;
+            SizingController.Instance.AddSizing(sizing, project);
+
+            ProjectController.Instance.SelectedItem = sizing;
+            Application.DoEvents();
+            Assert.Same(sizing, ((ISizingView)ProjectController.Instance.SizingForm).Sizing);
+            Assert.True(((Form)ProjectController.Instance.SizingForm).Visible);
+        }
     }
 
     // Part 006, J04: closing the main window waits for the saves still queued, then stores the
