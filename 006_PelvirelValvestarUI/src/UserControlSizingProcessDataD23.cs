@@ -210,7 +210,7 @@ namespace Pelvirel.Valvestar.UI
 			unitController1.Register(cellValuenvc, cellUnitnvc, processData.nvc);
 
             //Set the Designations
-            Utils.GetSymbolDesignationText(DesignationNumbers.SierrasElementonTabular,
+            Utils.GetSymbolDesignationText(DesignationNumbers.Vapor_gas_or_combined_vapor_and_gas_mass_fraction,
                 cellvalueRow9column2, cellvalueRow9Fieldname, cellvalueRow9column1);
 
             Utils.GetSymbolDesignationText(DesignationNumbers.PressurePv,
@@ -257,7 +257,7 @@ namespace Pelvirel.Valvestar.UI
 
 			// These designation numbers and column2 cells must stay the same pairs as in the
 			// designation calls above, or a comment lands on the wrong row.
-			commentsController1.Register(DesignationNumbers.SierrasElementonTabular, cellvalueRow9column2);
+			commentsController1.Register(DesignationNumbers.Vapor_gas_or_combined_vapor_and_gas_mass_fraction, cellvalueRow9column2);
 			commentsController1.Register(DesignationNumbers.PressurePv, cellvalueRow6column2);
 			commentsController1.Register(DesignationNumbers.SpecificVolume, cellvalueRow13column2);
 			commentsController1.Register(DesignationNumbers.VolumeVol, cellvalueRow1column2);

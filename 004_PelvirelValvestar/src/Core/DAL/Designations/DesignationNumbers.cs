@@ -605,7 +605,6 @@ namespace Pelvirel.Valvestar.Core.DAL.Designations
 		Seat = Distance_valve_seat_to_liquid_level_Outlet,
 		SetPressure = Set_pressure,
 		SetPressure_p1 = Set_pressure,
-		SierrasElementonTabular = Vapor_gas_or_combined_vapor_and_gas_mass_fraction,
 		Silencer = Pressure_drop_of_silencer,
 		SilencerPressureDrop = Pressure_drop_of_silencer,
 		SilencerTotalResistanceCoefficient = Coefficient_of_resistance_complete_pipe_Outlet,
