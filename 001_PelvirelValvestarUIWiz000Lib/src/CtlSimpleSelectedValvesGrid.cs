@@ -91,9 +91,9 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             {
                 _wizardData.SelectedValve = (Valve)cm.Current;
             }
-            Row surr = gridSelectedValves.CurrentRow;
+            Row currentRow = gridSelectedValves.CurrentRow;
             // Makes the grid's highlighted row match the currency position.
-            gridSelectedValves.SelectedRows.ResetTo(surr);
+            gridSelectedValves.SelectedRows.ResetTo(currentRow);
 
             // Subscribed after the initial positioning, so that setup does not raise extra
             // selection changes.

@@ -107,14 +107,14 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Main07_SetPressure, null, cellSetPressureePrompt, cellSetPressureeLabel,	wizardData.Sizing);
 			
 			//Units
-			Pressure pq1101;
-			pq1101 = wizardData.Sizing.ServiceCondition.SetPressure;
+			Pressure serviceSetPressure;
+			serviceSetPressure = wizardData.Sizing.ServiceCondition.SetPressure;
 			// Starts from the current set pressure in its selected unit. As a separate object,
 			// edits in the dialog leave the service condition unchanged.
-			_setPressure = new Pressure(pq1101[pq1101.SelectedUnit], pq1101.SelectedUnit);
+			_setPressure = new Pressure(serviceSetPressure[serviceSetPressure.SelectedUnit], serviceSetPressure.SelectedUnit);
 			// The rule is built from the existing set pressure. This is the value the new one is
 			// checked against.
-			_setPressureRule = new MviPressureRule(pq1101);
+			_setPressureRule = new MviPressureRule(serviceSetPressure);
 			_unitController.Register(cellSetPressureValue, cellSetPressureUnit, _setPressure, _setPressureRule);
 			cellSetPressureValue.ValueChanged -= new EventHandler(setPressure_Changed);
 			cellSetPressureValue.ValueChanged += new EventHandler(setPressure_Changed);

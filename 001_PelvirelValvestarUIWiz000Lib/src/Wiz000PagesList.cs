@@ -20,7 +20,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         // ********************************************************************
         /// <summary>
         /// Instantiates and returns the first page for a device sizing wizard
-        /// based on the selections already set in wdatData.
+        /// based on the selections already set in wizardData.
         /// </summary>
         /// <param name="wizardData"></param>
         /// <returns></returns>
@@ -49,12 +49,12 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
         // ********************************************************************
         /// <summary>
         /// Instantiates and returns the finish page for a device sizing wizard
-        /// based on the selections already set in wdatData.
+        /// based on the selections already set in wizardData.
         /// </summary>
-        /// <param name="wdatData"></param>
+        /// <param name="wizardData"></param>
         /// <returns></returns>
         // ********************************************************************
-        public override IWizardPage GetFinishPage(IWizardData wdatData)
+        public override IWizardPage GetFinishPage(IWizardData wizardData)
         {
             // The finish page does not depend on the wizard data, so a new instance is always
             // returned.

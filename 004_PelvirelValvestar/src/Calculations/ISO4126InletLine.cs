@@ -87,10 +87,10 @@ namespace Pelvirel.Valvestar.Calculations
             // and no search is run.
             if (le.IsNaN) { return new Diameter(double.NaN, LengthUnit.mm); }
             // INI: start values and increment of the diameter
-            double diamSuanageA = 10000.0;
+            double diamStartUpper = 10000.0;
             double diamSolution = -1.0;
-            double diamSuanageB = 0.0;
-            double diamSuanageBold = diamSuanageA;
+            double diamLower = 0.0;
+            double diamUpper = diamStartUpper;
             double precision = 0.00001;
             double minusDeltaZeta = 1.0;
             double plusDeltaZetaPerm = 0.0;
@@ -98,12 +98,12 @@ namespace Pelvirel.Valvestar.Calculations
             int outerIterations = 0;
             // The outer loop doubles the upper bound from 20000 mm while the bisection never moves
             // it. It stops once the solution lies below the bound or after 1000 doublings.
-            while (Utils.IsEquals(diamSuanageBold, diamSuanageA) && outerIterations < 1000)
+            while (Utils.IsEquals(diamUpper, diamStartUpper) && outerIterations < 1000)
             {
                 outerIterations++;
-                diamSuanageA *= 2.0;
-                diamSuanageBold = diamSuanageA;
-                diamSuanageB = 0.0;
+                diamStartUpper *= 2.0;
+                diamUpper = diamStartUpper;
+                diamLower = 0.0;
                 int iterations = 1000;
                 int innerIterations = 0;
                 // The tolerances carry over between outer passes. If the previous pass already
@@ -111,7 +111,7 @@ namespace Pelvirel.Valvestar.Calculations
                 while (Math.Abs(minusDeltaZeta - plusDeltaZetaPerm) > precision && innerIterations < iterations)
                 {
                     innerIterations++;
-                    diamSolution = (diamSuanageBold + diamSuanageB) / 2.0;
+                    diamSolution = (diamUpper + diamLower) / 2.0;
 
                     lambda = PipeCalc.GetLambda(diamSolution, roughness);
 
@@ -125,11 +125,11 @@ namespace Pelvirel.Valvestar.Calculations
                     // small and the lower bound is raised. Otherwise the upper bound is lowered.
                     if (minusDeltaZeta < plusDeltaZetaPerm)
                     {
-                        diamSuanageB = diamSolution;
+                        diamLower = diamSolution;
                     }
                     else
                     {
-                        diamSuanageBold = diamSolution;
+                        diamUpper = diamSolution;
                     }
                 }
             }
@@ -158,10 +158,10 @@ namespace Pelvirel.Valvestar.Calculations
             // but it uses the liquid permitted zeta.
             if (le.IsNaN) { return new Diameter(double.NaN, LengthUnit.mm); }
             // INI: start values and increment of the diameter
-            double diamSuanageA = 10000.0;
+            double diamStartUpper = 10000.0;
             double diamSolution = -1.0;
-            double diamSuanageB = 0.0;
-            double diamSuanageBold = diamSuanageA;
+            double diamLower = 0.0;
+            double diamUpper = diamStartUpper;
             double precision = 0.00001;
             double minusDeltaZeta = 1.0;
             double plusDeltaZetaPerm = 0.0;
@@ -169,18 +169,18 @@ namespace Pelvirel.Valvestar.Calculations
             int outerIterations = 0;
             // The upper bound is doubled from 20000 mm until a solution falls below it, with at
             // most 1000 passes of 1000 bisection steps each.
-            while (Utils.IsEquals(diamSuanageBold, diamSuanageA) && outerIterations < 1000)
+            while (Utils.IsEquals(diamUpper, diamStartUpper) && outerIterations < 1000)
             {
                 outerIterations++;
-                diamSuanageA *= 2.0;
-                diamSuanageBold = diamSuanageA;
-                diamSuanageB = 0.0;
+                diamStartUpper *= 2.0;
+                diamUpper = diamStartUpper;
+                diamLower = 0.0;
                 int iterations = 1000;
                 int innerIterations = 0;
                 while (Math.Abs(minusDeltaZeta - plusDeltaZetaPerm) > precision && innerIterations < iterations)
                 {
                     innerIterations++;
-                    diamSolution = (diamSuanageBold + diamSuanageB) / 2.0;
+                    diamSolution = (diamUpper + diamLower) / 2.0;
 
                     lambda = PipeCalc.GetLambda(diamSolution, roughness);
 
@@ -192,11 +192,11 @@ namespace Pelvirel.Valvestar.Calculations
                     // Otherwise the upper bound is lowered.
                     if (minusDeltaZeta < plusDeltaZetaPerm)
                     {
-                        diamSuanageB = diamSolution;
+                        diamLower = diamSolution;
                     }
                     else
                     {
-                        diamSuanageBold = diamSolution;
+                        diamUpper = diamSolution;
                     }
                 }
             }

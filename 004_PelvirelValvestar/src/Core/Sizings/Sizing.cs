@@ -1593,18 +1593,18 @@ namespace Pelvirel.Valvestar.Core.Sizings
                     // Physical values get the units directly; other objects are searched further.
                     if (prop.PropertyType.IsSubclassOf(typeof(PhysicalEntity)))
                     {
-                        PhysicalEntity zp = (PhysicalEntity)prop.GetValue(parent, null);
-                        if (zp != null)
+                        PhysicalEntity entity = (PhysicalEntity)prop.GetValue(parent, null);
+                        if (entity != null)
                         {
-                            zp.ResetUnits(info);
+                            entity.ResetUnits(info);
                         }
                     }
                     else
                     {
-                        object rrr = prop.GetValue(parent, null);
-                        if (rrr != null)
+                        object child = prop.GetValue(parent, null);
+                        if (child != null)
                         {
-                            ResetUnitsRecursive(rrr, info);
+                            ResetUnitsRecursive(child, info);
                         }
                     }
                 }
@@ -1627,18 +1627,18 @@ namespace Pelvirel.Valvestar.Core.Sizings
                 {
                     if (prop.PropertyType.IsSubclassOf(typeof(PhysicalEntity)))
                     {
-                        PhysicalEntity zp = (PhysicalEntity)prop.GetValue(parent, null);
-                        if (zp != null)
+                        PhysicalEntity entity = (PhysicalEntity)prop.GetValue(parent, null);
+                        if (entity != null)
                         {
-                            zp.SetNumberFormat(info);
+                            entity.SetNumberFormat(info);
                         }
                     }
                     else
                     {
-                        object rrr = prop.GetValue(parent, null);
-                        if (rrr != null)
+                        object child = prop.GetValue(parent, null);
+                        if (child != null)
                         {
-                            SetNumberFormatRecursive(rrr, info);
+                            SetNumberFormatRecursive(child, info);
                         }
                     }
                 }

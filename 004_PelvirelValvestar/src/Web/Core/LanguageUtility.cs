@@ -33,18 +33,18 @@ namespace Pelvirel.Valvestar.Web.Core {
 		public static string GetLanguageDisplayName(Language language) {
 			int key = (int)language;
 			Array languages = GetLanguages();
-			int antry;
-			foreach (object rtry in languages) {
-				antry = Convert.ToInt32(rtry);
-				if (antry == key) {
-					if (2070 == antry) {
-						antry = 1046;
+			int lcid;
+			foreach (object item in languages) {
+				lcid = Convert.ToInt32(item);
+				if (lcid == key) {
+					if (2070 == lcid) {
+						lcid = 1046;
 					}
-					CultureInfo info = new CultureInfo(antry);
+					CultureInfo info = new CultureInfo(lcid);
 					char[] chars = info.NativeName.ToCharArray();
 					chars[0] = Char.ToUpper(chars[0], info);
-					String rk = new String(chars);
-					return rk;
+					String displayName = new String(chars);
+					return displayName;
 				}
 			}
 			return "Error!";

@@ -102,7 +102,7 @@ namespace Pelvirel.Valvestar.Web.DAL {
 					projectToFillIn._OwnerProfileID = reader.GetString(0);
 
 					projectToFillIn._ProjectData.Seek(0, SeekOrigin.Begin);
-					BinaryWriter br1 = new BinaryWriter(projectToFillIn._ProjectData);
+					BinaryWriter writer = new BinaryWriter(projectToFillIn._ProjectData);
 
 					long startIndex = 0;
 					const int bufferSize = 1024;
@@ -110,14 +110,14 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 					long retval = reader.GetBytes(1, startIndex, buffer, 0, bufferSize);
 					while (retval == bufferSize) {
-						br1.Write(buffer);
-						br1.Flush();
+						writer.Write(buffer);
+						writer.Flush();
 						startIndex += bufferSize;
 						retval = reader.GetBytes(1, startIndex, buffer, 0, bufferSize);
 					}
 
-					br1.Write(buffer, 0, (int)retval);
-					br1.Flush();
+					writer.Write(buffer, 0, (int)retval);
+					writer.Flush();
 					reader.Close();
 				}
 

@@ -115,7 +115,7 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 					//reading binary data field - profile data stream
 					profileToFillIn._ProfileData.Seek(0, SeekOrigin.Begin);
-					BinaryWriter br1 = new BinaryWriter(profileToFillIn._ProfileData);
+					BinaryWriter writer = new BinaryWriter(profileToFillIn._ProfileData);
 
 					long startIndex = 0;
 					const int bufferSize = 1024;
@@ -125,16 +125,16 @@ namespace Pelvirel.Valvestar.Web.DAL {
 					//while buffer has been filled in read the rest of the stream
 					while (retval == bufferSize) {
 						//write buffer to stream object
-						br1.Write(buffer);
-						br1.Flush();
+						writer.Write(buffer);
+						writer.Flush();
 						//set new starting index
 						startIndex += bufferSize;
 						//read more data
 						retval = reader.GetBytes(2, startIndex, buffer, 0, bufferSize);
 					}
 					//write remaining data to the stream
-					br1.Write(buffer, 0, (int)retval);
-					br1.Flush();
+					writer.Write(buffer, 0, (int)retval);
+					writer.Flush();
 
 					//read the language column
 					profileToFillIn._DefaultUILanguage = (Language)reader.GetInt32(3);
@@ -178,7 +178,7 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 					//reading binary data field - profile data stream
 					profileToFillIn._ProfileData.Seek(0, SeekOrigin.Begin);
-					BinaryWriter br1 = new BinaryWriter(profileToFillIn._ProfileData);
+					BinaryWriter writer = new BinaryWriter(profileToFillIn._ProfileData);
 
 					long startIndex = 0;
 					const int bufferSize = 1024;
@@ -188,16 +188,16 @@ namespace Pelvirel.Valvestar.Web.DAL {
 					//while buffer has been filled in read the rest of the stream
 					while (retval == bufferSize) {
 						//write buffer to stream object
-						br1.Write(buffer);
-						br1.Flush();
+						writer.Write(buffer);
+						writer.Flush();
 						//set new starting index
 						startIndex += bufferSize;
 						//read more data
 						retval = reader.GetBytes(2, startIndex, buffer, 0, bufferSize);
 					}
 					//write remaining data to the stream
-					br1.Write(buffer, 0, (int)retval);
-					br1.Flush();
+					writer.Write(buffer, 0, (int)retval);
+					writer.Flush();
 
 					//read the language column
 					profileToFillIn._DefaultUILanguage = (Language)reader.GetInt32(3);

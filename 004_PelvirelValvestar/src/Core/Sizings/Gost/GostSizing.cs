@@ -49,29 +49,29 @@ namespace Pelvirel.Valvestar.Core.Sizings.Gost
                            };
 
                 case MediumType.SaturatedSteam:
-                    ServiceConditionSaturatedSteamGost scssCommon = new ServiceConditionSaturatedSteamGost
+                    ServiceConditionSaturatedSteamGost saturatedSteam = new ServiceConditionSaturatedSteamGost
                     {
                         ParentSizing = this,
                         SetPressure = new Pressure(Double.NaN, UnitsInfo[typeof(Pressure)].Unit, Configuration.EnvironmentalPressure)
                     };
-                    ((Steam)Medium).Pressure = scssCommon.Pressure;
-                    scssCommon.BackPressureConstant = new Pressure(0, UnitsInfo[typeof(Pressure)].Unit, Configuration.EnvironmentalPressure);
-                    scssCommon.SetupTemperature(((Steam)Medium).Temperature);
+                    ((Steam)Medium).Pressure = saturatedSteam.Pressure;
+                    saturatedSteam.BackPressureConstant = new Pressure(0, UnitsInfo[typeof(Pressure)].Unit, Configuration.EnvironmentalPressure);
+                    saturatedSteam.SetupTemperature(((Steam)Medium).Temperature);
 
-                    return scssCommon;
+                    return saturatedSteam;
 
                 case MediumType.SuperheatedSteam:
-                    ServiceConditionSuperheatedSteamGost scssGost = new ServiceConditionSuperheatedSteamGost
+                    ServiceConditionSuperheatedSteamGost superheatedSteam = new ServiceConditionSuperheatedSteamGost
                     {
                         ParentSizing = this,
                         SetPressure = new Pressure(Double.NaN, UnitsInfo[typeof(Pressure)].Unit, Configuration.EnvironmentalPressure)
                     };
-                    ((Steam)Medium).Pressure = scssGost.Pressure;
-                    scssGost.BackPressureConstant = new Pressure(0, UnitsInfo[typeof(Pressure)].Unit, Configuration.EnvironmentalPressure);
+                    ((Steam)Medium).Pressure = superheatedSteam.Pressure;
+                    superheatedSteam.BackPressureConstant = new Pressure(0, UnitsInfo[typeof(Pressure)].Unit, Configuration.EnvironmentalPressure);
                     ((Steam)Medium).Temperature = new Temperature();
-                    scssGost.SetupTemperature(((Steam)Medium).Temperature);
+                    superheatedSteam.SetupTemperature(((Steam)Medium).Temperature);
 
-                    return scssGost;
+                    return superheatedSteam;
 
                 // Two-phase flow is a known medium type but has no condition under this standard,
                 // so it gets its own exception apart from unknown values.
