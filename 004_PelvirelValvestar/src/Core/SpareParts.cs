@@ -289,7 +289,7 @@ namespace Pelvirel.Valvestar.Core
             bool valueWasSelected = false;
             foreach (SparePart part in parts)
             {
-                //isn't required according to description in #1257 but actual implementation is
+                //isn't required according to description but actual implementation is
                 if (valve.Components.IsOptionCodeSelected(optionCode))
                 {
                     if (!String.IsNullOrEmpty(part.OptionCode))
@@ -444,7 +444,7 @@ namespace Pelvirel.Valvestar.Core
             bool addressedValveSelected = false;
 
             List<SparePart> tempForProcessingSelectedNotGainedProperty = new List<SparePart>();
-            //isn't required according to description in #1257 but actual implementation is
+            //isn't required according to description but actual implementation is
             bool isOptionPNEnabled = valve.Components.IsOptionCodeSelected(optionCodeForPNRule);
             Regex regexPartNumber = isOptionPNEnabled ? optionUsedRegex : optionNotUsedRegex;
 
@@ -657,7 +657,6 @@ namespace Pelvirel.Valvestar.Core
                 }
             }
 
-            //Work item 1257
             bool wasValuesAddressed = false;
             // Rule order for position 7: option-code match, then the part-number rule, then the
             // lowest-number rule, then the combined rule, and finally the first part without an
@@ -700,7 +699,6 @@ namespace Pelvirel.Valvestar.Core
                 }
             }
 
-            //Work item 1283
             if (!SelectPartsByPartNumber(valve, "L62", @"\d{3}.\d{2}6\d.\d{4}", "null", positionNumber5, validSpareParts))
             {
                 foreach (SparePart part in positionNumber5)
@@ -870,7 +868,6 @@ namespace Pelvirel.Valvestar.Core
                 }
             }
 
-            //Work item 1225
             if (!SelectPartsByPartNumber(valve, "L68", @"\d{3}.\d{3}5.\d{4}", @"\d{3}.\d{3}7.\d{4}",
                                          positionNumber60, validSpareParts))
             {
