@@ -31,7 +31,7 @@ namespace Valvestar.Tests
         }
     }
 
-    // Part 002: the controllers keep the projects and sizings, raise their events, and the
+    // PelvirelValvestarCore: the controllers keep the projects and sizings, raise their events, and the
     // projects tree view shows a node per project and sizing (windows, so under Xvfb).
     public class ControllersTests
     {

@@ -24,7 +24,7 @@ using Xunit;
 namespace Valvestar.Tests
 {
     /// <summary>
-    /// Jobs of the Medium and Valve menus (issue 12) through the program's own forms: user gases,
+    /// Jobs of the Medium and Valve menus through the program's own forms: user gases,
     /// water properties, valve finder and its capacity table, flange guide, serial numbers.
     /// </summary>
     public class MediumAndValveJobsTests
@@ -70,14 +70,14 @@ namespace Valvestar.Tests
                     var gases = (GasesDataSet)Field(form, "gasesDataSet1");
                     GasesDataSet.GasesRow row = gases.Gases[gases.Gases.Count - 1];
                     row.M = -5;
-                    row.TEXT = "J13 test gas";
-                    row.NeutralName = "J13 test gas";
+                    row.TEXT = "Offered gas";
+                    row.NeutralName = "Offered gas";
                     row.FORMULA = "Xy";
 
                     // The molar mass rule stops Apply: nothing written, the dialog stays open.
                     Call(form, "btnApply_Click", form, EventArgs.Empty);
                     Assert.False((bool)Field(form, "canClose"));
-                    Assert.DoesNotContain(Pelvirel.Valvestar.Core.DAL.Mediums.Medium.GetGases(lcid).Gases.Cast<GasesDataSet.GasesRow>(), g => g.TEXT == "J13 test gas");
+                    Assert.DoesNotContain(Pelvirel.Valvestar.Core.DAL.Mediums.Medium.GetGases(lcid).Gases.Cast<GasesDataSet.GasesRow>(), g => g.TEXT == "Offered gas");
 
                     // Apply put the molar mass cell into edit; the user types a valid value there.
                     var grid = (Xceed.Grid.GridControl)Field(form, "grid");
@@ -92,7 +92,7 @@ namespace Valvestar.Tests
                 // The wizard's gas page reads the sizing's mediums: the new gas is among them.
                 Sizing sizing = Sizing.Create(typeof(AD2000A2Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.AD2000A2);
                 GasesDataSet offered = (GasesDataSet)sizing.GetMediums(lcid);
-                GasesDataSet.GasesRow saved = offered.Gases.Cast<GasesDataSet.GasesRow>().Single(g => g.TEXT == "J13 test gas");
+                GasesDataSet.GasesRow saved = offered.Gases.Cast<GasesDataSet.GasesRow>().Single(g => g.TEXT == "Offered gas");
                 Assert.Equal(30.5, saved.M, 3);
                 Assert.True(saved.TEXTID >= 100000);
             });
@@ -118,8 +118,8 @@ namespace Valvestar.Tests
                     var grid = (Xceed.Grid.GridControl)Field(form, "grid");
                     grid.CurrentCell.LeaveEdit(false);
                     LiquidsDataSet.LiquidsRow row = liquids.Liquids[liquids.Liquids.Count - 1];
-                    row.TEXT = "J14 test liquid";
-                    row.NeutralName = "J14 test liquid";
+                    row.TEXT = "Offered liquid";
+                    row.NeutralName = "Offered liquid";
                     row.RHO = 850;
                     Call(form, "btnApply_Click", form, EventArgs.Empty);
                     Assert.True((bool)Field(form, "canClose"));
@@ -128,7 +128,7 @@ namespace Valvestar.Tests
 
                 Sizing sizing = Sizing.Create(typeof(AD2000A2Sizing), MediumType.Liquid, Profile.CurrentProfile, UnitsByStandard.AD2000A2);
                 LiquidsDataSet offered = (LiquidsDataSet)sizing.GetMediums(lcid);
-                Assert.Equal(850, offered.Liquids.Cast<LiquidsDataSet.LiquidsRow>().Single(l => l.TEXT == "J14 test liquid").RHO, 3);
+                Assert.Equal(850, offered.Liquids.Cast<LiquidsDataSet.LiquidsRow>().Single(l => l.TEXT == "Offered liquid").RHO, 3);
             });
         }
 
@@ -344,7 +344,7 @@ namespace Valvestar.Tests
             RunOnUiThread(() =>
             {
                 int lcid = CultureInfo.CurrentCulture.LCID;
-                Func<bool> saved = () => Pelvirel.Valvestar.Core.DAL.Mediums.Medium.GetGases(lcid).Gases.Cast<GasesDataSet.GasesRow>().Any(g => g.TEXT == "J13 ok gas");
+                Func<bool> saved = () => Pelvirel.Valvestar.Core.DAL.Mediums.Medium.GetGases(lcid).Gases.Cast<GasesDataSet.GasesRow>().Any(g => g.TEXT == "Mended gas");
                 int presses = 0;
                 bool savedWhenRefused = true;
                 using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
@@ -360,7 +360,7 @@ namespace Valvestar.Tests
                             Call(form, "buttonAddNew_Click", form, EventArgs.Empty);
                             var gases = (GasesDataSet)Field(form, "gasesDataSet1");
                             GasesDataSet.GasesRow row = gases.Gases[gases.Gases.Count - 1];
-                            row.TEXT = row.NeutralName = "J13 ok gas";
+                            row.TEXT = row.NeutralName = "Mended gas";
                             row.FORMULA = "Xz";
                             row.M = 28;
                             row.K = 0;

@@ -18,8 +18,8 @@ using Xunit;
 
 namespace Valvestar.Tests
 {
-    // Part 006, Sizing and Valve menus: inlet pipe (J18), outlet pipe (J19), inspections and
-    // certificates (J22), on a gas sizing made by the wizard as "Add new sizing" makes it.
+    // PelvirelValvestarUI, Sizing and Valve menus: inlet pipe, outlet pipe, inspections and
+    // certificates, on a gas sizing made by the wizard as "Add new sizing" makes it.
     // Windows, so under Xvfb; the modal dialogs are answered by a timer on the window thread.
     public class PipeAndValveJobsTests
     {
@@ -182,7 +182,7 @@ namespace Valvestar.Tests
                 return DialogResult.Cancel;
             }, () =>
             {
-                using (MainWindowWithTheValveSelected(sizing, valve, "J22"))
+                using (MainWindowWithTheValveSelected(sizing, valve, "Inspections"))
                 {
                     typeof(FormMain).GetMethod("Inspection", Private).Invoke(null, null);
                 }
@@ -210,7 +210,7 @@ namespace Valvestar.Tests
                 return DialogResult.OK;
             }, () =>
             {
-                using (MainWindowWithTheValveSelected(sizing, valve, "J22"))
+                using (MainWindowWithTheValveSelected(sizing, valve, "Inspections"))
                 {
                     typeof(FormMain).GetMethod("ValveInfo", Private).Invoke(null, null);
                     Application.DoEvents();
@@ -230,7 +230,7 @@ namespace Valvestar.Tests
             Valve valve = (Valve)sizing.Valves[0];
             RunWithAnswers(form => DialogResult.OK, () =>
             {
-                using (MainWindowWithTheValveSelected(sizing, valve, "J21"))
+                using (MainWindowWithTheValveSelected(sizing, valve, "Valve info"))
                 {
                     typeof(FormMain).GetMethod("ValveInfo", Private).Invoke(null, null);
                     Application.DoEvents();

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Valvestar.Tests
 {
-    // Part 005: the pipeline editor's presenter carries what is entered in a pipe view over to the
+    // Pelvirel: the pipeline editor's presenter carries what is entered in a pipe view over to the
     // outlet line, whose built-up back pressure grows with every segment added (windows, so under Xvfb).
     public class PipelineTests
     {

@@ -19,7 +19,7 @@ using CoreUtils = Pelvirel.Valvestar.Core.Utils;
 
 namespace Valvestar.Tests
 {
-    // Part 006: the File, Edit, View and Sizing menu jobs on projects, run through the main
+    // PelvirelValvestarUI: the File, Edit, View and Sizing menu jobs on projects, run through the main
     // window's own handlers (as its menu commands call them) on one main window.
     public class ProjectJobsTests
     {
@@ -57,7 +57,7 @@ namespace Valvestar.Tests
 
         private static string TempFile()
         {
-            return Path.Combine(Path.GetTempPath(), "j10-" + Guid.NewGuid().ToString("N") + ".xvsp");
+            return Path.Combine(Path.GetTempPath(), "valvestar-project-" + Guid.NewGuid().ToString("N") + ".xvsp");
         }
 
         // As on the program's window thread: a worker started here completes here, in the message
@@ -296,7 +296,7 @@ namespace Valvestar.Tests
         }
     }
 
-    // Part 006, J04: closing the main window waits for the saves still queued, then stores the
+    // PelvirelValvestarUI: closing the main window waits for the saves still queued, then stores the
     // profile and language. A window of its own, as closing it closes the controllers' views.
     public class ExitJobTests
     {
@@ -314,7 +314,7 @@ namespace Valvestar.Tests
                     ProjectController.Instance.CloseProject(ProjectController.Instance.Projects[0]);
                 var project = new Project(true) { Name = "Plant exit" };
                 ProjectController.Instance.Projects.Add(project);
-                string path = Path.Combine(Path.GetTempPath(), "j10-" + Guid.NewGuid().ToString("N") + ".xvsp");
+                string path = Path.Combine(Path.GetTempPath(), "valvestar-project-" + Guid.NewGuid().ToString("N") + ".xvsp");
                 project.Save(path);
                 File.Delete(path);
 

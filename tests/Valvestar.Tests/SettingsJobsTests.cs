@@ -20,8 +20,8 @@ using Xunit;
 
 namespace Valvestar.Tests
 {
-    // Part 006, Tools and Help: language (J34), profiles (J35) and the Superuser gate, translation
-    // of names (J36), mail to the settings' addresses (J38). Windows, so under Xvfb; the program's
+    // PelvirelValvestarUI, Tools and Help: language, profiles and the Superuser gate, translation
+    // of names, mail to the settings' addresses. Windows, so under Xvfb; the program's
     // modal dialogs are answered by a timer on the window thread.
     public class SettingsJobsTests
     {

@@ -27,7 +27,7 @@ using Xunit;
 
 namespace Valvestar.Tests
 {
-    // Part 001: the sizing wizard, started as the main window starts it (Wiz000PagesList and its
+    // PelvirelValvestarUIWiz000Lib: the sizing wizard, started as the main window starts it (Wiz000PagesList and its
     // Wiz000WizardData in a BaseWizardHost), moved on by its page handlers. The test enters on each
     // page what the user would enter there: values go into the sizing's own quantities, as the
     // page grids write them. One sizing per medium, each to another standard, plus the omega

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Valvestar.Tests
 {
-    // Part 006: the start-up chain of Main (preset profiles, main window) builds the menus with their commands.
+    // PelvirelValvestarUI: the start-up chain of Main (preset profiles, main window) builds the menus with their commands.
     public class StartupTests
     {
         private static void RunOnUiThread(ThreadStart body)

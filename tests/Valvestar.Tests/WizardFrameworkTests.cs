@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Valvestar.Tests
 {
-    // Part 003: the wizard host moves between pages through its page list (transition table and page handlers).
+    // PelvirelValvestarUIWizard: the wizard host moves between pages through its page list (transition table and page handlers).
     public class WizardFrameworkTests
     {
         private static BaseWizardHost NewHost(BaseWizardPagesList pages)
