@@ -55,7 +55,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                     {
                         pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000ExternalFirePage));
                     }
-                    else if ((int)Standard.API520 == (int)wdata.Sizing.Standard && MediumType.TwoPhaseFlow == wdata.Sizing.MediumType)
+                    else if (Standard.API520 == wdata.Sizing.Standard && MediumType.TwoPhaseFlow == wdata.Sizing.MediumType)
                     {
                         pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000API520OmegaMethodQuotePage));
                     }

@@ -44,11 +44,11 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 {
                     // Two-phase API 520 must be tested before plain API 520, because the second
                     // condition also matches two-phase sizings.
-                    if ((int)Standard.API520 == (int)wizardData.Sizing.Standard && MediumType.TwoPhaseFlow == wizardData.Sizing.MediumType)
+                    if (Standard.API520 == wizardData.Sizing.Standard && MediumType.TwoPhaseFlow == wizardData.Sizing.MediumType)
                     {
                         pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000API520OmegaMethodProcessDataPage));
                     }
-                    else if ((int)Standard.API520 == (int)wizardData.Sizing.Standard)
+                    else if (Standard.API520 == wizardData.Sizing.Standard)
                     {
                         pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000InitialSizingSelectionPage));
                     }
@@ -71,12 +71,12 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 else if (MediumType.SuperheatedSteam == wizardData.Sizing.MediumType
                     || MediumType.SaturatedSteam == wizardData.Sizing.MediumType
                     || (MediumType.TwoPhaseFlow == wizardData.Sizing.MediumType 
-                            && (int)Standard.API_521 == (int)wizardData.Sizing.Standard))
+                            && Standard.API_521 == wizardData.Sizing.Standard))
                 {
                     pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000MediumSelectionPage));
                 }
                 else if (MediumType.TwoPhaseFlow == wizardData.Sizing.MediumType
-                    && (int)Standard.API520 == (int)wizardData.Sizing.Standard )
+                    && Standard.API520 == wizardData.Sizing.Standard )
                 {
 
                     // The cast assumes an API 520 two-phase sizing always carries this service

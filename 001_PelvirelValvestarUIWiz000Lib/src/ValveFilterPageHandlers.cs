@@ -36,7 +36,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             {
                 // API 520 sizings reach this page through initial sizing selection, so Back
                 // returns there; other standards return straight to service conditions.
-                if ((int)Standard.API520 == (int)wizardData.Sizing.Standard)
+                if (Standard.API520 == wizardData.Sizing.Standard)
                 {
                     pageIDToNavigateTo = Utils.GetTypeId(typeof(Wiz000InitialSizingSelectionPage));
                 }
