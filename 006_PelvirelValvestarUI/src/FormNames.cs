@@ -681,11 +681,11 @@ namespace Pelvirel.Valvestar.UI
 			// strings
 			this.Text = Core.Utils.GetResourceString("FormNames");
 			// grid col-man-row headers
-			((Xceed.Grid.Cell)this.cellcolumnManagerRow1TEXT).Value = Core.Utils.GetResourceString("FormNames.cellcolumnManagerRow1TEXT");
-			((Xceed.Grid.Cell)this.cellcolumnManagerRow1TEXT_INTO).Value = Core.Utils.GetResourceString("FormNames.cellcolumnManagerRow1TEXT_INTO");
-			((Xceed.Grid.Cell)this.cellvalueRow1Fieldname).Value = Core.Utils.GetResourceString("FormNames.cellvalueRow1Fieldname");
-			((Xceed.Grid.Cell)this.cellvalueRow2Fieldname).Value = Core.Utils.GetResourceString("FormNames.cellvalueRow2Fieldname");
-			((Xceed.Grid.Cell)this.cellvalueRow3Fieldname).Value = Core.Utils.GetResourceString("FormNames.cellvalueRow3Fieldname");
+			this.cellcolumnManagerRow1TEXT.Value = Core.Utils.GetResourceString("FormNames.cellcolumnManagerRow1TEXT");
+			this.cellcolumnManagerRow1TEXT_INTO.Value = Core.Utils.GetResourceString("FormNames.cellcolumnManagerRow1TEXT_INTO");
+			this.cellvalueRow1Fieldname.Value = Core.Utils.GetResourceString("FormNames.cellvalueRow1Fieldname");
+			this.cellvalueRow2Fieldname.Value = Core.Utils.GetResourceString("FormNames.cellvalueRow2Fieldname");
+			this.cellvalueRow3Fieldname.Value = Core.Utils.GetResourceString("FormNames.cellvalueRow3Fieldname");
 			//
 			// buttons' texts
 			//

@@ -321,8 +321,8 @@ namespace Pelvirel.Valvestar.Core
                     p0 = valve.D0.ToString("#0.0");
                     // The casts run before the IsNaN checks below. A NaN coefficient still
                     // converts, but only the IsNaN test decides whether its text is printed.
-                    kd = (double)(ItemWithoutUnit)valve.Coefficients.K_DG;
-                    f = (double)(ItemWithoutUnit)valve.Coefficients.K_F;
+                    kd = (double)valve.Coefficients.K_DG;
+                    f = (double)valve.Coefficients.K_F;
                     // The D/G value under ASME/API uses the pressure format, while F and every
                     // other standard use two decimals.
                     string dgvalueandf = " D/G " + (valve.Coefficients.K_DG.IsNaN ? "" : kd.ToString(pf));
@@ -338,8 +338,8 @@ namespace Pelvirel.Valvestar.Core
                     break;
                 case Standard.ENISO4126:
                     p0 = valve.D0.ToString("#0.0");
-                    double K_DR_DG = (double)(ItemWithoutUnit)valve.Coefficients.K_DR_DG;
-                    double K_DR_F = (double)(ItemWithoutUnit)valve.Coefficients.K_DR_F;
+                    double K_DR_DG = (double)valve.Coefficients.K_DR_DG;
+                    double K_DR_F = (double)valve.Coefficients.K_DR_F;
                     string K_DR_DG_text = " D/G " + (valve.Coefficients.K_DR_DG.IsNaN ? "" : K_DR_DG.ToString("0.00"));
                     string K_DR_F_text = " F " + (valve.Coefficients.K_DR_F.IsNaN ? "" : K_DR_F.ToString("0.00"));
                     content[3] = "D0 " + p0 + K_DR_DG_text + K_DR_F_text;
@@ -351,8 +351,8 @@ namespace Pelvirel.Valvestar.Core
                     break;
                 case Standard.AD2000A2:
                     p0 = valve.D0.ToString("#0.0");
-                    double alpha = (double)(ItemWithoutUnit)valve.Coefficients.ALPHA_DG;
-                    double xi = (double)(ItemWithoutUnit)valve.Coefficients.ALPHA_F;
+                    double alpha = (double)valve.Coefficients.ALPHA_DG;
+                    double xi = (double)valve.Coefficients.ALPHA_F;
                     string alphahtext = " D/G " + (valve.Coefficients.ALPHA_DG.IsNaN ? "" : alpha.ToString("0.00"));
                     string xihtext = " F " + (valve.Coefficients.ALPHA_F.IsNaN ? "" : xi.ToString("0.00"));
                     content[3] = "D0 " + p0 + alphahtext + xihtext;
@@ -623,22 +623,22 @@ namespace Pelvirel.Valvestar.Core
             // A NaN Kb counts as 1.0, so the D/G product below is left unchanged when no
             // back-pressure correction exists.
             double kb = valve.CalculationResult.Kb.IsNaN ? 1.0 : 
-                (double)(ItemWithoutUnit)valve.CalculationResult.Kb;
+                (double)valve.CalculationResult.Kb;
 
             //ASME capa have   17.19 22
             switch (valve.ParentSizing.Standard)
             {
                 case Standard.ASMEVIII:
                 case Standard.API520:
-                    double kdohvalue = (double)(ItemWithoutUnit)valve.Coefficients.K_DG * kb;
-                    double fvalue = (double)(ItemWithoutUnit)valve.Coefficients.K_F;
+                    double kdohvalue = (double)valve.Coefficients.K_DG * kb;
+                    double fvalue = (double)valve.Coefficients.K_F;
                     content[17] = double.IsNaN(kdohvalue) ? "" : kdohvalue.ToString("0.00");
                     content[19] = double.IsNaN(kdohvalue) ? "" : kdohvalue.ToString("0.00");
                     content[22] = double.IsNaN(fvalue) ? "" : fvalue.ToString("0.00");
                     break;
                 case Standard.ENISO4126:
-                    double K_DR_DG = (double)(ItemWithoutUnit)valve.Coefficients.K_DR_DG * kb;
-                    double K_DR_F = (double)(ItemWithoutUnit)valve.Coefficients.K_DR_F;
+                    double K_DR_DG = (double)valve.Coefficients.K_DR_DG * kb;
+                    double K_DR_F = (double)valve.Coefficients.K_DR_F;
                     content[17] = double.IsNaN(K_DR_DG) ? "" : K_DR_DG.ToString("0.00");
                     content[19] = double.IsNaN(K_DR_DG) ? "" : K_DR_DG.ToString("0.00");
                     content[22] = double.IsNaN(K_DR_F) ? "" : K_DR_F.ToString("0.00");
@@ -646,8 +646,8 @@ namespace Pelvirel.Valvestar.Core
                 case Standard.AD2000A2:
                 case Standard.HotWater:
                 case Standard.VdTÜV_100_2:
-                    double alpha = (double)(ItemWithoutUnit)valve.Coefficients.ALPHA_DG;
-                    double xi = (double)(ItemWithoutUnit)valve.Coefficients.ALPHA_F;
+                    double alpha = (double)valve.Coefficients.ALPHA_DG;
+                    double xi = (double)valve.Coefficients.ALPHA_F;
                     content[17] = double.IsNaN(alpha) ? "" : alpha.ToString("0.00");
                     content[19] = double.IsNaN(alpha) ? "" : alpha.ToString("0.00");
                     content[22] = double.IsNaN(xi) ? "" : xi.ToString("0.00");

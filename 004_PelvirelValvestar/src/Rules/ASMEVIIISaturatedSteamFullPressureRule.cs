@@ -26,7 +26,7 @@ namespace Pelvirel.Valvestar.Rules
 		{
 			if (validatedValue.GetType() != typeof(DorriliaUnits.Pressure))
 				throw new ArgumentException("Incorrect type");
-			DorriliaUnits.Pressure pressure = (DorriliaUnits.Pressure)(DorriliaUnits.PhysicalEntity)validatedValue;
+			DorriliaUnits.Pressure pressure = (DorriliaUnits.Pressure)validatedValue;
 			DorriliaUnits.Pressure lowLimit = ((DorriliaUnits.Pressure)base.Range.LowLimit);
 			DorriliaUnits.Pressure highLimit = ((DorriliaUnits.Pressure)base.Range.HighLimit);
 			// The limits take the input's ambient pressure, so limits shown in a gauge unit match
@@ -41,7 +41,7 @@ namespace Pelvirel.Valvestar.Rules
 			}
 			// The range test reads the service condition's pressure. validatedValue supplies only
 			// the NaN check, the ambient pressure and the display unit.
-			if (((DorriliaUnits.PhysicalEntity)_serviceCondition.Pressure <= base.Range.LowLimit) || ((DorriliaUnits.PhysicalEntity)_serviceCondition.Pressure > base.Range.HighLimit))
+			if ((_serviceCondition.Pressure <= base.Range.LowLimit) || (_serviceCondition.Pressure > base.Range.HighLimit))
 			{
 				this.errMessage = String.Format(Utils.GetResourceString("IncorrectFullPressure"), base.Range.LowLimit.ToString(validatedValue.SelectedUnit), base.Range.HighLimit.ToString(validatedValue.SelectedUnit));
 				return false;

@@ -50,8 +50,8 @@ namespace Pelvirel.Valvestar.Rules
 			// When saturation is at or above 300 °F, a value at or below it fails and the message
 			// names saturation as the lower bound. For example, with saturation at 350 °F, 340 °F
 			// fails.
-			if(	((validatedValue <= (DorriliaUnits.PhysicalEntity)saturatedTemperature) 
-				&& ((DorriliaUnits.PhysicalEntity)saturatedTemperature >= base.Range.LowLimit))
+			if(	((validatedValue <= saturatedTemperature) 
+				&& (saturatedTemperature >= base.Range.LowLimit))
 				|| validatedValue > maxHighTemperature)
 
 			{
@@ -62,8 +62,8 @@ namespace Pelvirel.Valvestar.Rules
 			// When saturation is below 300 °F, only values at or below saturation fail, and the
 			// message names 300 °F. For example, with saturation at 250 °F, 240 °F fails and 280
 			// °F passes.
-			if (	((validatedValue <= (DorriliaUnits.PhysicalEntity)saturatedTemperature)
-				&& ((DorriliaUnits.PhysicalEntity)saturatedTemperature < base.Range.LowLimit))
+			if (	((validatedValue <= saturatedTemperature)
+				&& (saturatedTemperature < base.Range.LowLimit))
 				|| validatedValue > maxHighTemperature)
 			{
 				this.errMessage = String.Format(Utils.GetResourceString("IncorrectSteamTemperature"), base.Range.LowLimit.ToString(validatedValue.SelectedUnit), base.Range.HighLimit.ToString(validatedValue.SelectedUnit));
