@@ -152,11 +152,7 @@ namespace Pelvirel.Valvestar.Core
 
         public static DevExpress.XtraReports.UI.XtraReport CreateReport()
         {
-            DevExpress.XtraReports.UI.XtraReport report = null;
-
-            report = new ReportProductDatasheet();
-
-            return report;
+            return new ReportProductDatasheet();
         }
 
         public static string CreateReportPath(Valve valve)

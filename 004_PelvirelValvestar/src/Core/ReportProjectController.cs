@@ -173,9 +173,7 @@ namespace Pelvirel.Valvestar.Core
         /// <returns>A report instance.</returns>
         public static DevExpress.XtraReports.UI.XtraReport CreateReport()
         {
-            DevExpress.XtraReports.UI.XtraReport report = new ReportProject();
-
-            return report;
+            return new ReportProject();
         }
 
         /// <summary>

@@ -175,9 +175,7 @@ namespace Pelvirel.Valvestar.Core
 
       public static DevExpress.XtraReports.UI.XtraReport CreateReport()
       {
-        DevExpress.XtraReports.UI.XtraReport report = null;
-        report = new SparePartsReport();
-        return report;
+        return new SparePartsReport();
       }
 
       /// <summary>

@@ -1376,8 +1376,7 @@ namespace Pelvirel.Valvestar.Core.Sizings
         private static bool IsNeedRecalculate(SizingChangeKind changeKind, SizingChangeKind mask)
         {
             // True when changeKind shares any flag with mask.
-            bool ret = !((changeKind & mask) == 0);
-            return ret;
+            return (changeKind & mask) != 0;
         }
 
         public void Recalculate()

@@ -22,8 +22,7 @@ namespace Pelvirel.Valvestar.Core.Strings
 		{
 			get
 			{
-				string retValue = Utils.GetResourceString("Sappl_ImportantNotes_Text");
-				return retValue;
+				return Utils.GetResourceString("Sappl_ImportantNotes_Text");
 			}
 		}
 
@@ -31,8 +30,7 @@ namespace Pelvirel.Valvestar.Core.Strings
 		{
 			get
 			{
-				string retValue = Utils.GetResourceString("PleaseConfirm_Text");
-				return retValue;
+				return Utils.GetResourceString("PleaseConfirm_Text");
 			}
 		}
 
@@ -40,8 +38,7 @@ namespace Pelvirel.Valvestar.Core.Strings
 		{
 			get
 			{
-				string retValue = Utils.GetResourceString("SAPPLMustConfirm_Text");
-				return retValue;
+				return Utils.GetResourceString("SAPPLMustConfirm_Text");
 			}
 		}
 
@@ -49,8 +46,7 @@ namespace Pelvirel.Valvestar.Core.Strings
 		{
 			get
 			{
-				string retValue = Utils.GetResourceString("SAPPLNotes1_Text");
-				return retValue;
+				return Utils.GetResourceString("SAPPLNotes1_Text");
 			}
 		}
 
@@ -58,8 +54,7 @@ namespace Pelvirel.Valvestar.Core.Strings
 		{
 			get
 			{
-				string retValue = Utils.GetResourceString("SAPPLNotes2_Text");
-				return retValue;
+				return Utils.GetResourceString("SAPPLNotes2_Text");
 			}
 		}
 
@@ -67,8 +62,7 @@ namespace Pelvirel.Valvestar.Core.Strings
 		{
 			get
 			{
-				string retValue = Utils.GetResourceString("LiftRestrIncorrectAD200A2_Template");
-				return retValue;
+				return Utils.GetResourceString("LiftRestrIncorrectAD200A2_Template");
 			}
 		}
 		
@@ -80,8 +74,7 @@ namespace Pelvirel.Valvestar.Core.Strings
 		{
 			get
 			{
-				string retValue = Utils.GetResourceString("LiftRestrIncorrectAD200A2_Template");
-				return retValue;
+				return Utils.GetResourceString("LiftRestrIncorrectAD200A2_Template");
 			}
 		}
 
@@ -89,8 +82,7 @@ namespace Pelvirel.Valvestar.Core.Strings
 		{
 			get
 			{
-				string retValue = Utils.GetResourceString("LiftRestrIncorrect_1mm_AD200A2_Template");
-				return retValue;
+				return Utils.GetResourceString("LiftRestrIncorrect_1mm_AD200A2_Template");
 			}
 		}
 
@@ -102,8 +94,7 @@ namespace Pelvirel.Valvestar.Core.Strings
 		{
 			get
 			{
-				string retValue = Utils.GetResourceString("LiftRestrIncorrect_1mm_AD200A2_Template");
-				return retValue;
+				return Utils.GetResourceString("LiftRestrIncorrect_1mm_AD200A2_Template");
 			}
 		}
 
@@ -115,8 +106,7 @@ namespace Pelvirel.Valvestar.Core.Strings
 		{
 			get
 			{
-				string retValue = Utils.GetResourceString("MainMenu.Documentation.OnePageReport");
-				return retValue;
+				return Utils.GetResourceString("MainMenu.Documentation.OnePageReport");
 			}
 		}
 
@@ -124,8 +114,7 @@ namespace Pelvirel.Valvestar.Core.Strings
 		{
 			get
 			{
-				string retValue = Utils.GetResourceString("MainMenu.Documentation.ReportSAPPL");
-				return retValue;
+				return Utils.GetResourceString("MainMenu.Documentation.ReportSAPPL");
 			}
 		}
 	}
