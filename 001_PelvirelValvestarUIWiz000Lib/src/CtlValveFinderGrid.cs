@@ -131,9 +131,9 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
             Utils.SetupGridCellComboDataBound(cellBonnet_Value, view, valueFilterValues.Bonnets.TEXTColumn.ColumnName, valueFilterValues.Bonnets.BONNETIDColumn.ColumnName, new EventHandler(comboBonnet_SelectionChangeCommitted));
             Utils.SetupGridCellCombo<int>(cellBonnet_Value, -1);
 
-            // Shown only when the standard's numeric value is 20007. Otherwise its combo is not
+            // Shown only for AD 2000-A2. Otherwise its combo is not
             // bound here and OperChartId keeps -1.
-            rowOperatingCharacteristic.Visible = (int)_wizardData.Sizing.Standard == 20007;
+            rowOperatingCharacteristic.Visible = _wizardData.Sizing.Standard == Standard.AD2000A2;
             if (rowOperatingCharacteristic.Visible)
             {
                 view = new DataView(valueFilterValues.LiftChars, string.Empty, valueFilterValues.LiftChars.LIFTCHARIDColumn.ColumnName + " ASC", DataViewRowState.CurrentRows);

@@ -141,10 +141,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
 					#region Rapture Disk control
 
-					// The rupture-disc section depends on the numeric standard code, not the
+					// The rupture-disc section depends on the standard, not the
 					// sizing type.
-					if (20006 == (int)_wizardData.Sizing.Standard ||
-						20005 == (int)_wizardData.Sizing.Standard)
+					if (Standard.API520 == _wizardData.Sizing.Standard ||
+						Standard.ASMEVIII == _wizardData.Sizing.Standard)
 						{
 						_rapture    = new CtlRaptureDisk();
 						_rapture.PopulateData(_wizardData);

@@ -982,9 +982,9 @@ namespace Pelvirel.Valvestar.Core.Sizings
                         if ((attribute.MediumType & mediums) != 0)
                         {
                             StandardInfo info = new StandardInfo((int)attribute.Standard, attribute.FullName, t);
-                            // Standard id 20024 is left out of this list but still appears in
+                            // Gost is left out of this list but still appears in
                             // Standards.
-                            if (info.Id != 20024)
+                            if (info.Id != (int)Standard.Gost)
                                 ret.Add(info);
                         }
                     }

@@ -328,8 +328,8 @@ namespace Pelvirel.Valvestar.Core.DAL.Valves
 
 						// Either of two text ids sets each flag; a flag set by an earlier standard
 						// row is never cleared.
-						if (row.TEXTID == 20006 || row.TEXTID == 20005) r.IsASME = true;
-						if (row.TEXTID == 20007 || row.TEXTID == 20009) r.IsVdTUV = true;
+						if (row.TEXTID == (int)Standard.API520 || row.TEXTID == (int)Standard.ASMEVIII) r.IsASME = true;
+						if (row.TEXTID == (int)Standard.AD2000A2 || row.TEXTID == (int)Standard.ENISO4126) r.IsVdTUV = true;
 					}
 				}
 			}
