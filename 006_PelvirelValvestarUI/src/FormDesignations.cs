@@ -137,7 +137,7 @@ namespace Pelvirel.Valvestar.UI
                 int lcid = Convert.ToInt32(item);
                 // Only the display name changes. The stored lcid is also replaced here, so the
                 // comparison with Language.English below sees 1046 instead of 2070.
-                if (2070 == lcid)
+                if ((int)Language.Portuguese == lcid)
                     lcid = 1046;
                 // Items are added in the same order as names, so SelectedIndex can later index
                 // names directly. Sorting or skipping entries would break that mapping.
@@ -157,7 +157,7 @@ namespace Pelvirel.Valvestar.UI
             {
                 int lcid = Convert.ToInt32(item);
                 int displayLcid = lcid;
-                if (2070 == lcid)
+                if ((int)Language.Portuguese == lcid)
                     displayLcid = 1046;
                 index = cmbLanguages.Items.Add(new CultureInfo(displayLcid).DisplayName);
                 // The target language is preselected to the current culture.

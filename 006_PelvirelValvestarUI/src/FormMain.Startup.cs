@@ -62,7 +62,7 @@ namespace Pelvirel.Valvestar.UI
 				// 0x0816 is mapped to 0x0416 for both the culture and the flag resource name, so
 				// that locale shares one display name and icon with it. The menu tag and the
 				// checked-state test below still use the original id.
-				if (0x0816 == lcid)
+				if ((int)Language.Portuguese == lcid)
 					lcid = 0x0416;
 
 				System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo(lcid);

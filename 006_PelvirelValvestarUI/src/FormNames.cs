@@ -715,7 +715,7 @@ namespace Pelvirel.Valvestar.UI
 				Int32 langid_1 = tmplangid_1;
 				// Only the displayed name uses the substituted value. Index lookups elsewhere
 				// still return the original entry from GetLanguages().
-				if (2070 == tmplangid_1) langid_1 = 1046; // 2070 port. & brazilian not exists...
+				if ((int)Language.Portuguese == tmplangid_1) langid_1 = 1046; // 2070 port. & brazilian not exists...
 				int nItem = gridComboBox.Items.Add(new System.Globalization.CultureInfo(langid_1).DisplayName);
 				if (tmplangid_1 == System.Convert.ToInt32(Language.English))
 				{
@@ -732,7 +732,7 @@ namespace Pelvirel.Valvestar.UI
 			{
 				Int32 tmplangid_2 = System.Convert.ToInt32(objlangid_2);
 				Int32 langid_2 = tmplangid_2;
-				if (2070 == tmplangid_2) langid_2 = 1046; // 2070 port. & brazilian not exists...
+				if ((int)Language.Portuguese == tmplangid_2) langid_2 = 1046; // 2070 port. & brazilian not exists...
 				int nItem = gridComboBox.Items.Add(new System.Globalization.CultureInfo(langid_2).DisplayName);
 				// The target defaults to the current culture when its LCID is in the language
 				// list. Otherwise English is selected.

@@ -131,7 +131,7 @@ namespace Pelvirel.Valvestar.UI
                 // For language code 2070 the display name comes from culture 1046. The comparison
                 // with the current culture still uses the original code.
                 int cultureCode = languageCode;
-                if (2070 == languageCode)
+                if ((int)Language.Portuguese == languageCode)
                     cultureCode = 1046;   // for Portugal
                 index = languageCombo.Items.Add(new System.Globalization.CultureInfo(cultureCode).DisplayName);
                 // Only the language matching the current culture's LCID is preselected. If none

@@ -592,7 +592,7 @@ namespace Pelvirel.Valvestar.UI
                 // report.
                 int correctedLcid = lcid;
                 // corrected LCID workaround for compatibility mode of Win7-8
-                if (lcid == 2070) // 'pt-PT' (Portugal) causes problems, so the LCID is changed from '2070' to '1046' ('pt-BR' Brazil)
+                if (lcid == (int)Language.Portuguese) // 'pt-PT' (Portugal) causes problems, so the LCID is changed from '2070' to '1046' ('pt-BR' Brazil)
                 // see article: https://msdn.microsoft.com/en-us/library/ms533052%28v=vs.85%29.aspx
                 {
                     correctedLcid = 1046;

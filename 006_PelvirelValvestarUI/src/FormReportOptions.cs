@@ -100,7 +100,7 @@ namespace Pelvirel.Valvestar.UI
             foreach (object language in languages)
             {
                 int lcid = Convert.ToInt32(language);
-                int valueLcid = lcid == 2070 ? 1046 : lcid;
+                int valueLcid = lcid == (int)Language.Portuguese ? 1046 : lcid;
                 // Portuguese (Portugal) is displayed with the Portuguese (Brazil) culture name
                 index = comboLanguages.Items.Add(new CultureInfo(valueLcid).DisplayName);
                 // The match uses the unmapped lcid, so when the current culture is 2070 its own

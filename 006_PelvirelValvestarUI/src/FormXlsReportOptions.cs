@@ -109,7 +109,7 @@ namespace Pelvirel.Valvestar.UI
                 int langLCID = lcid;
                 // Only the name shown in the combo uses the substituted LCID. The match against
                 // the current culture and the value sent to the report keep the original one.
-                if (2070 == lcid)
+                if ((int)Language.Portuguese == lcid)
                 {
                     langLCID = 1046; // for Portugal
                 }

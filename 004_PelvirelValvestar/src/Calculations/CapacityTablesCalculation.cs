@@ -173,7 +173,7 @@ namespace Pelvirel.Valvestar.Calculations
             // 20 °C matches the water line in the export header.
             _sizing.ServiceCondition.Temperature[TemperatureUnit.C] = 20;
             // Uses a fixed locale id, not the current UI culture as the gas lookup does.
-            var liquidDataSet = (LiquidsDataSet)_sizing.GetMediums(2057);
+            var liquidDataSet = (LiquidsDataSet)_sizing.GetMediums((int)Language.English);
             var liquidsRow = liquidDataSet.Liquids.FindByTEXTID(1433);
             if (liquidsRow != null) _sizing.Medium = Liquid.Create(liquidsRow, 100);
             _valve = Valve.Create(_calculationData.ValveRow, _sizing);

@@ -21,7 +21,7 @@ namespace Pelvirel.Valvestar.Core.Dictionary
         /// </summary>
         public void Load(DbConnection conn)
         {
-            _langs.Add(2057);
+            _langs.Add((int)Language.English);
             _langs.Add(0x407);
             _langs.Add(0x40c);
             _langs.Add(0x406);
@@ -53,7 +53,7 @@ namespace Pelvirel.Valvestar.Core.Dictionary
             get
             {
                 // Must stay equal to the first id that Load adds.
-                return 2057;
+                return (int)Language.English;
             }
         }
     }

@@ -192,7 +192,7 @@ namespace Pelvirel.Valvestar.Core.Profiles
                   // LCID 1033 is en-US and 2057 is en-GB.
                   case 1033: // United States
                      return AmericanUnits;
-                  case 2057: // England (United Kingdom)
+                  case (int)Language.English: // England (United Kingdom)
                      return EnglishUnits;
                   default:
                      return MetricUnits;

@@ -3576,7 +3576,7 @@ order by
 				// removed permanently from the list. They come back only after a reload.
 				if (3 == ae.GroupID) { // Sealing from Epdm
 					int text_id = ae._textID;
-					string st = _trans.GetText(text_id, 2057);
+					string st = _trans.GetText(text_id, (int)Language.English);
 					if(st.ToLowerInvariant().Contains("soft seal") && !st.ToLowerInvariant().Contains("epdm") ) {
 						delList.Add(ae._acc.Code);
 					}
