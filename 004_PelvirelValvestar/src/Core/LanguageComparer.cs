@@ -20,23 +20,23 @@ namespace Pelvirel.Valvestar.Core
             _langTab =
                 new[]
                     {
-                        1030, //Dansk
-                        1031, //Deutsch
-                        2057, //English(United Kingdom)
-                        3082, //Español
-                        1036, //Français
-                        1050, //Hrvatski
-                        1040, //Italiano
-                        1038, //Magyar
-                        1043, //Nederlands
-                        1044, //Norsk
-                        1045, //Polski
-                        2070, //Português
-                        1049, //Russian
-                        1053, //Svenska
-                        1060, //Slovenščina
-                        1055, //Türkçe
-                        2052  //Chinese(PRC)
+                        (int)Language.Danish, //Dansk
+                        (int)Language.German, //Deutsch
+                        (int)Language.English, //English(United Kingdom)
+                        (int)Language.Spanish, //Español
+                        (int)Language.French, //Français
+                        (int)Language.Croatian, //Hrvatski
+                        (int)Language.Italian, //Italiano
+                        (int)Language.Hungary, //Magyar
+                        (int)Language.Dutch, //Nederlands
+                        (int)Language.Norwegian, //Norsk
+                        (int)Language.Polish, //Polski
+                        (int)Language.Portuguese, //Português
+                        (int)Language.Russian, //Russian
+                        (int)Language.Swedish, //Svenska
+                        (int)Language.Slovenian, //Slovenščina
+                        (int)Language.Turkish, //Türkçe
+                        (int)Language.Chinese  //Chinese(PRC)
                     };
         }
 
