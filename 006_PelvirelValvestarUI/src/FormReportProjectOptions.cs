@@ -85,7 +85,7 @@ namespace Pelvirel.Valvestar.UI
                 // The id 0x816 is shown under the display name of culture 0x416. The unmapped id
                 // is still the one compared with the current culture below, so preselection is
                 // unaffected.
-                if (0x816 == language)
+                if ((int)Language.Portuguese == language)
                 {
                     lcid = 0x416;
                 }
