@@ -22,22 +22,22 @@ namespace Pelvirel.Valvestar.Core.Dictionary
         public void Load(DbConnection conn)
         {
             _langs.Add((int)Language.English);
-            _langs.Add(0x407);
-            _langs.Add(0x40c);
-            _langs.Add(0x406);
-            _langs.Add(0x40e);
-            _langs.Add(0x410);
-            _langs.Add(0x413);
-            _langs.Add(0x414);
-            _langs.Add(0x415);
-            _langs.Add(0x419);
-            _langs.Add(0x41a);
-            _langs.Add(0x41d);
-            _langs.Add(0x41f);
-            _langs.Add(0x424);
-            _langs.Add(0x816);
-            _langs.Add(0xc0a);
-            _langs.Add(0x804);
+            _langs.Add((int)Language.German);
+            _langs.Add((int)Language.French);
+            _langs.Add((int)Language.Danish);
+            _langs.Add((int)Language.Hungary);
+            _langs.Add((int)Language.Italian);
+            _langs.Add((int)Language.Dutch);
+            _langs.Add((int)Language.Norwegian);
+            _langs.Add((int)Language.Polish);
+            _langs.Add((int)Language.Russian);
+            _langs.Add((int)Language.Croatian);
+            _langs.Add((int)Language.Swedish);
+            _langs.Add((int)Language.Turkish);
+            _langs.Add((int)Language.Slovenian);
+            _langs.Add((int)Language.Portuguese);
+            _langs.Add((int)Language.Spanish);
+            _langs.Add((int)Language.Chinese);
         }
 
         /// <summary>
