@@ -107,8 +107,7 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 			Utils.GetSymbolDesignationText(Core.DAL.Designations.DesignationNumbers.Main07_SetPressure, null, cellSetPressureePrompt, cellSetPressureeLabel,	wizardData.Sizing);
 			
 			//Units
-			Pressure serviceSetPressure;
-			serviceSetPressure = wizardData.Sizing.ServiceCondition.SetPressure;
+			Pressure serviceSetPressure = wizardData.Sizing.ServiceCondition.SetPressure;
 			// Starts from the current set pressure in its selected unit. As a separate object,
 			// edits in the dialog leave the service condition unchanged.
 			_setPressure = new Pressure(serviceSetPressure[serviceSetPressure.SelectedUnit], serviceSetPressure.SelectedUnit);
