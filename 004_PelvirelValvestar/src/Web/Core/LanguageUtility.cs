@@ -37,7 +37,7 @@ namespace Pelvirel.Valvestar.Web.Core {
 			foreach (object item in languages) {
 				lcid = Convert.ToInt32(item);
 				if (lcid == key) {
-					if (2070 == lcid) {
+					if ((int)Language.Portuguese == lcid) {
 						lcid = 1046;
 					}
 					CultureInfo info = new CultureInfo(lcid);
