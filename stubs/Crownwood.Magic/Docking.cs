@@ -549,5 +549,3 @@ namespace Crownwood.Magic.Docking
         }
     }
 }
-
-namespace MagicLibrary { internal static class NamespaceOnly { } } // imported by `using` only
