@@ -113,7 +113,7 @@ namespace Pelvirel.Valvestar.Core
         /// </summary>
         public static void PreviewReport()
         {
-            ((Form)ProxyReport.CurrentReport.PrintingSystem.PreviewFormEx).Shown += new EventHandler(PreviewForm_Shown);
+            ((Form)ProxyReport.CurrentReport.PrintingSystem.PreviewFormEx).FormClosed += new FormClosedEventHandler(PreviewForm_Shown);
 
             // Only A4 and Letter change the paper kind; any other profile setting keeps the
             // report's own default.
@@ -224,15 +224,14 @@ namespace Pelvirel.Valvestar.Core
 
         
         /// <summary>
-        /// Unloads all drawings and releases the current valve once the preview form is shown.
+        /// Unloads all drawings and releases the current valve once the preview form closes.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">EventArgs that contains the event data.</param>
         private static void PreviewForm_Shown(object sender, EventArgs e)
         {
-            // This runs on the preview form's Shown event, so drawings are unloaded and the valve
-            // released only after the preview is on screen. Code that runs later must not expect
-            // ProxyReport.CurrentValve to be set.
+            // This runs when the preview form closes, so a regeneration in the open preview still
+            // finds the current valve and drawings.
             DAL.Drawings.Drawings.UnLoadAllDrawings();
             ProxyReport.CurrentValve = null;
         }
