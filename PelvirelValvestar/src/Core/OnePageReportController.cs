@@ -113,7 +113,7 @@ namespace Pelvirel.Valvestar.Core
         /// </summary>
         public static void PreviewReport()
         {
-            ((Form)ProxyReport.CurrentReport.PrintingSystem.PreviewFormEx).FormClosed += new FormClosedEventHandler(PreviewForm_Shown);
+            ((Form)ProxyReport.CurrentReport.PrintingSystem.PreviewFormEx).FormClosed += new FormClosedEventHandler(PreviewForm_FormClosed);
 
             // Only A4 and Letter change the paper kind; any other profile setting keeps the
             // report's own default.
@@ -228,7 +228,7 @@ namespace Pelvirel.Valvestar.Core
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">EventArgs that contains the event data.</param>
-        private static void PreviewForm_Shown(object sender, EventArgs e)
+        private static void PreviewForm_FormClosed(object sender, EventArgs e)
         {
             // This runs when the preview form closes, so a regeneration in the open preview still
             // finds the current valve and drawings.

@@ -367,7 +367,7 @@ namespace Pelvirel.Valvestar.Core
 
         public static void PreviewReport()
         {
-            ((Form) ProxyReport.CurrentReport.PrintingSystem.PreviewFormEx).FormClosed += new FormClosedEventHandler(PreviewForm_Shown);
+            ((Form) ProxyReport.CurrentReport.PrintingSystem.PreviewFormEx).FormClosed += new FormClosedEventHandler(PreviewForm_FormClosed);
 
             // Paper sizes other than A4 and Letter leave the report's own paper kind unchanged.
             switch (Profile.CurrentProfile.Configuration.PaperSize)
@@ -485,7 +485,7 @@ namespace Pelvirel.Valvestar.Core
         /// Runs when the preview form closes, so a regeneration in the open preview still finds the
         /// current sizing and drawings.
         /// </summary>
-        static void PreviewForm_Shown(object sender, EventArgs e)
+        static void PreviewForm_FormClosed(object sender, EventArgs e)
         {
             ProxyReport.SectionalFocuses = null;
             ProxyReport.CurrentSizing = null;

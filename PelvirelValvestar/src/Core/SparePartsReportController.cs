@@ -88,7 +88,7 @@ namespace Pelvirel.Valvestar.Core
       /// </summary>
       public static void PreviewReport()
       {
-        ((System.Windows.Forms.Form)ProxyReport.CurrentReport.PrintingSystem.PreviewFormEx).FormClosed += new System.Windows.Forms.FormClosedEventHandler(PreviewForm_Shown);
+        ((System.Windows.Forms.Form)ProxyReport.CurrentReport.PrintingSystem.PreviewFormEx).FormClosed += new System.Windows.Forms.FormClosedEventHandler(PreviewForm_FormClosed);
                 ((DevExpress.XtraBars.BarManager)ProxyReport.CurrentReport.PrintingSystem.PreviewFormEx.PrintBarManager).AllowCustomization = false;
                 // Paper sizes other than A4 and Letter leave the report's own paper kind as it is.
                 switch (Profiles.Profile.CurrentProfile.Configuration.PaperSize)
@@ -149,7 +149,7 @@ namespace Pelvirel.Valvestar.Core
         ProxyReport = null;
       }
 
-        private static void PreviewForm_Shown(object sender, EventArgs e)
+        private static void PreviewForm_FormClosed(object sender, EventArgs e)
         { ProxyReport.CurrentProject = null; DAL.Drawings.Drawings.UnLoadAllDrawings(); }
 
         /// <summary>
@@ -509,7 +509,7 @@ namespace Pelvirel.Valvestar.Core
         {
             get
             {
-                // These project properties assume a current project; PreviewForm_Shown sets it to
+                // These project properties assume a current project; PreviewForm_FormClosed sets it to
                 // null when the preview closes, so reading them afterwards throws.
                 return CurrentProject.Name;
             }
