@@ -257,6 +257,19 @@ namespace Valvestar.Tests
         }
 
         [Fact]
+        public void ASizingOfAClosedProjectCanStillBeChangedAndDeleted()
+        {
+            Project project = ProjectWithSizing("Plant closed", "PSV-1");
+            Sizing sizing = project.Sizings[0];
+            ProjectController.Instance.CloseProject(project);
+            ProjectWithSizing("Plant still open");
+
+            sizing.TagNo = "PSV-2";
+            SizingController.Instance.DeleteSizing(sizing);
+            Assert.Empty(project.Sizings);
+        }
+
+        [Fact]
         public void UnloadOfAnUnsavedProjectAnsweredYesSavesItAndTakesItFromTheTree()
         {
             Project project = ProjectWithSizing("Plant unload yes", "PSV-1");

@@ -145,10 +145,9 @@ namespace Pelvirel.Valvestar.Core.Views
                     }
                     break;
                 case Action.Deleted:
-                    // Both lookups assume the parent project is still in the tree; a null project
-                    // node would throw inside FindChildTreeNode.
+                    // With the parent project no longer in the tree there is no node to remove.
                     Node treeNode = FindTreeNode(sizing.ParentProject);
-                    Node node = FindChildTreeNode(treeNode, sizing);
+                    Node node = treeNode != null ? FindChildTreeNode(treeNode, sizing) : null;
 
                     if (node != null)
                     {
@@ -211,11 +210,10 @@ namespace Pelvirel.Valvestar.Core.Views
             {
                 case Action.Changed:
                     Node projectNode = FindTreeNode(sizing.ParentProject);
-                    Node sizingNode = FindChildTreeNode(projectNode, sizing);
+                    Node sizingNode = projectNode != null ? FindChildTreeNode(projectNode, sizing) : null;
 
-                    // This runs before the null check below, so a sizing missing from the tree
-                    // throws here.
-                    if (sizingNode.Text != sizing.ToString())
+                    // A sizing whose node or project node is missing from the tree is left alone.
+                    if (sizingNode != null && sizingNode.Text != sizing.ToString())
                     {
                         SortNeeded = true;
                     }
