@@ -186,7 +186,9 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 					break;
 
 				case MediumType.Liquid:
-					
+
+					this.rowDryness.Visible = false;
+
 					break;
 
 			}

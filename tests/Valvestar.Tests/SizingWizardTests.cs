@@ -206,6 +206,25 @@ namespace Valvestar.Tests
         }
 
         [Fact]
+        public void LiquidServiceConditionsToIso4126AskForNoDrynessFraction()
+        {
+            bool? drynessShown = null;
+            Wiz000WizardData data;
+            NewSizing(out data, MediumType.Liquid, typeof(ISO4126Sizing), (page, sizing) =>
+            {
+                if (page is Wiz000MediumSelectionPage)
+                    ((Liquid)sizing.Medium).Components.Add(Liquid.Create(((LiquidsDataSet)sizing.GetMediums(CultureInfo.CurrentCulture.LCID)).Liquids
+                        .Cast<LiquidsDataSet.LiquidsRow>().First(row => row["TEXT"].ToString().ToLowerInvariant().Contains("water")), 100));
+                if (!(page is Wiz000ServiceConditionSelectionPage))
+                    return;
+                object grid = typeof(Wiz000ServiceConditionSelectionPage).GetField("_propertiesGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                drynessShown = ((Xceed.Grid.ValueRow)typeof(CtlServCondISO4126BaseGrid).GetField("rowDryness", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid)).Visible;
+            }, until: typeof(Wiz000ServiceConditionSelectionPage));
+
+            Assert.False(drynessShown);
+        }
+
+        [Fact]
         public void HotWaterSizing()
         {
             Wiz000WizardData data;
