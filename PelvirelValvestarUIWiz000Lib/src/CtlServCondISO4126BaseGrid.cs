@@ -311,10 +311,12 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 			{
 				this._uc.UnRegisterByValueCell(this.cellMAWPValue);
 				this._uc.UnRegisterByValueCell(this.cellSetPressureValue);
+				this._uc.UnRegisterByValueCell(this.cellVarSupImpBackPressure_Value);
 				this._uc.UnRegisterByValueCell(this.cellBackPressureValue);
 				this._uc.UnRegisterByValueCell(this.cellOverPressureValue);
 				this._uc.UnRegisterByValueCell(this.cellTemperatureValue);
 				this._uc.UnRegisterByValueCell(this.cellOperatingTemperatureValue);
+				this._uc.UnRegisterByValueCell(this.cellDrynessValue);
 				this._uc.UnRegisterByValueCell(this.cellMassFlowValue);
 				this._uc.UnRegisterByValueCell(this.cellVolumeFlowServValue);
 				this._uc.UnRegisterByValueCell(this.cellVolumeFlowStdValue);

@@ -225,6 +225,23 @@ namespace Valvestar.Tests
         }
 
         [Fact]
+        public void Iso4126ServiceConditionGridLeftByThePageNoLongerFollowsTheBackPressureOrDryness()
+        {
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
+            Sizing sizing = Sizing.Create(typeof(ISO4126Sizing), MediumType.WettedSteam, Profile.CurrentProfile, UnitsByStandard.ENISO4126);
+            var grid = new CtlServCondISO4126BaseGrid();
+            grid.PopulateData(new Wiz000PagesList().GetDefaultWizardData(sizing));
+            grid.UnBindData();
+
+            sizing.ServiceCondition.BackPressureSupImpVariable["bar_g"] = 3;
+            ((ServiceConditionWettedSteamISO4126)sizing.ServiceCondition).x["free"] = 0.8;
+
+            Func<string, object> cell = name => ((Xceed.Grid.Cell)typeof(CtlServCondISO4126BaseGrid).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid)).Value;
+            Assert.NotEqual((object)3.0, cell("cellVarSupImpBackPressure_Value"));
+            Assert.NotEqual((object)0.8, cell("cellDrynessValue"));
+        }
+
+        [Fact]
         public void HotWaterSizing()
         {
             Wiz000WizardData data;
