@@ -93,14 +93,14 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
         private void wizardData_SelectedValveChanged(object sender, EventArgs e)
         {
-            // With no selected valve the cells keep whatever the previous valve set up.
-            if ( _wizardData.SelectedValve == null )
-                return;
-
             // Releases the combo and the unit registration of the previous valve before binding
             // the new one, so handlers and unit links never pile up on the same cells.
             Utils.ReleaseCellEditViewComboBox( cellPrompt, new EventHandler(cellLiftType_ValueChanged ) );
             _unitController.UnRegisterByValueCell( cellValue );
+
+            // With no selected valve the cells keep the previous valve's text, bound to nothing.
+            if ( _wizardData.SelectedValve == null )
+                return;
 
             
             Utils.SetupGridCellCombo( cellPrompt, typeof( LiftSource ),

@@ -452,6 +452,30 @@ namespace Valvestar.Tests
             Assert.Equal(1, current.Valves.Count);
             Assert.Same(data.Sizing.Valves[1], data.SelectedValve);
         }
+
+        [Fact]
+        public void LiftSourceCannotBeChangedOnceTheSelectedValveIsCleared()
+        {
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
+            Sizing sizing = Sizing.Create(typeof(ISO4126Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.ENISO4126);
+            AddGas(sizing, "air");
+            EnterServiceCondition(sizing, 10, 20, 5000);
+            sizing.Valves.Add(Valve.Create(Valves.GetValves(CultureInfo.CurrentCulture.LCID, sizing, Profile.CurrentProfile, -1, -1, -1, false).Valve[0], sizing));
+            var data = (Wiz000WizardData)new Wiz000PagesList().GetDefaultWizardData(sizing);
+            var lift = new CtlLiftRestriction();
+            lift.PopulateData(data);
+
+            data.SelectedValve = null;
+
+            // The user picks another lift source in the prompt cell, if it still offers a list.
+            var cell = (Xceed.Grid.Cell)typeof(CtlLiftRestriction).GetField("cellPrompt", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lift);
+            cell.EnterEdit();
+            var combo = cell.CellEditor as Xceed.Grid.Editors.GridComboBox;
+            if (combo != null)
+                combo.SelectedIndex = (combo.SelectedIndex + 1) % combo.Items.Count;
+            cell.LeaveEdit(true);
+            Assert.Null(combo);
+        }
     
         [Fact]
         public void MediumChosenWithTheKeyboardInTheFirstPagesListIsTaken()
