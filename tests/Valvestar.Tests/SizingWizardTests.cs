@@ -206,6 +206,42 @@ namespace Valvestar.Tests
         }
 
         [Fact]
+        public void LiquidServiceConditionsToIso4126AskForNoDrynessFraction()
+        {
+            bool? drynessShown = null;
+            Wiz000WizardData data;
+            NewSizing(out data, MediumType.Liquid, typeof(ISO4126Sizing), (page, sizing) =>
+            {
+                if (page is Wiz000MediumSelectionPage)
+                    ((Liquid)sizing.Medium).Components.Add(Liquid.Create(((LiquidsDataSet)sizing.GetMediums(CultureInfo.CurrentCulture.LCID)).Liquids
+                        .Cast<LiquidsDataSet.LiquidsRow>().First(row => row["TEXT"].ToString().ToLowerInvariant().Contains("water")), 100));
+                if (!(page is Wiz000ServiceConditionSelectionPage))
+                    return;
+                object grid = typeof(Wiz000ServiceConditionSelectionPage).GetField("_propertiesGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+                drynessShown = ((Xceed.Grid.ValueRow)typeof(CtlServCondISO4126BaseGrid).GetField("rowDryness", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid)).Visible;
+            }, until: typeof(Wiz000ServiceConditionSelectionPage));
+
+            Assert.False(drynessShown);
+        }
+
+        [Fact]
+        public void Iso4126ServiceConditionGridLeftByThePageNoLongerFollowsTheBackPressureOrDryness()
+        {
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
+            Sizing sizing = Sizing.Create(typeof(ISO4126Sizing), MediumType.WettedSteam, Profile.CurrentProfile, UnitsByStandard.ENISO4126);
+            var grid = new CtlServCondISO4126BaseGrid();
+            grid.PopulateData(new Wiz000PagesList().GetDefaultWizardData(sizing));
+            grid.UnBindData();
+
+            sizing.ServiceCondition.BackPressureSupImpVariable["bar_g"] = 3;
+            ((ServiceConditionWettedSteamISO4126)sizing.ServiceCondition).x["free"] = 0.8;
+
+            Func<string, object> cell = name => ((Xceed.Grid.Cell)typeof(CtlServCondISO4126BaseGrid).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid)).Value;
+            Assert.NotEqual((object)3.0, cell("cellVarSupImpBackPressure_Value"));
+            Assert.NotEqual((object)0.8, cell("cellDrynessValue"));
+        }
+
+        [Fact]
         public void HotWaterSizing()
         {
             Wiz000WizardData data;
@@ -415,6 +451,30 @@ namespace Valvestar.Tests
             Assert.Equal(2, data.Sizing.Valves.Count);
             Assert.Equal(1, current.Valves.Count);
             Assert.Same(data.Sizing.Valves[1], data.SelectedValve);
+        }
+
+        [Fact]
+        public void LiftSourceCannotBeChangedOnceTheSelectedValveIsCleared()
+        {
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
+            Sizing sizing = Sizing.Create(typeof(ISO4126Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.ENISO4126);
+            AddGas(sizing, "air");
+            EnterServiceCondition(sizing, 10, 20, 5000);
+            sizing.Valves.Add(Valve.Create(Valves.GetValves(CultureInfo.CurrentCulture.LCID, sizing, Profile.CurrentProfile, -1, -1, -1, false).Valve[0], sizing));
+            var data = (Wiz000WizardData)new Wiz000PagesList().GetDefaultWizardData(sizing);
+            var lift = new CtlLiftRestriction();
+            lift.PopulateData(data);
+
+            data.SelectedValve = null;
+
+            // The user picks another lift source in the prompt cell, if it still offers a list.
+            var cell = (Xceed.Grid.Cell)typeof(CtlLiftRestriction).GetField("cellPrompt", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lift);
+            cell.EnterEdit();
+            var combo = cell.CellEditor as Xceed.Grid.Editors.GridComboBox;
+            if (combo != null)
+                combo.SelectedIndex = (combo.SelectedIndex + 1) % combo.Items.Count;
+            cell.LeaveEdit(true);
+            Assert.Null(combo);
         }
     
         [Fact]
