@@ -60,5 +60,32 @@ namespace Valvestar.Tests
             Assert.Equal(straightZeta + 2 * segment.Zeta["free"], line.EffTotalResistance["free"], 2);
             Assert.True(line.BuiltupBackPressure["bar"] > straightBackPressure);
         }
+
+        [Fact]
+        public void MinimumInletDiameterCountsTheFittingJustAdded()
+        {
+            // A gas sizing to EN ISO 4126 at 10 bar g with the catalogue's first valve (DN 25, d0 23 mm),
+            // and 2 m of inlet pipe to which a fitting of zeta 3 is added.
+            Sizing sizing = Sizing.Create(typeof(ISO4126Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.ENISO4126);
+            ValveDataSet valves = Valves.GetValves(2057);
+            sizing.Valves.Add(Valve.Create((ValveDataSet.ValveRow)valves.Valve.Rows[0], sizing));
+            sizing.ServiceCondition.SetPressure[PressureUnit.bar_g] = 10.0;
+            Gas gas = (Gas)sizing.Medium;
+            gas.k = 1.4;
+            gas.Z = 1.0;
+            InletLine line = InletLine.Create(Standard.ENISO4126, UnitsByStandard.ENISO4126);
+            sizing.InletLine = line;
+            line.InnerDiameter[LengthUnit.mm] = 50.0;
+            line.Length[LengthUnit.m] = 2.0;
+
+            PipeComponentOld fitting = ComponentWithZeta.Create(1, 1, 0, 3.0);
+            fitting.Quantity = 1;
+            line.PipeComponents.Add(fitting);
+            double minimum = line.MinimumDiameter[LengthUnit.mm];
+
+            line.Recalculate();
+            Assert.Equal(line.MinimumDiameter[LengthUnit.mm], minimum, 3);
+            Assert.True(minimum > 25.0);
+        }
     }
 }

@@ -109,15 +109,15 @@ namespace Pelvirel.Valvestar.Core.Pipes
 			if (!IsDirty) return;
 			IsDirty = false;
 
-			// The minimum diameter is worked out first and on its own; it does not use the
-			// pressure drop computed below.
-			this.CalculateMinimumDiameter();
-
 			// The previous drop is read before CalculateData overwrites the other outputs, so the
 			// change test below compares against the value from the last run.
 			double pdrop_bar_old = this.PressureLoss["bar"];
 			double pdrop_bar;
 			CalculateData(out pdrop_bar);
+
+			// The minimum diameter comes after CalculateData, as it reads the fitting resistance
+			// that CalculateData has just written; it does not use the pressure drop.
+			this.CalculateMinimumDiameter();
 
 			bool unchanged = false;
 			// Two NaNs count as unchanged, and a NaN next to a number counts as changed. Numbers
