@@ -238,6 +238,41 @@ namespace Valvestar.Tests
             Assert.Equal("Web project", WebProject.Load(loaded.Id, project.Id).ProjectData.Name);
         }
 
+        /// <summary>Hands out the web user store's connections and keeps them, so that a test can see their state.</summary>
+        private sealed class KeptConnections : DbProviderFactory
+        {
+            private readonly DbProviderFactory _factory = DbProviderFactories.GetFactory("Jet.Sqlite");
+            internal readonly List<DbConnection> Connections = new List<DbConnection>();
+            public override DbConnection CreateConnection() { DbConnection c = _factory.CreateConnection(); Connections.Add(c); return c; }
+            public override DbCommand CreateCommand() { return _factory.CreateCommand(); }
+            public override DbParameter CreateParameter() { return _factory.CreateParameter(); }
+        }
+
+        [Fact]
+        public void WebUserStoreConnectionIsClosedWhenAProjectInsertFails()
+        {
+            UseWebUserStore();
+            HttpContext.Current = null;
+            System.Reflection.FieldInfo field = typeof(ConfigurationUtil.WebUserStore).GetField("_providerFactory", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object factory = field.GetValue(null);
+            KeptConnections kept = new KeptConnections();
+            field.SetValue(null, kept);
+            try
+            {
+                WebProjectGateway project = new WebProjectGateway { Id = Guid.NewGuid().ToString(), OwnerProfileId = "owner" };
+                project.Insert();
+
+                // The same project id again breaks the primary key.
+                Assert.ThrowsAny<DbException>(() => project.Insert());
+                Assert.Equal(2, kept.Connections.Count);
+                Assert.All(kept.Connections, c => Assert.Equal(ConnectionState.Closed, c.State));
+            }
+            finally
+            {
+                field.SetValue(null, factory);
+            }
+        }
+
         [Fact]
         public void EditedTranslationIsSavedForItsOwnStandardOnly()
         {

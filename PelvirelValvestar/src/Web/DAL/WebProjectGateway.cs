@@ -174,7 +174,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 			// create a command object to acces to the database
 			using (DbCommand insertProjectCommand = 
-				Utils.CreateWebUserCommand(insertProjectCommandStringBuilder.ToString())) {
+				Utils.CreateWebUserCommand(insertProjectCommandStringBuilder.ToString()))
+			using (insertProjectCommand.Connection) {
 
 				insertProjectCommand.Parameters.Add(
 					Utils.CreateApplicationParameter("@ID", this._ID));
@@ -210,7 +211,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 			// create a command object to acces to the database
 			using (DbCommand updateProjectCommand =
-				Utils.CreateWebUserCommand(updateProjectCommandStringBuilder.ToString())) {
+				Utils.CreateWebUserCommand(updateProjectCommandStringBuilder.ToString()))
+			using (updateProjectCommand.Connection) {
 
 				_ProjectData.Seek(0, SeekOrigin.Begin);
 				BinaryReader br = new BinaryReader(_ProjectData);
@@ -244,7 +246,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 			// create a command object to acces to the database
 			using (DbCommand deleteCommand =
-				Utils.CreateWebUserCommand(deleteCommandStringBuilder.ToString())) {
+				Utils.CreateWebUserCommand(deleteCommandStringBuilder.ToString()))
+			using (deleteCommand.Connection) {
 
 				deleteCommand.Parameters.Add(
 					Utils.CreateApplicationParameter("@" + _IDColumnName, this._ID));
@@ -270,7 +273,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 			// create a command object to acces to the database
 			using (DbCommand findAllProjectIDsCommand =
-				Utils.CreateWebUserCommand(selectProjectIDsStringBuilder.ToString())) {
+				Utils.CreateWebUserCommand(selectProjectIDsStringBuilder.ToString()))
+			using (findAllProjectIDsCommand.Connection) {
 
 				findAllProjectIDsCommand.Parameters.Add(
 					Utils.CreateApplicationParameter("@" + _OwnerProfileIDColumnName, ownerProfileID));

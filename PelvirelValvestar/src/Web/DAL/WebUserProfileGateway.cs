@@ -294,7 +294,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 			// create a command object to acces to the database
 			using (DbCommand insertProfileCommand =
-				Utils.CreateWebUserCommand(insertProfileCommandStringBuilder.ToString())) {
+				Utils.CreateWebUserCommand(insertProfileCommandStringBuilder.ToString()))
+			using (insertProfileCommand.Connection) {
 
 				insertProfileCommand.Parameters.Add(
 					Utils.CreateApplicationParameter("@" + _IDColumnName, this._ID));
@@ -336,7 +337,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 			// create a command object to acces to the database
 			using (DbCommand updateProfileCommand =
-				Utils.CreateWebUserCommand(updateProfileCommandStringBuilder.ToString())) {
+				Utils.CreateWebUserCommand(updateProfileCommandStringBuilder.ToString()))
+			using (updateProfileCommand.Connection) {
 
 				updateProfileCommand.Parameters.Add(
 					Utils.CreateApplicationParameter("@" + _LoginColumnName, this._Login));
@@ -372,7 +374,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 			
 			// create a command object to acces to the database
 			using (DbCommand deleteProfileCommand =
-				Utils.CreateWebUserCommand(deleteProfileCommandStringBuilder.ToString())) {
+				Utils.CreateWebUserCommand(deleteProfileCommandStringBuilder.ToString()))
+			using (deleteProfileCommand.Connection) {
 				deleteProfileCommand.Parameters.Add(
 					Utils.CreateApplicationParameter("@" + _IDColumnName, this._ID));
 
