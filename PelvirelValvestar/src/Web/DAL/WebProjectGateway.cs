@@ -82,7 +82,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 			// create a command object to acces to the database
 			using (DbCommand findByProfileIdCommand =
-				Utils.CreateWebUserCommand(selectProjectStringBuilder.ToString())) {
+				Utils.CreateWebUserCommand(selectProjectStringBuilder.ToString()))
+			using (findByProfileIdCommand.Connection) {
 
 				findByProfileIdCommand.Parameters.Add(
 					Utils.CreateApplicationParameter("@" + _OwnerProfileIDColumnName, profileId));

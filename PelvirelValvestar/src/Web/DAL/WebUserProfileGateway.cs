@@ -95,7 +95,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 			// create a command object to acces to the database
 			using (DbCommand selectProfileCommand =
-				Utils.CreateWebUserCommand(selectProfileCommandBuilder.ToString())) {
+				Utils.CreateWebUserCommand(selectProfileCommandBuilder.ToString()))
+			using (selectProfileCommand.Connection) {
 
 				selectProfileCommand.Parameters.Add(
 					Utils.CreateApplicationParameter("@" + _LoginColumnName, login));
@@ -158,7 +159,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 			// create a command object to acces to the database
 			using (DbCommand selectProfileCommand =
-				Utils.CreateWebUserCommand(selectProfileCommandBuilder.ToString())) {
+				Utils.CreateWebUserCommand(selectProfileCommandBuilder.ToString()))
+			using (selectProfileCommand.Connection) {
 
 				selectProfileCommand.Parameters.Add(
 					Utils.CreateApplicationParameter("@" + _IDColumnName, id));
