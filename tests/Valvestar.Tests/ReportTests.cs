@@ -167,5 +167,32 @@ namespace Valvestar.Tests
                 File.Delete(parameters.XlsResultFilePath ?? result);
             }
         }
+
+        [Fact]
+        public void ExcelTemplateThatFailsToFillLeavesNoReport()
+        {
+            // A valve token that names no value cannot be filled.
+            Sizing sizing = CreateGasSizing();
+            string template = Path.Combine(Path.GetTempPath(), "valvestar-broken-" + Guid.NewGuid().ToString("N") + ".xls");
+            string result = Path.Combine(Path.GetTempPath(), "valvestar-template-" + Guid.NewGuid().ToString("N") + ".xls");
+            HSSFWorkbook master = new HSSFWorkbook();
+            master.CreateSheet("Sheet1").CreateRow(0).CreateCell(0).SetCellValue("$Valve[1]");
+            using (FileStream fs = File.Create(template))
+                master.Write(fs);
+            XlsTemplateReportParameters parameters = new XlsTemplateReportParameters(new[] { sizing.Valves[0] }, sizing.ParentProject, (int)Language.English,
+                template, result, Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2], "AD2000A2", false);
+            try
+            {
+                new XlsTemplateController().GenerateXlsFileReport(parameters);
+
+                Assert.Equal(string.Empty, parameters.XlsResultFilePath);
+                Assert.False(File.Exists(result));
+            }
+            finally
+            {
+                File.Delete(template);
+                File.Delete(result);
+            }
+        }
     }
 }

@@ -952,6 +952,7 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
 
             IXlsEngine xlsEngine = null;
             IXlsWorkbook workbook = null;
+            bool failed = false;
 
             try
             {
@@ -987,6 +988,7 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
             }
             catch(Exception)
             {
+                failed = true;
             }
             finally
             {
@@ -1016,10 +1018,10 @@ namespace Pelvirel.Valvestar.Core.Reports.XlsTemplate
                     xlsEngine = null;
                 }
 
-                // This runs in finally, so a move is always attempted, even after a swallowed
-                // error. When nothing was written, SafeMoveFile returns an empty string and
-                // XlsResultFilePath becomes empty.
-                _parameters.XlsResultFilePath = SafeMoveFile(tempFileName, _parameters.XlsResultFilePath);
+                // A workbook that failed to open or fill is not moved into place. Then, as when
+                // nothing was written and SafeMoveFile returns an empty string, XlsResultFilePath
+                // becomes empty.
+                _parameters.XlsResultFilePath = failed ? string.Empty : SafeMoveFile(tempFileName, _parameters.XlsResultFilePath);
             }
         }
 
