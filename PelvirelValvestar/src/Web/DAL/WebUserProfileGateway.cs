@@ -95,7 +95,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 			// create a command object to acces to the database
 			using (DbCommand selectProfileCommand =
-				Utils.CreateWebUserCommand(selectProfileCommandBuilder.ToString())) {
+				Utils.CreateWebUserCommand(selectProfileCommandBuilder.ToString()))
+			using (selectProfileCommand.Connection) {
 
 				selectProfileCommand.Parameters.Add(
 					Utils.CreateApplicationParameter("@" + _LoginColumnName, login));
@@ -158,7 +159,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 			// create a command object to acces to the database
 			using (DbCommand selectProfileCommand =
-				Utils.CreateWebUserCommand(selectProfileCommandBuilder.ToString())) {
+				Utils.CreateWebUserCommand(selectProfileCommandBuilder.ToString()))
+			using (selectProfileCommand.Connection) {
 
 				selectProfileCommand.Parameters.Add(
 					Utils.CreateApplicationParameter("@" + _IDColumnName, id));
@@ -294,7 +296,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 			// create a command object to acces to the database
 			using (DbCommand insertProfileCommand =
-				Utils.CreateWebUserCommand(insertProfileCommandStringBuilder.ToString())) {
+				Utils.CreateWebUserCommand(insertProfileCommandStringBuilder.ToString()))
+			using (insertProfileCommand.Connection) {
 
 				insertProfileCommand.Parameters.Add(
 					Utils.CreateApplicationParameter("@" + _IDColumnName, this._ID));
@@ -336,7 +339,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 
 			// create a command object to acces to the database
 			using (DbCommand updateProfileCommand =
-				Utils.CreateWebUserCommand(updateProfileCommandStringBuilder.ToString())) {
+				Utils.CreateWebUserCommand(updateProfileCommandStringBuilder.ToString()))
+			using (updateProfileCommand.Connection) {
 
 				updateProfileCommand.Parameters.Add(
 					Utils.CreateApplicationParameter("@" + _LoginColumnName, this._Login));
@@ -372,7 +376,8 @@ namespace Pelvirel.Valvestar.Web.DAL {
 			
 			// create a command object to acces to the database
 			using (DbCommand deleteProfileCommand =
-				Utils.CreateWebUserCommand(deleteProfileCommandStringBuilder.ToString())) {
+				Utils.CreateWebUserCommand(deleteProfileCommandStringBuilder.ToString()))
+			using (deleteProfileCommand.Connection) {
 				deleteProfileCommand.Parameters.Add(
 					Utils.CreateApplicationParameter("@" + _IDColumnName, this._ID));
 
