@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using Pelvirel.Valvestar.Calculations;
 using Pelvirel.Valvestar.Core;
 using Pelvirel.Valvestar.Core.FireCase;
@@ -5,6 +7,8 @@ using Gas = Pelvirel.Valvestar.Core.Mediums.Gas;
 using Pelvirel.Valvestar.Core.Profiles;
 using Pelvirel.Valvestar.Core.Sizings;
 using Pelvirel.Valvestar.Core.Sizings.API520;
+using Pelvirel.Valvestar.Core.Sizings.ISO4126;
+using Steam = Pelvirel.Valvestar.Core.Mediums.Steam;
 using Pelvirel.Valvestar.Core.Units;
 using Xunit;
 
@@ -81,6 +85,28 @@ namespace Valvestar.Tests
                                          new Pressure(1, PressureUnit.bar_a), new Temperature(300, TemperatureUnit.K), 1.3, 1, 16.04);
 
             Assert.Equal(218.89, area[AreaUnit.mm2], 2);
+        }
+
+        [Fact]
+        public void Iso4126WetSteamReadBackTakesTheSteamOfANewSetPressure()
+        {
+            Func<Sizing, double> vAt20Bar = sizing =>
+            {
+                sizing.ServiceCondition.SetPressure["bar_g"] = 20;
+                return ((Steam)sizing.Medium).v["m3_kg"];
+            };
+            Sizing saved = Sizing.Create(typeof(ISO4126Sizing), MediumType.WettedSteam, Profile.CurrentProfile, UnitsByStandard.ENISO4126);
+            saved.ServiceCondition.SetPressure["bar_g"] = 40;
+            Sizing loaded;
+            using (var ms = new MemoryStream())
+            {
+                Pelvirel.Valvestar.Core.Utils.GetXmlSerializer(typeof(Sizing)).Serialize(ms, saved);
+                ms.Position = 0;
+                loaded = (Sizing)Pelvirel.Valvestar.Core.Utils.GetXmlSerializer(typeof(Sizing)).Deserialize(ms);
+            }
+
+            Assert.Equal(vAt20Bar(Sizing.Create(typeof(ISO4126Sizing), MediumType.WettedSteam, Profile.CurrentProfile, UnitsByStandard.ENISO4126)),
+                         vAt20Bar(loaded), 6);
         }
 
         [Fact]

@@ -712,9 +712,9 @@ namespace Pelvirel.Valvestar.Core.Sizings
                     _serviceCondition.Changed += OnScChanged;
                     if (Medium != null)
                     {
-                        // For saturated and superheated steam the medium follows the service
+                        // For saturated, superheated and wet steam the medium follows the service
                         // pressure, and the service temperature is then taken from the steam.
-                        if (this.MediumType == MediumType.SaturatedSteam || this.MediumType == MediumType.SuperheatedSteam)
+                        if (this.MediumType == MediumType.SaturatedSteam || this.MediumType == MediumType.SuperheatedSteam || this.MediumType == MediumType.WettedSteam)
                         {
                             ((Steam)Medium).Pressure = _serviceCondition.Pressure;
                             _serviceCondition.SetupTemperature(((Steam)Medium).Temperature);
