@@ -216,8 +216,8 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
         private void SelectedValve_StatefulObjectShallowStateChanged(object sender, StateChangedEventArgs e)
         {
-            // Assumes a selected valve; this is reached only after SelectedValve has been set.
-            WarningsCount = _wizardData.SelectedValve.State.Count;
+            // Without a selected valve there are no warnings to count.
+            WarningsCount = _wizardData.SelectedValve != null ? _wizardData.SelectedValve.State.Count : 0;
         }
 
         /// <summary>
@@ -237,10 +237,10 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
 
                     // Hiding the table during the swap avoids drawing half-built editors.
                     panelConnections.Visible = false;
-                    // A missing inlet connection is treated as ConnectionUndefined, which matches
-                    // no case below, so the inlet panel is left empty.
-                    InletConnection_ConnectionTypeChanged(this, new ConnectionTypeChangedEventArgs(_wizardData.SelectedValve.InletConnection != null ? _wizardData.SelectedValve.InletConnection.ConnectionType : ValveConnection.None));
-                    OutletConnection_ConnectionTypeChanged(this, new ConnectionTypeChangedEventArgs(_wizardData.SelectedValve.OutletConnection != null ? _wizardData.SelectedValve.OutletConnection.ConnectionType : ValveConnection.None));
+                    // A missing valve or connection is treated as ConnectionUndefined, which
+                    // matches no case below, so the panel is left empty.
+                    InletConnection_ConnectionTypeChanged(this, new ConnectionTypeChangedEventArgs(_wizardData.SelectedValve != null && _wizardData.SelectedValve.InletConnection != null ? _wizardData.SelectedValve.InletConnection.ConnectionType : ValveConnection.None));
+                    OutletConnection_ConnectionTypeChanged(this, new ConnectionTypeChangedEventArgs(_wizardData.SelectedValve != null && _wizardData.SelectedValve.OutletConnection != null ? _wizardData.SelectedValve.OutletConnection.ConnectionType : ValveConnection.None));
 
                     BindSelectedValveStateChanged();
                     panelConnections.Visible = true;

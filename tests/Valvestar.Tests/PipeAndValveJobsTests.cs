@@ -265,6 +265,22 @@ namespace Valvestar.Tests
         }
 
         [Fact]
+        public void ValveConstructionPageWithoutAValveShowsEmptyConnections()
+        {
+            Sizing copy = (Sizing)NewGasSizing().Copy();
+            copy.Valves.Clear();
+            var pages = new Wiz000PagesList();
+            var data = (Wiz000WizardData)pages.GetDefaultWizardData(copy);
+            bool shown = false, failed = false;
+            RunWithAnswers(form => { if (!(form is FormErrorHandler)) return DialogResult.None; failed = true; return DialogResult.OK; }, () =>
+                SizingWizardTests.Walk(pages, data, pages.GetPageById(Pelvirel.Valvestar.Core.Utils.GetTypeId(typeof(Wiz000ValveConstructionPage))), (page, s) =>
+                    shown = ((Control)typeof(Wiz000ValveConstructionPage).GetField("panelConnections", Private).GetValue(page)).Visible,
+                    typeof(Wiz000ValveConstructionPage)), 60000);
+            Assert.False(failed);
+            Assert.True(shown);
+        }
+
+        [Fact]
         public void InletPipeSelectedFromTheListTakesItsBoreInMillimetresAndItsMaximumLengthInMetres()
         {
             Sizing copy = (Sizing)NewGasSizing().Copy();
