@@ -234,24 +234,37 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 worker.DoWork += (o, a) => this.Invoke((System.Windows.Forms.MethodInvoker)(() =>
                 {
                     ControlsPanel.SuspendLayout();
+                    try
+                    {
+                        // Hiding the table during the swap avoids drawing half-built editors.
+                        panelConnections.Visible = false;
+                        // A missing valve or connection is treated as ConnectionUndefined, which
+                        // matches no case below, so the panel is left empty.
+                        InletConnection_ConnectionTypeChanged(this, new ConnectionTypeChangedEventArgs(_wizardData.SelectedValve != null && _wizardData.SelectedValve.InletConnection != null ? _wizardData.SelectedValve.InletConnection.ConnectionType : ValveConnection.None));
+                        OutletConnection_ConnectionTypeChanged(this, new ConnectionTypeChangedEventArgs(_wizardData.SelectedValve != null && _wizardData.SelectedValve.OutletConnection != null ? _wizardData.SelectedValve.OutletConnection.ConnectionType : ValveConnection.None));
 
-                    // Hiding the table during the swap avoids drawing half-built editors.
-                    panelConnections.Visible = false;
-                    // A missing valve or connection is treated as ConnectionUndefined, which
-                    // matches no case below, so the panel is left empty.
-                    InletConnection_ConnectionTypeChanged(this, new ConnectionTypeChangedEventArgs(_wizardData.SelectedValve != null && _wizardData.SelectedValve.InletConnection != null ? _wizardData.SelectedValve.InletConnection.ConnectionType : ValveConnection.None));
-                    OutletConnection_ConnectionTypeChanged(this, new ConnectionTypeChangedEventArgs(_wizardData.SelectedValve != null && _wizardData.SelectedValve.OutletConnection != null ? _wizardData.SelectedValve.OutletConnection.ConnectionType : ValveConnection.None));
+                        BindSelectedValveStateChanged();
+                    }
+                    finally
+                    {
+                        panelConnections.Visible = true;
 
-                    BindSelectedValveStateChanged();
-                    panelConnections.Visible = true;
-
-                    ControlsPanel.ResumeLayout(true);
+                        ControlsPanel.ResumeLayout(true);
+                    }
                 }));
                 // Closing the dialog on completion ends the modal ShowDialog call, so the method
-                // returns only after the editors are rebuilt.
-                worker.RunWorkerCompleted += (o, a) => _waitingDialog.Close();
+                // returns only after the editors are rebuilt; a failure of the work is then shown.
+                Exception error = null;
+                worker.RunWorkerCompleted += (o, a) => { error = a.Error; _waitingDialog.Close(); };
 
                 _waitingDialog.ShowDialog(worker);
+                if (error != null)
+                {
+                    using (FormErrorHandler dialog = new FormErrorHandler())
+                    {
+                        dialog.ShowDialog(error, error.Message);
+                    }
+                }
             }
 
         }
