@@ -26,7 +26,11 @@ namespace Pelvirel.Valvestar.UI.Wiz000Lib
                 wizardData.Sizing.Medium.CreateMediumForOneSizing();
             }
             wizardData.Sizing.UpdateState();
-            // This line runs even when Medium is null, so a missing medium throws here.
+            // A sizing without a medium has no medium state to check, so Next goes on.
+            if (wizardData.Sizing.Medium == null)
+            {
+                return result;
+            }
             wizardData.Sizing.Medium.UpdateState();
             // Criticality is tested as flags: either Warning or Critical blocks Next after the
             // list is shown modally.

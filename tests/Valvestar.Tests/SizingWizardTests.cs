@@ -305,6 +305,16 @@ namespace Valvestar.Tests
         }
 
         [Fact]
+        public void MediumCheckLetsATwoPhaseApi520SizingWithoutAMediumGoOn()
+        {
+            Wiz000WizardData data;
+            NewSizing(out data, MediumType.TwoPhaseFlow, typeof(API520Sizing), (page, sizing) => { }, until: typeof(Wiz000API520OmegaMethodQuotePage));
+
+            Assert.Null(data.Sizing.Medium);
+            Assert.True(MediumSelectionPageHandlers.IsValidHandler(null, null, BaseWizardPagesList.CommandText_Next, data));
+        }
+
+        [Fact]
         public void SteamFromAWettedVesselInFireTakesTheApi521Flow()
         {
             Wiz000WizardData data;
