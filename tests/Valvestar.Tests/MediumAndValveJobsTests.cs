@@ -418,5 +418,20 @@ namespace Valvestar.Tests
                 }
             });
         }
+
+        [Fact]
+        public void ValveWithoutSpecialSpringAboveItsNormalMaximumAsksForTheSpecialSpring()
+        {
+            RunOnUiThread(() =>
+            {
+                Sizing sizing = ReportTests.CreateGasSizing();
+                Valve valve = sizing.Valves[0];
+                valve.Approvals.PMAXTUEVSO = new Pressure(valve.Approvals.PMAXTUEV[PressureUnit.bar_g] + 20, PressureUnit.bar_g);
+                sizing.ServiceCondition.SetPressure = new Pressure(valve.Approvals.PMAXTUEV[PressureUnit.bar_g] + 10, PressureUnit.bar_g);
+                valve.UpdateState();
+                Assert.Contains(valve.ShallowState, item => item is NeedSpecialSpringStateItem);
+                Assert.DoesNotContain(valve.ShallowState, item => item is IncorrectPressureRangeStateItem);
+            });
+        }
     }
 }

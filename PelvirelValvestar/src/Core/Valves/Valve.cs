@@ -2160,16 +2160,15 @@ namespace Pelvirel.Valvestar.Core.Valves
 				{
 					if (!this.Approvals.PMAXTUEV.IsNaN && !this.Approvals.PMINTUEV.IsNaN)
 					{
-						if (p > this.Approvals.PMAXTUEV || p < this.Approvals.PMINTUEV)
+						if (p > this.Approvals.PMAXTUEVSO || p < this.Approvals.PMINTUEV)
 						{
 							IncorrectPressureRangeStateItem item = new IncorrectPressureRangeStateItem(this);
 							this.AddStateItem(item);
 						}
 						else
 						{
-							// This branch runs only when p <= PMAXTUEV, so the p > PMAXTUEV
-							// condition here is never true and the special-spring state item is
-							// not raised from this path.
+							// Up to the special-spring maximum, a set pressure above PMAXTUEV
+							// asks for the special spring instead of being out of range.
 							if (!this.Approvals.PMAXTUEV.IsNaN && p > this.Approvals.PMAXTUEV && !this.Approvals.PMAXTUEVSO.IsNaN && !this.Approvals.PMAXTUEV.IsNaN && this.Approvals.PMAXTUEVSO[PressureUnit.bar_g] > this.Approvals.PMAXTUEV[PressureUnit.bar_g])
 							{
 								NeedSpecialSpringStateItem item = new NeedSpecialSpringStateItem(this);
