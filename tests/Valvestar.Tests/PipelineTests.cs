@@ -20,14 +20,7 @@ namespace Valvestar.Tests
         [Fact]
         public void PipeEnteredInTheViewAndAddedSegmentsRaiseTheBuiltUpBackPressure()
         {
-            // A gas sizing to EN ISO 4126 at 10 bar g with the catalogue's first valve (DN 25, d0 23 mm).
-            Sizing sizing = Sizing.Create(typeof(ISO4126Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.ENISO4126);
-            ValveDataSet valves = Valves.GetValves(2057);
-            sizing.Valves.Add(Valve.Create((ValveDataSet.ValveRow)valves.Valve.Rows[0], sizing));
-            sizing.ServiceCondition.SetPressure[PressureUnit.bar_g] = 10.0;
-            Gas gas = (Gas)sizing.Medium;
-            gas.k = 1.4;
-            gas.Z = 1.0;
+            Sizing sizing = CreateGasSizingWithTheFirstValve();
             OutletLine line = OutletLine.Create(Standard.ENISO4126, UnitsByStandard.ENISO4126);
             sizing.OutletLine = line;
             OutletLine.Pipe pipe = line.Pipes[0];
@@ -64,15 +57,8 @@ namespace Valvestar.Tests
         [Fact]
         public void MinimumInletDiameterCountsTheFittingJustAdded()
         {
-            // A gas sizing to EN ISO 4126 at 10 bar g with the catalogue's first valve (DN 25, d0 23 mm),
-            // and 2 m of inlet pipe to which a fitting of zeta 3 is added.
-            Sizing sizing = Sizing.Create(typeof(ISO4126Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.ENISO4126);
-            ValveDataSet valves = Valves.GetValves(2057);
-            sizing.Valves.Add(Valve.Create((ValveDataSet.ValveRow)valves.Valve.Rows[0], sizing));
-            sizing.ServiceCondition.SetPressure[PressureUnit.bar_g] = 10.0;
-            Gas gas = (Gas)sizing.Medium;
-            gas.k = 1.4;
-            gas.Z = 1.0;
+            // 2 m of inlet pipe to which a fitting of zeta 3 is added.
+            Sizing sizing = CreateGasSizingWithTheFirstValve();
             InletLine line = InletLine.Create(Standard.ENISO4126, UnitsByStandard.ENISO4126);
             sizing.InletLine = line;
             line.InnerDiameter[LengthUnit.mm] = 50.0;
@@ -86,6 +72,19 @@ namespace Valvestar.Tests
             line.Recalculate();
             Assert.Equal(line.MinimumDiameter[LengthUnit.mm], minimum, 3);
             Assert.True(minimum > 25.0);
+        }
+
+        // A gas sizing to EN ISO 4126 at 10 bar g with the catalogue's first valve (DN 25, d0 23 mm).
+        static Sizing CreateGasSizingWithTheFirstValve()
+        {
+            Sizing sizing = Sizing.Create(typeof(ISO4126Sizing), MediumType.Gas, Profile.CurrentProfile, UnitsByStandard.ENISO4126);
+            ValveDataSet valves = Valves.GetValves(2057);
+            sizing.Valves.Add(Valve.Create((ValveDataSet.ValveRow)valves.Valve.Rows[0], sizing));
+            sizing.ServiceCondition.SetPressure[PressureUnit.bar_g] = 10.0;
+            Gas gas = (Gas)sizing.Medium;
+            gas.k = 1.4;
+            gas.Z = 1.0;
+            return sizing;
         }
     }
 }

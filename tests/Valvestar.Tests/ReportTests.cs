@@ -141,15 +141,8 @@ namespace Valvestar.Tests
         [Fact]
         public void ExcelTemplateWithOnlyProjectTokensMakesOneSheet()
         {
-            Sizing sizing = CreateGasSizing();
-            string template = Path.Combine(Path.GetTempPath(), "valvestar-globals-" + Guid.NewGuid().ToString("N") + ".xls");
-            string result = Path.Combine(Path.GetTempPath(), "valvestar-template-" + Guid.NewGuid().ToString("N") + ".xls");
-            HSSFWorkbook master = new HSSFWorkbook();
-            master.CreateSheet("Sheet1").CreateRow(0).CreateCell(0).SetCellValue("$ProjectName");
-            using (FileStream fs = File.Create(template))
-                master.Write(fs);
-            XlsTemplateReportParameters parameters = new XlsTemplateReportParameters(new[] { sizing.Valves[0] }, sizing.ParentProject, (int)Language.English,
-                template, result, Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2], "AD2000A2", false);
+            XlsTemplateReportParameters parameters = OneCellTemplateParameters("$ProjectName");
+            string result = parameters.XlsResultFilePath;
             try
             {
                 new XlsTemplateController().GenerateXlsFileReport(parameters);
@@ -163,7 +156,7 @@ namespace Valvestar.Tests
             }
             finally
             {
-                File.Delete(template);
+                File.Delete(parameters.XlsTemplateFilePath);
                 File.Delete(parameters.XlsResultFilePath ?? result);
             }
         }
@@ -172,15 +165,8 @@ namespace Valvestar.Tests
         public void ExcelTemplateThatFailsToFillLeavesNoReport()
         {
             // A valve token that names no value cannot be filled.
-            Sizing sizing = CreateGasSizing();
-            string template = Path.Combine(Path.GetTempPath(), "valvestar-broken-" + Guid.NewGuid().ToString("N") + ".xls");
-            string result = Path.Combine(Path.GetTempPath(), "valvestar-template-" + Guid.NewGuid().ToString("N") + ".xls");
-            HSSFWorkbook master = new HSSFWorkbook();
-            master.CreateSheet("Sheet1").CreateRow(0).CreateCell(0).SetCellValue("$Valve[1]");
-            using (FileStream fs = File.Create(template))
-                master.Write(fs);
-            XlsTemplateReportParameters parameters = new XlsTemplateReportParameters(new[] { sizing.Valves[0] }, sizing.ParentProject, (int)Language.English,
-                template, result, Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2], "AD2000A2", false);
+            XlsTemplateReportParameters parameters = OneCellTemplateParameters("$Valve[1]");
+            string result = parameters.XlsResultFilePath;
             try
             {
                 new XlsTemplateController().GenerateXlsFileReport(parameters);
@@ -190,9 +176,23 @@ namespace Valvestar.Tests
             }
             finally
             {
-                File.Delete(template);
+                File.Delete(parameters.XlsTemplateFilePath);
                 File.Delete(result);
             }
+        }
+
+        // A template whose first sheet holds one cell, and the parameters that fill it for a gas sizing's valve.
+        static XlsTemplateReportParameters OneCellTemplateParameters(string cell)
+        {
+            Sizing sizing = CreateGasSizing();
+            string template = Path.Combine(Path.GetTempPath(), "valvestar-master-" + Guid.NewGuid().ToString("N") + ".xls");
+            string result = Path.Combine(Path.GetTempPath(), "valvestar-template-" + Guid.NewGuid().ToString("N") + ".xls");
+            HSSFWorkbook master = new HSSFWorkbook();
+            master.CreateSheet("Sheet1").CreateRow(0).CreateCell(0).SetCellValue(cell);
+            using (FileStream fs = File.Create(template))
+                master.Write(fs);
+            return new XlsTemplateReportParameters(new[] { sizing.Valves[0] }, sizing.ParentProject, (int)Language.English,
+                template, result, Profile.CurrentProfile.Options.UnitsInfo[UnitsByStandard.AD2000A2], "AD2000A2", false);
         }
     }
 }
